@@ -1,0 +1,15 @@
+using Talnovio.DataModels;
+using Talnovio.ManagerConnection;
+using Talnovio.SystemFunctions;
+
+namespace Talnovio.WC.Doc_030010 {
+    /// <summary>
+    /// Adds nothing; document queries come from DefaultSqlTxts for the given table name.
+    /// </summary>
+    public class Doc_030010SqlTxts : DefaultSqlTxts {
+        public Doc_030010SqlTxts(ManagerConnectionSystem mcs, string nameTable):
+            base(mcs, nameTable)
+		{
+		}
+    }
+}

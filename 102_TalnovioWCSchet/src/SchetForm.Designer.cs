@@ -1,0 +1,49 @@
+namespace Talnovio.WC.Schet
+{
+    partial class SchetForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.buttonsPanel.SuspendLayout();
+            this.splitter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // buttonsPanel
+            // 
+            this.buttonsPanel.Location = new System.Drawing.Point(0, 373);
+            this.buttonsPanel.Size = new System.Drawing.Size(770, 65);
+            // 
+            // splitter
+            // 
+            this.splitter.Size = new System.Drawing.Size(770, 348);
+            // 
+            // closeBtn
+            // 
+            this.closeBtn.Location = new System.Drawing.Point(382, 20);
+            // 
+            // SchetForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(770, 438);
+            this.Name = "SchetForm";
+            this.Text = "Счета";
+            this.buttonsPanel.ResumeLayout(false);
+            this.splitter.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

@@ -1,0 +1,62 @@
+namespace Talnovio.WC.Tarifs {
+    partial class TarifsForm {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.buttonsPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitter)).BeginInit();
+            this.splitter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // buttonsPanel
+            // 
+            this.buttonsPanel.Location = new System.Drawing.Point(0, 373);
+            this.buttonsPanel.Size = new System.Drawing.Size( 770, 65 );
+            // 
+            // splitter
+            // 
+            this.splitter.Size = new System.Drawing.Size( 770, 348 );
+            // 
+            // closeBtn
+            // 
+            this.closeBtn.Location = new System.Drawing.Point(382, 20);
+            this.closeBtn.Text = "Ок";
+            // 
+            // TarifsForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF( 9F, 18F );
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size( 770, 438 );
+            this.Name = "TarifsForm";
+            this.Text = "Посадові тарифи";
+            this.buttonsPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitter)).EndInit();
+            this.splitter.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}
