@@ -18,7 +18,7 @@ namespace Talnovio.WC.Departmants
         {
           InitializeComponent();
           // Opens in viewing mode after base setup, whatever state was passed in.
-          formManager.changeState(FormManagerStates.Viewing);
+          formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -38,7 +38,7 @@ namespace Talnovio.WC.Esvtax
 		}
 
 		// Конструктор для режимов просмотра и удаления
-		public EsvtaxAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+		public EsvtaxAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
 			: base(dm, activeRow, mCoordSys)
 		{
 			// Controls must exist before the row is bound to them.

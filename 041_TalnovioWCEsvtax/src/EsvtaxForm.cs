@@ -30,16 +30,16 @@ namespace Talnovio.WC.Esvtax
 		/// <summary>
 		/// The passed state goes to the base, but the form still always starts in VIEW.
 		/// </summary>
-		public EsvtaxForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+		public EsvtaxForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
 			: base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
 
 			// Первоначальное состояние формы
-			formManager.changeState(FormManagerStates.VIEW);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 
-		protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+		protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
 		{
 			// Создание модели фильтрации данных на основе модели данных датагрида
 			FilterModel filterMod = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

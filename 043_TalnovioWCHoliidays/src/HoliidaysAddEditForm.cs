@@ -44,8 +44,8 @@ namespace Talnovio.WC.Holiidays
                   
             // The form manager is set up last, once both the year and its dates are loaded.
             this.formManager = new FormManager((forOneTableViewBaseForm)this, getCurWorkingDbGrid());
-            formManager.changeState(FormManagerStates.allSetBegining); // Задали состояние текущей формы        
-            formManager.setFormType(FormTypes.MasterDetailTableAddEditForm); // порядок действий до и после изменения состояния формы
+            formManager.changeState(FormManagerStates.FILTRED); // Задали состояние текущей формы        
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM); // порядок действий до и после изменения состояния формы
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Talnovio.WC.Holiidays
         {
              InitializeComponent();                    
              // Applies the form state passed in, after the designer layout is built.
-             formManager.changeState(FormManagerStates.allSetCurFormState);
+             formManager.changeState(FormManagerStates.FILTRED);
         }
       
         /// <summary>

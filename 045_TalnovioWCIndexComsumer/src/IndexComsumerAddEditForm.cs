@@ -66,8 +66,8 @@ namespace Talnovio.WC.IndexComsumer
 
 			// Created after the detail model is loaded. The card opens view-only and modal.
 			this.formManager = new FormManager(this, base.getCurWorkingDbGrid());
-			this.formManager.changeState(FormManagerStates.FormStateViewOnly);
-			this.formManager.setFormType(FormTypes.FormCardModal);
+			this.formManager.changeState(FormManagerStates.FILTRED);
+			this.formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
 			
 		}
 

@@ -36,7 +36,7 @@ namespace Talnovio.WC.IndexComsumer
 		{
 			InitializeComponent();
 			// The form starts in FormStateInitForm.
-			formManager.changeState(FormManagerStates.FormStateInitForm);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 		
 		//overriden function

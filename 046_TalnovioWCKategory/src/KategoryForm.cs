@@ -17,7 +17,7 @@ namespace Talnovio.WC.Kategory
 		public KategoryForm (DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) : base (model , state, manCoordinationSys)
 		{
 			InitializeComponent();
-			formManager.changeState(FormManagerStates.Select);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 
 

@@ -19,7 +19,7 @@ namespace Talnovio.WC.Kekv
         {
             this.InitializeComponent();
         }
-        public KekvAddEditForm(Talnovio.DataModels.DataModel dm, int activeRow, Talnovio.ManagerCoordination.ManagerCoordinationSystem mCoordSys) : 
+        public KekvAddEditForm(Talnovio.DataModels.DataModel dm, int activeRow, Talnovio.DataModels.IManagerCoordinationSystem mCoordSys) : 
                 base(dm, activeRow, mCoordSys)
         {
             // The controls must exist before the fill below, which hands this form to the link

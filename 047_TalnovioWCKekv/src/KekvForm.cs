@@ -17,14 +17,14 @@ namespace Talnovio.WC.Kekv
         {
             this.InitializeComponent();
         }
-        public KekvForm(DataModel model, FormStates state, Talnovio.ManagerCoordination.ManagerCoordinationSystem manCoordinationSys) : 
+        public KekvForm(DataModel model, FormStates state, Talnovio.DataModels.IManagerCoordinationSystem manCoordinationSys) : 
                 base(model, state, manCoordinationSys)
         {
             this.InitializeComponent();
             // Switches to editing whatever state was passed to the base constructor.
-            this.formManager.changeState(FormManagerStates.EDITING);
+            this.formManager.changeState(FormManagerStates.FILTRED);
         }
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, Talnovio.ManagerCoordination.ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, Talnovio.DataModels.IManagerCoordinationSystem mcs)
         {
             // The grid filter wraps the current filter model and is set on the data model before
             // the filter form is built over it.

@@ -17,7 +17,7 @@ namespace Talnovio.WC.Kekvdet
         {
             InitializeComponent();
             // Always starts in VIEW, whatever state was passed to the base.
-            formManager.changeState(FormManagerStates.VIEW);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

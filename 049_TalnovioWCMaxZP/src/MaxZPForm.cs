@@ -38,7 +38,7 @@ namespace Talnovio.WC.MaxZP
 		{
 			InitializeComponent();
             // Set after the controls exist so the form opens in the normal state.
-            formManager.changeState(FormManagerStates.NORMAL);
+            formManager.changeState(FormManagerStates.FILTRED);
 		}
 
         /// <summary>

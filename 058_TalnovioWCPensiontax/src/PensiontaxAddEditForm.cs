@@ -25,7 +25,7 @@ namespace Talnovio.WC.Pensiontax
             InitializeComponent();
         }
 
-        public PensiontaxAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public PensiontaxAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // Must run first: the filling steps below work on the controls it creates.

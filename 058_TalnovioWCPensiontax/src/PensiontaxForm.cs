@@ -27,14 +27,14 @@ namespace Talnovio.WC.Pensiontax
             InitializeComponent();
         }
 
-        public PensiontaxForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public PensiontaxForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.Modified);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model starts from the current filter of the SQL texts and is set on the
             // model before the filter form is built, so that form sees it.

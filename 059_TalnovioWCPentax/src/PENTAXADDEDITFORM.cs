@@ -24,7 +24,7 @@ namespace Talnovio.WC.Pentax {
             InitializeComponent();
         }
 
-        public PentaxAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public PentaxAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // Controls must exist before the next call binds them to the row.

@@ -18,14 +18,14 @@ namespace Talnovio.WC.Pentax {
             InitializeComponent();
         }
 
-        public PentaxForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public PentaxForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         { 
             InitializeComponent();
             // Switches to review state only after the controls are built.
-            formManager.changeState(FormManagerStates.REVIEW_STATE);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs) {
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {
             // The new filter model is set on the data model before the filter form is built from
             // that model.
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

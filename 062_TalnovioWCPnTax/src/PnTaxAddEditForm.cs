@@ -16,7 +16,7 @@ namespace Talnovio.WC.PnTax
             InitializeComponent(); 
         }
 
-        public PnTaxAddEditForm(DataModel dm, int activeRow, ManagerCoordination.ManagerCoordinationSystem mCoordSys)
+        public PnTaxAddEditForm(DataModel dm, int activeRow, Talnovio.DataModels.IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent(); 

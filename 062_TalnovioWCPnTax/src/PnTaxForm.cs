@@ -21,16 +21,16 @@ namespace Talnovio.WC.PnTax
             InitializeComponent();
         }
 
-        public PnTaxForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public PnTaxForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // The list screen always opens in viewing mode; editing starts only from the add or
             // edit dialog.
-            formManager.changeState(FormManagerStates.VIEWING);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is attached to the data model before the filter form is built from
             // that same model.

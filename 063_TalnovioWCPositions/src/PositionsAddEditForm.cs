@@ -12,7 +12,7 @@ namespace Talnovio.WC.Positions
             InitializeComponent();
         }
 
-        public PositionsAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) :
+        public PositionsAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) :
             base (dm, activeRow, mCoordSys)
         {
             InitializeComponent();

@@ -22,19 +22,19 @@ namespace Talnovio.WC.Positions
 
         public PositionsForm(DataModel model,
                             FormStates state,
-                            ManagerCoordinationSystem manCoordinationSys) :
+                            IManagerCoordinationSystem manCoordinationSys) :
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Switches to view mode only after the controls exist.
-            formManager.changeState(FormManagerStates.VIEW);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
  
 
         protected override Form createFilterForm(DataModel dm, 
             DataGridView dgv, 
-            ManagerCoordinationSystem mcs)
+            IManagerCoordinationSystem mcs)
         {
             // A new filter model is built from the current one and set on the data model before
             // the filter form reads it.

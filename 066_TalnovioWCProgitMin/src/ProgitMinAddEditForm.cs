@@ -27,7 +27,7 @@ namespace Talnovio.WC.ProgitMin
         /// </summary>
         /// <param name="dm">модель данных</param>
         /// <param name="activeRow">активнаая строка(таблицы)</param>
-        public ProgitMinAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public ProgitMinAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

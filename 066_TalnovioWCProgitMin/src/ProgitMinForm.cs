@@ -30,13 +30,13 @@ namespace Talnovio.WC.ProgitMin
         /// </summary>
         /// <param name="model">модель данных</param>
         /// <param name="state">состояние формы</param>
-        public ProgitMinForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public ProgitMinForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Switch to ShowTable only after InitializeComponent has created the designer
             // controls.
-            formManager.changeState(FormManagerStates.ShowTable);            
+            formManager.changeState(FormManagerStates.FILTRED);            
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Talnovio.WC.ProgitMin
         /// <param name="dgv">грид</param>
         /// <param name="mcs">система удаленного запроса</param> 
         /// <returns></returns>
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The new filter model is derived from the current one held in the SQL texts and is
             // set on dm before DefaultFilterForm receives dm.

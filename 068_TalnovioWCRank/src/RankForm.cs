@@ -33,7 +33,7 @@ namespace Talnovio.WC.Rank
             InitializeComponent();
             // The state changes only after InitializeComponent, once the controls it works on
             // exist.
-            formManager.changeState(FormManagerStates.BROWSINGSTATE);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override Form createFilterForm(Talnovio.DataModels.DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -19,7 +19,7 @@ namespace Talnovio.WC.Snu
             InitializeComponent();
         }
 
-        public SnuAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys, string idMasterTable, bool onlyAdd)
+        public SnuAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys, string idMasterTable, bool onlyAdd)
             : base(dm, activeRow, mCoordSys, idMasterTable)
         {
 
@@ -42,11 +42,11 @@ namespace Talnovio.WC.Snu
             this.detailDataModel.loadData();
 
             formManager = new FormManager(this, getCurWorkingDbGrid());
-            formManager.changeState(FormManagerStates.normalMode);
-            formManager.setFormType(FormTypes.AddEditBaseForm);
+            formManager.changeState(FormManagerStates.FILTRED);
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());//создать об-ект фильтра
             dm.setFilterModel(filterModel);

@@ -15,15 +15,15 @@ namespace Talnovio.WC.Snu
             InitializeComponent();
         }
 
-        public SnuForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public SnuForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // The list opens with no row selected.
-            formManager.changeState(FormManagerStates.SELECTEDNONEROW);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {            
             // The filter model is built from the current filter of the SQL texts. It is set on the
             // data model before the filter form is created with that model.
@@ -53,7 +53,7 @@ namespace Talnovio.WC.Snu
             else return null;
         }
 
-        protected override forMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
+        protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
             forMasterDetailTableViewAddEditBaseForm nextForm;
             nextForm = new SnuAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
@@ -64,7 +64,7 @@ namespace Talnovio.WC.Snu
         {
             // The selected row's id becomes the master id of the add/edit form, so numRow must
             // point to an existing row.
-            return createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
+            return (System.Windows.Forms.Form)createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
         }
 
     }

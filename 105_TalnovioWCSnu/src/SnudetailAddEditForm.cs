@@ -19,7 +19,7 @@ namespace Talnovio.WC.Snu
             InitializeComponent();
         }
 
-        public SnudetailAddEditForm(DataModel dm, int  activeRow, ManagerCoordinationSystem mCoordSys)
+        public SnudetailAddEditForm(DataModel dm, int  activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

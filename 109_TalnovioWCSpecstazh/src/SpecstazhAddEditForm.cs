@@ -29,7 +29,7 @@ namespace Talnovio.WC.Specstazh
             InitializeComponent();
         }
 
-        public SpecstazhAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public SpecstazhAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

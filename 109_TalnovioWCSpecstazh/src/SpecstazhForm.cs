@@ -23,15 +23,15 @@ namespace Talnovio.WC.Specstazh
             
         }
 
-        public SpecstazhForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public SpecstazhForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Puts the form manager into ACTION once the controls exist.
-            formManager.changeState(FormManagerStates.ACTION);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is set on dm before the filter form is created, so the form is
             // built over that model.

@@ -41,7 +41,7 @@ namespace Talnovio.WC.Spetsstazh
             InitializeComponent();
             // Runs after InitializeComponent so the state change reaches controls that already
             // exist; the list starts in the afterFidByFilter state.
-            this.formManager.changeState(FormManagerStates.afterFidByFilter);
+            this.formManager.changeState(FormManagerStates.FILTRED);
         }
         
 

@@ -52,7 +52,7 @@ namespace Talnovio.WC.StavkaNFZP
             InitializeComponent();
         }
 
-        public StavkaNFZPAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public StavkaNFZPAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

@@ -43,13 +43,13 @@ namespace Talnovio.WC.StavkaNFZP
         /// Для работы в качестве дочерней.
         /// </summary>
         /// <param name="model">Модель окна.</param>
-        public StavkaNFZPForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public StavkaNFZPForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Whatever state was passed to the base, the form manager ends in view state once the
             // controls exist.
-            formManager.changeState(FormManagerStates.ViewState);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
         /// <summary>
         /// Создание формы фильтра
@@ -58,7 +58,7 @@ namespace Talnovio.WC.StavkaNFZP
         /// <param name="dgv">таблица дочерней формы</param>
         /// <param name="mcs">Менеджер управления дочернего окна</param>
         /// <returns>Возвращает фиорму фильтра для формы изображения одной таблицы</returns>
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // A new grid filter model is built from the current one and set on the model before
             // the filter form is created, so that form sees it.

@@ -34,7 +34,7 @@ namespace Talnovio.WC.Tariffgroup
 			
 			
 			// The list window opens with its filter hidden.
-			formManager.changeState(FormManagerStates.HiddenFilter);
+			formManager.changeState(FormManagerStates.DEFAULT);
 		}
 
 

@@ -40,8 +40,8 @@ namespace Talnovio.WC.Tarifs
             
             formManager = new FormManager( this, getCurWorkingDbGrid() );
             // The form opens in the empty state, whatever the detail load returned.
-            formManager.changeState( FormManagerStates.empty );
-            formManager.setFormType( FormTypes.forMasterDetailTableViewInfo );
+            formManager.changeState( FormManagerStates.FILTRED );
+            formManager.setFormType( FormTypes.MASTERDETAIL_FORM );
         }
 
         protected override Form createFilterForm( DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs )

@@ -20,7 +20,7 @@ namespace Talnovio.WC.Tarifs
         {
             InitializeComponent();
             // Set after the base constructor so it overrides whatever state the base leaves.
-            formManager.changeState( FormManagerStates.filled_and_have_row );
+            formManager.changeState( FormManagerStates.FILTRED );
         }
 
         protected override System.Windows.Forms.Form createFilterForm( DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs )

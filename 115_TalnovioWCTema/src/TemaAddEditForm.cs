@@ -5,6 +5,7 @@ namespace Talnovio.WC.Tema
 	using System.Windows.Forms;
     using Talnovio.OneTableViewBaseForms;
     using Talnovio.ManagerCoordination;
+    using Talnovio.DataModels;
 
 	public class TemaAddEditForm : Talnovio.OneTableViewBaseForms.forOneTableAddEditBaseForm
 	{
@@ -25,7 +26,7 @@ namespace Talnovio.WC.Tema
             InitializeComponent();
         }
 
-		public TemaAddEditForm(Talnovio.DataModels.DataModel dm , int activeRow, ManagerCoordinationSystem mCoordSys)
+		public TemaAddEditForm(Talnovio.DataModels.DataModel dm , int activeRow, IManagerCoordinationSystem mCoordSys)
 			: base(dm,activeRow, mCoordSys)
 		{
 		    InitializeComponent();

@@ -19,16 +19,16 @@ namespace Talnovio.WC.Tema
             InitializeComponent();
         }
 
-		public TemaForm(Talnovio.DataModels.DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+		public TemaForm(Talnovio.DataModels.DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
 			: base(model, state, manCoordinationSys)
 		{
             InitializeComponent();
 
             // Enters the Work state only once the controls are built.
-            formManager.changeState(FormManagerStates.Work);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 

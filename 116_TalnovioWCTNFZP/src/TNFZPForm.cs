@@ -27,7 +27,7 @@ namespace Talnovio.WC.TNFZP
 			: base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-			this.formManager.changeState(FormManagerStates.Normal);
+			this.formManager.changeState(FormManagerStates.FILTRED);
 		}
 		/*-----------------------------------------------------------------*/
 		/// <summary>

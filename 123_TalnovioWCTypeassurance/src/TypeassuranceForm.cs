@@ -26,7 +26,7 @@ namespace Talnovio.WC.Typeassurance
         {
             InitializeComponent();
 
-            formManager.changeState(FormManagerStates.Managing);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         #region Фильтрация

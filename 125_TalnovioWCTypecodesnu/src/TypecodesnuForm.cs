@@ -31,7 +31,7 @@ namespace Talnovio.WC.Typecodesnu
 				 : base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();//должно быть в этом месте для правильной инициализации размеров и расположения
-			formManager.changeState(FormManagerStates.COMPLETED );//меняем состояние на режим "корректирование"
+			formManager.changeState(FormManagerStates.FILTRED );//меняем состояние на режим "корректирование"
 		}
 		//-------------------------------------------------------------------------
 	 //---------------------------------------------------------------------

@@ -45,7 +45,7 @@ namespace Talnovio.WC.Typeesv
             //Код ниже нужен для устранения неоперделенности этого макета при вызове из меню
             //т.к. используется общий класс для вызова нусного макета
             //Установка сразу правильного макета экранной формы через смену состояния
-            formManager.changeState(FormManagerStates.VIEW);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
         #endregion
         /// <summary>

@@ -18,7 +18,7 @@ namespace Talnovio.WC.Typegraph
       InitializeComponent();
     }
 
-    public TypegraphAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+    public TypegraphAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
     {
       InitializeComponent();
       // Must run after InitializeComponent, because binding attaches the text boxes created there

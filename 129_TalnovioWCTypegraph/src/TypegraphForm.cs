@@ -16,18 +16,18 @@ namespace Talnovio.WC.Typegraph
         InitializeComponent();
       }
 
-      public TypegraphForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys): base( model,  state, manCoordinationSys)
+      public TypegraphForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys): base( model,  state, manCoordinationSys)
       // конструктор активирует метод родительского класса
       {
         InitializeComponent();
 
         // Only this constructor puts the form manager into waitEvent; the parameterless one leaves
         // its state as the base sets it.
-        formManager.changeState(FormManagerStates.waitEvent);
+        formManager.changeState(FormManagerStates.FILTRED);
       }
 
       // переопределен метод родительского класса, формирует форму фильтра выбранной таблицы
-      protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+      protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
       {
         // формируется фильтр модели таблицы (полностью) 
         FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel()); // выход -- структура фильтра с неопределенными (пустыми) значениями

@@ -28,7 +28,7 @@ namespace Talnovio.WC.Typegroupsnu
     /// Controls must be created before setFillingAddEditingProperies runs, because it binds these
     /// text boxes to the given row.
     /// </summary>
-    public TypegroupsnuAddEditForm(DataModels.DataModel dm, int activeRow, ManagerCoordination.ManagerCoordinationSystem mCoordSys)
+    public TypegroupsnuAddEditForm(DataModels.DataModel dm, int activeRow, Talnovio.DataModels.IManagerCoordinationSystem mCoordSys)
       : base(dm, activeRow, mCoordSys)
     {            
       this.InitializeComponent();      

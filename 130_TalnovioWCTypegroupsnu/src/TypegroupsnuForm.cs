@@ -15,7 +15,7 @@ namespace Talnovio.WC.Typegroupsnu
     /// <summary>
     /// createWindow compares requested table names to this value exactly and case-sensitively.
     /// </summary>
-    public static string TABLENAME = "TYPEOGROUPSNU";
+    public static string TABLENAME = "TYPEGROUPSNU";
 
 
     public TypegroupsnuForm()
@@ -25,11 +25,11 @@ namespace Talnovio.WC.Typegroupsnu
     }
 
 
-    public TypegroupsnuForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+    public TypegroupsnuForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
       : base(model, state, manCoordinationSys)
     {
       InitializeComponent();
-      this.formManager.changeState(FormManagerStates.plug);
+      this.formManager.changeState(FormManagerStates.FILTRED);
     }
 
 
@@ -43,7 +43,7 @@ namespace Talnovio.WC.Typegroupsnu
     /// <param name="dgv"></param>
     /// <param name="mcs"></param>
     /// <returns></returns>
-    protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+    protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
     {
       // The filter model is built from the current SQL filter and set on dm before the filter form
       // is created, so the form works against it.

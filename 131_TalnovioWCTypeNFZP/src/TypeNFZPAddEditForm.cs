@@ -26,7 +26,7 @@ namespace Talnovio.WC.TypeNFZP
         {
             InitializeComponent();
         }
-        public TypeNFZPAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public TypeNFZPAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // Controls must exist before the virtual fill step below binds them to the row.

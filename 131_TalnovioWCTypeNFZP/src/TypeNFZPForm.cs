@@ -18,14 +18,14 @@ namespace Talnovio.WC.TypeNFZP
         {
             InitializeComponent();
         }
-        public TypeNFZPForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public TypeNFZPForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // The initial state is set only after the controls exist.
-            formManager.changeState(FormManagerStates.INITIAL);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The grid filter model is set on the data model before the filter form is built from
             // it.

@@ -21,7 +21,7 @@ namespace Talnovio.WC.Typeoperationdiv
         {
             InitializeComponent();
             // Switches to the table view only once the controls exist.
-            formManager.changeState(FormManagerStates.TABLE_FORM);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
 		protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -21,7 +21,7 @@ namespace Talnovio.WC.Typeoperationmult/* NameMainNamespace */
             InitializeComponent();
         }
 
-        public TypeoperationmultAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+        public TypeoperationmultAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
         {
        
             InitializeComponent();

@@ -26,15 +26,15 @@ namespace Talnovio.WC.Typeoperationmult/* NameMainNamespace */
         /// <summary>
         /// The form always opens in the View state, whatever state is passed in.
         /// </summary>
-        public TypeoperationmultForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys)
+        public TypeoperationmultForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
           
             /// Установка состояния view окна
-            formManager.changeState(FormManagerStates.View);
+            formManager.changeState(FormManagerStates.FILTRED);
         }     
 
-        protected override Form createFilterForm(DataModel dm,  DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm,  DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The new filter model is built from the current one and set on dm before the dialog
             // is created, so the dialog sees it through dm.

@@ -30,7 +30,7 @@ namespace Talnovio.WC.Typeorg
             InitializeComponent();
             // Switches to data mode only after InitializeComponent. The parameterless constructor
             // never does this.
-            formManager.changeState(FormManagerStates.workWithData);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         /// <summary>

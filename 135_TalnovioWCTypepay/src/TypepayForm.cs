@@ -17,7 +17,7 @@ namespace Talnovio.WC.Typepay
         {
             InitializeComponent();
             // The switch to Main happens only after the controls are built.
-            formManager.changeState(FormManagerStates.Main);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
 

@@ -26,7 +26,7 @@ namespace Talnovio.WC.Typestatedoc
             InitializeComponent();
             // Runs only after the controls exist; the parameterless constructor never changes the
             // state.
-            formManager.changeState(FormManagerStates.DisplaysDataFromDataTable);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
         #endregion Конструкторы
 

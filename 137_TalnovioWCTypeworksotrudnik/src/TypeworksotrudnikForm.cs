@@ -21,7 +21,7 @@ namespace Talnovio.WC.Typeworksotrudnik
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.CLOSE);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -30,7 +30,7 @@ namespace Talnovio.WC.Socialtax
         public SocialtaxAddEditForm()
 		{ this.InitializeComponent();}
 
-        public SocialtaxAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public SocialtaxAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
 			: base( dm, activeRow, mCoordSys ) 
 		{
 			this.InitializeComponent();

@@ -21,15 +21,15 @@ namespace Talnovio.WC.Socialtax
         public SocialtaxForm()
         { this.InitializeComponent(); }
 
-        public SocialtaxForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public SocialtaxForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             this.InitializeComponent();
             // Always ends in view mode, whatever state was passed to the base.
-            this.formManager.changeState(FormManagerStates.ModeViewData);
+            this.formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model wraps the current one and is set on dm before the filter form is
             // built on dm.

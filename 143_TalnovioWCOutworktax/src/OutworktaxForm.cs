@@ -31,7 +31,7 @@ namespace Talnovio.WC.Outworktax
             InitializeComponent();
             // Switched to SEARCHSTART only after the controls exist; the parameterless constructor
             // skips this step.
-            formManager.changeState(FormManagerStates.SEARCHSTART);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace Talnovio.WC.SocL
 			InitializeComponent();
 			// After construction the form manager is switched to editing, separately from the
 			// state argument given to the base.
-			formManager.changeState(FormManagerStates.editing);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 
 		//-----------------------------------------------------------------------

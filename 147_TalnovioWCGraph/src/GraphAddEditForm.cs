@@ -111,7 +111,7 @@ namespace Talnovio.WC.Graph
 		/// <param name="mCoordSys">Менеджер взаимодействия активных элементов ПО</param>
 		public GraphAddEditForm(DataModel dm,
 								int activeRow,
-								ManagerCoordinationSystem mCoordSys)
+								IManagerCoordinationSystem mCoordSys)
 			: base(dm, activeRow, mCoordSys)
 		{
 			// The flag stays false while controls are created and bound, and is set only once the

@@ -183,12 +183,12 @@ namespace Talnovio.WC.Graph
             InitializeComponent();
         }
 
-        public GraphForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys) :
+        public GraphForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) :
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
 
-            formManager.changeState(FormManagerStates.updateViewState);
+            formManager.changeState(FormManagerStates.FILTRED);
 
             cbGraphnum.DropDownStyle = ComboBoxStyle.DropDown; // Must specify this so the AutoComplete parameters work
             cbGraphnum.AutoCompleteMode = AutoCompleteMode.Suggest; // This parameter is optional and has many more options
@@ -197,7 +197,7 @@ namespace Talnovio.WC.Graph
             fillGraphnumCbox();
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             FilterModel filterm = new DefaultGridFilterModel((dm.getSqlTxts().getCurrentFilterModel()));
             dm.setFilterModel(filterm);
@@ -231,7 +231,7 @@ namespace Talnovio.WC.Graph
         {
             DataModel dm = null;
             DataTable dt = null;
-            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "TYPEGRAPH", ref dm, ref dt);
+            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "TYPEGRAPH", out dm, out dt);
             // Binding a data source selects the first row, so the combo is cleared afterwards and
             // the form opens with no type chosen.
             DefaultIAddEditRelease.setDataSourceToCBox(ref cbGraphnum, "NAMETYPEGRAPH", "ID_TYPEGRAPH", dm, dt);
@@ -240,7 +240,7 @@ namespace Talnovio.WC.Graph
 
         private void btnApplyFilter_Click(object sender, EventArgs e)
         {
-            String id_typegraph = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cbGraphnum, "ID_TYPEGRAPH");
+            String id_typegraph = Talnovio.SystemFunctions.ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cbGraphnum, "ID_TYPEGRAPH");
             String datagraph = dtbMonth.TextValue;
             // The visible text is checked as well as the selected value, so a selection whose text
             // the user erased does not filter.

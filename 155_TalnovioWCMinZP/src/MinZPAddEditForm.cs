@@ -15,7 +15,7 @@ namespace Talnovio.WC.MinZP
             InitializeComponent();
         }
 
-        public MinZPAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public MinZPAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // The controls must exist before binding, so InitializeComponent runs before the row

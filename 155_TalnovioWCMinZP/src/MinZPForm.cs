@@ -15,15 +15,15 @@ namespace Talnovio.WC.MinZP
         {
             InitializeComponent();
         }
-        public MinZPForm(DataModel model, FormStates state,ManagerCoordinationSystem manCoordinationSys)
+        public MinZPForm(DataModel model, FormStates state,IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // The rates list always opens in read state, whatever state was passed in.
-            formManager.changeState(FormManagerStates.ReadState);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
-        protected override Form createFilterForm(Talnovio.DataModels.DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(Talnovio.DataModels.DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
           // The filter model is copied from the current SQL filter and set on the model before the
           // filter form is built, so the form sees it.
