@@ -472,6 +472,44 @@ namespace Talnovio.Archivator
 
             return true;
         }
+
+        /// <summary>
+        /// метод регистрирует архивную БД года в списке баз (REGISTREDBD) базы администрирования
+        /// </summary>
+        public static bool RegisterArchivedBase(TxtProtocolSystem configProtocol, ArchivConst archivConst)
+        {
+            configProtocol.writeProtocol(System.DateTime.Now, "начало регистрации архивной БД", "выполнено");
+
+            ManagerConnectionSystem admConnection = null;
+            ManagerConnectionSystem.ConfigManagerConnectionForDataBase(ref admConnection, "ADM");
+            ArrayList errors = new ArrayList();
+            FbConnection fbConnection = admConnection.getNewOpenConnection(ref errors);
+            if (fbConnection == null)
+            {
+                configProtocol.writeProtocol(System.DateTime.Now, "соединения с БД администрирования", "ошибка");
+                return false;
+            }
+            try
+            {
+                FbCommand command = new FbCommand("insert into REGISTREDBD (ID_REGISTREDBD, PATHDB, YEARDB) values (gen_id(GEN_REGISTREDBD_ID, 1), @PATHDB, @YEARDB)", fbConnection);
+                command.Parameters.Add("@PATHDB", FbDbType.VarChar).Value = archivConst.GetPathToDBDir()
+                    + archivConst.NameArchivDir + "\\" + archivConst.YearDB + "\\" + archivConst.NameDB;
+                command.Parameters.Add("@YEARDB", FbDbType.Integer).Value = int.Parse(archivConst.YearDB);
+                command.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                configProtocol.writeProtocol(System.DateTime.Now, "регистрации архивной БД", "ошибка");
+                return false;
+            }
+            finally
+            {
+                fbConnection.Close();
+            }
+
+            configProtocol.writeProtocol(System.DateTime.Now, "конец регистрации архивной БД", "выполнено");
+            return true;
+        }
     }
 
     /// <summary>

@@ -51,7 +51,7 @@ namespace Talnovio.Archivator
         private PerpetuumSoft.Reporting.Components.ReportManager reportManager;
         private PerpetuumSoft.Reporting.Components.FileReportSlot fileReportSlot1;
         private Label yearLbl;
-        private TextBox yearTxtBox;
+        private System.Windows.Forms.TextBox yearTxtBox;
         private Label lblmes2;
         private Label lblInstr;
         private Label lblWarning2;
@@ -69,7 +69,7 @@ namespace Talnovio.Archivator
         /// <param name="fdm"></param> форма фильтра, присланная в окне создания или сохранения отчета
         /// <param name="mcs"></param> менеджер координации, связывающий окно создания отчета и его дочернее окно
         /// <param name="aSys"></param> менеджер авторизации
-        public ArchivatorForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public ArchivatorForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
            

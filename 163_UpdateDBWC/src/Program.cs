@@ -540,7 +540,8 @@ namespace UpdateDB_WC
                     }
                     FbScript script = new FbScript(lStrSql);
                     script.Parse();
-                    FbBatchExecution fbbatch = new FbBatchExecution(lCon, script);
+                    FbBatchExecution fbbatch = new FbBatchExecution(lCon);
+                    fbbatch.AppendSqlStatements(script);
                     try
                     {
                         fbbatch.Execute(true);
