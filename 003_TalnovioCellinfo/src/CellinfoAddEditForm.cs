@@ -51,7 +51,7 @@ namespace Talnovio.Cellinfo
         /// <param name="activeRow">Номер строки таблицы средствами 
         /// которой производится заполнения формы добавления или редактирования записей</param>
         /// <param name="mCoordSys">Менеджер координации над другими формами</param>
-        public CellinfoAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public CellinfoAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             this.InitializeComponent();

@@ -36,12 +36,12 @@ namespace Talnovio.Cellinfo
         /// <param name="model">Модель данных</param>
         /// <param name="state">Состояние формы</param>
         /// <param name="manCoordinationSys">Менеджер координации над другими формами</param>
-        public CellinfoForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public CellinfoForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             this.InitializeComponent();
             // Switched only after the controls exist, and only when built with a model.
-            this.formManager.changeState(FormManagerStates.AllWinState);
+            this.formManager.changeState(FormManagerStates.DEFAULT);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Talnovio.Cellinfo
         /// </summary>
         /// <param name="dm">Модель данных</param>
         /// <returns>Форма для фильтрации</returns>
-        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // Заполнение модели фильтруемых полей фильтра
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

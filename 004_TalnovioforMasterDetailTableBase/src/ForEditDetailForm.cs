@@ -49,7 +49,7 @@ namespace Talnovio.forMasterDetailTableBaseForm
         /// </summary>
         public override void doBeforeCloseAction()
         {
-            detailDataModel.UpdateData(UpdateType.forUpdateDifferences);
+            detailDataModel.UpdateData(UpdateType.UPDATE);
             base.doBeforeCloseAction();
         }
 

@@ -37,10 +37,10 @@ namespace Talnovio.forMasterDetailTableBaseForm
 
         /// <summary>
         /// This path does not call fillArrayLinks, so arrayLinks stays null until something assigns
-        /// it. The base constructor receives FormStates.forNone.
+        /// it. The base constructor receives FormStates.SELECT_EDIT.
         /// </summary>
         public forMasterDetailTableViewAddEditBaseForm(DataModel dm, int activeRow,IManagerCoordinationSystem manCoordinationSys, string idMaster)
-            : base(dm,FormStates.forNone,manCoordinationSys)
+            : base(dm,FormStates.SELECT_EDIT,manCoordinationSys)
         {
             InitializeComponent();
             dataModel = dm;
@@ -378,7 +378,7 @@ namespace Talnovio.forMasterDetailTableBaseForm
                 // status is set before doPrintAction so an override already sees the action as
                 // started.
                 this.closeBtn.Enabled = false;
-                setInserUpdateActionStatus(InserUpdateActionStatus.forStartAction);
+                setInserUpdateActionStatus(InserUpdateActionStatus.ALLWAYS_SAVE);
                 doPrintAction();
             }
         }
@@ -451,9 +451,9 @@ namespace Talnovio.forMasterDetailTableBaseForm
                         foreach (var er in row.getErrors())
                         {
                             string s = "Ошибка в значении для столбца " + er.ColumName;
-                            if (er.ErrorType == ErrorDescript.ErrorTypes.forNotNull) s += ". Столбец не может быть пустым";
-                            else if (er.ErrorType == ErrorDescript.ErrorTypes.forNotCastType) s += ". Столбец содержит значение не совместимого с типом столбца типа";
-                            else if (er.ErrorType == ErrorDescript.ErrorTypes.forNotEnoughSize) s += ". Введенная длина превышает допустимую";
+                            if (er.ErrorType == ErrorDescript.ErrorTypes.NotFillNotNull) s += ". Столбец не может быть пустым";
+                            else if (er.ErrorType == ErrorDescript.ErrorTypes.NotCorrectValueForType) s += ". Столбец содержит значение не совместимого с типом столбца типа";
+                            else if (er.ErrorType == ErrorDescript.ErrorTypes.CurrentLegthGreaterMaxLength) s += ". Введенная длина превышает допустимую";
                             MessageBox.Show(s);
                         }// foreach (var er in row.getErrors())
                     }// if (!row.Added())
@@ -484,7 +484,7 @@ namespace Talnovio.forMasterDetailTableBaseForm
         {
             // Keys go to the shared handler only when formManager reports this form type;
             // otherwise this handler ignores them.
-            if(formManager.FormType==FormTypes.forMasterDetailTableViewAddEditBaseForm)
+            if(formManager.FormType==FormTypes.MASTERDETAIL_FORM)
             formManager.forOneTableViewBaseForm_KeyDown(sender, e);
         }
 

@@ -11,11 +11,11 @@ namespace Talnovio.ListWindowsForReports
         /// </summary>
         public void createLinkes()
         {
-            // The length must equal the number of entries filled below, which is 45, indices 0 to
-            // 44. Adding a code without raising this number throws IndexOutOfRangeException.
+            // The length must equal the number of entries filled below, which is 46, indices 0 to
+            // 45. Adding a code without raising this number throws IndexOutOfRangeException.
             // Raising it without filling the new slot leaves an entry whose nameReport and
             // nameDelegate are both null.
-            linkes = new WindowForReportInfo[45];
+            linkes = new WindowForReportInfo[46];
             linkes[0].nameReport = "REPORT_FORMP50";
             linkes[0].nameDelegate = Talnovio.WC.Reports.FormP50.ReportFormP50MainForm.createWindow;
             linkes[1].nameReport = "REPORT_FORMP50_V_2";
@@ -111,6 +111,8 @@ namespace Talnovio.ListWindowsForReports
             linkes[43].nameDelegate = Talnovio.WC.Reports.MO5_XLS.MO5_XLSForm.createWindow;
             linkes[44].nameReport = "REPORT_CREATE_CASHDOC";
             linkes[44].nameDelegate = Talnovio.WC.Reports.CreateChashDocs.CreateChashDocsForm.createWindow;
+            linkes[45].nameReport = "REPORT_FOR_ARCHIVATOR";
+            linkes[45].nameDelegate = Talnovio.Archivator.ArchivatorForm.createWindow;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using Talnovio.ManagerAutorisation;
 using Talnovio.SystemFunctions;
 using System.Collections;
 using Talnovio.ManagerMainWindow;
+using Talnovio.ManagerError;
 
 namespace Talnovio.ManagerConnection
 {

@@ -108,7 +108,7 @@ namespace Talnovio.ManagerCoordination
       form = createWindow(param);
       if (form != null)
       {
-        if (param.formStates == FormStates.VibranMaster) 
+        if (param.formStates == FormStates.SELECT_ID_EDIT) 
         {
           DataModel leadingDm = form.getLeadingDataModel();
           
@@ -291,8 +291,8 @@ namespace Talnovio.ManagerCoordination
                 {
                     param.owner.AddOwnedForm(rezult as Form);
                     // MDI child only when asked for and the state is
-                    // OptionalIndependentFormsPerTable; otherwise a given parent control is used.
-                    if (param.showAsChild == true && param.formStates == FormStates.OptionalIndependentFormsPerTable)
+                    // SELECT_EDIT; otherwise a given parent control is used.
+                    if (param.showAsChild == true && param.formStates == FormStates.SELECT_EDIT)
                     {
                         ((Form)rezult).MdiParent = param.owner;
                     }

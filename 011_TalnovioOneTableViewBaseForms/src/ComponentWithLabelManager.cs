@@ -57,13 +57,13 @@ namespace Talnovio.OneTableViewBaseForms
         {
             // The value lookup works on a plain ComboBox, so the inner one is taken.
             ComboBox cBox = exCBoxForSource.getComboBox();
-            String val = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cBox, fieldNameForVisualisation);
+            String val = Talnovio.SystemFunctions.ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cBox, fieldNameForVisualisation);
             lblForName.Text = val;
         }//managed_ExtendedComboBox_SelectedValueChanged
 
         private void ComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            string val = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cBoxForSource, fieldNameForVisualisation);
+            string val = Talnovio.SystemFunctions.ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cBoxForSource, fieldNameForVisualisation);
             lblForName.Text = val;
         }//ComboBox_SelectedValueChanged
     }//class

@@ -90,9 +90,9 @@ namespace Talnovio.OneTableViewBaseForms
                 // stays unset.
                 if (!String.IsNullOrEmpty(valueTxtBox.Text) && valueTxtBox.Text != GET_ALL)
                 {    
-                    // The text goes through the mask formatter and is matched with Contains.
+                    // The text goes through the mask formatter and is matched with LIKE.
                     fm[ColumForFilter].Value = DefaultFilterForm.FilterFunctions.formatMaskSymbol(valueTxtBox.Text);
-                    fm[ColumForFilter].SqlOperation = Talnovio.DataModels.SqlOperations.Contains;
+                    fm[ColumForFilter].SqlOperation = Talnovio.DataModels.SqlOperations.LIKE;
                 }
                 if (hasExConstr())
                 {

@@ -76,7 +76,7 @@ namespace Talnovio.OneTableViewBaseForms
             {
                 foreach ( ColumValueFilterInfo fi in this.gridFilterValues )
                 {
-                    if ( isFilterValuePresent( fi ) || ( fi.SqlOperation == SqlOperations.IsNull || fi.SqlOperation == SqlOperations.IsNotNull ) )
+                    if ( isFilterValuePresent( fi ) || ( fi.SqlOperation == SqlOperations.ISNULL || fi.SqlOperation == SqlOperations.ISNOTNULL ) )
                     {
                         if ( result.Length == 0 )
                         {
@@ -158,7 +158,7 @@ namespace Talnovio.OneTableViewBaseForms
         {
             // LIKE is dropped for numeric columns, leaving just the column name in the clause.
             // Numeric values are appended unquoted.
-            if ( sqlop == SqlOperations.IsNull || sqlop == SqlOperations.IsNotNull )
+            if ( sqlop == SqlOperations.ISNULL || sqlop == SqlOperations.ISNOTNULL )
             {
                 result.Append( " " + FilterModel.sqlOperationToString( sqlop ) + " " );
             }
@@ -197,7 +197,7 @@ namespace Talnovio.OneTableViewBaseForms
                     result.Append( " '" + fi.Value + "' " );
                 }
             }
-            else if ( sqlop != SqlOperations.IsNull && sqlop != SqlOperations.IsNotNull )
+            else if ( sqlop != SqlOperations.ISNULL && sqlop != SqlOperations.ISNOTNULL )
             {
                 result.Append( " " + FilterModel.sqlOperationToString( sqlop ) + " " );
                 result.Append( " '" + fi.Value + "' " );
@@ -214,7 +214,7 @@ namespace Talnovio.OneTableViewBaseForms
         {
             result.Append( " " + FilterModel.sqlOperationToString( sqlop ) + " " );
 
-            if ( sqlop != SqlOperations.IsNull && sqlop != SqlOperations.IsNotNull )
+            if ( sqlop != SqlOperations.ISNULL && sqlop != SqlOperations.ISNOTNULL )
             {
                 if ( sqlop == SqlOperations.LIKE ) result.Append( " '" + fi.Value + "' " );
                 else if ( fi.Type.Name.ToUpper() == "VARCHAR" || fi.Type.Name.ToUpper() == "VARCHAR" )
@@ -223,12 +223,12 @@ namespace Talnovio.OneTableViewBaseForms
             }
             else
             {
-                if ( sqlop == SqlOperations.IsNull )
+                if ( sqlop == SqlOperations.ISNULL )
                 {
                     // For text columns, an IsNull check also matches a value of a single space.
                     result.Append( " or " + fi.ColumName + "= ' ' " );
                 }
-                if ( sqlop == SqlOperations.IsNotNull )
+                if ( sqlop == SqlOperations.ISNOTNULL )
                 {
                     // For text columns, an IsNotNull check also adds a clause for values other
                     // than a single space.

@@ -5,7 +5,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using C_NullParamException = Talnovio.ManagerConnection.NullParamException;
 using C_ManagerConnectionSystem = Talnovio.ManagerConnection.ManagerConnectionSystem;
 
 using Talnovio.DataModels;
@@ -154,7 +153,7 @@ namespace Talnovio.OneTableViewBaseForms
 					extendedCBoxComponent.KeyDown += new KeyEventHandler(defIAddEditRelease.CBox_KeyDown);
 					LinkComponentField.FindLinkCompomentFieldTypeResult res;
 					LinkComponentField find = defIAddEditRelease.findLinkComponentInfo(defIAddEditRelease.arrayLinks, fieldName, out res);
-					if (res == LinkComponentField.FindLinkCompomentFieldTypeResult.Ok)
+					if (res == LinkComponentField.FindLinkCompomentFieldTypeResult.PRESENT)
 					{
 						DataModel dm; DataTable dt;
 						createDataSourceForTable(defIAddEditRelease.openSelectFunctions, find.nameForeignTable, out dm, out dt);
@@ -177,7 +176,7 @@ namespace Talnovio.OneTableViewBaseForms
 					cBoxComponent.KeyDown += new KeyEventHandler(defIAddEditRelease.CBox_KeyDown);
 					LinkComponentField.FindLinkCompomentFieldTypeResult res;
 					LinkComponentField find = defIAddEditRelease.findLinkComponentInfo(defIAddEditRelease.arrayLinks, fieldName, out res);
-					if (res == LinkComponentField.FindLinkCompomentFieldTypeResult.Ok)
+					if (res == LinkComponentField.FindLinkCompomentFieldTypeResult.PRESENT)
 					{
 						DataModel dm; DataTable dt;
 						createDataSourceForTable(defIAddEditRelease.openSelectFunctions, find.nameForeignTable, out dm, out dt);
@@ -387,9 +386,9 @@ namespace Talnovio.OneTableViewBaseForms
 			{
 				FbConnection paramConnectionNotTransaction = this.managerCoordinationSystem.getManagerConnectionSystem().getNewOpenConnection(ref paramConnecionList);
 				FbTransaction paramTranzaction = paramConnectionNotTransaction.BeginTransaction();
-				// The code status is set to Inwork before the code is generated, and only
+				// The code status is set to RESERV before the code is generated, and only
 				// changeCodeStatus receives this transaction.
-				Talnovio.DataModels.DataModel.changeCodeStatus(ref paramConnectionNotTransaction, ref paramTranzaction, ref this.dataModel, DataModel.CodeStatus.Inwork);
+				Talnovio.DataModels.DataModel.changeCodeStatus(ref paramConnectionNotTransaction, ref paramTranzaction, ref this.dataModel, DataModel.CodeStatus.RESERV);
 
 				//заполнить код...
 				string fieldNameForSetCode = Talnovio.DataModels.DataModel.getFieldNameForSetCode(ref paramConnection, ref dataModel);
@@ -982,13 +981,13 @@ namespace Talnovio.OneTableViewBaseForms
 		/// </summary>
 		public LinkComponentField findLinkComponentInfo(LinkComponentField[] arrayLinks, string fieldName, out LinkComponentField.FindLinkCompomentFieldTypeResult result)
 		{
-			result = LinkComponentField.FindLinkCompomentFieldTypeResult.Null;
+			result = LinkComponentField.FindLinkCompomentFieldTypeResult.NOTPRESENT;
 			LinkComponentField findLink = new LinkComponentField();
 			foreach (LinkComponentField lcf in arrayLinks)
 			{
 				if (lcf.nameVisualisationField == fieldName)
 				{
-					result = LinkComponentField.FindLinkCompomentFieldTypeResult.Ok;
+					result = LinkComponentField.FindLinkCompomentFieldTypeResult.PRESENT;
 					return lcf;
 				}
 			}

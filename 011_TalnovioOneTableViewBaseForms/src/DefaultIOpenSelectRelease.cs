@@ -48,7 +48,7 @@ namespace Talnovio.OneTableViewBaseForms
         public SendQueryParam openSelectedWindowToEdit(string nameTable)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.EditMode);
+            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SELECT_EDIT);
             managerCoordinationSystem.sendQuery(ref param);
             return param;
         }
@@ -60,7 +60,7 @@ namespace Talnovio.OneTableViewBaseForms
         public SendQueryParam openSelectedWindowAsChildToEdit(string nameTable)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.EditMode);
+            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SELECT_EDIT);
             param.showAsChild = true;
             managerCoordinationSystem.sendQuery(ref param);
             return param;
@@ -73,7 +73,7 @@ namespace Talnovio.OneTableViewBaseForms
         public SendQueryParam openSelectedWindow(string nameTable)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             managerCoordinationSystem.sendQuery(ref param);
             return param;
         }
@@ -81,7 +81,7 @@ namespace Talnovio.OneTableViewBaseForms
         public DataModel getDataModelForTable(string tableName)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             return managerCoordinationSystem.getDataModelForTable(ref param);
         }
 
@@ -91,7 +91,7 @@ namespace Talnovio.OneTableViewBaseForms
         public DataModel getDataModelForTableIgnorePreloadTables(string tableName)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             param.doNotUsePreloadTables = true;
             return managerCoordinationSystem.getDataModelForTable(ref param);
         }
@@ -99,7 +99,7 @@ namespace Talnovio.OneTableViewBaseForms
         public DataModel getEmptyDataModelForTable(string tableName)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             return managerCoordinationSystem.getEmptyDataModelForTable(ref param);
         }
         
@@ -110,7 +110,7 @@ namespace Talnovio.OneTableViewBaseForms
         public DataModel getDataModelWithFilterModelForTable(string tableName, ref FilterModel filterModel)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             param.newFilterModel = filterModel;
             return managerCoordinationSystem.getDataModelForTable(ref param);
         }
@@ -118,7 +118,7 @@ namespace Talnovio.OneTableViewBaseForms
         public DataModel getDataModelWithDependedModelsForTable(string tableName, List<string> dependedModels, string selectedIdInMainTable)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(tableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             return managerCoordinationSystem.getDataModelWithDependedModelsForTable(ref param, dependedModels, selectedIdInMainTable);
         }
 
@@ -128,21 +128,21 @@ namespace Talnovio.OneTableViewBaseForms
         public void fillDependedDataModelsForDataModelSelectId(ref DataModel mainDataModel, List<string> dependedModels, string selectedIdInMainTable)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(mainDataModel.TableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(mainDataModel.TableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             managerCoordinationSystem.fillDependedDataModelsForDataModelSelectId(ref mainDataModel, ref param, dependedModels, selectedIdInMainTable);
         }
 
         public void fillDependedDataModelsForDataModel(ref DataModel mainDataModel, List<string> dependedModels)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(mainDataModel.TableName, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(mainDataModel.TableName, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             managerCoordinationSystem.fillDependedDataModelsForDataModel(ref mainDataModel, ref param, dependedModels);
         }
 
         public SendQueryParam openSelectedWindowWithFilterModel(string nameTable, ref FilterModel filterModel)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SelectMode);
+            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SELECT_ID_EDIT);
             param.newFilterModel = filterModel;
             managerCoordinationSystem.sendQuery(ref param);
             return param;
@@ -151,7 +151,7 @@ namespace Talnovio.OneTableViewBaseForms
         public SendQueryParam openSelectedWindowWithFilterModelToEdit(string nameTable, ref FilterModel filterModel)
         {
             SendQueryParam param = new SendQueryParam();
-            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.EditMode);
+            setUpSendQueryParam(nameTable, ref param, DataModels.FormStates.SELECT_EDIT);
             param.newFilterModel = filterModel;
             managerCoordinationSystem.sendQuery(ref param);
             return param;

@@ -8,7 +8,6 @@ using FirebirdSql.Data.FirebirdClient;
 
 using Talnovio.ManagerConnection;
 using Talnovio.ManagerAutorisation;
-using Talnovio.ManagerAutorisation.ManagerAutorisationDataModels;
 using Talnovio.ManagerMainWindow;
 using Talnovio.DataModels;
 
@@ -24,7 +23,7 @@ namespace Talnovio.OneTableViewBaseForms
             } // ForOneTableView
 
         public ForOneTableViewEditListBaseForm( DataModel model, FormStates state, Talnovio.DataModels.IManagerCoordinationSystem manCoordinationSys)
-            : base(model, FormStates.UpdateForm, manCoordinationSys)
+            : base(model, FormStates.SELECT_EDIT, manCoordinationSys)
             {
             // Редактируемый грид
             firstDbGrid.ReadOnly = false; // update 13.01.2011

@@ -135,7 +135,7 @@ namespace Talnovio.OneTableViewBaseForms
             {
                 FilterModel fm = dmForRepCode.getSqlTxts().createEmptyFilterModel();
                 fm["REPORT_CODE"].Value = sysRepCode;
-                fm["REPORT_CODE"].SqlOperation = SqlOperations.Equals;
+                fm["REPORT_CODE"].SqlOperation = SqlOperations.EQUAL;
                 dmForRepCode = getDataModelWithFilterModelForTable("REPORTTYPE", ref fm);
 
                 if (dmForRepCode != null)

@@ -378,7 +378,7 @@ namespace Talnovio.OneTableViewBaseForms
                 {
                     bool result = dataModel.deleteRow(newRowNumber, true);
                     if (result)
-                        dataModel.UpdateData(UpdateType.INTERPOLATE);
+                        dataModel.UpdateData(UpdateType.DELETE);
                 }
             }
         } //applyUserInsert

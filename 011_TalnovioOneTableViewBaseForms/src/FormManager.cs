@@ -266,19 +266,19 @@ namespace Talnovio.OneTableViewBaseForms
             #region Enter
                     if (e.KeyCode == Keys.Return)
                     {
-                        // In EDIT state Enter edits the row. In VIEW state it records the current
+                        // In SELECT_EDIT state Enter edits the row. In SELECT_ID_EDIT state it records the current
                         // row as the chosen one and closes with OK. With no current row (-1) the
                         // form stays open.
                         if (isDbGridPresent()) {
                             switch (form.FormState)
                             {
-                                case FormStates.EDIT:
+                                case FormStates.SELECT_EDIT:
                                     {
                                         
                                         form.editRow();
                                         break;
                                     }//edit
-                                case FormStates.VIEW:
+                                case FormStates.SELECT_ID_EDIT:
                                     {
                                         DataModel dataModel = form.getCurWorkingDataModel();
                                         int numCurRow = FormGlobalFunctions.getNumCurrentRowFromDataSet(form.getCurWorkingDbGrid(), ref dataModel);

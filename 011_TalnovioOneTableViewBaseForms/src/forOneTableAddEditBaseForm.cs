@@ -730,13 +730,13 @@ namespace Talnovio.OneTableViewBaseForms
 
                             string messageError = "Ошибка в значении для столбца " + error.ColumName;
 
-                            if (error.ErrorType == ErrorDescript.ErrorTypes.EMPTY)
+                            if (error.ErrorType == ErrorDescript.ErrorTypes.NotFillNotNull)
                                 messageError += ". Столбец не может быть пустым";
                             else
-                                if (error.ErrorType == ErrorDescript.ErrorTypes.TYPE_ERROR)
+                                if (error.ErrorType == ErrorDescript.ErrorTypes.NotCorrectValueForType)
                                     messageError += ". Столбец содержит значение не совместимого с типом столбца типа";
                                 else
-                                    if (error.ErrorType == ErrorDescript.ErrorTypes.BIG_STRING)
+                                    if (error.ErrorType == ErrorDescript.ErrorTypes.CurrentLegthGreaterMaxLength)
                                         messageError += ". Введенная длина превышает допустимую";
                             MessageBox.Show(messageError);
                         }

@@ -468,14 +468,14 @@ namespace Talnovio.OneTableViewBaseForms
 
         /// <summary>
         /// Takes the next code from the code table; the one-space template is passed with
-        /// AFTER_EXIST_QUANTITY_PARAM.
+        /// AFTER_CODER.
         /// </summary>
         public static string genDefaultCode(ref IManagerCoordinationSystem managerCoordinationSystem, ref DataModel dataModel, out string id)
         {
             string shablon = " ";
             ArrayList errors = new ArrayList();
             FbConnection connection = managerCoordinationSystem.getManagerConnectionSystem().getNewConnection(ref errors);
-            string result = dataModel.getCode(DataModel.ShablonPosition.AFTER_EXIST_QUANTITY_PARAM, shablon, out id, ref connection);
+            string result = dataModel.getCode(DataModel.ShablonPosition.AFTER_CODER, shablon, out id, ref connection);
             return result;
 
         }
@@ -590,7 +590,7 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// The editor was cancelled (neither Yes nor OK), so the reserved code is marked RELEASED
+        /// The editor was cancelled (neither Yes nor OK), so the reserved code is marked FREE
         /// in the code table. The open connection and transaction are not committed or disposed
         /// here.
         /// </summary>
@@ -609,14 +609,14 @@ namespace Talnovio.OneTableViewBaseForms
 
                     FbConnection fbConnection = managerCoordinationSystem.getManagerConnectionSystem().getNewOpenConnection(ref errors);
                     FbTransaction fbTransaction = fbConnection.BeginTransaction();
-                    DataModel.changeCodeStatus(ref fbConnection, ref fbTransaction, ref dataModel, DataModel.CodeStatus.RELEASED);
+                    DataModel.changeCodeStatus(ref fbConnection, ref fbTransaction, ref dataModel, DataModel.CodeStatus.FREE);
 
                 }
             }
         }
 
         /// <summary>
-        /// The row was accepted, so its code is moved to ONCONTROL.
+        /// The row was accepted, so its code is moved to INUSE.
         /// </summary>
         protected virtual void doAfterInsertAction()
         {
@@ -631,7 +631,7 @@ namespace Talnovio.OneTableViewBaseForms
 
                     FbConnection fbConnection = managerCoordinationSystem.getManagerConnectionSystem().getNewOpenConnection(ref errors);
                     FbTransaction fbTransaction = fbConnection.BeginTransaction();
-                    DataModel.changeCodeStatus(ref fbConnection, ref fbTransaction, ref dataModel, DataModel.CodeStatus.ONCONTROL);
+                    DataModel.changeCodeStatus(ref fbConnection, ref fbTransaction, ref dataModel, DataModel.CodeStatus.INUSE);
 
                 }
 
@@ -1056,17 +1056,17 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// In EDIT_VIEW a double click edits the row; in SELECT_VIEW it records the row as selected
+        /// In SELECT_EDIT a double click edits the row; in SELECT_ID_EDIT it records the row as selected
         /// and closes the form with OK.
         /// </summary>
         void firstDbGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             switch (state)
             {
-                case FormStates.EDIT_VIEW:
+                case FormStates.SELECT_EDIT:
                     editRow();
                     break;
-                case FormStates.SELECT_VIEW:
+                case FormStates.SELECT_ID_EDIT:
                     DataModel dataModel = getWorkingDataModel();
                     int numRow =  FormGlobalFunctions.getNumCurrentRowFromDataSet((DataGridView)sender, ref dataModel);
                     if (numRow >= 0)
@@ -1150,7 +1150,7 @@ namespace Talnovio.OneTableViewBaseForms
                         if (numRow >= 0)
                         {
                             if (dataModel.deleteRow(numRow, true))
-                                dataModel.UpdateData(UpdateType.DEFERRED);
+                                dataModel.UpdateData(UpdateType.DELETE);
                             doAfterDeleteAction();
                         }
                     }
@@ -1245,11 +1245,11 @@ namespace Talnovio.OneTableViewBaseForms
                    foreach (ErrorDescript error in newRow.getErrors())
                    {
                        string errMesage= "Ошибка в значении для столбца "+error.ColumName  ;
-                       if (error.ErrorType == ErrorDescript.ErrorTypes.NOT_NULL)
+                       if (error.ErrorType == ErrorDescript.ErrorTypes.NotFillNotNull)
                            errMesage += ". Столбец не может быть пустым";
-                       else if (error.ErrorType == ErrorDescript.ErrorTypes.DATA_TYPE)
+                       else if (error.ErrorType == ErrorDescript.ErrorTypes.NotCorrectValueForType)
                            errMesage += ". Столбец содержит значение не совместимого с типом столбца типа";
-                       else if (error.ErrorType == ErrorDescript.ErrorTypes.DATA_LENGTH)
+                       else if (error.ErrorType == ErrorDescript.ErrorTypes.CurrentLegthGreaterMaxLength)
                            errMesage += ". Введенная длина превышает допустимую";
                        MessageBox.Show(errMesage); 
                    }
@@ -1260,12 +1260,12 @@ namespace Talnovio.OneTableViewBaseForms
 
 
         /// <summary>
-        /// Only GENERAL models get focus and the first row selected when the form appears.
+        /// Only SingleTableModel models get focus and the first row selected when the form appears.
         /// </summary>
         private void forOneTableViewBaseForm_Shown(object sender, EventArgs e)
         {
             DataModel curModel = getCurWorkingDataModel();
-            if ((curModel == null) || (!(curModel.TypeDataModel == DataModel.DataModelType.GENERAL)))
+            if ((curModel == null) || (!(curModel.TypeDataModel == DataModel.DataModelType.SingleTableModel)))
                 return;
             DataGridView curDbGrid = getCurWorkingDbGrid();
             if (curDbGrid != null)

@@ -29,11 +29,11 @@ namespace Talnovio.PrintViewBaseForm
             InitializeComponent();
         }
 
-        public ForPrintViewBaseForm(Talnovio.DataModels.DataModel model, Talnovio.OneTableViewBaseForms.FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public ForPrintViewBaseForm(Talnovio.DataModels.DataModel model, Talnovio.DataModels.FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.New);
+            formManager.changeState(FormManagerStates.PRINTED);
              //нужно для того, чтобы формка не считала себя начальной (чтоб не влияло на результаты загрузок)
         }
 

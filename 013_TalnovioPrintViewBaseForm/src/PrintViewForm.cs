@@ -43,7 +43,7 @@ namespace Talnovio.PrintViewBaseForm
         /// <summary>
         /// The state passed on is default(FormStates), the enum's zero value.
         /// </summary>
-        protected PrintViewForm(Talnovio.DataModels.DataModel model,  ManagerCoordinationSystem manCoordinationSys)
+        protected PrintViewForm(Talnovio.DataModels.DataModel model,  IManagerCoordinationSystem manCoordinationSys)
             : base(model, default(FormStates), manCoordinationSys)
         {
           InitializeComponent();
@@ -236,7 +236,7 @@ namespace Talnovio.PrintViewBaseForm
         /// the form is built.
         /// </summary>
         public static new PrintViewForm Create(String tableName, Talnovio.DataModels.SqlTxtsDefaultReleaseForFrintViewForm sqls,
-      ManagerCoordinationSystem manCoordinationSys, ref AutorisationSystem auSys)
+      IManagerCoordinationSystem manCoordinationSys, ref AutorisationSystem auSys)
         {
             ArrayList user = new ArrayList();
             FirebirdSql.Data.FirebirdClient.FbConnection conn = manCoordinationSys.getManagerConnectionSystem().getNewConnection(ref user);
@@ -246,14 +246,14 @@ namespace Talnovio.PrintViewBaseForm
         }
 
         //загрузка таблицы которая уже изначально была откртыта
-        public static new PrintViewForm Create(Talnovio.DataModels.DataModel dm, ManagerCoordinationSystem manCoordinationSys)
+        public static new PrintViewForm Create(Talnovio.DataModels.DataModel dm, IManagerCoordinationSystem manCoordinationSys)
         {
            // Reuses a model that is already loaded; nothing is reloaded.
            return new PrintViewForm(dm, manCoordinationSys);
         }
 
         //создает форму фильтра, выбранной таблицы
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // Each call replaces the model's filter model with a fresh one built from the current
             // filter SQL text.

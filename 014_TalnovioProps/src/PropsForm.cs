@@ -18,15 +18,15 @@ namespace Talnovio.Props
             InitializeComponent();
         }
 
-        public PropsForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public PropsForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Forces single-record mode, whatever state was handed to the base constructor.
-            formManager.changeState(FormManagerStates.singleState); 
+            // Forces the default state, whatever state was handed to the base constructor.
+            formManager.changeState(FormManagerStates.DEFAULT); 
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The new filter model is built from the current one and set on the model before the
             // filter form is created with that same model.

@@ -13,6 +13,7 @@ using TextBoxWithButton;
 using Talnovio.ManagerAutorisation;
 using Talnovio.ManagerCoordination;
 using Talnovio.ManagerConnection;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.Report.SaldoSums {
     public class SaldoSumsForm : ForOneTableViewFilterBaseForm {
@@ -101,14 +102,14 @@ namespace Talnovio.Report.SaldoSums {
             DataModel dataModel = null;
             DataTable dt = null;
 
-            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "TYPEPAY", ref dataModel, ref dt);
+            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "TYPEPAY", out dataModel, out dt);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cbox, "NAMETYPEPAY", "ID_TYPEPAY", dataModel, dt);
 
             #endregion
 
             // This initial report is replaced in doReportWork, which always picks its own
             // template.
-            report = new ReportSaldoSums((ConnectionSystem)currentConnectionSystem(), filterModel, "bankcashdocdep.rst",
+            report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "bankcashdocdep.rst",
                 this.reportManager, "REPDS", reportDataSet, this);
         }
 
@@ -140,13 +141,13 @@ namespace Talnovio.Report.SaldoSums {
             this.bindingComponentToFilterModel();
             switch (repTypeInfo) {
                 case "0":
-                    report = new ReportSaldoSums((ConnectionSystem)currentConnectionSystem(), filterModel, "sldsumsex.rst",
+                    report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "sldsumsex.rst",
                         this.reportManager, "REPDS", reportDataSet, this);
                     report.setFilter(filterModel);
                     report.createAndShowReport();
                     break;
                 case "1":
-                    report = new ReportSaldoSums((ConnectionSystem)currentConnectionSystem(), filterModel, "sldsums.rst",
+                    report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "sldsums.rst",
                         this.reportManager, "REPDS", reportDataSet, this);
                     report.setFilter(filterModel);
                     report.createAndShowReport();

@@ -928,7 +928,7 @@ namespace Talnovio.SqlFieldsInfoArray
             this.displayInfoArrayDM.loadData();
 
             this.formManager = new OneTableViewBaseForms.FormManager(this, this.getCurWorkingDbGrid());
-            this.formManager.changeState(OneTableViewBaseForms.FormManagerStates.View);
+            this.formManager.changeState(OneTableViewBaseForms.FormManagerStates.DEFAULT);
 
             this.detailDataModel = this.displayInfoArrayDM;
         }

@@ -44,8 +44,8 @@ namespace Talnovio.SqlFieldsInfoArray
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The window opens in view mode.
-            formManager.changeState(FormManagerStates.FORMVIEW);
+            // The window opens in the default state.
+            formManager.changeState(FormManagerStates.DEFAULT);
         }
 
 

@@ -32,7 +32,7 @@ namespace Talnovio.Usersprog
             InitializeComponent();
 
         }
-        public UsersprogAddEditForm(DataModel dm, Int32 activeRow, ManagerCoordinationSystem mCoordSys)
+        public UsersprogAddEditForm(DataModel dm, Int32 activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

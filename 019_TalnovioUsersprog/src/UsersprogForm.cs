@@ -29,16 +29,16 @@ namespace Talnovio.Usersprog
             InitializeComponent();
         }
 
-        public UsersprogForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public UsersprogForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The form always opens in VIEW mode, whatever state was given to the base
+            // The form always opens in the DEFAULT state, whatever state was given to the base
             // constructor.
-            formManager.changeState(FormManagerStates.VIEW);
+            formManager.changeState(FormManagerStates.DEFAULT);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The new filter model wraps the current one and is set on the data model before the
             // filter form is built, so the form sees it.

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using Talnovio.ManagerError;
 using Talnovio.ManagerConnection;
-using Talnovio.ManagerError.Condition;
+using static Talnovio.ManagerError.Condition;
 using FirebirdSql.Data.FirebirdClient;
 
 
@@ -34,7 +34,7 @@ namespace Talnovio.WageCalculator
             errorInfo.EventTime = DateTime.Now.ToShortTimeString();
             errorInfo.EventData = DateTime.Now.ToShortDateString();
             errorInfo.levelError = levelError;
-            errorInfo.typeError = TypeError.BUSINESSLOGICERROR;
+            errorInfo.typeError = TypeError.ERRORMESSAGE;
             errorInfo.storedErrorCodeFromLogic = getLogicErrorCode();
             errorInfo.storedErrorCodeFromSource = getSourceErrorCode();
             errorInfo.descriptionFromLogic = logicAdditionMessage;

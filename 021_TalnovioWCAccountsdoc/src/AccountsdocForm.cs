@@ -28,7 +28,7 @@ namespace Talnovio.WC.Accountsdoc
              base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.formShowState);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

@@ -61,8 +61,8 @@ namespace Talnovio.WC.Advancedoc {
 
                 this.formManager = new Talnovio.OneTableViewBaseForms.FormManager(this,
                     base.getCurWorkingDbGrid());
-                this.formManager.changeState(Talnovio.OneTableViewBaseForms.FormManagerStates.ViewState);
-                this.formManager.setFormType(Talnovio.OneTableViewBaseForms.FormTypes.DetailFormType);
+                this.formManager.changeState(Talnovio.OneTableViewBaseForms.FormManagerStates.PRINTED);
+                this.formManager.setFormType(Talnovio.OneTableViewBaseForms.FormTypes.MASTERDETAIL_FORM);
             }
 
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs) {
@@ -275,7 +275,7 @@ namespace Talnovio.WC.Advancedoc {
             this.nadvancedocLbl = new System.Windows.Forms.Label();
             this.nadvancedocTxtBox = new System.Windows.Forms.TextBox();
             this.dateadvancedocLbl = new System.Windows.Forms.Label();
-            this.dateadvancedocDTxtBox = new DateTextBox.DateTextBox();
+            this.dateadvancedocDTxtBox = new global::DateTextBox.DateTextBox();
             this.typeadvancedocLbl = new System.Windows.Forms.Label();
             this.typedocCBox = new System.Windows.Forms.ComboBox();
             this.about1Lbl = new System.Windows.Forms.Label();

@@ -25,8 +25,7 @@ namespace Talnovio.WC.Advancedoc {
             : base(model, state, manCoordinationSys)
         {
             this.InitializeComponent();
-            // The list opens in select state.
-            this.formManager.changeState(FormManagerStates.SelectState);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {

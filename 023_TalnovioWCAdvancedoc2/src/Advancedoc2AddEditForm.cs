@@ -52,8 +52,8 @@ namespace Talnovio.WC.Advancedoc2
             // The form manager is built after the detail model is loaded, because it takes the
             // working grid, which shows detailDataModel.
             formManager = new FormManager(this, getCurWorkingDbGrid());
-            formManager.changeState(FormManagerStates.None);
-            formManager.setFormType(FormTypes.DetailTable);
+            formManager.changeState(FormManagerStates.PRINTED);
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

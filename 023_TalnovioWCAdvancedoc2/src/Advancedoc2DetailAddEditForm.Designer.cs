@@ -5,6 +5,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.DataModels;
 using Talnovio.SystemFunctions;
 using System;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Advancedoc2
 {

@@ -29,9 +29,7 @@ namespace Talnovio.WC.Advancedoc2
             IManagerCoordinationSystem manCoordinationSys):base(model,state,manCoordinationSys)
         {
             this.InitializeComponent();
-            // The list opens in browsing mode; other modes come later from the base form's
-            // buttons.
-            formManager.changeState(FormManagerStates.Browsing);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         #region перегруженные методы проверочные

@@ -12,6 +12,7 @@ using Talnovio.ManagerConnection;
 
 using Talnovio.SystemFunctions;
 using System.Data.Sql;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Balance
 {
@@ -57,7 +58,7 @@ namespace Talnovio.WC.Balance
         /// Working constructor. It builds the controls first, then fills them and binds them to the
         /// row at activeRow.
         /// </summary>
-        public BalanceAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public BalanceAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();
@@ -153,7 +154,7 @@ namespace Talnovio.WC.Balance
             FilterModel fModel = dataModelKekvdetObj.getSqlTxts().createEmptyFilterModel();
             fModel[columnKeys].Value = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref codekekvCBox,
                 "CODEKEKV");
-            fModel[columnKeys].SqlOperation = SqlOperations.Equality;
+            fModel[columnKeys].SqlOperation = SqlOperations.EQUAL;
             DataModel dm = getDataModelWithFilterModelForTable(tableName, ref fModel);
             DataSet ds = dm.getDataSource();
            

@@ -37,13 +37,13 @@ namespace Talnovio.WC.Balance
         }
 
         public BalanceForm(DataModel model, FormStates state, 
-            ManagerCoordinationSystem manCoordinationSys)
+            IManagerCoordinationSystem manCoordinationSys)
             : base(model, state,manCoordinationSys)
         {
             InitializeComponent();
             // Runs only in the data constructor. The parameterless constructor leaves the form
             // manager state untouched.
-            formManager.changeState(FormManagerStates.EditLocals);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
  #endregion
 
@@ -53,7 +53,7 @@ namespace Talnovio.WC.Balance
         /// Создание фильтра с дополнительными настройками
         /// </summary>
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, 
-            ManagerCoordinationSystem mcs)
+            IManagerCoordinationSystem mcs)
         {
             // The current filter is wrapped in DefaultGridFilterModel and set on the model before
             // the filter form is built, so that form starts from the wrapped filter.

@@ -101,7 +101,7 @@ namespace Talnovio.WC.Balance
             {                
                 fm["DATEBALANCE"].LessValue = dtxtBegPeriod.TextValue;
                 fm["DATEBALANCE"].GreaterValue = dtxtEndPeriod.TextValue;
-                fm["DATEBALANCE"].SqlOperation = SqlOperations.BetweenGreaterEqualsLessEquals;
+                fm["DATEBALANCE"].SqlOperation = SqlOperations.BETWEEN;
             }
         }
 

@@ -70,10 +70,9 @@ namespace Talnovio.WC.Balancedoc
            
  //---------------------------------------------          
             formManager = new FormManager(this, getCurWorkingDbGrid());
-            // The form manager is created last, after the detail grid has data. It starts in add
-            // state.
-            formManager.changeState(FormManagerStates.IS_ADD);
-            formManager.setFormType(FormTypes.IS_ADD_EDIT_FORM);
+            // The form manager is created last, after the detail grid has data.
+            formManager.changeState(FormManagerStates.PRINTED);
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         }
 
         

@@ -5,6 +5,7 @@ using Talnovio.SystemFunctions;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data;
 using Talnovio.OneTableViewBaseForms;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Balancedoc
 {
@@ -85,7 +86,7 @@ namespace Talnovio.WC.Balancedoc
 
             FilterModel filterModelOther = dmOther.getSqlTxts().createEmptyFilterModel();
             filterModelOther[namefieldOtherFilter].Value = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref namekekvCBox, "CODEKEKV");
-            filterModelOther[namefieldOtherFilter].SqlOperation = SqlOperations.EQUALLY;
+            filterModelOther[namefieldOtherFilter].SqlOperation = SqlOperations.EQUAL;
 
             DataModel dm = getDataModelWithFilterModelForTable(namefieldOther, ref filterModelOther);
             DataSet dset = dm.getDataSource();

@@ -31,8 +31,7 @@ namespace Talnovio.WC.Balancedoc
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The list starts with its data editable.
-            formManager.changeState(FormManagerStates.IS_EDITABLEDATA);
+            formManager.changeState(FormManagerStates.PRINTED);
             
         }
 

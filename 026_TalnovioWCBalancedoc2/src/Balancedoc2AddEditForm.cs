@@ -272,8 +272,8 @@ namespace Talnovio.WC.Balancedoc2
                 idMasterTable, "BALANCEDOC2DET", sqlT, mCoordSys.getManagerConnectionSystem().getNewConnection(ref debug), ref aS);
             this.detailDataModel.loadData();            
             this.formManager = new FormManager(this, this.getCurWorkingDbGrid());
-            this.formManager.changeState(FormManagerStates.Base);
-            this.formManager.setFormType(FormTypes.Documents);
+            this.formManager.changeState(FormManagerStates.PRINTED);
+            this.formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
              
 
             //установка может ли быть изменен документ или нет если он проведен

@@ -100,7 +100,7 @@ namespace Talnovio.WC.Balancedoc2
             filterModTmp[filter_pole1].Value = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(
                                                                                                ref this.kekvCBox, 
                                                                                                filter_pole1);
-            filterModTmp[filter_pole1].SqlOperation = SqlOperations.NONE;
+            filterModTmp[filter_pole1].SqlOperation = SqlOperations.EQUAL;
 
             DataModel dmForKekvdet =
                 getDataModelWithFilterModelForTable(nameTableForKekvdet,
@@ -193,7 +193,7 @@ namespace Talnovio.WC.Balancedoc2
                     
                     try
                     {
-                        this.dataModel.UpdateData(UpdateType.DETAIL);
+                        this.dataModel.UpdateData(UpdateType.INSERT);
                         this.dataModel.ApplyChanges();
                     }
                     catch

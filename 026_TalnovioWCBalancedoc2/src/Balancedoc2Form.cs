@@ -78,9 +78,7 @@ namespace Talnovio.WC.Balancedoc2
             base(model, state, manCoordinationSys)
         {            
             InitializeComponent();
-            // The list opens in the main state, unlike the edit form, which starts in the base
-            // state.
-            this.formManager.changeState(FormManagerStates.Main);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

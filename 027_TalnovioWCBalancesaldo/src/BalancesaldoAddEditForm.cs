@@ -9,6 +9,7 @@ using Talnovio.DataModels;
 using Talnovio.ManagerCoordination;
 using Talnovio.ManagerConnection;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 
 namespace Talnovio.WC.Balancesaldo
@@ -52,7 +53,7 @@ namespace Talnovio.WC.Balancesaldo
         /// The coordinator of the interaction of the forms of the parameters Координатор взаимодействия форм параметров
         /// </param>
         public BalancesaldoAddEditForm(DataModel dm, int activeRow, 
-            ManagerCoordinationSystem mCoordSys)
+            IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             //Initializing components and controls added programmatically

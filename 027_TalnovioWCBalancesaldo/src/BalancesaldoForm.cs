@@ -37,18 +37,18 @@ namespace Talnovio.WC.Balancesaldo
 		/// <param name="state"></param>
         /// <param name="manCoordinationSys"></param>
 		public BalancesaldoForm(DataModel model, FormStates state, 
-			ManagerCoordinationSystem manCoordinationSys)
+			IManagerCoordinationSystem manCoordinationSys)
 			: base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-			formManager.changeState(FormManagerStates.USUAL);
+			formManager.changeState(FormManagerStates.PRINTED);
 		}
 
 		////////////
 		///парамаетры фильтрации колонок
 		//////////////
 		protected override Form createFilterForm(DataModel dm, DataGridView dgv, 
-			ManagerCoordinationSystem mcs)
+			IManagerCoordinationSystem mcs)
 		{
 			// The current filter is wrapped in a grid filter model and set on the data model
 			// before the filter form is built on that model.

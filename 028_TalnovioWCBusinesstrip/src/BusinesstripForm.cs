@@ -28,8 +28,8 @@ namespace Talnovio.WC.Businesstrip
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Switches to FILTER_SHOW only after the layout has been built.
-            formManager.changeState(FormManagerStates.FILTER_SHOW);
+            // Switches to DEFAULT only after the layout has been built.
+            formManager.changeState(FormManagerStates.DEFAULT);
         }
         
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

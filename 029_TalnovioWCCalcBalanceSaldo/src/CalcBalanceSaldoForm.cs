@@ -274,7 +274,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
 
             try
             {
-                dm.UpdateData(UpdateType.modify);
+                dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
             }
             catch

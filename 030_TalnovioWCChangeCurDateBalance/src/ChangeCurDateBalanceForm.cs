@@ -23,7 +23,7 @@ namespace Talnovio.WC.ChangeCurDateBalance
         }
 
         public ChangeCurDateBalanceForm(FilterModel fdm, 
-            ManagerCoordinationSystem mcs,
+            IManagerCoordinationSystem mcs,
             AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {

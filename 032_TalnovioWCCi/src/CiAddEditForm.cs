@@ -26,7 +26,7 @@ namespace Talnovio.WC.Ci
             this.InitializeComponent();
         }
 
-        public CiAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public CiAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             this.InitializeComponent();

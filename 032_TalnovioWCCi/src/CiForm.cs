@@ -28,18 +28,18 @@ namespace Talnovio.WC.Ci
         /// <summary>
         /// Switches to forEditing after the base constructor, whatever state was passed in.
         /// </summary>
-        public CiForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public CiForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             this.InitializeComponent();
-            this.formManager.changeState(FormManagerStates.forEditing);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
 
         #endregion Constructors
 
         #region DefaultFormOverride Methods
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is stored on dm before the filter form is built from that same dm.
             FilterModel fModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

@@ -21,7 +21,7 @@ namespace Talnovio.WC.Classshet
         base(model, state,manCoordinationSys)
         {           
             InitializeComponent();
-            this.formManager.changeState(FormManagerStates.DATA_ARE_EVAILABLE);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm,
                                                                     System.Windows.Forms.DataGridView dgv,

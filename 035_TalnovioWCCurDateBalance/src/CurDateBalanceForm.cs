@@ -22,7 +22,7 @@ namespace Talnovio.WC.CurDateBalance
             InitializeComponent();
             // Runs after InitializeComponent, so the form is activated only once its controls
             // exist.
-            formManager.changeState(FormManagerStates.ACTIVED_FORM);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
 		protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -29,7 +29,7 @@ namespace Talnovio.WC.Curdatecalczp
 		/// <param name="dm">Модель данных.</param>
 		/// <param name="activeRow">Активная строка для редактирования.</param>
 		/// <param name="mCoordSys">Обьект управляющий формами.</param>
-		public CurdatecalczpAddEditForm(DataModel dm, int activeRow, Talnovio.ManagerCoordination.ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys) {
+		public CurdatecalczpAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys) {
 			this.InitializeComponent();
 			// Runs after InitializeComponent because the controls it binds are created there. The
 			// parameterless constructor skips it, so that form stays unbound.

@@ -24,10 +24,10 @@ namespace Talnovio.WC.Curdatecalczp
 		/// <summary>
 		/// Конструктор.
 		/// </summary>
-		public CurdatecalczpForm(DataModel model, FormStates state, Talnovio.ManagerCoordination.ManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys) {
+		public CurdatecalczpForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys) {
 			this.InitializeComponent();
-			// The window opens in navigation state rather than an editing state.
-			formManager.changeState(FormManagerStates.nvigitionState);
+			// Search, filter and print are enabled for the list.
+			formManager.changeState(FormManagerStates.PRINTED);
 		}
 
 		#endregion
@@ -40,7 +40,7 @@ namespace Talnovio.WC.Curdatecalczp
 		/// <param name="dm">Модель данных.</param>
 		/// <param name="dgv">Таблица с данными.</param>
 		/// <returns>Возвращает Форму для фильтрации записей таблице.</returns>
-		protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, Talnovio.ManagerCoordination.ManagerCoordinationSystem mcs) {
+		protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {
 			// The filter model is put on dm before the filter form is built from the same dm.
 			FilterModel dfm = new Talnovio.OneTableViewBaseForms.DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(dfm);

@@ -30,7 +30,7 @@ namespace Talnovio.WC.CurDateDoc
             // changeState runs after InitializeComponent, once the designer controls exist.
             InitializeComponent();
             // сменить состояние формы
-            formManager.changeState(FormManagerStates.ModelEqualsThisForm);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

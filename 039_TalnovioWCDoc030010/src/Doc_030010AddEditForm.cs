@@ -15,6 +15,7 @@ namespace Talnovio.WC.Doc_030010
     using Talnovio.ManagerMainWindow;
     using Talnovio.OneTableViewBaseForms;
     using Talnovio.SystemFunctions;
+    using Talnovio.WC.Reports._DFExportToDbf;
     public class Doc_030010AddEditForm : forMasterDetailTableViewAddEditBaseForm
     {
         private string programCode;
@@ -98,8 +99,8 @@ namespace Talnovio.WC.Doc_030010
             // The form manager is created after the detail model exists, because it binds to the
             // working grid that getWorkingDataModel feeds.
             this.formManager = new FormManager(this, this.getCurWorkingDbGrid());
-            this.formManager.changeState(FormManagerStates.Editing);
-            this.formManager.setFormType(FormTypes.EditingOneTableViewForm);
+            this.formManager.changeState(FormManagerStates.PRINTED);
+            this.formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         }
 
         /// <summary>

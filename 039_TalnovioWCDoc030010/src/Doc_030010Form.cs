@@ -22,8 +22,8 @@ namespace Talnovio.WC.Doc_030010
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The list opens in show mode whatever state it was given.
-            formManager.changeState(FormManagerStates.InShowMode);
+            // Search, filter and print are enabled for the list, whatever state it was given.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm, 

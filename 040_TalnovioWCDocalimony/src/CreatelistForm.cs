@@ -371,7 +371,7 @@ namespace Talnovio.WC.Docalimony
             curRowDet["ADRESS"] = getAdress(curRow["ID_REMITTEE"].ToString());
 
             //выполняем проверку
-            this.detaildatamodel.UpdateData(UpdateType.Immediate);
+            this.detaildatamodel.UpdateData(UpdateType.INSERT);
 
             this.detaildatamodel.ApplyChanges();
 
@@ -640,7 +640,7 @@ namespace Talnovio.WC.Docalimony
 
                 ((ColumnBaseInfo)fm["ID_REMITTEE"]).ALiaseTableName = "REMITTEE";
                 ((ColumnValueInfo)fm["ID_REMITTEE"]).Value = id_remittee;
-                fm["ID_REMITTEE"].SqlOperation = SqlOperations.Equal;
+                fm["ID_REMITTEE"].SqlOperation = SqlOperations.EQUAL;
 
                 curDm = getDataModelWithFilterModelForTable(curDm.TableName, ref fm);
 
@@ -678,7 +678,7 @@ namespace Talnovio.WC.Docalimony
 
                 ((ColumnBaseInfo)fm["ID_REMITTEE"]).ALiaseTableName = "REMITTEE";
                 ((ColumnValueInfo)fm["ID_REMITTEE"]).Value = id_remittee;
-                fm["ID_REMITTEE"].SqlOperation = SqlOperations.Equal;
+                fm["ID_REMITTEE"].SqlOperation = SqlOperations.EQUAL;
 
                 curDm = getDataModelWithFilterModelForTable(curDm.TableName, ref fm);
 

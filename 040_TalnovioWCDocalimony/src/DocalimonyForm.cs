@@ -18,9 +18,9 @@ namespace Talnovio.WC.Docalimony
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Runs after the base constructor, so the form always opens in view state, whatever
-            // state was passed in.
-            formManager.changeState(FormManagerStates.VIEW_STATE);
+            // Runs after the base constructor: search, filter and print are enabled for the list,
+            // whatever state was passed in.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

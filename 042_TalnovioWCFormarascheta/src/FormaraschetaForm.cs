@@ -23,9 +23,9 @@ namespace Talnovio.WC.Formarascheta
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Only the parameterised constructor sets the forBaseFilling state, and it does so
-            // once the controls exist.
-            formManager.changeState(FormManagerStates.forBaseFilling);
+            // Only the parameterised constructor sets the state, and it does so once the controls
+            // exist.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
 

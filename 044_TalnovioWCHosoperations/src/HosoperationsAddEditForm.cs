@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.DataModels;
-using Talnovio.OneTableViewBaseForms.ComboBoxFunctions;
+using static Talnovio.OneTableViewBaseForms.ComboBoxFunctions;
 
 namespace Talnovio.WC.Hosoperations
 {

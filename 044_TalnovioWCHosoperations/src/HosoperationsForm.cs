@@ -26,7 +26,7 @@ namespace Talnovio.WC.Hosoperations
             :base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.try_to_show_form);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace Talnovio.WC.Mo5
             curRow["ABOUTOPERATION"] = nameop;
 
             // This runs once per inserted row, so N source rows cause N update and apply rounds.
-            detailDataModel.UpdateData(UpdateType.none);
+            detailDataModel.UpdateData(UpdateType.INSERT);
             detailDataModel.ApplyChanges();
         }
 
@@ -309,9 +309,9 @@ namespace Talnovio.WC.Mo5
             detailDataModel.loadData();
 
             formManager = new FormManager(this, this.getCurWorkingDbGrid());
-            formManager.changeState(FormManagerStates.none);
+            formManager.changeState(FormManagerStates.PRINTED);
 
-            formManager.setFormType(FormTypes.DetailOrder);
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         
             // This same filter model instance is handed to the report below. It is also read by
             // doTemplateAction, which builds its query from whatever entries the model holds at

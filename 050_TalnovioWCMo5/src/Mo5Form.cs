@@ -40,7 +40,7 @@ namespace Talnovio.WC.Mo5
             InitializeComponent();
 
             // установка параметров на контроллер 
-            formManager.changeState(FormManagerStates.main);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace Talnovio.WC.Nalognaklad
       ParamValues paramValues = new ParamValues();
       ArrayList curErrList = new ArrayList();
       FbDataReader drMain = null;
-      DataModel.configReaderForSelect(fbc, sqlText.ToString(), ref paramValues, ref drMain);
+      DataModel.configReaderForSelect(fbc, sqlText.ToString(), ref paramValues, out drMain);
 
       try
       {
@@ -136,37 +136,37 @@ namespace Talnovio.WC.Nalognaklad
         List<ColumnBaseInfo> lstColumn = new List<ColumnBaseInfo>();
 
         String nameCol = "DATANO";
-        ColumnBaseInfo columnNo = new ColumnBaseInfo(nameCol, DataModel.FIELD_STRING_TYPE, 30, false);
+        ColumnBaseInfo columnNo = new ColumnBaseInfo(nameCol, MyTypes.STRING, 30, false);
         lstColumn.Add(columnNo);
         nameCol = "WORKDAYS";
-        ColumnBaseInfo columnWorkDays = new ColumnBaseInfo(nameCol, DataModel.FIELD_INTEGER_TYPE, 0, false);
+        ColumnBaseInfo columnWorkDays = new ColumnBaseInfo(nameCol, MyTypes.INTEGER, 0, false);
         lstColumn.Add(columnWorkDays);
         nameCol = "SUMSL";
-        ColumnBaseInfo columnSumSL = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo columnSumSL = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(columnSumSL);
 
         nameCol = "ProcentSicklist";
-        ColumnBaseInfo columnProcentSicklist = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, true);
+        ColumnBaseInfo columnProcentSicklist = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, true);
         lstColumn.Add(columnProcentSicklist);
         nameCol = "SumMaxTarifStavkaForDay";
 
-        ColumnBaseInfo SumMaxTarifStavkaForDay = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo SumMaxTarifStavkaForDay = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(SumMaxTarifStavkaForDay);
         nameCol = "TYPESICKLIST";
 
-        ColumnBaseInfo columnTypeSicklist = new ColumnBaseInfo(nameCol, DataModel.FIELD_STRING_TYPE, 30, false);
+        ColumnBaseInfo columnTypeSicklist = new ColumnBaseInfo(nameCol, MyTypes.STRING, 30, false);
         lstColumn.Add(columnTypeSicklist);
         nameCol = "WH";
 
-        ColumnBaseInfo columnWH = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo columnWH = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(columnWH);
 
           nameCol = "BD";
-        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, DataModel.FIELD_DATE_TYPE, 0, false);
+        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
         lstColumn.Add(сolumnBegin);
 
         nameCol = "ED";
-        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, DataModel.FIELD_DATE_TYPE, 0, false);
+        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
         lstColumn.Add(сolumnEnd);
 
         // The table structure must exist before NewRow is called on it below.
@@ -270,7 +270,7 @@ namespace Talnovio.WC.Nalognaklad
       ParamValues paramValues = new ParamValues();
       ArrayList curErrList = new ArrayList();
       FbDataReader drMain = null;
-      DataModel.configReaderForSelect(fbc, sqlText.ToString(), ref paramValues, ref drMain);
+      DataModel.configReaderForSelect(fbc, sqlText.ToString(), ref paramValues, out drMain);
 
       try
       {
@@ -278,37 +278,37 @@ namespace Talnovio.WC.Nalognaklad
         String nameTable = "REPTABLE4";
         List<ColumnBaseInfo> lstColumn = new List<ColumnBaseInfo>();
         String nameCol = "MONTHSL";
-        ColumnBaseInfo column = new ColumnBaseInfo(nameCol, DataModel.FIELD_STRING_TYPE, 30, false);
+        ColumnBaseInfo column = new ColumnBaseInfo(nameCol, MyTypes.STRING, 30, false);
         lstColumn.Add(column);
         nameCol = "WORKDAYS";
-        ColumnBaseInfo columnWorkDays = new ColumnBaseInfo(nameCol, DataModel.FIELD_INTEGER_TYPE, 0, false);
+        ColumnBaseInfo columnWorkDays = new ColumnBaseInfo(nameCol, MyTypes.INTEGER, 0, false);
         lstColumn.Add(columnWorkDays);
         nameCol = "SUMSL";
-        ColumnBaseInfo columnSumSL = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo columnSumSL = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(columnSumSL);
 
         nameCol = "ProcentSicklist";
-        ColumnBaseInfo columnProcentSicklist = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, true);
+        ColumnBaseInfo columnProcentSicklist = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, true);
         lstColumn.Add(columnProcentSicklist);
         nameCol = "SumMaxTarifStavkaForDay";
 
-        ColumnBaseInfo SumMaxTarifStavkaForDay = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo SumMaxTarifStavkaForDay = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(SumMaxTarifStavkaForDay);
         nameCol = "TYPESICKLIST";
 
-        ColumnBaseInfo columnTypeSicklist = new ColumnBaseInfo(nameCol, DataModel.FIELD_STRING_TYPE, 30, false);
+        ColumnBaseInfo columnTypeSicklist = new ColumnBaseInfo(nameCol, MyTypes.STRING, 30, false);
         lstColumn.Add(columnTypeSicklist);
         nameCol = "WH";
 
-        ColumnBaseInfo columnWH = new ColumnBaseInfo(nameCol, DataModel.FIELD_DOUBLE_TYPE, 0, false);
+        ColumnBaseInfo columnWH = new ColumnBaseInfo(nameCol, MyTypes.DOUBLE, 0, false);
         lstColumn.Add(columnWH);
 
         nameCol = "BD";
-        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, DataModel.FIELD_DATE_TYPE, 0, false);
+        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
         lstColumn.Add(сolumnBegin);
 
         nameCol = "ED";
-        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, DataModel.FIELD_DATE_TYPE, 0, false);
+        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
         lstColumn.Add(сolumnEnd);
 
         DataSetStructManager.createStructureForTableInDataSet(ref ds, nameTable, lstColumn, true);

@@ -26,7 +26,7 @@ namespace Talnovio.WC.Nalognaklad {
         /// <summary>
         /// менеджер координаций. служит для координироания процесса работы приложения
         /// </summary>
-        private Talnovio.ManagerCoordination.ManagerCoordinationSystem managerCoordinationSys = null;
+        private IManagerCoordinationSystem managerCoordinationSys = null;
 
         private string formCaption;
         private string messageUser;
@@ -99,7 +99,7 @@ namespace Talnovio.WC.Nalognaklad {
             StringBuilder commandText = createSqlTextForGetNalognakladFromMonth();
 
             try {
-                if (DataModel.configReaderForSelect(connection1, commandText.ToString(), ref param, ref dataReader)) {
+                if (DataModel.configReaderForSelect(connection1, commandText.ToString(), ref param, out dataReader)) {
                     // configReaderForSelect can report success and still leave the reader null, so
                     // the reader is checked before Read.
                     if (dataReader != null) {
@@ -183,9 +183,8 @@ namespace Talnovio.WC.Nalognaklad {
 
             string filtpath="D://1.xml";
             // This creates the file, or overwrites an existing one, at that path. The file is
-            // written in the system ANSI code page, which is the encoding the XML declaration will
-            // name.
-            XmlTextWriter file = new XmlTextWriter(filtpath, System.Text.Encoding.Default); //создаём файл
+            // written in windows-1251, which is the encoding the XML declaration will name.
+            XmlTextWriter file = new XmlTextWriter(filtpath, System.Text.Encoding.GetEncoding(1251)); //создаём файл
 
 
             // This writes the XML declaration, which carries the writer's encoding.
@@ -342,7 +341,7 @@ namespace Talnovio.WC.Nalognaklad {
             StringBuilder commandText = createSqlTextForGetNalognakladDetFromID();
 
             try {
-                if (DataModel.configReaderForSelect(connection1, commandText.ToString(), ref param, ref dataReader)) {
+                if (DataModel.configReaderForSelect(connection1, commandText.ToString(), ref param, out dataReader)) {
                     if (dataReader != null) {
                         while (dataReader.Read()) {
                             

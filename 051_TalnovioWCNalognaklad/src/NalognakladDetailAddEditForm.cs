@@ -5,6 +5,7 @@ using Talnovio.ManagerCoordination;
 using Talnovio.ManagerConnection;
 using Talnovio.DataModels;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Nalognaklad
 {
@@ -15,7 +16,7 @@ namespace Talnovio.WC.Nalognaklad
             InitializeComponent();
         }
 
-        public NalognakladDetailAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys, DateTime curMonth)
+        public NalognakladDetailAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys, DateTime curMonth)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

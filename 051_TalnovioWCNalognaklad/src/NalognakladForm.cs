@@ -10,6 +10,7 @@ using Talnovio.ManagerConnection;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.SystemFunctions;
 using Talnovio.forMasterDetailTableBaseForm;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Nalognaklad
 {
@@ -45,12 +46,12 @@ namespace Talnovio.WC.Nalognaklad
     }
     public NalognakladForm(DataModel model,
                            FormStates state,
-                           ManagerCoordinationSystem manCoordinationSys)
+                           IManagerCoordinationSystem manCoordinationSys)
       : base(model, state, manCoordinationSys)
     {
       InitializeComponent();
-      // OpenPartDate is set before the combo box is configured and filled.
-      formManager.changeState(FormManagerStates.OpenPartDate);
+      // The state is set before the combo box is configured and filled.
+      formManager.changeState(FormManagerStates.PRINTED);
 
       // DropDown style lets the user type; Suggest completes from the loaded organisation names.
       orgCBox.DropDownStyle = ComboBoxStyle.DropDown;
@@ -65,7 +66,7 @@ namespace Talnovio.WC.Nalognaklad
 
     protected override Form createFilterForm(DataModel dm,
                                             DataGridView dgv,
-                                            ManagerCoordinationSystem mcs)
+                                            IManagerCoordinationSystem mcs)
     {
       FilterModel filterModel =
                     new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
@@ -96,10 +97,10 @@ namespace Talnovio.WC.Nalognaklad
     }
 
 
-    protected override forMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel,
+    protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel,
                                                                     int numRow, String idMasterTable)
     {
-      forMasterDetailTableViewAddEditBaseForm formAddEdit =
+      IforMasterDetailTableViewAddEditBaseForm formAddEdit =
                       new NalognakladAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable,false);
       return formAddEdit;
     }
@@ -110,9 +111,9 @@ namespace Talnovio.WC.Nalognaklad
     /// <returns>форма</returns>
     protected override Form createAddEditForm(DataModel dm, int numRow)
     {
-      forMasterDetailTableViewAddEditBaseForm formAddEdit =
+      IforMasterDetailTableViewAddEditBaseForm formAddEdit =
                         createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-      return formAddEdit;
+      return (Form)formAddEdit;
     }
     #endregion Абстрактные методы
 

@@ -11,6 +11,8 @@ using FirebirdSql.Data.FirebirdClient;
 
 using Talnovio.DataModels;
 using Talnovio.OneTableViewBaseForms;
+using OborotkaForSchetReport = Talnovio.WC.Reports.BalanceOborotkaDet.BalanceOborotkaDetReport;
+using OborotkaForSchetFilterModel = Talnovio.WC.Reports.BalanceOborotkaDet.BalanceOborotkaDetFilterModel;
 
 
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Talnovio.DataModels;
 using Talnovio.ManagerCoordination;
 using DateTextBox;
-using OneTableUtils;
-using FormUtils;
 using ExtendedComboBox;
 
 
@@ -35,7 +33,7 @@ namespace Talnovio.WC.Oncechlist
         /// setFillingAddEditingProperies, which hands this form to the base to fill links and bind
         /// the row.
         /// </summary>
-        public OncechlistAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public OncechlistAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

@@ -8,6 +8,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.SimpleReport;
 using PerpetuumSoft.Reporting.Components;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Oncechlist
 {
@@ -44,12 +45,11 @@ namespace Talnovio.WC.Oncechlist
         /// <param name="model"></param>
         /// <param name="state"></param>
         /// <param name="manCoordinationSys"></param>
-        public OncechlistForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public OncechlistForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.Init);
-            formManager.changeState(FormManagerStates.Ready);
+            formManager.changeState(FormManagerStates.PRINTED);
             // The designer sets DropDownList. Switching to DropDown here, after
             // InitializeComponent, lets the user type and get suggestions from the bound items.
             this.cbDep.DropDownStyle = ComboBoxStyle.DropDown;
@@ -95,7 +95,7 @@ namespace Talnovio.WC.Oncechlist
         }
         #endregion
         #region  актуальные Override ForOneTableViewBaseForm + DefaultGridForm 
-        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The data model's filter model is replaced with a fresh one built from the current
             // one before the filter form is opened.

@@ -11,6 +11,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerAutorisation;
 using ExtendedComboBox;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Order_doc
 {
@@ -26,7 +27,7 @@ namespace Talnovio.WC.Order_doc
         private CheckBox deleteOldDataChBox;
         private ExtendedComboBox.ExtendedComboBox nameDepCBox;
         private Label label1;
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         private Label sotrudnikLbl;
         private ExtendedComboBox.ExtendedComboBox cBoxPositions;
         private Label lblPositions;
@@ -135,14 +136,14 @@ namespace Talnovio.WC.Order_doc
             {
                 sqlFilter["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                 sqlFilter["ID_DEPARTMANTS"].Value = idd;
-                sqlFilter["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equals;
+                sqlFilter["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             if (idp.Length > 0)
             {
                 sqlFilter["ID_POSITIONS"].ALiaseTableName = "SOTRUDNIK";
                 sqlFilter["ID_POSITIONS"].Value = idp;
-                sqlFilter["ID_POSITIONS"].SqlOperation = SqlOperations.Equals;
+                sqlFilter["ID_POSITIONS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             // Replaces the empty model with one holding only the employees that match the filter,
@@ -194,7 +195,7 @@ namespace Talnovio.WC.Order_doc
 
                 // Each employee is written and applied on its own, so rows saved before a failure
                 // stay in the database.
-                detaildatamodel.UpdateData(UpdateType.onWrite);
+                detaildatamodel.UpdateData(UpdateType.INSERT);
                 detaildatamodel.ApplyChanges();
                 progressBar.PerformStep();
 

@@ -14,14 +14,13 @@ using PerpetuumSoft.Reporting.View;
 
 using Talnovio.DataModels;
 using Talnovio.SystemFunctions;
-using Talnovio.SimpleReport.Design;
 using Talnovio.ManagerConnection;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerAutorisation;
 
 
 using FirebirdSql.Data.FirebirdClient;
-using Talnovio.SimpleReport.Core;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.OrderDocForConst
 {
@@ -171,7 +170,7 @@ namespace Talnovio.WC.OrderDocForConst
             {
                 fm["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                 fm["ID_DEPARTMANTS"].Value = id_dep;
-                fm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equal;
+                fm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             // выбираем позицию
@@ -179,7 +178,7 @@ namespace Talnovio.WC.OrderDocForConst
             {
                 fm["ID_POSITIONS"].ALiaseTableName = "SOTRUDNIK";
                 fm["ID_POSITIONS"].Value = id_positions;
-                fm["ID_POSITIONS"].SqlOperation = SqlOperations.Equal;
+                fm["ID_POSITIONS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             dmodel1 = base.getDataModelWithFilterModelForTable(dmodel1.TableName, ref fm);
@@ -295,21 +294,21 @@ namespace Talnovio.WC.OrderDocForConst
 
             fModel["ID_SNU"].ALiaseTableName = "CONSTANTCHLIST";
             fModel["ID_SNU"].Value = id_nu;
-            fModel["ID_SNU"].SqlOperation = SqlOperations.Equal;
+            fModel["ID_SNU"].SqlOperation = SqlOperations.EQUAL;
 
             fModel["ID_SOTRUDNIK"].ALiaseTableName = "CONSTANTCHLIST";
             fModel["ID_SOTRUDNIK"].Value = id_sotr;
-            fModel["ID_SOTRUDNIK"].SqlOperation = SqlOperations.Equal;
+            fModel["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
 
             fModel["BEGINDATE"].ALiaseTableName = "CONSTANTCHLIST";
             // Dates are passed as culture-dependent short-date strings. The comparison therefore
             // depends on the current regional format.
             fModel["BEGINDATE"].Value = monthDateTime.ToShortDateString();
-            fModel["BEGINDATE"].SqlOperation = SqlOperations.MoreEqual;
+            fModel["BEGINDATE"].SqlOperation = SqlOperations.GREATEOREQUAL;
 
             fModel["ENDDATE"].ALiaseTableName = "CONSTANTCHLIST";
             fModel["ENDDATE"].Value = monthDateTime.ToShortDateString();
-            fModel["ENDDATE"].SqlOperation = SqlOperations.LessEqual;
+            fModel["ENDDATE"].SqlOperation = SqlOperations.LESSOREQUAL;
 
 
             dataM = base.getDataModelWithFilterModelForTable(dataM.TableName, ref fModel);
@@ -361,7 +360,7 @@ namespace Talnovio.WC.OrderDocForConst
             tRow["USER_ID"] = "1";
             tRow["MODEL_ID"] = "1";
 
-            this.detaildatamodel.UpdateData(UpdateType.Insert);
+            this.detaildatamodel.UpdateData(UpdateType.INSERT);
             this.detaildatamodel.ApplyChanges();
             
             // The step comes after the save, so the bar shows completed inserts.

@@ -34,7 +34,7 @@ namespace Talnovio.WC.Organizations_
 			: base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-			formManager.changeState(FormManagerStates.STANDART_LIST);
+			formManager.changeState(FormManagerStates.PRINTED);
 		}
 		/// <summary>
 		/// The filter model is set on the data model before the filter form is built.

@@ -288,8 +288,8 @@ namespace Talnovio.WC.Paymentdoc
             this.detailDataModel.loadData();
 
             this.formManager = new FormManager(this, this.getCurWorkingDbGrid());
-            this.formManager.changeState(FormManagerStates.COMMON);
-            this.formManager.setFormType(FormTypes.MASTER_DETAIL_SLAVE);
+            this.formManager.changeState(FormManagerStates.PRINTED);
+            this.formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
         }
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {

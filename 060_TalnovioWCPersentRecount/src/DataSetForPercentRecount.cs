@@ -185,7 +185,7 @@ namespace Talnovio.WC.PersentRecount
 
             DataModel dmSotrudnik = openSelectFunctions.getEmptyDataModelForTable("SOTRUDNIK");
             FilterModel filterModel = dmSotrudnik.getSqlTxts().createEmptyFilterModel();
-            filterModel["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUALS;
+            filterModel["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
             ((ColumnValueInfo)filterModel["ID_SOTRUDNIK"]).Value = idSotrudnik.ToString();
             dmSotrudnik = openSelectFunctions.getDataModelWithFilterModelForTable("SOTRUDNIK", ref filterModel);
 
@@ -240,34 +240,34 @@ namespace Talnovio.WC.PersentRecount
             String tblresultname = "RESULTTABLE";
             List<ColumnBaseInfo> columsInfo = new List<ColumnBaseInfo>();
             String columnName = "ID";
-            ColumnBaseInfo column = new ColumnBaseInfo(columnName, "INTEGER");
+            ColumnBaseInfo column = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
             columsInfo.Add(column);
             columnName = "NUMDEP";
-            column = new ColumnBaseInfo(columnName, "INTEGER");
+            column = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
             columsInfo.Add(column);
             columnName = "NAMEDEP";
-            column = new ColumnBaseInfo(columnName, "VARCHAR",30);
+            column = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
             columsInfo.Add(column);
             columnName = "TABNUMBER";
-            column = new ColumnBaseInfo(columnName, "INTEGER");
+            column = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
             columsInfo.Add(column);
             columnName = "FIO";
-            column = new ColumnBaseInfo(columnName, "VARCHAR",50);
+            column = new ColumnBaseInfo(columnName, "VARCHAR", 50, false);
             columsInfo.Add(column);
             columnName = "NAMETYPEEXPERIENCE";
-            column = new ColumnBaseInfo(columnName, "VARCHAR",30);
+            column = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
             columsInfo.Add(column);
             columnName = "STAGONDATE";
-            column = new ColumnBaseInfo(columnName, "DATE");
+            column = new ColumnBaseInfo(columnName, "DATE", 0, false);
             columsInfo.Add(column);
             columnName = "OLDPERCENT";
             column = new ColumnBaseInfo(columnName, "INTEGER",0,true);
             columsInfo.Add(column);
             columnName = "NEWPERCENT";
-            column = new ColumnBaseInfo(columnName, "INTEGER");
+            column = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
             columsInfo.Add(column);
             columnName = "CHANGINGDATE";
-            column = new ColumnBaseInfo(columnName, "DATE");
+            column = new ColumnBaseInfo(columnName, "DATE", 0, false);
             columsInfo.Add(column);
 
             // создание структуры для dSResult

@@ -11,6 +11,7 @@ using Talnovio.ManagerConnection;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.SystemFunctions;
 using Talnovio.ManagerAutorisation;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Prepayment
 {

@@ -10,6 +10,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.DataModels;
 using Talnovio.SystemFunctions;
 using Talnovio.WC.Prepayment.Properties;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 
 namespace Talnovio.WC.Prepayment

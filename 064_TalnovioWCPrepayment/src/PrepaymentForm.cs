@@ -24,8 +24,8 @@ namespace Talnovio.WC.Prepayment
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The form starts in loading mode instead of the state passed in.
-            formManager.changeState(FormManagerStates.LoadingMode);
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
         } 
         #endregion
 

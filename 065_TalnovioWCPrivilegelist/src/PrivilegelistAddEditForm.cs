@@ -52,7 +52,7 @@ namespace Talnovio.WC.Privilegelist
         /// InitializeComponent must run first, because filling and binding work on the controls it
         /// creates.
         /// </summary>
-        public PrivilegelistAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+        public PrivilegelistAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();
             setFillingAddEditingProperies(activeRow);

@@ -9,6 +9,7 @@ using Talnovio.ManagerConnection;
 using Talnovio.ManagerCoordination;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Privilegelist
 {
@@ -51,14 +52,13 @@ namespace Talnovio.WC.Privilegelist
             InitializeComponent();
         }
 
-        public PrivilegelistForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public PrivilegelistForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
 
-            // The form opens in editing mode with the filter panel shown.
-            formManager.changeState(FormManagerStates.Editing);
-            formManager.changeState(FormManagerStates.FilterPanelVisible);
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
 
             // These lines replace the DropDownList style set in InitializeComponent, so they must
             // follow it. The department can then be typed, with suggestions from the loaded items.
@@ -70,7 +70,7 @@ namespace Talnovio.WC.Privilegelist
         }
 
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
 			// Each filter form gets a new DefaultGridFilterModel built from the current one. It is
 			// set on the model before the form is created.

@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.QRecruitment
 {
@@ -435,7 +436,7 @@ namespace Talnovio.WC.QRecruitment
 			
 			// The employee row must be inserted and applied before the dependent models are built,
 			// because they are keyed by its ID_SOTRUDNIK.
-			dmSot.UpdateData(UpdateType.Insert);
+			dmSot.UpdateData(UpdateType.INSERT);
 			dmSot.ApplyChanges();
 			
 			List<string> listDepNames = new List<string>();
@@ -675,7 +676,7 @@ namespace Talnovio.WC.QRecruitment
 					dtRow["USER_ID"] = 1;
 					dtRow["MODEL_ID"] = 1;
 					
-					dmConstantch.UpdateData(UpdateType.Insert);
+					dmConstantch.UpdateData(UpdateType.INSERT);
 					dmConstantch.ApplyChanges();
 					
 				}
@@ -784,7 +785,7 @@ namespace Talnovio.WC.QRecruitment
 				dtr["USER_ID"] = 1;
 				dtr["MODEL_ID"] = 1;
 				
-				dm.UpdateData(UpdateType.Insert);
+				dm.UpdateData(UpdateType.INSERT);
 				dm.ApplyChanges();
 				
 				
@@ -883,11 +884,11 @@ namespace Talnovio.WC.QRecruitment
 				
 				fdmGraph["ID_TYPEGRAPH"].ALiaseTableName = "GRAPH";
 				fdmGraph["ID_TYPEGRAPH"].Value = selectFromTypegraph;
-				fdmGraph["ID_TYPEGRAPH"].SqlOperation = SqlOperations.Equals;
+				fdmGraph["ID_TYPEGRAPH"].SqlOperation = SqlOperations.EQUAL;
 				
 				fdmGraph["DATAGRAPH"].ALiaseTableName = "GRAPH";
 				fdmGraph["DATAGRAPH"].Value = date.ToShortDateString();
-				fdmGraph["DATAGRAPH"].SqlOperation = SqlOperations.Equals;
+				fdmGraph["DATAGRAPH"].SqlOperation = SqlOperations.EQUAL;
 				
 			}
 			

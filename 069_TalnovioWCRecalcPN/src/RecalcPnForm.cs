@@ -203,7 +203,7 @@ namespace Talnovio.WC.RecalcPN
                     {
                         tmpFm["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                         ((ColumnValueInfo)tmpFm["ID_DEPARTMANTS"]).Value = idDepartmant;
-                        tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equally;
+                        tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
                     }
 
 
@@ -244,7 +244,7 @@ namespace Talnovio.WC.RecalcPN
                     
                         tmpFm["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                         ((ColumnValueInfo)tmpFm["ID_DEPARTMANTS"]).Value = curRow["ID_DEPARTMANTS"].ToString();
-                        tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equally;
+                        tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
                     
 
                     dmForShablon = getDataModelWithFilterModelForTable(dmForShablon.TableName, ref tmpFm);
@@ -296,13 +296,13 @@ namespace Talnovio.WC.RecalcPN
 
                 tmpFm["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                 ((ColumnValueInfo)tmpFm["ID_DEPARTMANTS"]).Value = id_departmants;
-                tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equally;
+                tmpFm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
 
                
             }
             tmpFm["ID_PENTAX"].ALiaseTableName = "SOTRUDNIK";
             ((ColumnValueInfo)tmpFm["ID_PENTAX"]).Value = "2";
-            tmpFm["ID_PENTAX"].SqlOperation = SqlOperations.Like;
+            tmpFm["ID_PENTAX"].SqlOperation = SqlOperations.LIKE;
             dmForShablon = getDataModelWithFilterModelForTable(dmForShablon.TableName, ref tmpFm);
             sotrDS = dmForShablon.getDataSource();
 
@@ -759,7 +759,7 @@ namespace Talnovio.WC.RecalcPN
 
             try
             {
-                dm.UpdateData(UpdateType.InsertAgain);
+                dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
             }
             catch

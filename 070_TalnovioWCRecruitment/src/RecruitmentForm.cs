@@ -11,6 +11,7 @@ using Talnovio.ManagerCoordination;
 using Talnovio.ManagerAutorisation;
 using Talnovio.SimpleReport;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Recruitment
 {
@@ -32,7 +33,7 @@ namespace Talnovio.WC.Recruitment
             }
         }
         public static string REPORTNAME = "REPORT_RECRUITMENT";
-        public RecruitmentForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public RecruitmentForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             InitializeComponent();
@@ -214,6 +215,74 @@ namespace Talnovio.WC.Recruitment
                 MessageBox.Show("Некорректно введены данные!!!");
             }
         }
+        /// <summary>
+        /// Приём сотрудника: сохраняет строку SOTRUDNIK из полей формы, затем по новому
+        /// ID_SOTRUDNIK постоянные начисления, табели с даты приёма, стаж и (если не отмечено
+        /// "без льготы") льготу.
+        /// </summary>
+        private void applyAction()
+        {
+            DataModel dmSot = getEmptyDataModelForTable("SOTRUDNIK");
+            int pointer = dmSot.InsertEmptyRow();
+            DataRow rowSot = dmSot.getRow(pointer);
+
+            DateTime startWorkDate;
+            DateTime.TryParse(begworkdateDTxtBox.TextValue, out startWorkDate);
+
+            rowSot["FIO"] = fioTxtBox.Text;
+            rowSot["REPFIO"] = repfioTxtBox.Text;
+            rowSot["TABNUMBER"] = tabnumberTxtBox.Text;
+            rowSot["IDCODE"] = idcodeTxtBox.Text;
+            rowSot["BANKACCOUNT"] = bankaccountTxtBox.Text;
+            rowSot["BEGWORKDATE"] = startWorkDate.ToShortDateString();
+            rowSot["SEX"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref sexCBox, "ID_STATEWM");
+            rowSot["ID_DEPARTMANTS"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref depCBox, "ID_DEPARTMANTS");
+            rowSot["ID_POSITIONS"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref positionsCBox, "ID_POSITIONS");
+            rowSot["ID_GRAPH"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref graphCBox, "ID_TYPEGRAPH");
+            rowSot["SOTRUDNIK_TYPE"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref sotrudniktypeCBox, "ID_TYPEWORKSOTRUDNIK");
+            rowSot["ID_KATEGORY"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref kategoryCBox, "ID_KATEGORY");
+            rowSot["ID_SPETSSTAZH"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref spetsstazhCBox, "ID_SPETSSTAZH");
+            rowSot["ID_SOURCEFINANCE"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref sourcefinanceCBox, "ID_SOURCEFINANCE");
+            rowSot["NATIONALITY"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref nationalityCBox, "ID_STATEYN");
+            rowSot["ID_TYPEASSURANCE"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref typeassuranceCBox, "ID_TYPEASSURANCE");
+            rowSot["ID_PENTAX"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref pentaxCBox, "ID_PENTAX");
+            rowSot["PROFTAXCALC"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref proftaxcalcCBox, "ID_STATEYN");
+            rowSot["ID_TYPEESV"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref nametypeesvCBox, "ID_TYPEESV");
+            rowSot["PAYPLACE"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref typepayCBox, "ID_TYPEPAY");
+            rowSot["RECINDICATION"] = "0";
+            rowSot["USER_ID"] = 1;
+            rowSot["MODEL_ID"] = 1;
+
+            // The employee row is saved first: the dependent models are keyed by its ID_SOTRUDNIK.
+            dmSot.UpdateData(UpdateType.INSERT);
+            dmSot.ApplyChanges();
+
+            List<string> listDepNames = new List<string>();
+            listDepNames.Add("CONSTANTCH");
+            listDepNames.Add("TABEL");
+            listDepNames.Add("PRIVILEGE");
+            listDepNames.Add("EXPERIENCE");
+
+            Talnovio.ManagerConnection.ManagerConnectionSystem mcs = managerCoordination.getManagerConnectionSystem();
+            DataModel.createDependedDataModels(ref mcs, ref dmSot, ref listDepNames,
+                                               dmSot.getSelectedRow()["ID_SOTRUDNIK"].ToString());
+
+            DataModel dmConstantch = dmSot.getDependedModel("CONSTANTCH");
+            addDataFromConstantch(ref dmConstantch);
+
+            DataModel dmTabel = dmSot.getDependedModel("TABEL");
+            addDataFromTabel(ref dmTabel);
+
+            DataModel dmExperience = dmSot.getDependedModel("EXPERIENCE");
+            addDataFromExperience(ref dmExperience);
+
+            if (!withoutPrivilegeChBox.Checked)
+            {
+                DataModel dmPrivilege = dmSot.getDependedModel("PRIVILEGE");
+                addDataFromPrivilege(ref dmPrivilege);
+            }
+        }
+
         private void addDataFromTabel(ref DataModel dmTabel)
         {
             
@@ -289,7 +358,7 @@ namespace Talnovio.WC.Recruitment
                 dr["USER_ID"] = 1;
                 dr["MODEL_ID"] = 1;
 
-                dm.UpdateData(UpdateType.Append);
+                dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
             }
         }
@@ -372,11 +441,11 @@ namespace Talnovio.WC.Recruitment
 
                 fdmCurDateCalcZP["ID_TYPEGRAPH"].ALiaseTableName = "GRAPH";
                 fdmCurDateCalcZP["ID_TYPEGRAPH"].Value = selectFromTypegraph;
-                fdmCurDateCalcZP["ID_TYPEGRAPH"].SqlOperation = SqlOperations.Equal;
+                fdmCurDateCalcZP["ID_TYPEGRAPH"].SqlOperation = SqlOperations.EQUAL;
 
                 fdmCurDateCalcZP["DATAGRAPH"].ALiaseTableName = "GRAPH";
                 fdmCurDateCalcZP["DATAGRAPH"].Value = date.ToShortDateString();   
-                fdmCurDateCalcZP["DATAGRAPH"].SqlOperation = SqlOperations.Equal;
+                fdmCurDateCalcZP["DATAGRAPH"].SqlOperation = SqlOperations.EQUAL;
             }
             curGrap = getDataModelWithFilterModelForTable(curGrap.TableName, ref fdmCurDateCalcZP);
             ds = curGrap.getDataSource();
@@ -402,7 +471,7 @@ namespace Talnovio.WC.Recruitment
             dr["BEGINDATEEXPERIENCE"] = beginDateExperience.ToShortDateString();
             dr["USER_ID"] = 1;
             dr["MODEL_ID"] = 1;
-            dmExperience.UpdateData(UpdateType.Append);
+            dmExperience.UpdateData(UpdateType.INSERT);
             dmExperience.ApplyChanges();
         }
         private void addDataFromPrivilege(ref DataModel dmPrivilege)
@@ -441,7 +510,7 @@ namespace Talnovio.WC.Recruitment
             dr["ENDDATE"] = endDatePrivilege.ToShortDateString();
             dr["USER_ID"] = 1;
             dr["MODEL_ID"] = 1;
-            dmPrivilege.UpdateData(UpdateType.Append);
+            dmPrivilege.UpdateData(UpdateType.INSERT);
             dmPrivilege.ApplyChanges();
         }
         /// <summary>
@@ -490,7 +559,7 @@ namespace Talnovio.WC.Recruitment
                     dr["ENDDATE"] = EndDateNu.ToShortDateString();
                     dr["USER_ID"] = 1;
                     dr["MODEL_ID"] = 1;
-                    dmConstantch.UpdateData(UpdateType.Append);
+                    dmConstantch.UpdateData(UpdateType.INSERT);
                     dmConstantch.ApplyChanges();
                 }
             }

@@ -104,7 +104,7 @@ namespace Talnovio.WC.Report.CalcZP
         private RadioButton selDepRbtn;
         private RadioButton allDepRbtn;
         private Label sotrudnikLbl;
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         private RadioButton rbtnDepartmantsCodeList;
         private GroupBox typePayGBox;
         private Label codeNuLbl;
@@ -213,7 +213,7 @@ namespace Talnovio.WC.Report.CalcZP
                     {
                         dMF["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                         dMF["ID_DEPARTMANTS"].Value = id_departmants;
-                        dMF["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equation;
+                        dMF["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
                     }
 
                     dataM = this.getDataModelWithFilterModelForTable(dataM.TableName, ref dMF);
@@ -249,7 +249,7 @@ namespace Talnovio.WC.Report.CalcZP
                     FilterModel dMF = dataEmptyM.getSqlTxts().createEmptyFilterModel();
                     dMF["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                     dMF["ID_DEPARTMANTS"].Value = dRow["ID_DEPARTMANTS"].ToString();
-                    dMF["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equation;
+                    dMF["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
 
                     dataM = this.getDataModelWithFilterModelForTable(dataEmptyM.TableName, ref dMF);
                     DataSet prinorDS_ = dataM.getDataSource();
@@ -305,7 +305,7 @@ namespace Talnovio.WC.Report.CalcZP
             {
                 fm["ID_DEPARTMANTS"].ALiaseTableName = "SOTRUDNIK";
                 fm["ID_DEPARTMANTS"].Value = id_departmants;
-                fm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.Equation;
+                fm["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             dataModel = getDataModelWithFilterModelForTable(dataModel.TableName, ref fm);

@@ -10,7 +10,6 @@ using FirebirdSql.Data.FirebirdClient;
 using Talnovio.OneTableViewBaseForms;
 using System.Data.Common;
 using System.Collections;
-using Talnovio.WC.Report.DF.Properties;
 using Talnovio.SystemFunctions;
 
 namespace Talnovio.WC.Report.DF
@@ -231,7 +230,7 @@ namespace Talnovio.WC.Report.DF
                     newrow_dfdet["MODEL_ID"] = "1";
                     // Each row is saved on its own, so rows written before a failure stay in the
                     // database.
-                    this.DM.UpdateData(UpdateType.None);
+                    this.DM.UpdateData(UpdateType.INSERT);
                     this.DM.ApplyChanges();
                     count += 1;
                 }
@@ -472,7 +471,7 @@ namespace Talnovio.WC.Report.DF
                             newrow_dfdet["USER_ID"] = "1";
                             newrow_dfdet["MODEL_ID"] = "1";
 
-                            this.DM.UpdateData(UpdateType.None);
+                            this.DM.UpdateData(UpdateType.INSERT);
                             this.DM.ApplyChanges();
                             count += 1;
                     }

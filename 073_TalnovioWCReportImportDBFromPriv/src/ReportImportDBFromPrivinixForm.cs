@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using PerpetuumSoft.Reporting.Data;
-using Talnovio.BaseForms;
 using Talnovio.ManagerAutorisation;
 using Talnovio.SimpleReport;
 using Talnovio.WC.Report.ImportDBFromPrivinix;
@@ -13,6 +12,19 @@ namespace Talnovio.WC.Report.ImportDBFromPrivinix
 {
     public class ReportImportDBFromPrivinixForm : DefaultSimpleReportForOneTable
     {
+        public static string REPORTNAME = "REPORT_IMPORTDBFROMCHIZH";
+
+        /// <summary>
+        /// Registry entry for REPORT_IMPORTDBFROMCHIZH. Only the protocol report of the import is
+        /// in this part; the import window itself and the layout of the source database are not,
+        /// so no window is created and the caller reports the report as absent, as it does for
+        /// every name that yields no window.
+        /// </summary>
+        public static IForOneTableViewFilterBaseForm createWindow(CreateReportWindowParam param)
+        {
+            return null;
+        }
+
         /// <summary>
         /// Passes every argument unchanged to the base form.
         /// </summary>

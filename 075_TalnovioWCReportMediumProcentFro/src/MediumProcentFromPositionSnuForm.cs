@@ -10,7 +10,7 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
         /// Returns a window only when the requested report name equals REPORTNAME, otherwise null,
         /// so callers must check the result.
         /// </summary>
-        public static Talnovio.OneTableViewBaseForms.ForOneTableViewFilterBaseForm createWindow(Talnovio.OneTableViewBaseForms.CreateReportWindowParam param)
+        public static Talnovio.OneTableViewBaseForms.ForOneTableViewFilterBaseForm createWindow(Talnovio.DataModels.CreateReportWindowParam param)
         {
             if (param.reportName == REPORTNAME)
             {
@@ -18,7 +18,7 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
                 filterModel = new ReportMediumProcentFromPositionSnuFilterModel();
                 return new MediumProcentFromPositionSnuForm(
                     filterModel,
-                    (Talnovio.ManagerCoordination.ManagerCoordinationSystem)param.managerCoordination,
+                    param.managerCoordination,
                     (Talnovio.ManagerAutorisation.AutorisationSystem)param.autorisationSys);
             }
             return null;
@@ -56,10 +56,10 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
         /// </summary>
         public MediumProcentFromPositionSnuForm(
             Talnovio.DataModels.FilterModel fdm,
-            Talnovio.ManagerCoordination.ManagerCoordinationSystem mcs,
+            Talnovio.DataModels.IManagerCoordinationSystem mcs,
             Talnovio.ManagerAutorisation.AutorisationSystem aSys)
             : base(fdm,
-                   (Talnovio.ManagerCoordination.ManagerCoordinationSystem)mcs,
+                   mcs,
                    (Talnovio.ManagerAutorisation.AutorisationSystem)aSys)
         {
             components = null;

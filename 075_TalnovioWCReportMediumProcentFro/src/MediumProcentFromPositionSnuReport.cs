@@ -111,7 +111,7 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
         {
             StringBuilder sql = createSqlText(fdm);
             ArrayList connectionList = new ArrayList();
-            FbConnection newFirebirdConnection = managerConnection.getNewConnection(out connectionList);
+            FbConnection newFirebirdConnection = managerConnection.getNewConnection(ref connectionList);
             FbDataAdapter dataAdapter = new FbDataAdapter(sql.ToString(), newFirebirdConnection);
             try
             {

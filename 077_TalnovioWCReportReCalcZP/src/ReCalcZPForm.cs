@@ -238,7 +238,7 @@ namespace Talnovio.WC.Report.ReCalcZP
 
                     ((ColumnBaseInfo)fModel["ID_DEPARTMANTS"]).ALiaseTableName = "SOTRUDNIK";
                     ((ColumnValueInfo)fModel["ID_DEPARTMANTS"]).Value = dr["ID_DEPARTMANTS"].ToString();
-                    fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.equates;
+                    fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
 
                     dmSotr = getDataModelWithFilterModelForTable(dmSotr.TableName, ref fModel);
                     DataSet dsSotr = dmSotr.getDataSource();
@@ -275,7 +275,7 @@ namespace Talnovio.WC.Report.ReCalcZP
                     {
                         ((ColumnBaseInfo)fModel["ID_DEPARTMANTS"]).ALiaseTableName = "SOTRUDNIK";
                         ((ColumnValueInfo)fModel["ID_DEPARTMANTS"]).Value = depStr;
-                        fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.equates;
+                        fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
                     }
 
                     dmSotr = getDataModelWithFilterModelForTable(dmSotr.TableName, ref fModel);
@@ -331,7 +331,7 @@ namespace Talnovio.WC.Report.ReCalcZP
             {
                 ((ColumnBaseInfo)fModel["ID_DEPARTMANTS"]).ALiaseTableName = "SOTRUDNIK";
                 ((ColumnValueInfo)fModel["ID_DEPARTMANTS"]).Value = id_departmants;
-                fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.equates;
+                fModel["ID_DEPARTMANTS"].SqlOperation = SqlOperations.EQUAL;
             }
 
             dm = getDataModelWithFilterModelForTable(dm.TableName, ref fModel);

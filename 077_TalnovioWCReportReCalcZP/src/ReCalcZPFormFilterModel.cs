@@ -1,5 +1,4 @@
 using Talnovio.DataModels;
-using Talnovio.DataModels.DataTypes;
 
 namespace Talnovio.WC.Report.ReCalcZP
 {

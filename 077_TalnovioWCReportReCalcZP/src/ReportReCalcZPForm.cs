@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Talnovio.DataModels;
 using Talnovio.ManagerConnection;
-using Talnovio.ManagerConnection.Permissions;
 using Talnovio.SimpleReport;
 using PerpetuumSoft.Reporting.Components;
 using Talnovio.SystemFunctions;

@@ -105,7 +105,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// <summary>
         /// progressBar variable
         /// </summary>
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
 
         /// <summary>
         /// pathTxtBox variable

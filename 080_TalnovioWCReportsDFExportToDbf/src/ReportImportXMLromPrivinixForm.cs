@@ -78,6 +78,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         public string DATE_REPORT;
         public string PORCIYA_REPORT;
         public string KVARTAL_REPORT;
+        public string MONTH_REPORT;
         public string YEAR_REPORT;
         public string TYPE_REPORT;
         public string COUNT_PAGES_REPORT;

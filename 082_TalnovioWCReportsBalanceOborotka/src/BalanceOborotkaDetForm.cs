@@ -62,7 +62,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             return null;
         }
 
-        public BalanceOborotkaDetForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public BalanceOborotkaDetForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             this.InitializeComponent();
@@ -76,6 +76,29 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             DateTime.TryParse(this.getCurDateBalance(), out date);
             this.beginperiodDTxtBox.TextValue = date.ToShortDateString();
             this.endperiodDTxtBox.TextValue = date.AddMonths(1).AddDays(-1).ToShortDateString();
+        }
+
+        /// <summary>
+        /// Returns the balance date as text, or "0" after a message when the table has no row.
+        /// </summary>
+        private string getCurDateBalance()
+        {
+            string curDateBalance = "0";
+            DataModel dm = this.getEmptyDataModelForTable("CURDATEBALANCE");
+            FilterModel fm = dm.getSqlTxts().createEmptyFilterModel();
+            dm = this.getDataModelWithFilterModelForTable("CURDATEBALANCE", ref fm);
+
+            DataSet ds = dm.getDataSource();
+            // Only the first row is used.
+            foreach (DataRow dr in ds.Tables["CURDATEBALANCE"].Select())
+            {
+                curDateBalance = dr["DCURDATEBALANCE"].ToString();
+                break;
+            }
+            if (curDateBalance == "0")
+                MessageBox.Show("Отсутсутствует категория информация по текущей дате Баланса");
+
+            return curDateBalance;
         }
 
         private void okBtn_Click(object sender, EventArgs e)
@@ -374,7 +397,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
 
             try
             {
-                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, ref reader))
+                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, out reader))
                 {
                     if (reader != null)
                     {
@@ -452,7 +475,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             sql = this.getSqlForBeginSaldoFromSchetKekvKekvdet(curSchet.id_kekv, curSchet.id_kekvdet);
             try
             {
-                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, ref reader))
+                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, out reader))
                 {
                     if (reader != null)
                     {
@@ -520,7 +543,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             listDetalizSchetForOborot = new List<Schet>();
             try
             {
-                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, ref reader))
+                if (DataModel.configReaderForSelect(selectConnection, sql.ToString(), ref paramValues, out reader))
                 {
                     if (reader != null)
                     {

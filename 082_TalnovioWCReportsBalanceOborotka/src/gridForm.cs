@@ -89,7 +89,6 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
 
             DataGridView dgv_print = getDataGridView();
             DefaultPrintReport report = new DefaultPrintReport(
-                            reportCaption,
                         "FORMP50.rst",
                         reportManagerForPrint,
                         "REPDS",

@@ -39,7 +39,7 @@ namespace Talnovio.WC.Reports.ESVUpperMax
 
 
         public EsvUpperForm(FilterModel fdm,
-                                     ManagerCoordinationSystem mcs,
+                                     IManagerCoordinationSystem mcs,
                                     AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {

@@ -10,6 +10,7 @@ using Talnovio.DataModels;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerAutorisation;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
 {
@@ -75,7 +76,7 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
         }
 
         public GetInfoForNuFromConstantchForm(FilterModel fdm
-                                                        , ManagerCoordinationSystem mcs
+                                                        , IManagerCoordinationSystem mcs
                                                         , AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
@@ -114,8 +115,8 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
 
             DefaultIAddEditRelease.createDataSourceForTable(base.openSelectFunctions
                                                             , "SNU"
-                                                            , ref dm
-                                                            , ref tmp);
+                                                            , out dm
+                                                            , out tmp);
 
             DefaultIAddEditRelease.setDataSourceToCBox(ref cb, "CODESNU"
                                                                , "ID_SNU"

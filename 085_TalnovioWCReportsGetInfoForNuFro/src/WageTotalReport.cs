@@ -300,12 +300,12 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
             string colName = "BEGDATE";
             string typeCol = "DATE";
             string currentSizeCol = 0.ToString();
-            ColumnBaseInfo colInfo = new ColumnBaseInfo(colName, typeCol, int.Parse(currentSizeCol));
+            ColumnBaseInfo colInfo = new ColumnBaseInfo(colName, typeCol, int.Parse(currentSizeCol), false);
             listColInfo.Add(colInfo);
             colName = "ENDDATE";
             typeCol = "DATE";
             currentSizeCol = 0.ToString();
-            colInfo = new ColumnBaseInfo(colName, typeCol, int.Parse(currentSizeCol));
+            colInfo = new ColumnBaseInfo(colName, typeCol, int.Parse(currentSizeCol), false);
             listColInfo.Add(colInfo);
             DataSetStructManager.createStructureForTableInDataSet(ref ds, tblName, listColInfo);
         }

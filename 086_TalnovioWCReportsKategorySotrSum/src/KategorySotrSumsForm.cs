@@ -8,6 +8,7 @@ using Talnovio.SimpleReport;
 using PerpetuumSoft.Reporting.Data;
 using TextBoxWithButton;
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Reports.KategorySotrSums
 {

@@ -53,7 +53,7 @@ namespace Talnovio.WC.Reports.MO4
         #endregion
         #region PUBLIC_METHODS_FOR_DATA
 
-        public MO4Form(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public MO4Form(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             InitializeComponent();
@@ -680,7 +680,7 @@ namespace Talnovio.WC.Reports.MO4
             phrase = getSqlForGetSaldoFromMO4(nsf);
             try
             {
-                if (DataModel.configReaderForSelect(CON, phrase.ToString(), ref parameters, ref data))
+                if (DataModel.configReaderForSelect(CON, phrase.ToString(), ref parameters, out data))
                 {
                     if (data != null)
                     {
@@ -773,7 +773,7 @@ namespace Talnovio.WC.Reports.MO4
             phrase = getSqlForGetOborotFromMO4(idSF);
             try
             {
-                if (DataModel.configReaderForSelect(CON, phrase.ToString(), ref parameters, ref data))
+                if (DataModel.configReaderForSelect(CON, phrase.ToString(), ref parameters, out data))
                 {
                     if (data != null)
                     {

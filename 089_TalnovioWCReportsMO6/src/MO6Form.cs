@@ -40,7 +40,7 @@ namespace Talnovio.WC.Reports.MO6
             return null;
         }
 
-        public MO6Form(FilterModel fdm, ManagerCoordinationSystem mcs,
+        public MO6Form(FilterModel fdm, IManagerCoordinationSystem mcs,
             AutorisationSystem aSys):
             base(fdm, mcs, aSys)
         {

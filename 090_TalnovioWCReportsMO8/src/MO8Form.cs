@@ -58,7 +58,7 @@ namespace Talnovio.WC.Reports.MO8
         /// Конструктор для открытия основной формы
         /// </summary>
         /// <param name="fdm">модель фильтра</param>
-        public MO8Form(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public MO8Form(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             InitializeComponent();
@@ -320,7 +320,7 @@ namespace Talnovio.WC.Reports.MO8
 
             try
             {
-                if (DataModel.configReaderForSelect(fbConn, sbSql.ToString(), ref paramVal, ref configReader))
+                if (DataModel.configReaderForSelect(fbConn, sbSql.ToString(), ref paramVal, out configReader))
                 {
                     if (configReader != null)
                     {
@@ -806,7 +806,7 @@ namespace Talnovio.WC.Reports.MO8
 
             try
             {
-                if (DataModel.configReaderForSelect(fbConn, sbSql.ToString(), ref paramVal, ref configReader))
+                if (DataModel.configReaderForSelect(fbConn, sbSql.ToString(), ref paramVal, out configReader))
                 {
                     if (configReader != null)
                     {

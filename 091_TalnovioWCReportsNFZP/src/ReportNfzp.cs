@@ -50,7 +50,7 @@ namespace Talnovio.WC.Reports.NFZP
                     ArrayList pl=new ArrayList();
                     // All adapters share this one connection, opened once inside the try. Each
                     // Fill then runs on the open connection and leaves it open.
-                    FbConnection newConnection = managerConnection.getNewConnection(out pl);
+                    FbConnection newConnection = managerConnection.getNewConnection(ref pl);
                    
                     FbDataAdapter da = new FbDataAdapter(sb.ToString(), newConnection);
 

@@ -11,6 +11,7 @@ using Talnovio.ManagerAutorisation;
 using Talnovio.SystemFunctions;
 
 using FirebirdSql.Data.FirebirdClient;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Reports.NFZP2
 {

@@ -2194,7 +2194,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             // Grivnas are written in words from the floored total, followed by kopecks as a
             // number. Example: 1234.56 gives the words for 1234, then грн. 56 коп. The amount in
             // words is the credited total, not the payable amount.
-            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + fractInt + " коп.";
+            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + fractInt + " коп.";
 
             // Row 8 is free on this sheet because the table header starts at row 10.
             sl.MergeWorksheetCells(8, 1, 8, countColumnsHeader + totalCountColumnsNUByTable);
@@ -3057,7 +3057,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             // on the credited total.
             double fractInt = Talnovio.SystemFunctions.MyFormatFunctions.roundForBuh((sum_all_becredited_all * 100) % 100, 0);
 
-            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + fractInt + " коп.";
+            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + fractInt + " коп.";
 
             sl.MergeWorksheetCells(8, 1, 8, countColumnsHeader + totalCountColumnsNUByTable);
             sl.SetCellValue(8, 1, "в сумі: " + sumToText);
@@ -3898,7 +3898,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             // Same words-and-kopecks construction as the other summaries, on the credited total.
             double fractInt = Talnovio.SystemFunctions.MyFormatFunctions.roundForBuh((sum_all_becredited_all * 100) % 100, 0);
 
-            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + fractInt + " коп.";
+            string sumToText = numbersInWords.SumToString(Math.Floor(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + fractInt + " коп.";
 
             sl.MergeWorksheetCells(8, 1, 8, countColumnsHeader + totalCountColumnsNUByTable);
             sl.SetCellValue(8, 1, "в сумі: " + sumToText);
@@ -4931,7 +4931,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         // Truncate and Abs keep a negative total readable. -1234.56 has integer
                         // part -1234, and because % keeps the sign of the dividend, the kopecks
                         // come out as -56 and are shown as 56.
-                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + Math.Abs(fractInt) + " коп.";
+                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + Math.Abs(fractInt) + " коп.";
 
                         sl.MergeWorksheetCells(8, 1, 8, countColumnsHeader + totalCountColumnsNUByTable);
                         sl.SetCellValue(8, 1, "в сумі: " + sumToText);
@@ -4945,7 +4945,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         // on row 6, then credited and debited below the table.
                         fractInt = Talnovio.SystemFunctions.MyFormatFunctions.roundForBuh((sum_all_end_balance * 100) % 100, 0);
 
-                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_end_balance).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + Math.Abs(fractInt) + " коп.";
+                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_end_balance).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + Math.Abs(fractInt) + " коп.";
                         SLStyle style_pos_footer = new SLStyle();
                         style_pos_footer.Alignment.Horizontal = DocumentFormat.OpenXml.Spreadsheet.HorizontalAlignmentValues.Right;
 
@@ -4962,7 +4962,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         // The same kopeck and truncation rules apply to the credited total.
                         fractInt = Talnovio.SystemFunctions.MyFormatFunctions.roundForBuh((sum_all_becredited_all * 100) % 100, 0);
 
-                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + Math.Abs(fractInt) + " коп.";
+                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_becredited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + Math.Abs(fractInt) + " коп.";
                         style_pos_footer.Alignment.Horizontal = DocumentFormat.OpenXml.Spreadsheet.HorizontalAlignmentValues.Right;
 
                         // Credited goes three rows below the totals and debited two rows further,
@@ -4976,7 +4976,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
 
                         fractInt = Talnovio.SystemFunctions.MyFormatFunctions.roundForBuh((sum_all_bedebited_all * 100) % 100, 0);
 
-                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_bedebited_all).ToString(), Talnovio.SystemFunctions.LANG.Ukraieny) + " грн. " + Math.Abs(fractInt) + " коп.";
+                        sumToText = numbersInWords.SumToString(Math.Truncate(sum_all_bedebited_all).ToString(), Talnovio.SystemFunctions.LANG.UK) + " грн. " + Math.Abs(fractInt) + " коп.";
                         style_pos_footer.Alignment.Horizontal = DocumentFormat.OpenXml.Spreadsheet.HorizontalAlignmentValues.Right;
 
                         sl.MergeWorksheetCells(currBeginRow_end + 5, 1, currBeginRow_end + 5, countColumnsHeader + totalCountColumnsNUByTable - 2);

@@ -16,7 +16,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
         private Button pathBtn;
         private Button btnExport;
         private PerpetuumSoft.Reporting.Components.FileReportSlot frs;
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         private Label infoActionsLbl;
         private Label label1;
         private TextBox txtBoxExportFolderPath;

@@ -38,7 +38,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
         string pathToEtalon;
         string idMasterTableValue = null;
 
-        public PffExportForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public PffExportForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             commaonInitActions(fdm);            
@@ -48,7 +48,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
         /// set below do not exist before that. This form is bound to one report, so choosing
         /// another report and changing either folder are disabled.
         /// </summary>
-        public PffExportForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys, String id_report, string reportCaption)
+        public PffExportForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys, String id_report, string reportCaption)
             : base(fdm, mcs, aSys)
         {
             commaonInitActions(fdm);

@@ -35,7 +35,7 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
         }
 
 
-        public SumPnTaxUpperMaxForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public SumPnTaxUpperMaxForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
 

@@ -308,7 +308,7 @@ namespace Talnovio.WC.Reports.RecalcPn
         {
             DataRow selDep = null;
 
-            txtBoxDepartmants.Text = getSelectedValueAndRowWithoutBinding("DEPARTMANTS", "NAMEDEP", ref selDep);
+            txtBoxDepartmants.Text = getSelectedValueAndRowWithoutBinding("DEPARTMANTS", "NAMEDEP", out selDep);
             // The id changes only when a row is returned; otherwise the previously picked id is
             // kept.
             if (selDep != null) id_departmants = selDep["ID_DEPARTMANTS"].ToString();
@@ -318,7 +318,7 @@ namespace Talnovio.WC.Reports.RecalcPn
         {
             DataRow selSotr = null;
 
-            txtBoxSotr.Text = getSelectedValueAndRowWithoutBinding("SOTRUDNIK", "FIO", ref selSotr);
+            txtBoxSotr.Text = getSelectedValueAndRowWithoutBinding("SOTRUDNIK", "FIO", out selSotr);
             // The id changes only when a row is returned; otherwise the previously picked id is
             // kept.
             if (selSotr != null) id_sotrudnik = selSotr["ID_SOTRUDNIK"].ToString();

@@ -116,7 +116,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
                     WorkFunctionDelegate f;
                     // While a yearly report is still being built, another click starts nothing and
                     // shows no message.
-                    if (pb.state != ReportState.doing)
+                    if (pb.state != ReportState.running)
                     {
                         f = new WorkFunctionDelegate(CalcYearOrgWorkFunction);
                         f.BeginInvoke(null, null);
@@ -127,7 +127,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
                 else
                     if (!chPodrItog.Checked)
                     {
-                        if (pb.state != ReportState.doing)
+                        if (pb.state != ReportState.running)
                         {
                             WorkFunctionDelegate f = new WorkFunctionDelegate(calcYearAllSotrWorkFunction);
                             f.BeginInvoke(null, null);
@@ -145,7 +145,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
                             return;
                         }
 
-                        if (pb.state != ReportState.doing)
+                        if (pb.state != ReportState.running)
                         {
                             WorkFunctionDelegate f = new WorkFunctionDelegate(calcYearPodrWorkFunction);
                             f.BeginInvoke(null, null);

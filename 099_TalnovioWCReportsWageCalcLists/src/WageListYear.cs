@@ -267,13 +267,13 @@ namespace Talnovio.WC.Reports.WageCalcLists
       FilterModel fdmJournalNak = dmJournalNak.getSqlTxts().createEmptyFilterModel();
       (fdmJournalNak["ID_SOTRUDNIK"]).ALiaseTableName = "JOURNALNAK";
       (fdmJournalNak["ID_SOTRUDNIK"]).Value = id_sotr;
-      fdmJournalNak["ID_SOTRUDNIK"].SqlOperation = SqlOperations.Equal;
+      fdmJournalNak["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
       (fdmJournalNak["DATER"]).ALiaseTableName = "JOURNALNAK";
       (fdmJournalNak["DATER"]).LessValue = dateBegin;
       (fdmJournalNak["DATER"]).GreaterValue = dateEnd;
       // Between uses LessValue as the lower bound and GreaterValue as the upper bound. The range
       // is the whole calendar year of DATER.
-      fdmJournalNak["DATER"].SqlOperation = SqlOperations.Between;
+      fdmJournalNak["DATER"].SqlOperation = SqlOperations.BETWEEN;
       dmJournalNak = formFilterModelAndDataModel.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref fdmJournalNak);
       return dmJournalNak.getDataSource();
     }
@@ -289,12 +289,12 @@ namespace Talnovio.WC.Reports.WageCalcLists
       FilterModel fdmJournalNak = dmJournalNak.getSqlTxts().createEmptyFilterModel();
       (fdmJournalNak["ID_SOTRUDNIK"]).ALiaseTableName = "JOURNALNAK";
       (fdmJournalNak["ID_SOTRUDNIK"]).Value = id_sotr;
-      fdmJournalNak["ID_SOTRUDNIK"].SqlOperation = SqlOperations.Equal;
+      fdmJournalNak["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
       (fdmJournalNak["DATEU"]).ALiaseTableName = "JOURNALNAK";
       (fdmJournalNak["DATEU"]).LessValue = dateBegin;
       (fdmJournalNak["DATEU"]).GreaterValue = dateEnd;
       // This is the same year range as the DATER version, but applied to DATEU.
-      fdmJournalNak["DATEU"].SqlOperation = SqlOperations.Between;
+      fdmJournalNak["DATEU"].SqlOperation = SqlOperations.BETWEEN;
       dmJournalNak = formFilterModelAndDataModel.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref fdmJournalNak);
       return dmJournalNak.getDataSource();
     }

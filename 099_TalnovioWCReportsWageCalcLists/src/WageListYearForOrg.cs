@@ -356,12 +356,12 @@ namespace Talnovio.WC.Reports.WageCalcLists
             FilterModel newfdm = jrnl.getSqlTxts().createEmptyFilterModel();
             newfdm["ID_SOTRUDNIK"].ALiaseTableName = "JOURNALNAK";
             newfdm["ID_SOTRUDNIK"].Value = id_sotr;
-            newfdm["ID_SOTRUDNIK"].SqlOperation = SqlOperations.equally;
+            newfdm["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
             newfdm["DATER"].ALiaseTableName = "JOURNALNAK";
-            // LessValue takes the start date and GreaterValue the end date for BetweenExetremum.
+            // LessValue takes the start date and GreaterValue the end date for BETWEEN.
             newfdm["DATER"].LessValue = dateBegin;
             newfdm["DATER"].GreaterValue = dateEnd;
-            newfdm["DATER"].SqlOperation = SqlOperations.BetweenExetremum;
+            newfdm["DATER"].SqlOperation = SqlOperations.BETWEEN;
             jrnl = cur_view.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdm);
             DataSet ds = jrnl.getDataSource();
             return ds;
@@ -378,11 +378,11 @@ namespace Talnovio.WC.Reports.WageCalcLists
             FilterModel newfdm = jrnl.getSqlTxts().createEmptyFilterModel();
             newfdm["ID_SOTRUDNIK"].ALiaseTableName = "JOURNALNAK";
             newfdm["ID_SOTRUDNIK"].Value = id_sotr;
-            newfdm["ID_SOTRUDNIK"].SqlOperation = SqlOperations.equally;
+            newfdm["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
             newfdm["DATEU"].ALiaseTableName = "JOURNALNAK";
             newfdm["DATEU"].LessValue = dateBegin;
             newfdm["DATEU"].GreaterValue = dateEnd;
-            newfdm["DATEU"].SqlOperation = SqlOperations.BetweenExetremum;
+            newfdm["DATEU"].SqlOperation = SqlOperations.BETWEEN;
             jrnl = cur_view.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdm);
             DataSet ds = jrnl.getDataSource();
             return ds;

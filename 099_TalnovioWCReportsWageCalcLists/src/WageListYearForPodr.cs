@@ -477,7 +477,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             // report year, with LessValue as the start and GreaterValue as the end.
             newfdmforopen["DATER"].LessValue = dateBegin;
             newfdmforopen["DATER"].GreaterValue = dateEnd;
-            newfdmforopen["DATER"].SqlOperation = SqlOperations.BEETWEN;
+            newfdmforopen["DATER"].SqlOperation = SqlOperations.BETWEEN;
 
             dmForOpen = curform.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdmforopen);
 
@@ -502,7 +502,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             newfdmforopen["DATEU"].ALiaseTableName = "JOURNALNAK";
             newfdmforopen["DATEU"].LessValue = dateBegin;
             newfdmforopen["DATEU"].GreaterValue = dateEnd;
-            newfdmforopen["DATEU"].SqlOperation = SqlOperations.BEETWEN;
+            newfdmforopen["DATEU"].SqlOperation = SqlOperations.BETWEEN;
 
             dmForOpen = curform.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdmforopen);
 

@@ -8,6 +8,7 @@ using Talnovio.SystemFunctions;
 using System;
 using System.Data;
 using Talnovio.SimpleReport;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Reports.WageCalcTotalDep
 {
@@ -61,7 +62,7 @@ namespace Talnovio.WC.Reports.WageCalcTotalDep
 			return null;
 		}
 
-		public WageCalcTotalDepForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+		public WageCalcTotalDepForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
 			: base(fdm, mcs, aSys)
 		{
 			InitializeComponent();
@@ -86,7 +87,7 @@ namespace Talnovio.WC.Reports.WageCalcTotalDep
             DataTable dtTypeEsv = null;
             // The combo shows NAMETYPEESV and yields ID_TYPEESV, the column read back in
             // createTypeEsvValues.
-            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "TYPEESV", ref dmTypeEsv, ref dtTypeEsv);
+            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "TYPEESV", out dmTypeEsv, out dtTypeEsv);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cBoxTypeEsv, "NAMETYPEESV", "ID_TYPEESV", dmTypeEsv, dtTypeEsv);
 		}
 
@@ -321,7 +322,7 @@ namespace Talnovio.WC.Reports.WageCalcTotalDep
 		private void txtBoxDepartmants_Click(object sender, EventArgs e)
 		{
 			DataRow dr = null;
-            txtBoxDepartmants.Text = getSelectedValueAndRowWithoutBinding("DEPARTMANTS", "NAMEDEP", ref dr);
+            txtBoxDepartmants.Text = getSelectedValueAndRowWithoutBinding("DEPARTMANTS", "NAMEDEP", out dr);
 
 			if (dr != null)
 				id_departmants = dr["ID_DEPARTMANTS"].ToString();
@@ -330,7 +331,7 @@ namespace Talnovio.WC.Reports.WageCalcTotalDep
 		private void txtBoxSourceFinance_Click(object sender, EventArgs e)
 		{
 			DataRow dr = null;
-            txtBoxSourceFinance.Text = getSelectedValueAndRowWithoutBinding("SOURCEFINANCE", "NAMESOURCE", ref dr);
+            txtBoxSourceFinance.Text = getSelectedValueAndRowWithoutBinding("SOURCEFINANCE", "NAMESOURCE", out dr);
 			
 			if (dr != null)
 				id_sourcefinance = dr["ID_SOURCEFINANCE"].ToString();

@@ -22,7 +22,7 @@ namespace Talnovio.WC.Schet
         {
             InitializeComponent();
 
-            formManager.changeState(FormManagerStates.RefreshTable);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

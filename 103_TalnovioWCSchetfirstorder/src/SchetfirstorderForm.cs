@@ -19,7 +19,7 @@ namespace Talnovio.WC.Schetfirstorder
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.MiddleVersion);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -35,8 +35,8 @@ namespace Talnovio.WC.Sicklist
         {
             InitializeComponent();
 
-            // The list opens in the SELECTING state.
-            formManager.changeState(FormManagerStates.SELECTING);
+            // The list opens in the DEFAULT state.
+            formManager.changeState(FormManagerStates.DEFAULT);
         }
 
 

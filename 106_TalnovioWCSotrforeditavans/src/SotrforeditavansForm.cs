@@ -10,6 +10,7 @@ using Talnovio.SystemFunctions;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerAutorisation;
 using System.Collections.Generic;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrforeditavans
 {
@@ -54,7 +55,7 @@ namespace Talnovio.WC.Sotrforeditavans
             InitializeComponent();
             // The designer makes cbDep a DropDownList; here it becomes DropDown with suggestions,
             // so a department can be found by typing part of its name.
-            formManager.changeState(FormManagerStates.FilteredState);
+            formManager.changeState(FormManagerStates.PRINTED);
             cbDep.DropDownStyle = ComboBoxStyle.DropDown;
             cbDep.AutoCompleteMode = AutoCompleteMode.Suggest;
             cbDep.AutoCompleteSource = AutoCompleteSource.ListItems;

@@ -73,7 +73,7 @@ namespace Talnovio.WC.Sotrudnikendwork
         ///  При создании окна Add передается константа rowNoSelected, DataSet начинает управлять состоянием dataModel: 
         /// Edit - не привязан к строке, Add - привязан к строке. Режим Add устанавливается при вызове метода TableAdater.AddRow()</param>
         /// <param name="mCoordSys">Менеджер координации всей системы. Необходим для передачи в дочерние формы</param>
-        public SotrudnikendworkAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+        public SotrudnikendworkAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();
             // Must follow InitializeComponent, because the filling and binding steps work on this

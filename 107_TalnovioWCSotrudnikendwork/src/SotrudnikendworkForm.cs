@@ -45,13 +45,13 @@ namespace Talnovio.WC.Sotrudnikendwork
         /// <param name="model">Модель данных</param>
         /// <param name="state">Состояние формы</param>
         /// <param name="manCoordinationSys">Менеджер координации для всей системы</param>
-        public SotrudnikendworkForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys) :
+        public SotrudnikendworkForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) :
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Runs only in this constructor, after the controls exist. The designer constructor
             // leaves the form manager untouched. The view begins in the NOT_SEARCHED state.
-            formManager.changeState(FormManagerStates.NOT_SEARCHED);
+            formManager.changeState(FormManagerStates.DEFAULT);
         }
 
         #endregion Constructors
@@ -59,7 +59,7 @@ namespace Talnovio.WC.Sotrudnikendwork
         #region Common Form Realized Methods
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, 
-            ManagerCoordinationSystem mcs)
+            IManagerCoordinationSystem mcs)
         {
             // При создании формы фильтра удалить старую модель
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

@@ -23,8 +23,8 @@ namespace Talnovio.WC.Sotrudnikmol
 		public SotrudnikmolForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-			// Switches the manager to FORM_STATE only after the controls exist.
-			base.formManager.changeState(FormManagerStates.FORM_STATE);
+			// Switches the manager to DEFAULT only after the controls exist.
+			base.formManager.changeState(FormManagerStates.DEFAULT);
 		}
 
 		protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

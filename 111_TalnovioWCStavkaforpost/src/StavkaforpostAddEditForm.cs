@@ -46,7 +46,7 @@ namespace Talnovio.WC.Stavkaforpost
                 InitializeComponent();
                 }
 
-            public StavkaforpostAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+            public StavkaforpostAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
                 : base(dm, activeRow, mCoordSys) {
 
                 InitializeComponent();

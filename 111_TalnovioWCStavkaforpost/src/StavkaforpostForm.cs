@@ -31,18 +31,18 @@ namespace Talnovio.WC.Stavkaforpost
 
             public StavkaforpostForm(DataModel model,
                                       FormStates state,
-                                      ManagerCoordinationSystem manCoordinationSys)
+                                      IManagerCoordinationSystem manCoordinationSys)
                 : base(model, state, manCoordinationSys) {
 
                 InitializeComponent();
 
-                //меняем состояние формы на просмотр
-                formManager.changeState(FormManagerStates.ViewState);
+                //поиск, фильтр и печать доступны для списка
+                formManager.changeState(FormManagerStates.PRINTED);
                 }
 
             //--------------------------------------------------------------------------------------------------
 
-            protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs) {
+            protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {
                 // The new filter model is built from the model's current one, and it replaces it
                 // on the model before DefaultFilterForm is created from that model.
                 FilterModel dfgfm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

@@ -22,8 +22,8 @@ namespace Talnovio.WC.Tovar
         {
             InitializeComponent();
 
-            // The state is set to READY only after the layout is built.
-            formManager.changeState(FormManagerStates.READY);
+            // The state is set only after the layout is built.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
         #endregion инициализация
 

@@ -29,8 +29,8 @@ namespace Talnovio.WC.Type_Orderdoc
         {
 
             InitializeComponent();
-            // Switches deleting off for this list.
-            formManager.changeState(FormManagerStates.STATE_NOTDELETE);
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
         /// <summary>
         /// Создает форму фильтра

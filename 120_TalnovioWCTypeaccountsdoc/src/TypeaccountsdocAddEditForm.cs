@@ -25,7 +25,7 @@ namespace Talnovio.WC.Typeaccountsdoc
             InitializeComponent();
         }
 
-        public TypeaccountsdocAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public TypeaccountsdocAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             :base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

@@ -17,17 +17,17 @@ namespace Talnovio.WC.Typeaccountsdoc
             InitializeComponent();
         }
 
-        public TypeaccountsdocForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public TypeaccountsdocForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
             // Runs after InitializeComponent, so the controls exist when the state changes.
-            formManager.changeState(FormManagerStates.normalState);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         public static string TYPEACCOUNTSDOC = "TYPEACCOUNTSDOC";
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is set on the data model before the filter form is built from that
             // model.

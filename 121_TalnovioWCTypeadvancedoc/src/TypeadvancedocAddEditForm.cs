@@ -36,7 +36,7 @@ namespace Talnovio.WC.Typeadvancedoc
         //==========================================
         public TypeadvancedocAddEditForm(DataModel dm,
             int activeRow,
-            Talnovio.ManagerCoordination.ManagerCoordinationSystem mCoordSys)
+            IManagerCoordinationSystem mCoordSys)
             :
             base( dm,
             activeRow,mCoordSys)

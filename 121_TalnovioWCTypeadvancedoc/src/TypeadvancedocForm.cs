@@ -26,15 +26,15 @@ namespace Talnovio.WC.Typeadvancedoc
             InitializeComponent();
         }
         //===================================================
-        public TypeadvancedocForm(DataModel model, FormStates state, Talnovio.ManagerCoordination.ManagerCoordinationSystem manCoordinationSys)
+        public TypeadvancedocForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state,  manCoordinationSys)
         {  
             InitializeComponent();
             // The state is switched only after the designer controls exist.
-            formManager.changeState(FormManagerStates.DefaultState);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
         //===================================================
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, Talnovio.ManagerCoordination.ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is rebuilt from the one the SQL texts currently hold.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

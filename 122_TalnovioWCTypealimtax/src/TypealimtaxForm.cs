@@ -29,8 +29,8 @@ namespace Talnovio.WC.Typealimtax
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The list opens in View state, whatever state was passed to the base constructor.
-            formManager.changeState(FormManagerStates.View);
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv,

@@ -22,7 +22,7 @@ namespace Talnovio.WC.Typebalancedoc2
             InitializeComponent();
         }
 
-        public Typebalancedoc2AddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public Typebalancedoc2AddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

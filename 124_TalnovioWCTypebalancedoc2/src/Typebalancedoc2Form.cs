@@ -18,12 +18,11 @@ namespace Talnovio.WC.Typebalancedoc2
             InitializeComponent();
         }
         
-        public Typebalancedoc2Form(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public Typebalancedoc2Form(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The window opens in the text filter state.
-            this.formManager.changeState(FormManagerStates.textFilterState);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
         
         #region Создание отдельных форм для справочного окна :
@@ -31,7 +30,7 @@ namespace Talnovio.WC.Typebalancedoc2
         /// <summary>
         /// создание формы фильтра 
         /// </summary>
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is put on dm before the filter form is created, so the form is
             // built against it.

@@ -20,7 +20,7 @@ namespace Talnovio.WC.Typedfreport
 		{
 			InitializeComponent();
 			// Switches to table view only after the controls exist.
-			formManager.changeState(FormManagerStates.fmsTableView);
+			formManager.changeState(FormManagerStates.FILTRED);
         }
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {

@@ -22,7 +22,7 @@ namespace Talnovio.WC.Typedocs
         /// <param name="dm">модель данных {@link DataModel}</param>
         /// <param name="activeRow">индекс активной строки</param>
         /// <param name="mCoordSys">менеджер {@link ManagerCoordinationSystem}</param>
-        public TypedocsAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : 
+        public TypedocsAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : 
             base(dm, activeRow, mCoordSys)
         {
             // Controls must exist before the base setup fills and binds them, so

@@ -33,7 +33,7 @@ namespace Talnovio.WC.Typedocs
         /// @return forOneTableViewFilterBaseForm
         /// </summary>
         protected override Form createFilterForm(DataModel dm, DataGridView dgv,
-            ManagerCoordinationSystem mcs)
+            IManagerCoordinationSystem mcs)
         {
             // The new filter model is set on dm before DefaultFilterForm is built, so the filter
             // form works against it.
@@ -51,13 +51,11 @@ namespace Talnovio.WC.Typedocs
         /// <param name="model">модель данных {@link DataModel}</param>				
         /// <param name="state">состояние формы {@link FormStates}</param>
         /// <param name="manCoordinationSys">менеджер {@link ManagerCoordinationSystem}</param>
-        public TypedocsForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys):
+        public TypedocsForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys):
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The form is switched to PREVIEW after its controls exist, whatever state was passed
-            // to the base.
-            formManager.changeState(FormManagerStates.PREVIEW);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         #region вызов окна

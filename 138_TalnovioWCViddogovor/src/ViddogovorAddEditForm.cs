@@ -1,16 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.SmartParts;
 
-using Talnovio.Controls;
-using Talnovio.Utils.Common;
-using Talnovio.Utils.Attributes;
 using Talnovio.DataModels;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerConnection;
-using Talnovio.ManagerConnectionFB;
 using Talnovio.ManagerAutorisation;
 using Talnovio.ManagerCoordination;
 
@@ -43,7 +37,7 @@ namespace Talnovio.WC.Viddogovor
         /// Controls are created before setFillingAddEditingProperies runs, so the binding step at
         /// its end has text boxes to bind to the row.
         /// </summary>
-        public ViddogovorAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public ViddogovorAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             :base(dm, activeRow, mCoordSys)
         {
             //Устанавливаем визуальные компоненты формы

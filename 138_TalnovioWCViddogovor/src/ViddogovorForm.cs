@@ -1,16 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.SmartParts;
 
-using Talnovio.Controls;
-using Talnovio.Utils.Common;
-using Talnovio.Utils.Attributes;
 using Talnovio.DataModels;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerConnection;
-using Talnovio.ManagerConnectionFB;
 using Talnovio.ManagerAutorisation;
 using Talnovio.ManagerCoordination;
 
@@ -41,19 +35,18 @@ namespace Talnovio.WC.Viddogovor
             InitializeComponent();
         }
 
-        public ViddogovorForm(DataModel model, FormStates state, ManagerCoordinationSystem manCoordinationSys)
+        public ViddogovorForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             //Инициализация визуальных компонентов
             InitializeComponent();
 
-            // The base constructor and the controls are set up before the form is put into the
-            // WaitChoice state.
-            formManager.changeState(FormManagerStates.WaitChoice);
+            // The base constructor and the controls are set up before the form state is set.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         //Метод реализующий создание формы фильтра для таблицы
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             //Создаем форму фильтра
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

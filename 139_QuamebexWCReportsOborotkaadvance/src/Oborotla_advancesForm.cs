@@ -10,6 +10,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.ManagerConnection;
 using Talnovio.ManagerAutorisation;
 using Talnovio.WC.Reports.MO8;
+using Talnovio.WC.Reports;
 
 namespace Quamebex.WC.Reports.Oborotka_advances
 {

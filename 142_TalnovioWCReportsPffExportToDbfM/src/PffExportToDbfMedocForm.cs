@@ -60,7 +60,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
         private Button btnExport;
 
         private FileReportSlot frs;
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         private Label infoActionsLbl;
         private Label label1;
         private TextBox txtBoxExportFolderPath;
@@ -92,7 +92,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             return null;
         }
 
-        public PffExportToDbfMedocForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys)
+        public PffExportToDbfMedocForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys)
             : base(fdm, mcs, aSys)
         {
             commonInitActions(fdm);            
@@ -102,7 +102,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
         /// Opens the form for one given report. The report and both folders are fixed and their
         /// pickers disabled, so the export uses the default paths from config.
         /// </summary>
-        public PffExportToDbfMedocForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys, string id_report, string reportCaption)
+        public PffExportToDbfMedocForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys, string id_report, string reportCaption)
             : base(fdm, mcs, aSys)
         {
             commonInitActions(fdm);   
@@ -134,7 +134,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
 
             TalnovioConfigInfo configInfo = new TalnovioConfigInfo();
             MainWindowManagerSystem mainWindowManager = new MainWindowManagerSystem();
-            mainWindowManager.ReadConfigFile(out configInfo);
+            mainWindowManager.ReadConfigFile(ref configInfo);
             ConfigInfoDB configInfoDb = configInfo.configInfoDB;
 
             programCode = "WC";
@@ -737,7 +737,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             
             TalnovioConfigInfo configInfo = new TalnovioConfigInfo();
             MainWindowManagerSystem mainWindowManager = new MainWindowManagerSystem();
-            mainWindowManager.ReadConfigFile(out configInfo);
+            mainWindowManager.ReadConfigFile(ref configInfo);
             ConfigInfoDB configInfoDb = configInfo.configInfoDB;
 
             programCode = "WC";

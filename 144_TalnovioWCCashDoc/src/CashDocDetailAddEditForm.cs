@@ -67,7 +67,7 @@ namespace Talnovio.WC.CashDoc
                 // employee table that way.
                 fm[fieldFilterName].ALiaseTableName = "s";
                 fm[fieldFilterName].Value = id_departmant.ToString();
-                fm[fieldFilterName].SqlOperation = SqlOperations.Equals;
+                fm[fieldFilterName].SqlOperation = SqlOperations.EQUAL;
                 DataRow row = openSelectedWindowWithFilterModel(nameTab, ref fm).fillingRow;
                 // A null row means the selection window was closed without a choice; the form is
                 // left unchanged.

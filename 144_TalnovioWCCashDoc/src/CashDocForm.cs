@@ -26,8 +26,8 @@ namespace Talnovio.WC.CashDoc
         {
             InitializeComponent();
 
-            // Makes the base form set up the list's order and filter once it is constructed.
-            formManager.changeState(FormManagerStates.settingbgwnOrderAndFilter);
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.CashDoc
 {

@@ -74,7 +74,7 @@ namespace Talnovio.WC.CashDoc
 
             string beginDate = null;
             string endDate = null;
-            ChangeCurDateDocForm.getCurDateDoc(ref beginDate, ref endDate, connectionTr1);
+            ChangeCurDateDocForm.getCurDateDoc(out beginDate, out endDate, connectionTr1);
 
             beginDatecashdocDTxtBox.TextValue = beginDate;
             endDatecashdocDTxtBox.TextValue = endDate;
@@ -586,7 +586,7 @@ namespace Talnovio.WC.CashDoc
                 // The cursor may come back null even when configuration succeeds, so both the
                 // result and the reader are checked before any rows are read.
                 if (Talnovio.DataModels.DataModel.configReaderForSelect(connectionTr1, sqlText,
-                                        ref paramValues, ref myReader))
+                                        ref paramValues, out myReader))
                     {
                     if (myReader != null)
                         {
@@ -697,7 +697,7 @@ namespace Talnovio.WC.CashDoc
             try
                 {
                 if (Talnovio.DataModels.DataModel.configReaderForSelect(connectionTr1, sqlText,
-                                        ref paramValues, ref myReader))
+                                        ref paramValues, out myReader))
                     {
                     if (myReader != null)
                         {
@@ -821,7 +821,7 @@ namespace Talnovio.WC.CashDoc
             try
                 {
                 if (Talnovio.DataModels.DataModel.configReaderForSelect(connectionTr1, sqlText,
-                                        ref paramValues, ref myReader))
+                                        ref paramValues, out myReader))
                     {
                     if (myReader != null)
                         {

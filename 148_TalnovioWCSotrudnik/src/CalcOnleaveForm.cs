@@ -16,7 +16,7 @@ namespace Talnovio.WC.Sotrudnik
             this.InitializeComponent();
         }
 
-        public CalcOnleaveForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys, string id_sotrudnik)
+        public CalcOnleaveForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys, string id_sotrudnik)
             : base(fdm, mcs, aSys)
         {
             // components is reset before InitializeComponent so that calling this constructor
@@ -31,7 +31,7 @@ namespace Talnovio.WC.Sotrudnik
             ComboBox tempCBox = nucurmonthCBox.getComboBox();
             DataModel nuDataModel = null;
             DataTable nuTable = null;
-            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "SNU", ref nuDataModel, ref nuTable);
+            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "SNU", out nuDataModel, out nuTable);
             DefaultIAddEditRelease.setDataSourceToCBox(ref tempCBox, "CODESNU", "ID_SNU", nuDataModel, nuTable);
 
 
@@ -41,7 +41,7 @@ namespace Talnovio.WC.Sotrudnik
             ComboBox tempCBox2 = nunextmonthCBox.getComboBox();
             DataModel nuDataModel2 = null;
             DataTable nuTable2 = null;
-            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "SNU", ref nuDataModel2, ref nuTable2);
+            DefaultIAddEditRelease.createDataSourceForTable(this.openSelectFunctions, "SNU", out nuDataModel2, out nuTable2);
             DefaultIAddEditRelease.setDataSourceToCBox(ref tempCBox2, "CODESNU", "ID_SNU", nuDataModel2, nuTable2);
         }
 

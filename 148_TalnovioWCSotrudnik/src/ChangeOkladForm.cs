@@ -14,6 +14,7 @@ using FirebirdSql.Data.FirebirdClient;
 using TextBoxWithButton;
 using ExtendedComboBox;
 using System.Text;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -40,7 +41,7 @@ namespace Talnovio.WC.Sotrudnik
             InitializeComponent();
         }
 
-        public ChangeOkladForm(FilterModel fdm, ManagerCoordinationSystem mcs, AutorisationSystem aSys, String id_sotrudnik)
+        public ChangeOkladForm(FilterModel fdm, IManagerCoordinationSystem mcs, AutorisationSystem aSys, String id_sotrudnik)
             : base(fdm, mcs, aSys)
         {
             components = null;
@@ -53,7 +54,7 @@ namespace Talnovio.WC.Sotrudnik
             ComboBox ctmpBox = codeNUCBox.getComboBox();
             DataModel snuDM = null;
             DataTable snuDT = null;
-            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", ref snuDM, ref snuDT);
+            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", out snuDM, out snuDT);
             DefaultIAddEditRelease.setDataSourceToCBox(ref ctmpBox, "CODESNU", "ID_SNU", snuDM, snuDT);
             // Clears the text so the combo box starts without a selection unless a current record
             // is found below.
@@ -244,7 +245,7 @@ namespace Talnovio.WC.Sotrudnik
             
             fmEmpty["GROUPSNU"].ALiaseTableName = "SNU";
             ((ColumnValueInfo)fmEmpty["GROUPSNU"]).Value = codegruop;
-            fmEmpty["GROUPSNU"].SqlOperation = SqlOperations.Equals;
+            fmEmpty["GROUPSNU"].SqlOperation = SqlOperations.EQUAL;
 
             emptyDM = getDataModelWithFilterModelForTable(emptyDM.TableName, ref fmEmpty);
             currDataSet = emptyDM.getDataSource();
@@ -293,13 +294,13 @@ namespace Talnovio.WC.Sotrudnik
             }
             fmEmpty["ID_SOTRUDNIK"].ALiaseTableName = "CONSTANTCHLIST";
             ((ColumnValueInfo)fmEmpty["ID_SOTRUDNIK"]).Value = ID_SOTRUDNIK;
-            fmEmpty["ID_SOTRUDNIK"].SqlOperation = SqlOperations.Equals;
+            fmEmpty["ID_SOTRUDNIK"].SqlOperation = SqlOperations.EQUAL;
             fmEmpty["BEGINDATE"].ALiaseTableName = "CONSTANTCHLIST";
             ((ColumnValueInfo)fmEmpty["BEGINDATE"]).Value = DateTime.Now.ToShortDateString();
-            fmEmpty["BEGINDATE"].SqlOperation = SqlOperations.BorderLeftClosed;
+            fmEmpty["BEGINDATE"].SqlOperation = SqlOperations.LESSOREQUAL;
             fmEmpty["ENDDATE"].ALiaseTableName = "CONSTANTCHLIST";
             ((ColumnValueInfo)fmEmpty["ENDDATE"]).Value = DateTime.Now.ToShortDateString();
-            fmEmpty["ENDDATE"].SqlOperation = SqlOperations.BorderRightClosed;
+            fmEmpty["ENDDATE"].SqlOperation = SqlOperations.GREATEOREQUAL;
 
             emptyDM = getDataModelWithFilterModelForTable(emptyDM.TableName, ref fmEmpty);
             currDataSet = emptyDM.getDataSource();

@@ -11,6 +11,7 @@ using Talnovio.ManagerConnection;
 using System.Drawing;
 
 using Talnovio.SystemFunctions;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -84,7 +85,7 @@ namespace Talnovio.WC.Sotrudnik
         /// <summary>
         /// Конструктор класса
         /// </summary>
-        public ConstantchAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+        public ConstantchAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
         {
             components = null;
             InitializeComponent();
@@ -170,7 +171,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             
             // Clearing the SNU code clears the foreign fields tied to ID_SNU.
-            base.clearForeignFields("ID_SNU");
+            base.clearForeignFields("ID_SNU", false);
             
             
         }
@@ -194,7 +195,7 @@ namespace Talnovio.WC.Sotrudnik
 
         private void namehosoperationCBox_ClearClick(object sender, EventArgs e)
         {
-            base.clearForeignFields("ID_HOSOPERATION");
+            base.clearForeignFields("ID_HOSOPERATION", false);
         }
 
         private void sourceCLearBtn_Click(object sender, EventArgs e)
@@ -202,7 +203,7 @@ namespace Talnovio.WC.Sotrudnik
             // Clears only when something is selected, so pressing X on an empty list does nothing.
             if (sourceCBox.SelectedIndex != -1)
             {
-                base.clearForeignFields("ID_SOURCE");
+                base.clearForeignFields("ID_SOURCE", false);
             }
         }
 
@@ -210,7 +211,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             if (namehosoperationCBox.SelectedIndex != -1)
             {
-                base.clearForeignFields("ID_HOSOPERATION");
+                base.clearForeignFields("ID_HOSOPERATION", false);
             }
         }
 
@@ -218,7 +219,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             if (graphCBox.SelectedIndex != -1)
             {
-                base.clearForeignFields("ID_GRAPH");
+                base.clearForeignFields("ID_GRAPH", false);
             }
         }
 
@@ -258,7 +259,7 @@ namespace Talnovio.WC.Sotrudnik
             // The filter is given the raw GROUPSNU string from the combo box's data set, not the
             // parsed integer.
             filModel[filterName].Value = groupValue;
-            filModel[filterName].SqlOperation = SqlOperations.Equal;
+            filModel[filterName].SqlOperation = SqlOperations.EQUAL;
 
             DataModel modelTypeGroup = this.getDataModelWithFilterModelForTable(tableNameTypeGroupSnu, ref filModel);
 

@@ -158,7 +158,7 @@ namespace Talnovio.WC.Sotrudnik
             {
                 // Header save failure only clears the flag. The detail step below still runs
                 // against the same key.
-                curModel.UpdateData(UpdateType.InsertUpdate);
+                curModel.UpdateData(UpdateType.INSERT);
                 curModel.ApplyChanges();
             }
             catch
@@ -231,7 +231,7 @@ namespace Talnovio.WC.Sotrudnik
                     {
                         // The whole model is saved after each added row, so rows already added are
                         // part of every later save.
-                        curBTCalcDM.UpdateData(UpdateType.InsertUpdate);
+                        curBTCalcDM.UpdateData(UpdateType.INSERT);
                         curBTCalcDM.ApplyChanges();
                     }
                     catch
@@ -369,7 +369,7 @@ namespace Talnovio.WC.Sotrudnik
                         {
                             // Each row is saved as soon as it is added. A failure clears the flag
                             // and the loop goes on to the next slot.
-                            curModel.UpdateData(UpdateType.InsertUpdate);
+                            curModel.UpdateData(UpdateType.INSERT);
                             curModel.ApplyChanges();
                         }
                         catch

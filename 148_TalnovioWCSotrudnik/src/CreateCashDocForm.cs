@@ -12,6 +12,7 @@ using Talnovio.ManagerAutorisation;
 using Talnovio.ManagerCoordination;
 using Talnovio.ManagerConnection;
 using FirebirdSql.Data.FirebirdClient;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -37,7 +38,7 @@ namespace Talnovio.WC.Sotrudnik
 
         public CreateCashDocForm(DataModel masterDataModel,
             FilterModel fdm,
-            ManagerCoordinationSystem mcs,
+            IManagerCoordinationSystem mcs,
             AutorisationSystem aSys,
             string id_sotrudnik)
             : base (fdm, mcs, aSys)
@@ -273,7 +274,7 @@ namespace Talnovio.WC.Sotrudnik
 
             try
             {
-                dmForCashDoc.UpdateData(UpdateType.InsertNewRecord);
+                dmForCashDoc.UpdateData(UpdateType.INSERT);
                 dmForCashDoc.ApplyChanges();
                 infoFromCreateDoc = " Сохранен ";
             }
@@ -305,7 +306,7 @@ namespace Talnovio.WC.Sotrudnik
 
                 try
                 {
-                    cashDocDet.UpdateData(UpdateType.InsertNewRecord);
+                    cashDocDet.UpdateData(UpdateType.INSERT);
                     cashDocDet.ApplyChanges();
                 }
                 catch { resultOperation = false; infoFromCreateDoc = infoFromCreateDoc + " Не сохранен "; }

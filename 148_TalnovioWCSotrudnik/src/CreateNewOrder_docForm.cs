@@ -14,6 +14,7 @@ using Talnovio.SystemFunctions;
 using Talnovio.ManagerAutorisation;
 
 using Talnovio.WC.Order_doc;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -226,7 +227,7 @@ namespace Talnovio.WC.Sotrudnik
 
             try
             {
-                dm.UpdateData(UpdateType.OneRow);
+                dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
                 infoFromCreateDoc = sub_message1;               
                 // Runs inside the same try, so a failure here also reports the order as not saved,
@@ -259,7 +260,7 @@ namespace Talnovio.WC.Sotrudnik
                 // message reports the failure.
                 try
                 {
-                    persDm.UpdateData(UpdateType.OneRow);
+                    persDm.UpdateData(UpdateType.INSERT);
                     persDm.ApplyChanges();
                 }
 

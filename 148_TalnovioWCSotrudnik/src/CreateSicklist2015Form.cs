@@ -156,7 +156,7 @@ namespace Talnovio.WC.Sotrudnik
             row["RECINDICATION"] = '1';
             try
             {
-                extraStructureValue.UpdateData(UpdateType.insert);
+                extraStructureValue.UpdateData(UpdateType.INSERT);
                 extraStructureValue.ApplyChanges();
             }
             catch
@@ -235,7 +235,7 @@ namespace Talnovio.WC.Sotrudnik
                     {
                         // Runs one insert per month, so a failure partway leaves the earlier
                         // months saved and result set to false.
-                        dependedModel.UpdateData(UpdateType.insert);
+                        dependedModel.UpdateData(UpdateType.INSERT);
                         dependedModel.ApplyChanges();
                     }
                     catch
@@ -364,8 +364,8 @@ namespace Talnovio.WC.Sotrudnik
         }
 
         /// <summary>
-        /// Beginnings before the border date only trigger a warning. Nothing is blocked. A begin
-        /// date that does not parse becomes MinValue and also triggers the warning.
+        /// Beginnings that belong to the other calculation (here: before the border date) only
+        /// trigger a warning. Nothing is blocked. A begin date that does not parse becomes MinValue.
         /// </summary>
         private void dataBeginDTxtBox_Leave(object sender, EventArgs e)
         {
@@ -376,7 +376,7 @@ namespace Talnovio.WC.Sotrudnik
             // The parse depends on the current culture's date format. If it fails, borderDate is
             // MinValue and the warning never fires.
             DateTime.TryParse("04.07.2015", out borderDate);
-            if (beginDate < borderDate)
+            if (this.isBeginDateForOtherCalc(beginDate, borderDate))
             {
                 MessageBox.Show("Для цього періоду початку лікарняного використовується інших розрахунок!!!");
             }
@@ -756,9 +756,9 @@ namespace Talnovio.WC.Sotrudnik
 
         private void lnkUpd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Uses the COM FileSystemObject only to check that the file exists. Nothing happens
+            // Uses the FileSystemObject only to check that the file exists. Nothing happens
             // when the document is absent.
-            Scripting.FileSystemObject objectValue = (Scripting.FileSystemObject) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0D43FE01-F093-11CF-8940-00A0C9054228")));
+            Scripting.FileSystemObject objectValue = new Scripting.FileSystemObject();
             FileInfo info = new FileInfo(System.Windows.Forms.Application.ExecutablePath);
             string fileName = info.DirectoryName + @"\rachet_likarnayni.doc";
             if (objectValue.FileExists(fileName))

@@ -16,6 +16,7 @@ using Talnovio.SystemFunctions;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.WC.Onleave;
 using Talnovio.SimpleReport; 
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -52,7 +53,7 @@ namespace Talnovio.WC.Sotrudnik
         /// <param name="fdm">фильтр</param>
         /// <param name="mcs">координатор</param>
         /// <param name="aSys">система авторизации</param>
-        public CreateVacationForm(DataModel masterDataModel, FilterModel fdm, ManagerCoordinationSystem mcs,AutorisationSystem aSys, string id_sotrudnik)
+        public CreateVacationForm(DataModel masterDataModel, FilterModel fdm, IManagerCoordinationSystem mcs,AutorisationSystem aSys, string id_sotrudnik)
             : base(fdm, mcs, aSys)
         {
             InitializeComponent();
@@ -90,7 +91,7 @@ namespace Talnovio.WC.Sotrudnik
             ComboBox cb = this.codeNUcurCBox.getComboBox();
             DataModel sourceDM = null;
             DataTable sourceTable = null;
-            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", ref sourceDM, ref sourceTable);
+            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", out sourceDM, out sourceTable);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cb, "CODESNU", "ID_SNU", sourceDM, sourceTable);
             this.codeNUcurCBox.Text = null;
             // Preselects this ID_SNU for the current-month holiday code. The user can change it
@@ -101,7 +102,7 @@ namespace Talnovio.WC.Sotrudnik
             ComboBox cb2 = this.codeNUotherCBox.getComboBox();
             DataModel sourceDM2 = null;
             DataTable sourceTable2 = null;
-            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", ref sourceDM2, ref sourceTable2);
+            DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions, "SNU", out sourceDM2, out sourceTable2);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cb2, "CODESNU", "ID_SNU", sourceDM2, sourceTable2);
             this.codeNUotherCBox.Text = null;
             // Preselects this ID_SNU for the code used on later months of the holiday.
@@ -1730,7 +1731,7 @@ namespace Talnovio.WC.Sotrudnik
                         dr["MODEL_ID"] = 1;
                         try
                         {
-                            dmOK.UpdateData(UpdateType.Insert);
+                            dmOK.UpdateData(UpdateType.INSERT);
                             dmOK.ApplyChanges();
                         }
                         catch
@@ -1848,7 +1849,7 @@ namespace Talnovio.WC.Sotrudnik
             drOnLeave["RECINDICATION"] = Convert.ToChar('1');
             try
             {
-                dm.UpdateData(UpdateType.Insert);
+                dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
             }
             catch
@@ -1901,7 +1902,7 @@ namespace Talnovio.WC.Sotrudnik
                     drOnLeave["MODEL_ID"] = 1;
                     try
                     {
-                        dmOnleaveCalc.UpdateData(UpdateType.Insert);
+                        dmOnleaveCalc.UpdateData(UpdateType.INSERT);
                         dmOnleaveCalc.ApplyChanges();
                     }
                     catch

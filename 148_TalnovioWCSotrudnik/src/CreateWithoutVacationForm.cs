@@ -12,6 +12,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.SystemFunctions;
 using Talnovio.WC.Onleave;
 using FirebirdSql.Data.FirebirdClient;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 
 namespace Talnovio.WC.Sotrudnik
@@ -29,7 +30,7 @@ namespace Talnovio.WC.Sotrudnik
         }
 
         public CreateWithoutVacationForm(DataModel masterDataModel, FilterModel fdm,
-           ManagerCoordinationSystem mcs, AutorisationSystem aSys,string id_sotrudnik)
+           IManagerCoordinationSystem mcs, AutorisationSystem aSys,string id_sotrudnik)
             :
             base(fdm, mcs, aSys)
         {
@@ -1572,7 +1573,7 @@ namespace Talnovio.WC.Sotrudnik
 
                         try
                         {
-                            masterDM.UpdateData(UpdateType.Inserting);
+                            masterDM.UpdateData(UpdateType.INSERT);
                             masterDM.ApplyChanges();
                         }
                         catch
@@ -1700,7 +1701,7 @@ namespace Talnovio.WC.Sotrudnik
 
             try
             {
-                masterDM.UpdateData(UpdateType.Inserting);
+                masterDM.UpdateData(UpdateType.INSERT);
                 masterDM.ApplyChanges();
             }
             catch
@@ -1762,7 +1763,7 @@ namespace Talnovio.WC.Sotrudnik
                     rowOnleave["MODEL_ID"] = 1;
                     try
                     {
-                        onleaveCalcDM.UpdateData(UpdateType.Inserting);
+                        onleaveCalcDM.UpdateData(UpdateType.INSERT);
                         onleaveCalcDM.ApplyChanges();
                     }
                     catch

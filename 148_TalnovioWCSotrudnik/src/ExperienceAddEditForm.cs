@@ -29,7 +29,7 @@ namespace Talnovio.WC.Sotrudnik
             InitializeComponent();
         }
 
-        public ExperienceAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public ExperienceAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // Controls must exist before the data setup below, so InitializeComponent runs first.

@@ -4,7 +4,7 @@ using Talnovio.DataModels;
 namespace Talnovio.WC.Sotrudnik
 {
     //тексты sql запросов для View,DataSet и Report
-    class JournalnakSqlTxts : DefaultSqlTxts
+    public class JournalnakSqlTxts : DefaultSqlTxts
     {
         //конструктор
         public JournalnakSqlTxts(ManagerConnectionSystem mcs, string nameTable)

@@ -60,7 +60,7 @@ namespace Talnovio.WC.Sotrudnik
 		/// <param name="dm">Ссылка на экземпляр DataModel для работы с таблицей</param>
 		/// <param name="activeRow">Количество активных строк</param>
 		/// <param name="mCoordSys">Ссылка на объект диспетчера расположения окон</param>
-		public OncechAddEditForm ( DataModel dm , int activeRow , ManagerCoordinationSystem mCoordSys ) : base ( dm , activeRow , mCoordSys )
+		public OncechAddEditForm ( DataModel dm , int activeRow , IManagerCoordinationSystem mCoordSys ) : base ( dm , activeRow , mCoordSys )
 		{
 			InitializeComponent ( ) ;
 		    setFillingAddEditingProperies ( activeRow ) ;

@@ -43,7 +43,7 @@ namespace Talnovio.WC.Sotrudnik
 		public PrivilegeAddEditForm(
 			DataModel dm, 
 			int activeRow, 
-			Talnovio.ManagerCoordination.ManagerCoordinationSystem mCoordSys)
+			Talnovio.DataModels.IManagerCoordinationSystem mCoordSys)
 			: base(dm, activeRow, mCoordSys)
 		{
 			InitializeComponent();

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using Talnovio.WC.DataSetForWageCalc;
 using Talnovio.DataModels;
 using Talnovio.ManagerAutorisation;
 using Talnovio.forMasterDetailTableBaseForm;
@@ -98,7 +97,7 @@ namespace Talnovio.WC.Sotrudnik
         /// <summary>
         /// Множество для обхода задачи расчета за месяц
         /// </summary>
-        DataSetForWageCalc.DataSetForWageCalc dataSetForWageCalc;
+        Talnovio.DataModels.DataSetForWageCalc dataSetForWageCalc;
 
         /// <summary>
         /// Текущая дата ведения табелей учета рабочего времени
@@ -219,7 +218,7 @@ namespace Talnovio.WC.Sotrudnik
         /// создавать все модели данных до загрузки набора данных из бд
         /// </summary>
         private void createDependedDataModel(ref DataModel dataModel,
-            ManagerCoordinationSystem mCoordSys, 
+            IManagerCoordinationSystem mCoordSys, 
             string idMasterTable, 
             ref System.Collections.ArrayList error,
             ref AutorisationSystem autoSys)
@@ -282,7 +281,7 @@ namespace Talnovio.WC.Sotrudnik
         /// <param name="idMasterTable">Идентификатор сотрудника</param>
         /// <param name="error">Массив возникших ошибок</param>
         /// <param name="autoSys">Авторизация </param>
-        private void createTabelDataModel(ManagerCoordinationSystem mCoordSys, 
+        private void createTabelDataModel(IManagerCoordinationSystem mCoordSys, 
             string idMasterTable, ref System.Collections.ArrayList error, ref AutorisationSystem autoSys)
         {
             //табель рабочего времени
@@ -298,7 +297,7 @@ namespace Talnovio.WC.Sotrudnik
         /// создавать все модели данных до загрузки набора данных из бд
         /// </summary>
         public static void createDependedDataModel(ref DataModel dataModel,
-            ManagerCoordinationSystem mCoordSys,
+            IManagerCoordinationSystem mCoordSys, 
             string idMasterTable,
             ref AutorisationSystem autoSys)
         {
@@ -369,7 +368,7 @@ namespace Talnovio.WC.Sotrudnik
             base.setBidingComponentsWithRow(activeRow);
         }
 
-        protected override forMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, 
+        protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, 
             int numRow, string idMasterTable)
         {
             // This card opens no master-detail add form; callers get null.
@@ -465,13 +464,13 @@ namespace Talnovio.WC.Sotrudnik
             if (sotrudnikTabControl.SelectedIndex == SotrudnikTabs.COMMON_PROPERTIES)
             {
                 // The general tab puts the form in edit state; every other tab is view-only.
-                formManager.changeState(OneTableViewBaseForms.FormManagerStates.AddEditDataState);
+                formManager.changeState(OneTableViewBaseForms.FormManagerStates.WITHOUTGRID);
                 firstDbGrid.Visible = false;
                 showConstnach();
             }
             else
             {
-                formManager.changeState(OneTableViewBaseForms.FormManagerStates.ViewDataDbState);
+                formManager.changeState(OneTableViewBaseForms.FormManagerStates.FILTRED);
                 
                 if (sotrudnikTabControl.SelectedIndex == SotrudnikTabs.CALC)
                 {
@@ -710,7 +709,7 @@ namespace Talnovio.WC.Sotrudnik
             FilterModel curFilterTabels = dependedDataModelForFilter.getSqlTxts().createEmptyFilterModel();
             curFilterTabels["DATEGRAPH"].LessValue = begDate;
             curFilterTabels["DATEGRAPH"].GreaterValue = endDate;
-            curFilterTabels["DATEGRAPH"].SqlOperation = SqlOperations.BetweenIncl;
+            curFilterTabels["DATEGRAPH"].SqlOperation = SqlOperations.BETWEEN;
             //применяем фильтрацию
             dependedDataModelForFilter.setFilterModel(curFilterTabels);
         }
@@ -989,14 +988,14 @@ namespace Talnovio.WC.Sotrudnik
         }
 
 
-        private static void PnTaxTest(Talnovio.WC.DataSetForWageCalc.DataSetForWageCalc dswc)
+        private static void PnTaxTest(Talnovio.DataModels.DataSetForWageCalc dswc)
         {
-            List<Talnovio.WC.DataSetForWageCalc.DataSetForWageCalc.PntaxErrorInfo> errors = fillPnTaxInDataSetForWageCalc(dswc);
+            List<Talnovio.DataModels.DataSetForWageCalc.PntaxErrorInfo> errors = fillPnTaxInDataSetForWageCalc(dswc);
         }
 
-        private static List<Talnovio.WC.DataSetForWageCalc.DataSetForWageCalc.PntaxErrorInfo> fillPnTaxInDataSetForWageCalc(Talnovio.WC.DataSetForWageCalc.DataSetForWageCalc dswc)
+        private static List<Talnovio.DataModels.DataSetForWageCalc.PntaxErrorInfo> fillPnTaxInDataSetForWageCalc(Talnovio.DataModels.DataSetForWageCalc dswc)
         {
-            List<Talnovio.WC.DataSetForWageCalc.DataSetForWageCalc.PntaxErrorInfo> errors;
+            List<Talnovio.DataModels.DataSetForWageCalc.PntaxErrorInfo> errors;
             List<DateTime> daters = new List<DateTime>();
             daters.Add(DateTime.Parse("01.12.2009"));
             daters.Add(DateTime.Parse("01.11.2003"));
@@ -1009,45 +1008,45 @@ namespace Talnovio.WC.Sotrudnik
         /// Отображение табелей из множества для выбранного сотрудника
         /// </summary>
         /// <param name="dswc"></param>
-        private void SotrudniksTabelTest(DataSetForWageCalc.DataSetForWageCalc dswc)
+        private void SotrudniksTabelTest(Talnovio.DataModels.DataSetForWageCalc dswc)
         {
             int idSotr = int.Parse(this.detailDataModel.IdMainTable);
             int idLoadedSotr = int.Parse(this.dataModel.getSelectedRow()["ID_" + this.dataModel.TableName].ToString());
 
-            List<DataSetForWageCalc.DataSetForWageCalc.ErrorInfo> errors
+            List<Talnovio.DataModels.DataSetForWageCalc.ErrorInfo> errors
                 = fillSotrudnikInDataSetForWageCalc(idLoadedSotr, dswc);
             dgv.DataSource = dswc.getDataSetForWageCalc().Tables["TABEL"];
             dgv.Visible = true;
         }
 
-        private void TabelTest(DataSetForWageCalc.DataSetForWageCalc dswc)
+        private void TabelTest(Talnovio.DataModels.DataSetForWageCalc dswc)
         {
             int idSotr = int.Parse(this.detailDataModel.IdMainTable);
             string dateCalculationStr = "01.07.2010";
             //загружаем его
             int idLoadedSotr = int.Parse(this.dataModel.getSelectedRow()["ID_" + this.dataModel.TableName].ToString());
 
-            List<DataSetForWageCalc.DataSetForWageCalc.TabelErrorInfo> errors
+            List<Talnovio.DataModels.DataSetForWageCalc.TabelErrorInfo> errors
                 = fillTabelsInDataSetForWageCalc(idLoadedSotr, dswc, dateCalculationStr);
             showExistsErrorForTabels(errors);
         }
 
-        private void GraphTest(DataSetForWageCalc.DataSetForWageCalc dswc)
+        private void GraphTest(Talnovio.DataModels.DataSetForWageCalc dswc)
         {
             int idSotr = int.Parse(this.detailDataModel.IdMainTable);
             string dateCalculationStr = "01.07.2010";
 
-            List<DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo> errors
+            List<Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo> errors
                 = fillGraphInDataSetForWageCalc( dswc, dateCalculationStr);
             showExistsErrorsForGraph(errors);
         }
 
-        private void addGraphInDSFWCFromDateTest(ref DataSetForWageCalc.DataSetForWageCalc dswc, DateTime dategraph)
+        private void addGraphInDSFWCFromDateTest(ref Talnovio.DataModels.DataSetForWageCalc dswc, DateTime dategraph)
         {
             int idSotr = int.Parse(this.detailDataModel.IdMainTable);
             string dateCalculationStr = dategraph.ToShortDateString();
 
-            List<DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo> errors
+            List<Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo> errors
                 = fillGraphInDataSetForWageCalc( dswc, dateCalculationStr);
             showExistsErrorsForGraph(errors);
         }
@@ -1062,27 +1061,27 @@ namespace Talnovio.WC.Sotrudnik
         /// </summary>
         /// <param name="idSotr"></param>
         /// <param name="dswc"></param>
-        private static List<DataSetForWageCalc.DataSetForWageCalc.ErrorInfo> fillSotrudnikInDataSetForWageCalc(int idSotr, DataSetForWageCalc.DataSetForWageCalc dswc)
+        private static List<Talnovio.DataModels.DataSetForWageCalc.ErrorInfo> fillSotrudnikInDataSetForWageCalc(int idSotr, Talnovio.DataModels.DataSetForWageCalc dswc)
         {
-            List<DataSetForWageCalc.DataSetForWageCalc.ErrorInfo> errors;
+            List<Talnovio.DataModels.DataSetForWageCalc.ErrorInfo> errors;
             dswc.addSotrudnikForCondition(idSotr, out errors);
             return errors;
         }
 
-        private static void showExistsErrorForTabels(List<DataSetForWageCalc.DataSetForWageCalc.TabelErrorInfo> errorsT)
+        private static void showExistsErrorForTabels(List<Talnovio.DataModels.DataSetForWageCalc.TabelErrorInfo> errorsT)
         {
             if (errorsT.Count > 0)
             {
-                foreach (DataSetForWageCalc.DataSetForWageCalc.TabelErrorInfo info in errorsT)
+                foreach (Talnovio.DataModels.DataSetForWageCalc.TabelErrorInfo info in errorsT)
                 {
                     MessageBox.Show(info.errorMessage);
                 }
             }
         }
 
-        private static List<DataSetForWageCalc.DataSetForWageCalc.TabelErrorInfo>  fillTabelsInDataSetForWageCalc(int idSotr, DataSetForWageCalc.DataSetForWageCalc dswc, string dateCalcStr)
+        private static List<Talnovio.DataModels.DataSetForWageCalc.TabelErrorInfo>  fillTabelsInDataSetForWageCalc(int idSotr, Talnovio.DataModels.DataSetForWageCalc dswc, string dateCalcStr)
         {
-            List<DataSetForWageCalc.DataSetForWageCalc.TabelErrorInfo> errorsT = null;
+            List<Talnovio.DataModels.DataSetForWageCalc.TabelErrorInfo> errorsT = null;
             List<DateTime> daters = new List<DateTime>();
             daters.Add(DateTime.Parse(dateCalcStr));
             return errorsT;
@@ -1092,14 +1091,14 @@ namespace Talnovio.WC.Sotrudnik
         /// Проверка графиков
         /// </summary>
         /// <param name="errors">массив ошибок заполнения графиков для заданного сотрудника</param>
-        private static void showExistsErrorsForGraph(List<DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo> errors)
+        private static void showExistsErrorsForGraph(List<Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo> errors)
         {
             // A null list is treated as no errors. Each error gets its own message box.
             if (errors != null)
             {
                 if (errors.Count > 0)
                 {
-                    foreach (DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo info in errors)
+                    foreach (Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo info in errors)
                     {
                         MessageBox.Show(info.errorMessage);
                     }
@@ -1107,9 +1106,9 @@ namespace Talnovio.WC.Sotrudnik
             }
         }
 
-        private static List<DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo> fillGraphInDataSetForWageCalc(DataSetForWageCalc.DataSetForWageCalc dswc, string dateCalcStr)
+        private static List<Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo> fillGraphInDataSetForWageCalc(Talnovio.DataModels.DataSetForWageCalc dswc, string dateCalcStr)
         {
-            List<DataSetForWageCalc.DataSetForWageCalc.GraphErrorInfo> errors;
+            List<Talnovio.DataModels.DataSetForWageCalc.GraphErrorInfo> errors;
             List<DateTime> daters = new List<DateTime>();
             daters.Add(DateTime.Parse(dateCalcStr));
             List<int> TYPE_GRAPH = new List<int>();
@@ -1275,7 +1274,7 @@ namespace Talnovio.WC.Sotrudnik
                         deleteRecFromOncechForSotrDatecaclTypeRec(int.Parse(detailDataModel.IdMainTable),
                         dateCalc, "Z", 0, 0);
                         //получить данные о календаре
-                        DataSetForWageCalc.DataSetForWageCalc dswc = createDataSetForWageCalc();
+                        Talnovio.DataModels.DataSetForWageCalc dswc = createDataSetForWageCalc();
                         // The calendar for the timesheet date goes into the set before the
                         // employee and its dependent models are added.
                         addGraphInDSFWCFromDateTest(ref dswc, dateCalc);

@@ -10,6 +10,7 @@ using Talnovio.ManagerConnection;
 using Talnovio.SystemFunctions;
 using Talnovio.forMasterDetailTableBaseForm;
 using Talnovio.ManagerCoordination;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.Sotrudnik
 {
@@ -27,11 +28,11 @@ namespace Talnovio.WC.Sotrudnik
         }
 
         public SotrudnikForm(DataModel model, FormStates state,
-            ManagerCoordinationSystem manCoordinationSys)
+            IManagerCoordinationSystem manCoordinationSys)
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.STATE_INSERT);
+            formManager.changeState(FormManagerStates.DEFAULT);
             // This overrides the designer's DropDownList so users can type a department name and
             // get suggestions from the list items.
             cbDep.DropDownStyle = ComboBoxStyle.DropDown;
@@ -81,7 +82,7 @@ namespace Talnovio.WC.Sotrudnik
         }
         
 
-        protected override forMasterDetailTableViewAddEditBaseForm createAddForm(
+        protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(
             DataModel dataModel, int numRow, string idMasterTable)
         {
 			forMasterDetailTableViewAddEditBaseForm fm = 
@@ -96,14 +97,14 @@ namespace Talnovio.WC.Sotrudnik
         protected override Form createAddEditForm(Talnovio.DataModels.DataModel dm, int numRow)
         {
             // numRow must be a valid row. Its id field value is passed on as the master id.
-            forMasterDetailTableViewAddEditBaseForm addForm = createAddForm(
+            IforMasterDetailTableViewAddEditBaseForm addForm = createAddForm(
                 dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
             
-            return (addForm);
+            return ((Form)addForm);
         }
 
         protected override Form createFilterForm(Talnovio.DataModels.DataModel dm, DataGridView dgv,
-            ManagerCoordinationSystem mcs)
+            IManagerCoordinationSystem mcs)
         {
             // The dialog works on a new filter model built from the current one.
             FilterModel fm = new DefaultGridFilterModel(
@@ -126,7 +127,7 @@ namespace Talnovio.WC.Sotrudnik
             // Binding a data source usually selects the first item, so clearCBoxText runs
             // afterwards.
             DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions,
-               "DEPARTMANTS", ref dataModel, ref tableMy);
+               "DEPARTMANTS", out dataModel, out tableMy);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cbDep,
                 "NAMEDEP", "ID_DEPARTMANTS", dataModel, tableMy);
 

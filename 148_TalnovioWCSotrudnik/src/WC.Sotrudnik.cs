@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Talnovio.DataModels;
-using MasterDetailsTableViewBaseForms;
 
 namespace Talnovio.WC.Sotrudnik
 {

@@ -22,9 +22,9 @@ namespace Talnovio.WC.Reports.FormP50
 
     public class ReportFormP50 : DefaultSimpleReportWithDynamicHeader
     {
-        private FilterModel fdm;
-        private List<CodeSNU> listNach;
-        private List<CodeSNU> listUderj;
+        protected FilterModel fdm;
+        protected List<CodeSNU> listNach;
+        protected List<CodeSNU> listUderj;
 
         public ReportFormP50(ManagerConnectionSystem manConnection, FilterModel fdm, string repName, 
             ReportManager reportManager, string nameDataSource, object dataSource, Form ownerForm) : 
@@ -228,7 +228,7 @@ namespace Talnovio.WC.Reports.FormP50
         /// the binding strings must stay in step. Every appended column ends with ", " except the
         /// last total, because the FROM clause follows directly.
         /// </summary>
-        private string createDynamicSql()
+        protected virtual string createDynamicSql()
         {
             string USESOURCEFINANCE = FilterModel.getConstrainFromFilterModel("USESOURCEFINANCE", this.fdm);
             string ID_SOURCEFINANCE = sqlIdOrEmpty(FilterModel.getConstrainFromFilterModel("ID_SOURCEFINANCE", this.fdm));
@@ -326,7 +326,7 @@ namespace Talnovio.WC.Reports.FormP50
         /// with ", ". Without a funding source, USETBLALWS empty or YES reads the timesheet table.
         /// Otherwise it sums journal rows by SNU group type.
         /// </summary>
-        private static void AddDaysHoursInfo(string USETBLALWS, string isUseSFin, string id_sfin, StringBuilder sqltxt)
+        protected static void AddDaysHoursInfo(string USETBLALWS, string isUseSFin, string id_sfin, StringBuilder sqltxt)
         {
             if (string.IsNullOrEmpty(id_sfin) || isUseSFin.Contains("NO"))
             {
@@ -366,7 +366,7 @@ namespace Talnovio.WC.Reports.FormP50
         /// already exists, each as " and (...)". useSaldoInfo may be true only when the query joins
         /// saldo as sld2.
         /// </summary>
-        private void addConstrainToWhereExpression(ref FilterModel filterModel, ref StringBuilder sqlText, bool useSaldoInfo)
+        protected void addConstrainToWhereExpression(ref FilterModel filterModel, ref StringBuilder sqlText, bool useSaldoInfo)
         {
             addAndDepartmantIdConstrain(ref filterModel, ref sqlText);
             addAndSfinIdConstrain(ref filterModel, ref sqlText, useSaldoInfo);

@@ -18,7 +18,7 @@ namespace Talnovio.WC.RecalPodN
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.empty_or_view);
+            formManager.changeState(FormManagerStates.PRINTED);
         }
 
         // инициализация формы фильтра св-в

@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Talnovio.MainSpr.DataSetMainSpr;
-using Talnovio.DataBase;
 using FirebirdSql.Data.FirebirdClient;
-using Talnovio.SchetData;
-using Talnovio.ConnectionModule;
-using Talnovio.SprProizvodstvData.DataSetSprProizvodstv;
-using Talnovio.SprProizvodstvData.DataSetSprProizvodstv.DataSetSprProizvodstvTableAdapters;
 using System.Windows.Forms;
 
 

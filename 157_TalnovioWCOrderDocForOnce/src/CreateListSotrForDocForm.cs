@@ -12,6 +12,7 @@ using Talnovio.OneTableViewBaseForms;
 using Talnovio.SystemFunctions;
 using ExtendedComboBox;
 using FirebirdSql.Data.FirebirdClient;
+using ComboBoxFunctions = Talnovio.SystemFunctions.ComboBoxFunctions;
 
 namespace Talnovio.WC.OrderDocForOnce
 {
@@ -27,7 +28,7 @@ namespace Talnovio.WC.OrderDocForOnce
         private TextBox sumTxtBox;
         private Label sumLbl;
         private string ID_Doc;
-        private ProgressBar progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         private Label sotrudnikLbl;
         private Talnovio.DataModels.DataModel detaildatamodel;
 
@@ -38,7 +39,7 @@ namespace Talnovio.WC.OrderDocForOnce
         }
 
         public CreateListSotrForDocForm(FilterModel fdm, 
-                                        ManagerCoordinationSystem mcs,
+                                        IManagerCoordinationSystem mcs,
                                         AutorisationSystem aSys, string id_doc, ref DataModel dmdet)
         :base(fdm, mcs,aSys)
         {
@@ -64,7 +65,7 @@ namespace Talnovio.WC.OrderDocForOnce
             
                         
             DefaultIAddEditRelease.
-            createDataSourceForTable(openSelectFunctions,"DEPARTMANTS",ref datamodeldep,ref datatabledep);
+            createDataSourceForTable(openSelectFunctions,"DEPARTMANTS",out datamodeldep,out datatabledep);
             // забиваем CBox данными
             
             DefaultIAddEditRelease.
@@ -190,7 +191,7 @@ namespace Talnovio.WC.OrderDocForOnce
                 
                 newRow["USER_ID"] = "1";
                 newRow["MODEL_ID"] = "1";
-                detaildatamodel.UpdateData(UpdateType.BY_INSERT);
+                detaildatamodel.UpdateData(UpdateType.INSERT);
                 detaildatamodel.ApplyChanges();
                 this.progressBar.PerformStep();
 

@@ -1254,6 +1254,46 @@ namespace MainWindow
             openSelectedReportWindowAsChild("REPORT_RECRUITMENT");
 		}
 
+		private void toolStripButton3_Click(object sender, System.EventArgs e)
+		{
+			CreateFormMessageForControl();
+		}
+
+		/// <summary>
+		/// Созадет форму со списком писем на контроле.
+		/// </summary>
+		private void CreateFormMessageForControl()
+		{
+			CreateReportWindowParam cretatedWindowParam = new CreateReportWindowParam();
+			cretatedWindowParam.autorisationSys = this.autorisationSys;
+			cretatedWindowParam.managerCoordination = managerCoordinationSys;
+			cretatedWindowParam.reportName = "REPORT_LIST_CONTROL_FIZ_LIC";
+			formMessageForControl = managerCoordinationSys.createReportWindow(cretatedWindowParam);
+			if (formMessageForControl != null)
+			{
+				((Form)formMessageForControl).ShowDialog();
+				((Control)formMessageForControl).Focus();
+			}
+			else MessageBox.Show("Отчет отсутствует!");
+		}
+
+		/// <summary>
+		/// Frees cached model memory before the export form loads the invoices it writes to XML.
+		/// </summary>
+		private void exportOurNK_XmlToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			DataModel.tryFreeMemory();
+			CreatedWindowParam cretatedWindowParam = new CreatedWindowParam();
+
+			cretatedWindowParam.autorisationSys = this.autorisationSys;
+			cretatedWindowParam.managerEventsDb = this.managerEventsDbSys;
+			cretatedWindowParam.manCoordSys = this.managerCoordinationSys;
+
+			Talnovio.WC.Nalognaklad.ExportToXMLOurNalognakladForm LetterStatusForm = new Talnovio.WC.Nalognaklad.ExportToXMLOurNalognakladForm(cretatedWindowParam,
+				"Параметры выгрузки", "");
+			LetterStatusForm.ShowDialog();
+		}
+
 		private void NFZPToolStripMenuItem1_Click(object sender, System.EventArgs e)
 		{
 
@@ -1669,9 +1709,9 @@ namespace MainWindow
 			ShowProgressArgs args = new ShowProgressArgs(1, 0);
 
 			string pathToZipFile = string.Empty;
-			// pathToZipFile is filled by reference. The upload is attempted only when the copy was
-			// created.
-			if (managerConnectionSys.Inspector.CreateCopyDB(managerConnectionSys.Inspector.CUR_VERSION_PROG, true, ref pathToZipFile))
+			// pathToZipFile is filled as an out argument. The upload is attempted only when the copy
+			// was created.
+			if (managerConnectionSys.Inspector.CreateCopyDB(managerConnectionSys.Inspector.CUR_VERSION_PROG, true, out pathToZipFile))
 			{
 				if (managerConnectionSys.Inspector.UploadFileToService(pathToZipFile))
 				{
@@ -3442,6 +3482,7 @@ namespace MainWindow
 			this.exportOurNK_XmlToolStripMenuItem.Name = "exportOurNK_XmlToolStripMenuItem";
 			this.exportOurNK_XmlToolStripMenuItem.Size = new System.Drawing.Size(245, 22);
 			this.exportOurNK_XmlToolStripMenuItem.Text = "Экспорт полученных НК в XML";
+			this.exportOurNK_XmlToolStripMenuItem.Click += new System.EventHandler(this.exportOurNK_XmlToolStripMenuItem_Click);
 			// 
 			// formaraschetaToolStripMenuItem
 			// 
@@ -3637,6 +3678,7 @@ namespace MainWindow
 			this.toolStripButton3.Size = new System.Drawing.Size(44, 44);
 			this.toolStripButton3.Text = "Список писем на контроле";
 			this.toolStripButton3.Visible = false;
+			this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
 			// 
 			// qCreateSotrudnikFullForm
 			// 
@@ -3682,6 +3724,7 @@ namespace MainWindow
 			this.toolStripButton4.Name = "toolStripButton4";
 			this.toolStripButton4.Size = new System.Drawing.Size(24, 44);
 			this.toolStripButton4.Text = "toolStripButton4";
+			this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
 			this.toolStripButton4.Visible = false;
 			// 
 			// timerControlMessageOn

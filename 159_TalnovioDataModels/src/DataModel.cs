@@ -194,7 +194,7 @@ namespace Talnovio.DataModels
             string pathCopy = String.Empty;
             // The progress is moved to 1 of 1 whether or not the copy succeeded, so the progress
             // form can finish in either case.
-            if (inspector.CreateCopyDB(inspector.CUR_VERSION_PROG,true, ref pathCopy))
+            if (inspector.CreateCopyDB(inspector.CUR_VERSION_PROG,true, out pathCopy))
             {
                 args.EventsSoFar = 1;
                 pb.ShowProgress(infoThread, args);
@@ -1798,7 +1798,7 @@ namespace Talnovio.DataModels
                         }
                         // The charset is set on the parameter bound last, so for BETWEEN only the
                         // "end" parameter gets Win1251.
-                        paramSel.Charset = FbCharset.Win1251;
+                        paramSel.Charset = FbCharset.Windows1251;
                     }
                 }
             }

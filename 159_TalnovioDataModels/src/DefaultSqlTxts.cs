@@ -184,9 +184,8 @@ namespace Talnovio.DataModels
                 command = configCommandForReader(managerConnect, getSqlTxtForSelectCountRecordInSelect(tableName, nameFieldForWhere, nameFieldForWhere, isFillArrayLinks), nameFieldForWhere, valueParametr);
                 if (command != null)
                 {
-                    // The cast assumes the provider returns count(*) as Int32; any other boxed
-                    // type throws and is caught as 0.
-                    return (int)command.ExecuteScalar();
+                    // Firebird 3 returns count(*) as BIGINT (Int64).
+                    return Convert.ToInt32(command.ExecuteScalar());
                 }
                 else
                     return 0;

@@ -132,7 +132,7 @@ namespace Talnovio.DataModels
            
 			ArrayList paramsColl=null ;
             accEventOpenCon = managerConnection.getNewOpenConnection(ref paramsColl);
-			accEvent=new FbRemoteEvent(accEventOpenCon);
+			accEvent=new FbRemoteEvent(accEventOpenCon.ConnectionString);
 			canDispose = true;
 		}
 		#endregion
@@ -229,7 +229,7 @@ namespace Talnovio.DataModels
         /// Handles every link whose name matches the event, each on its own new connection. If one
         /// is already being processed, the whole handler returns and later links are not visited.
         /// </summary>
-        private void accEvent_RemoteEventCounts(object sender, FbRemoteEventEventArgs e)
+        private void accEvent_RemoteEventCounts(object sender, FbRemoteEventCountsEventArgs e)
         {
             for (int i = 0; i < eventsModelLinksArray.Count; i++)
             {

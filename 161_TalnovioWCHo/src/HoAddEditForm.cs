@@ -2,6 +2,8 @@ using Talnovio.DataModels;
 using Talnovio.ManagerCoordination;
 using Talnovio.OneTableViewBaseForms;
 using System.Windows.Forms;
+using System.Collections;
+using Talnovio.ManagerAutorisation;
 using Talnovio.forMasterDetailTableBaseForm;
 
 namespace Talnovio.WC.Ho
@@ -16,7 +18,28 @@ namespace Talnovio.WC.Ho
             InitializeComponent();
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        /// <summary>
+        /// Форма мастер записи: Хоз. операция и её вторые проводки (HOSOPERATIONSDET по ID_HOSOPERATIONS)
+        /// </summary>
+        public HoAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys, string idMasterTable, bool onlyAdd)
+            : base(dm, activeRow, mCoordSys, idMasterTable)
+        {
+            InitializeComponent();
+            activeRowMainTable = activeRow;
+
+            ArrayList arList = new ArrayList();
+            SqlTxts detailSqlTxts = new HoDetailSqlTxts(mCoordSys.getManagerConnectionSystem(), "HOSOPERATIONSDET");
+            AutorisationSystem autSys = dataModel.getAutorisationSystem();
+            setFillingAddEditingProperies(activeRow);
+            detailDataModel = new DataModel("ID_HOSOPERATIONS", idMasterTable, "HOSOPERATIONSDET", detailSqlTxts, mCoordSys.getManagerConnectionSystem().getNewConnection(ref arList), ref autSys);
+            detailDataModel.loadData();
+
+            formManager = new FormManager(this, getCurWorkingDbGrid());
+            formManager.changeState(FormManagerStates.PRINTED);
+            formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
+        }
+
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
 
             // The filter model is built from the current filter of the data model's SQL texts and

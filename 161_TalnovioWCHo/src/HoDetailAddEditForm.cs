@@ -22,7 +22,7 @@ namespace Talnovio.WC.Ho
         /// <summary>
         /// Инициализирует новый экземпляр класса HoDetailAddEditForm
         /// </summary>
-        public HoDetailAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public HoDetailAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();

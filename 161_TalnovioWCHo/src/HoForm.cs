@@ -24,7 +24,7 @@ namespace Talnovio.WC.Ho
 
         public HoForm(DataModel model,
                        FormStates state,
-                       ManagerCoordinationSystem manCoordinationSys)
+                       IManagerCoordinationSystem manCoordinationSys)
             : base(model,
                    state,
                    manCoordinationSys)
@@ -32,10 +32,10 @@ namespace Talnovio.WC.Ho
             InitializeComponent();
 
             // Изменяем состояние
-            this.formManager.changeState(FormManagerStates.CONSTRUCT);
+            this.formManager.changeState(FormManagerStates.PRINTED);
         }
 
-        protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs)
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
             // The filter model is replaced on the data model before the filter form is created.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
@@ -69,7 +69,7 @@ namespace Talnovio.WC.Ho
         /// <param name="dataModel">модель данных, на основе которой надо редактриова запись</param>
         /// <param name="numRow">номер редактируемой записи</param>
         /// <returns>форма добавления/редактирования записи</returns>
-        protected override forMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
+        protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
             forMasterDetailTableViewAddEditBaseForm res = null;
             // The master record id is passed so the edit form can show that operation's secondary
@@ -92,8 +92,8 @@ namespace Talnovio.WC.Ho
         {
             // The id is read from the row at numRow using the model's id field name, so numRow
             // must point to an existing row.
-            forMasterDetailTableViewAddEditBaseForm res = createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-            return res;
+            IforMasterDetailTableViewAddEditBaseForm res = createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
+            return (Form)res;
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Talnovio.WC.Organizations
         /// Entry point for real use: binds the controls to row activeRow of dm. The parameterless
         /// constructor only builds the controls and binds nothing.
         /// </summary>
-        public OrganizationsAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
+        public OrganizationsAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys) : base(dm, activeRow, mCoordSys)
         {
             InitializeComponent();
             // Must follow InitializeComponent, because the binding steps read the text boxes and

@@ -59,14 +59,14 @@ using Talnovio.ManagerCoordination;
 		}
 		
 		public OrganizationsForm(DataModel model, FormStates state, 
-		                         ManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys) {
+		                         IManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys) {
 		    InitializeComponent();
-		    // Only this constructor sets the view state; the parameterless one leaves the state as
+		    // Only this constructor sets the state; the parameterless one leaves the state as
 		    // the base form sets it.
-		    formManager.changeState(FormManagerStates.viewState);
+		    formManager.changeState(FormManagerStates.PRINTED);
 		}
 
-		protected override Form createFilterForm(DataModel dm, DataGridView dgv, ManagerCoordinationSystem mcs) {
+		protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {
 		    // Each new filter form gives dm a fresh filter model, built from the current filter of
 		    // its SQL texts.
 		    FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());

@@ -188,7 +188,7 @@ namespace Talnovio.WC.Personifdoc
                 dr1["MODEL_ID"] = dr1["MODEL_ID"];
                 // Each row is inserted and applied right away, one at a time. A failure part-way
                 // leaves the earlier merged rows saved and the deleted originals gone.
-                this.DMPFF06.UpdateData(UpdateType.Insert);
+                this.DMPFF06.UpdateData(UpdateType.INSERT);
                 this.DMPFF06.ApplyChanges();
                 count += 1;
             }
@@ -1000,7 +1000,7 @@ namespace Talnovio.WC.Personifdoc
                     dr["MODEL_ID"] = curRow1.id_sotr;
                     // Each row is applied as soon as it is built, so a failure on one employee
                     // leaves earlier rows saved.
-                    this.DMPFF06.UpdateData(UpdateType.Insert);
+                    this.DMPFF06.UpdateData(UpdateType.INSERT);
                     this.DMPFF06.ApplyChanges();
                     countRows += 1;
                 }
@@ -1592,7 +1592,7 @@ namespace Talnovio.WC.Personifdoc
                     dr["SEAZON"] = "1";
                     dr["USER_ID"] = "1";
                     dr["MODEL_ID"] = "1";
-                    this.DMPFF07.UpdateData(UpdateType.Insert);
+                    this.DMPFF07.UpdateData(UpdateType.INSERT);
                     this.DMPFF07.ApplyChanges();
                     countRows += 1;
                 }
@@ -2335,7 +2335,7 @@ namespace Talnovio.WC.Personifdoc
                             dr1["MODEL_ID"] = "1";
                             dr1["ZO"] = this.getInfoFromTypeZO(ref dr);
                             dr1["PID_ZV"] = string.Empty;
-                            this.DMPFF05.UpdateData(UpdateType.Insert);
+                            this.DMPFF05.UpdateData(UpdateType.INSERT);
                             this.DMPFF05.ApplyChanges();
                             count = count + 1;
                         }

@@ -92,7 +92,7 @@ namespace Talnovio.WC.Personifdoc
                             TempPathName = partPath + pathImport + "\\" + Path.GetFileNameWithoutExtension(openFileDialog.FileName);
                             exitOrCreatePath(TempPathName);
 
-                            using (ZipFile zip = ZipFile.Read(fileName))
+                            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(fileName))
                             {
                                 foreach (ZipEntry e1 in zip)
                                 {
@@ -304,7 +304,7 @@ namespace Talnovio.WC.Personifdoc
                 dRow["MODEL_ID"] = "1";
                 // Each row is saved on its own. If a later row throws, the rows already saved stay
                 // in the database.
-                DMPFF07.UpdateData(UpdateType.ForAddNewRow);
+                DMPFF07.UpdateData(UpdateType.INSERT);
                 DMPFF07.ApplyChanges();
                 recordCount += 1;
             }
@@ -347,7 +347,7 @@ namespace Talnovio.WC.Personifdoc
                 dRow["ROWNUM"] = recordCount;
                 dRow["USER_ID"] = "1";
                 dRow["MODEL_ID"] = "1";
-                DMPFF07.UpdateData(UpdateType.ForAddNewRow);
+                DMPFF07.UpdateData(UpdateType.INSERT);
                 DMPFF07.ApplyChanges();
                 recordCount += 1;
             }
@@ -420,7 +420,7 @@ namespace Talnovio.WC.Personifdoc
                 dRow["ROWNUM"] = recordCount;
                 dRow["USER_ID"] = "1";
                 dRow["MODEL_ID"] = "1";
-                DMPFF06.UpdateData(UpdateType.ForAddNewRow);
+                DMPFF06.UpdateData(UpdateType.INSERT);
                 DMPFF06.ApplyChanges();
                 recordCount += 1;
             }
@@ -463,7 +463,7 @@ namespace Talnovio.WC.Personifdoc
                 dRow["ROWNUM"] = recordCount;
                 dRow["USER_ID"] = "1";
                 dRow["MODEL_ID"] = "1";
-                DMPFF05.UpdateData(UpdateType.ForAddNewRow);
+                DMPFF05.UpdateData(UpdateType.INSERT);
                 DMPFF05.ApplyChanges();
                 recordCount += 1;
             }

@@ -350,8 +350,8 @@ namespace Talnovio.WC.Personifdoc
 			AutorisationSystem autoSys = dataModel.getAutorisationSystem();
 			//Инициализация формы : формат
 			formManager = new FormManager(this, getCurWorkingDbGrid());
-			formManager.changeState(FormManagerStates.forAdd);
-			formManager.setFormType(FormTypes.AddEditView);
+			formManager.changeState(FormManagerStates.DEFAULT);
+			formManager.setFormType(FormTypes.MASTERDETAIL_FORM);
 			//Загрузили данные
 			createDependedDataModel(ref dataModel, mCoordSys, idMasterTable, ref error, ref autoSys);
 			//Установка детейла
@@ -447,7 +447,7 @@ namespace Talnovio.WC.Personifdoc
 
 		private void getDetailDataModelForTabPage()
 		{
-			formManager.changeState(FormManagerStates.forFilter);
+			formManager.changeState(FormManagerStates.FILTRED);
 			// Only one grid exists. It is moved onto the selected tab page, and the detail model
 			// is swapped before configDbGrid so the grid binds to the matching table.
 			firstDbGrid.Parent = tabControl.TabPages[tabControl.SelectedIndex];

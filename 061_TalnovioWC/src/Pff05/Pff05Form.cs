@@ -18,7 +18,7 @@ namespace Talnovio.WC.Pff05 {
             InitializeComponent();
             // The form always opens in view state, whatever state was passed to the base
             // constructor.
-            formManager.changeState(FormManagerStates.VIEW_STATE);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs) {

@@ -19,8 +19,8 @@ namespace Talnovio.WC.Pff06
             : base(model,state,manCoordinationSys)
         {
             InitializeComponent();
-            // The list opens in Grid_LookUp state.
-            formManager.changeState( FormManagerStates.Grid_LookUp);
+            // The list opens in FILTRED state, so search and filter keys work.
+            formManager.changeState( FormManagerStates.FILTRED);
         }
         
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

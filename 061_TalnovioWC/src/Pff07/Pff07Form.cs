@@ -21,7 +21,7 @@ namespace Talnovio.WC.Pff07
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.INITIALIZE);           
+            formManager.changeState(FormManagerStates.FILTRED);           
         }
 
         /// <summary>

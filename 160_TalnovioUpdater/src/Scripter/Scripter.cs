@@ -328,7 +328,8 @@ namespace Talnovio.Updater.Scripter
 
                     FbScript script = new FbScript(scriptsStr);
                     script.Parse();
-                    FbBatchExecution fbe = new FbBatchExecution(connect, script);
+                    FbBatchExecution fbe = new FbBatchExecution(connect);
+                    fbe.AppendSqlStatements(script);
                     try 
                     {
                         // With autocommit on, each statement commits as it runs. A script that
@@ -413,7 +414,7 @@ namespace Talnovio.Updater.Scripter
                 FbConnection connect1 = new FbConnection(fbcsbConnect.ToString());
                 string sqlmax = "select max(VERSION) from BASEVERSION";
                 ParamValues param1 = new ParamValues();
-                DataModel.configReaderForScalar(connect1, sqlmax, ref param1, ref maxValue);
+                DataModel.configReaderForScalar(connect1, sqlmax, ref param1, out maxValue);
                 maxV = maxValue;
                 // The pools are cleared here as in the other database helpers, so each later step
                 // opens fresh connections.
@@ -441,7 +442,7 @@ namespace Talnovio.Updater.Scripter
                 FbConnection connect1 = new FbConnection(fbcsbConnect.ToString());
                 string sqlmax = "select max(VERSION) from DLLVERSION";
                 ParamValues param1 = new ParamValues();
-                DataModel.configReaderForScalar(connect1, sqlmax, ref param1, ref maxValue);
+                DataModel.configReaderForScalar(connect1, sqlmax, ref param1, out maxValue);
                 maxV = maxValue;
                 FbConnection.ClearAllPools();
             }
@@ -548,7 +549,7 @@ namespace Talnovio.Updater.Scripter
             FbDataReader fbdrCur = null;
             try
             {
-                DataModel.configReaderForSelect(con, sqltextForGetAllTable, ref paramValues, ref fbdrCur);
+                DataModel.configReaderForSelect(con, sqltextForGetAllTable, ref paramValues, out fbdrCur);
                 if (fbdrCur != null)
                     while (fbdrCur.Read())
                     {
@@ -576,7 +577,7 @@ namespace Talnovio.Updater.Scripter
             FbConnection con = new FbConnection(fbcsbConnect.ToString());
             // The table name comes straight from SQLFIELDSINFOARRAY and is upper-cased by the
             // caller before it is put into the SQL text.
-            DataModel.configReaderForScalar(con, "select max(ID_" + tablename + ") from  " + tablename, ref paramValues, ref val);
+            DataModel.configReaderForScalar(con, "select max(ID_" + tablename + ") from  " + tablename, ref paramValues, out val);
             int valNextNextGen = 0;
             int.TryParse(val, out valNextNextGen);
             // For example, a max ID of 57 sets the generator to 58. A value that does not parse as
@@ -666,7 +667,7 @@ namespace Talnovio.Updater.Scripter
             FbConnectionStringBuilder fbcsbConnect = new FbConnectionStringBuilder();
             configConnection(dbTargetFileName, fbcsbConnect);
             FbConnection con = new FbConnection(fbcsbConnect.ToString());
-            DataModel.configReaderForScalar(con, "select EDRPOU from  " + tableName, ref paramValues, ref OrgsId);
+            DataModel.configReaderForScalar(con, "select EDRPOU from  " + tableName, ref paramValues, out OrgsId);
             
             // The connection is closed only if the scalar helper left it open.
             if (con.State == ConnectionState.Open) con.Close();

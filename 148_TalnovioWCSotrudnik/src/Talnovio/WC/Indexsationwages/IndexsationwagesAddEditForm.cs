@@ -36,7 +36,7 @@ namespace Talnovio.WC.Indexsationwages
             InitializeComponent();
         }
 
-        public IndexsationwagesAddEditForm(DataModel dm, int activeRow, ManagerCoordinationSystem mCoordSys)
+        public IndexsationwagesAddEditForm(DataModel dm, int activeRow, IManagerCoordinationSystem mCoordSys)
             : base(dm, activeRow, mCoordSys)
         {
             // Controls must exist before binding, so InitializeComponent precedes the data setup.

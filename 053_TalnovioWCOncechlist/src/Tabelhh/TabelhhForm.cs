@@ -1,0 +1,88 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Talnovio.DataModels;
+using Talnovio.OneTableViewBaseForms;
+
+namespace Talnovio.WC.Tabelhh
+{
+    /// <summary>
+    /// Редагування списком Табелю (TABELHH).
+    /// </summary>
+    public class TabelhhForm : forOneTableViewBaseForm
+    {
+        /// <summary>
+        /// This is the only table name that createWindow accepts.
+        /// </summary>
+        public static string TABLENAME = "TABELHH";
+
+        public TabelhhForm()
+        {
+            InitializeComponent();
+        }
+
+        public TabelhhForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys)
+            : base(model, state, manCoordinationSys)
+        {
+            InitializeComponent();
+            // Search, filter and print are enabled for the list.
+            formManager.changeState(FormManagerStates.PRINTED);
+        }
+
+        protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
+        {
+            FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+            dm.setFilterModel(filterModel);
+            return new DefaultFilterForm(dm, dgv, mcs);
+        }
+
+        /// <summary>
+        /// Any other table name returns null, so the caller can try other window factories.
+        /// </summary>
+        public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)
+        {
+            if (param.nameTable == TABLENAME)
+            {
+                SqlTxts sqlTxts = new TabelhhSqlTxts(param.manCoordSys.getManagerConnectionSystem(), param.nameTable);
+                DataModel dm = new DataModel(param.nameTable, sqlTxts, param.connection, ref param.autorisationSys);
+                return new TabelhhForm(dm, param.formStates, param.manCoordSys);
+            }
+            return null;
+        }
+
+        protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
+        {
+            return new TabelhhAddEditForm(dataModel, numRow, managerCoordinationSystem);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.buttonsPanel.SuspendLayout();
+            this.splitter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // TabelhhForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 562);
+            this.Name = "TabelhhForm";
+            this.Text = "Редагування списком Табелю";
+            this.buttonsPanel.ResumeLayout(false);
+            this.splitter.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private IContainer components = null;
+    }
+}

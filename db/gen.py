@@ -1,0 +1,680 @@
+#!/usr/bin/env python3
+"""Writes db/adm.sql and db/wc.sql: tables, generators, id triggers, the metadata rows that the
+generic DataModel reads (QUERYFORSQLTXTS, SQLFIELDSINFOARRAY, DISPLAYINFOARRAY) and the start rows.
+
+The conventions are those of ../shared/gaps/database.md section 4: primary key ID_<T> from
+generator GEN_<T>_ID, MODEL_ID and USER_ID on every table, SELECTTXT without where/order (the
+order goes to SELECTTXTORDER), detail tables read through SELECTTXTWITHID + SELECTTXTWITHIDWHERE
+`T.ID_<MASTER> = @ID_<MASTER>`, one SQLFIELDSINFOARRAY row per column of the select, foreign keys as
+an FK row (ISNOTFOREIGNFIELD='0') plus a display row on the same control.
+
+Run: python3 db/gen.py   (the .sql files are committed; db/setup.sh runs them with isql-fb)
+"""
+import os
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+
+SQLTYPE = {'INTEGER': 'INTEGER', 'VARCHAR': 'VARCHAR(%d)', 'DOUBLE': 'DOUBLE PRECISION',
+           'DATE': 'DATE', 'BLOB': 'BLOB SUB_TYPE TEXT'}
+META_TYPE = {'INTEGER': 'INTEGER', 'VARCHAR': 'VARCHAR', 'DOUBLE': 'DOUBLE', 'DATE': 'DATE',
+             'BLOB': 'VARCHAR'}
+YESNO = [('1', 'Так'), ('0', 'Ні')]
+
+
+class C:
+    """A column of the table itself. t: INTEGER, VARCHAR, DOUBLE, DATE, BLOB."""
+    def __init__(self, name, t, size=0, cap=None, comp=None, vis=1, notnull=0, width=100,
+                 display=None):
+        self.name, self.t, self.size, self.cap = name, t, size, cap if cap else name
+        self.comp, self.vis, self.notnull, self.width = comp, vis, notnull, width
+        self.display = display  # DISPLAYINFOARRAY rows [(dbvalue, shown)]
+        self.fk = None
+
+
+def V(name, size, cap=None, comp=None, **kw):
+    return C(name, 'VARCHAR', size, cap, comp, **kw)
+
+
+def I(name, cap=None, comp=None, **kw):
+    return C(name, 'INTEGER', 0, cap, comp, **kw)
+
+
+def D(name, cap=None, comp=None, **kw):
+    return C(name, 'DOUBLE', 0, cap, comp, **kw)
+
+
+def DT(name, cap=None, comp=None, **kw):
+    return C(name, 'DATE', 0, cap, comp, **kw)
+
+
+def F(name, table, show, comp=None, cap=None, showcap=None, width=150):
+    """Foreign key column `name` -> table.ID_<table>, with `show` joined in for display."""
+    c = C(name, 'INTEGER', 0, cap, comp, vis=0)
+    c.fk = (table, show, showcap if showcap else (cap if cap else show), width)
+    return c
+
+
+def FLAG(name, cap, comp=None):
+    return C(name, 'VARCHAR', 1, cap, comp, width=60, display=YESNO)
+
+
+class T:
+    def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
+                 noid=False, extra=''):
+        self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
+        self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
+        self.order = order if order else '%s.ID_%s' % (name, name)
+
+
+def q(v):
+    if v is None:
+        return 'null'
+    if isinstance(v, (int, float)):
+        return repr(v)
+    if isinstance(v, Raw):
+        return v.s
+    return "'" + str(v).replace("'", "''") + "'"
+
+
+class Raw:
+    def __init__(self, s):
+        self.s = s
+
+
+def own_cols(t):
+    if t.noid:
+        return list(t.cols)
+    res = [I('ID_' + t.name, 'Код запису', vis=0)]
+    if t.master:
+        res.append(I('ID_' + t.master, vis=0))
+    res += [c for c in t.cols if c.name != 'ID_' + (t.master or '')]
+    if t.doc:
+        res.append(V('RECINDICATION', 1, 'Стан', vis=0))
+    have = set(c.name for c in res)
+    res += [c for c in (I('MODEL_ID', vis=0), I('USER_ID', vis=0)) if c.name not in have]
+    return res
+
+
+def ddl(t):
+    cols = own_cols(t)
+    out = ['CREATE TABLE %s (' % t.name]
+    body = []
+    for c in cols:
+        ty = SQLTYPE[c.t] % c.size if c.t == 'VARCHAR' else SQLTYPE[c.t]
+        nn = ' NOT NULL' if (c.name == 'ID_' + t.name and not t.noid) else ''
+        dflt = " DEFAULT '0'" if c.name == 'RECINDICATION' else ''
+        body.append('  %s %s%s%s' % (c.name, ty, dflt, nn))
+    if not t.noid:
+        body.append('  CONSTRAINT PK_%s PRIMARY KEY (ID_%s)' % (t.name, t.name))
+    out.append(',\n'.join(body))
+    out.append(');')
+    if not t.noid:
+        out.append('CREATE GENERATOR GEN_%s_ID;' % t.name)
+        out.append('SET TERM ^ ;')
+        out.append('CREATE TRIGGER %s_BI FOR %s ACTIVE BEFORE INSERT POSITION 0 AS\nBEGIN\n'
+                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);\nEND^'
+                   % (t.name[:27], t.name, t.name, t.name, t.name))
+        out.append('SET TERM ; ^')
+    return '\n'.join(out)
+
+
+def select_parts(t):
+    """Column list (name, type, size, ...) of the select and its text."""
+    cols = own_cols(t)
+    sel = ['%s.%s' % (t.name, c.name) for c in cols]
+    joins, shown, used = [], [], {}
+    names = set(c.name for c in cols)
+    for c in cols:
+        if not c.fk:
+            continue
+        ft, show, showcap, width = c.fk
+        used[ft] = used.get(ft, 0) + 1
+        alias = ft if used[ft] == 1 and ft != t.name else '%s_%d' % (ft[:25], used[ft])
+        joins.append('left join %s %s on %s.ID_%s = %s.%s' % (ft, alias, alias, ft, t.name, c.name)
+                     if alias != ft else
+                     'left join %s on %s.ID_%s = %s.%s' % (ft, ft, ft, t.name, c.name))
+        if show in names:
+            continue
+        names.add(show)
+        sel.append('%s.%s' % (alias, show))
+        shown.append((c, show, showcap, width, ft))
+    text = 'select ' + ', '.join(sel) + ' from ' + t.name + ('' if not joins else ' ' + ' '.join(joins))
+    return cols, shown, text
+
+
+class Meta:
+    def __init__(self):
+        self.q_id = 0
+        self.f_id = 0
+        self.d_id = 0
+        self.lines = []
+
+    def add(self, t, tables):
+        cols, shown, sel = select_parts(t)
+        ins_cols = [c.name for c in cols]
+        insert = 'insert into %s (%s) values (%s)' % (t.name, ', '.join(ins_cols),
+                                                     ', '.join('@' + n for n in ins_cols))
+        upd = [n for n in ins_cols if n != 'ID_' + t.name]
+        update = 'update %s set %s where ID_%s = @ID_%s' % (t.name, ', '.join('%s = @%s' % (n, n) for n in upd),
+                                                          t.name, t.name)
+        delete = 'delete from %s where ID_%s = @ID_%s' % (t.name, t.name, t.name)
+        idtxt = 'select gen_id(GEN_%s_ID, 1) from rdb$database' % t.name
+        withid = withidwhere = withidorder = None
+        if t.master:
+            withid, withidwhere, withidorder = sel, '%s.ID_%s = @ID_%s' % (t.name, t.master, t.master), t.order
+        self.q_id += 1
+        self.lines.append(
+            'INSERT INTO QUERYFORSQLTXTS (ID_QUERYFORSQLTXTS, TABLENAME, SELECTTXT, SELECTTXTWHERE, SELECTTXTORDER, '
+            'SELECTTXTWITHID, SELECTTXTWITHIDWHERE, SELECTTXTWITHIDORDER, INSERTTXT, UPDATETXT, DELETETXT, IDTXT, '
+            'SELECTMODIFYRECFROMLOGTXT, MODEL_ID, USER_ID) VALUES (%d, %s, %s, null, %s, %s, %s, %s, %s, %s, %s, %s, null, 0, 1);'
+            % (self.q_id, q(t.name), q(sel), q(t.order), q(withid), q(withidwhere), q(withidorder), q(insert),
+               q(update), q(delete), q(idtxt)))
+        index = 0
+        tab = 0
+        rows = []
+        for c in cols:
+            index += 1
+            tabindex = 0
+            if c.comp:
+                tab += 1
+                tabindex = tab
+            r = dict(NAME=c.name, TYPEFIELD=META_TYPE[c.t], SIZEFIELD=str(c.size), CAPTION=c.cap,
+                     VISIBLE='1' if c.vis else '0', INDEXFIELD=index, WIDTH=c.width, NOTNULL='1' if c.notnull else '0',
+                     TABINDEX=tabindex, USEINREPORT='1' if c.vis else '0', USEINPRINT='1' if c.vis else '0',
+                     COMPONENT=c.comp, ISNOTFOREIGNFIELD='1', display=c.display)
+            if c.fk:
+                ft, show = c.fk[0], c.fk[1]
+                r.update(ISNOTFOREIGNFIELD='0', NAMEFOREIGNTABLE=ft, NAMEFOREIGNFIELD='ID_' + ft,
+                         NAMEVISUALISATIONFIELD=show, FOREIGNFIELDFORVISUALISATION=show)
+            rows.append(r)
+        for c, show, showcap, width, ft in shown:
+            index += 1
+            st = [x for x in own_cols(tables[ft]) if x.name == show] if ft in tables else []
+            ty, size = (st[0].t, st[0].size) if st else ('VARCHAR', 100)
+            rows.append(dict(NAME=show, TYPEFIELD=META_TYPE[ty], SIZEFIELD=str(size), CAPTION=showcap, VISIBLE='1',
+                             INDEXFIELD=index, WIDTH=width, NOTNULL='0', TABINDEX=0, USEINREPORT='1', USEINPRINT='1',
+                             COMPONENT=c.comp, ISNOTFOREIGNFIELD='1', display=None))
+        keys = ['NAME', 'TYPEFIELD', 'SIZEFIELD', 'CAPTION', 'VISIBLE', 'INDEXFIELD', 'WIDTH', 'NOTNULL', 'TABINDEX',
+                'USEINREPORT', 'USEINPRINT', 'COMPONENT', 'ISNOTFOREIGNFIELD', 'NAMEFOREIGNTABLE', 'NAMEFOREIGNFIELD',
+                'NAMEVISUALISATIONFIELD', 'FOREIGNFIELDFORVISUALISATION']
+        for r in rows:
+            self.f_id += 1
+            self.lines.append('INSERT INTO SQLFIELDSINFOARRAY (ID_SQLFIELDSINFOARRAY, TABLENAME, %s, ISFORGENCODE, '
+                              'MODEL_ID, USER_ID) VALUES (%d, %s, %s, \'0\', 0, 1);'
+                              % (', '.join(keys), self.f_id, q(t.name), ', '.join(q(r.get(k)) for k in keys)))
+            for dbv, shown_v in (r['display'] or []):
+                self.d_id += 1
+                self.lines.append('INSERT INTO DISPLAYINFOARRAY (ID_DISPLAYINFOARRAY, ID_SQLFIELDSINFOARRAY, DBVALUE, '
+                                  'DISPLAYGRIDVALUE, DISPLAYVALUEFONCOLOR, MODEL_ID, USER_ID) VALUES (%d, %d, %s, %s, '
+                                  'null, 0, 1);' % (self.d_id, self.f_id, q(dbv), q(shown_v)))
+
+
+def framework_tables():
+    """QUERYFORSQLTXTS, SQLFIELDSINFOARRAY, DISPLAYINFOARRAY: in both databases."""
+    qt = T('QUERYFORSQLTXTS', [
+        V('TABLENAME', 100, 'Таблиця', 'tablenameTxtBox', notnull=1, width=150),
+        C('SELECTTXT', 'BLOB', 0, 'Вибірка', 'selecttxtTxtBox', width=300),
+        C('SELECTTXTWHERE', 'BLOB', 0, 'Умова вибірки', 'selecttxtwhereTxtBox', vis=0),
+        C('SELECTTXTORDER', 'BLOB', 0, 'Порядок вибірки', 'selecttxtorderTxtBox', vis=0),
+        C('SELECTTXTWITHID', 'BLOB', 0, 'Вибірка за власником', 'selecttxtwithidTxtBox', vis=0),
+        C('SELECTTXTWITHIDWHERE', 'BLOB', 0, 'Умова за власником', 'selecttxtwithidwhereTxtBox', vis=0),
+        C('SELECTTXTWITHIDORDER', 'BLOB', 0, 'Порядок за власником', 'selecttxtwithidorderTxtBox', vis=0),
+        C('INSERTTXT', 'BLOB', 0, 'Додавання', 'inserttxtTxtBox', vis=0),
+        C('UPDATETXT', 'BLOB', 0, 'Зміна', 'updatetxtTxtBox', vis=0),
+        C('DELETETXT', 'BLOB', 0, 'Вилучення', 'deletetxtTxtBox', vis=0),
+        C('IDTXT', 'BLOB', 0, 'Новий код', 'idtxtTxtBox', vis=0),
+        C('SELECTMODIFYRECFROMLOGTXT', 'BLOB', 0, 'Вибірка змін', 'selectmodifyrecfromlogtxtTxtBox', vis=0),
+    ], order='QUERYFORSQLTXTS.TABLENAME')
+    sf = T('SQLFIELDSINFOARRAY', [
+        V('TABLENAME', 100, 'Таблиця', 'TablenameTxtBox', notnull=1, width=150),
+        V('NAME', 100, 'Поле', 'NameTxtBox', notnull=1, width=150),
+        V('TYPEFIELD', 20, 'Тип', 'TypefieldTxtBox'),
+        V('SIZEFIELD', 10, 'Розмір', 'SizefieldTxtBox', width=60),
+        V('CAPTION', 100, 'Заголовок', 'CaptionTxtBox', width=150),
+        V('VISIBLE', 1, 'Видиме', 'VisibleCheckBox', width=60),
+        I('INDEXFIELD', 'Порядок', 'IndexfieldTxtBox', width=60),
+        I('WIDTH', 'Ширина', 'WidthTxtBox', width=60),
+        V('NOTNULL', 1, 'Обов\'язкове', 'NotnullCheckBox', width=60),
+        I('TABINDEX', 'Порядок вводу', 'TabindexTxtBox', width=60),
+        V('USEINREPORT', 1, 'У звіті', 'useinreportCheckBox', width=60),
+        V('USEINPRINT', 1, 'У друці', 'useinprintCheckBoc', width=60),
+        V('MASKOPERATIONS', 100, 'Маска', 'maskoperationsTxtBox', vis=0),
+        V('COMPONENT', 100, 'Елемент форми', 'ComponentTxtBox', width=150),
+        V('ISNOTFOREIGNFIELD', 1, 'Не зовнішнє', 'IsnotforeignfieldCheckBox', width=60),
+        V('NAMEFOREIGNTABLE', 100, 'Зовнішня таблиця', 'nameforeigntableTxtBox'),
+        V('NAMEFOREIGNFIELD', 100, 'Зовнішнє поле', 'NameforeignfieldTxtBox'),
+        V('NAMEVISUALISATIONFIELD', 100, 'Поле показу', 'NamevisualisationfieldTxtBox'),
+        V('FOREIGNFIELDFORVISUALISATION', 100, 'Зовнішнє поле показу', 'ForeignfieldforvisualisationTxtBox'),
+        V('NAMETYPECONTROL', 50, 'Тип елемента', 'nametypecontrolCBox', vis=0),
+        V('ISFORGENCODE', 1, 'Поле коду', vis=0),
+        V('ISFOREGENCODE', 1, 'Поле коду', 'isforegencodeCheckBox', vis=0),
+        V('ISSOURCEFOREGENCODE', 1, 'Джерело коду', 'issourceforegencodeCheckBox', vis=0),
+    ], order='SQLFIELDSINFOARRAY.TABLENAME, SQLFIELDSINFOARRAY.INDEXFIELD')
+    di = T('DISPLAYINFOARRAY', [
+        V('DBVALUE', 100, 'Значення', 'DbvalueTxtBox'),
+        V('DISPLAYGRIDVALUE', 100, 'Показ', 'DisplaygridvalueTxtBox', width=150),
+        V('DISPLAYVALUEFONCOLOR', 30, 'Колір', 'DisplayvaluefoncolorTxtBox'),
+    ], master='SQLFIELDSINFOARRAY', order='DISPLAYINFOARRAY.DBVALUE')
+    return [qt, sf, di]
+
+
+def state_tables():
+    return [
+        T('STATEYN', [I('NSTATEYN', 'Код', 'nstateynTxtBox', notnull=1, width=60),
+                      V('VALUESTATEYN', 20, 'Значення', 'valuestateynTxtBox')],
+          order='STATEYN.NSTATEYN', rows=[dict(ID_STATEYN=1, NSTATEYN=1, VALUESTATEYN='Так'),
+                                          dict(ID_STATEYN=2, NSTATEYN=0, VALUESTATEYN='Ні')]),
+        T('STATEWM', [I('NSTATEWM', 'Код', 'nstatewmTxtBox', notnull=1, width=60),
+                      V('VALUESTATEWM', 20, 'Стать', 'valuestatewmTxtBox')],
+          order='STATEWM.NSTATEWM', rows=[dict(ID_STATEWM=1, NSTATEWM=1, VALUESTATEWM='Чоловіча'),
+                                          dict(ID_STATEWM=2, NSTATEWM=2, VALUESTATEWM='Жіноча')]),
+    ]
+
+
+def users_table(rows):
+    return T('USERSPROG', [V('LOGIN', 50, 'Логін', 'loginTxtBox', notnull=1),
+                           V('PASSW', 50, 'Пароль', 'passwTxtBox', notnull=1, vis=0),
+                           V('FIO', 100, 'П.І.Б.', 'fioTxtBox', width=200),
+                           V('ROLENAME', 50, 'Роль', 'rolenameTxtBox'),
+                           I('USER_ID', 'Код користувача', 'user_idTxtBox', notnull=1)],
+             order='USERSPROG.LOGIN', rows=rows)
+
+
+# The tables the start preloads (PRELOADTABLES, DATABASECODE='WC').
+PRELOAD = ['PENTAX', 'PROGITMIN', 'MINZP', 'PNTAX', 'SOCL', 'MAXZP', 'TYPENFZP', 'STAVKANFZP', 'OUTWORKTAX',
+           'SOCIALTAX', 'PENSIONTAX', 'STATEWM', 'CURDATECALCZP', 'ESVTAX', 'TYPEESV', 'OPTIONSPROG']
+
+
+def adm_tables():
+    ts = framework_tables() + state_tables()
+    ts.append(users_table([dict(ID_USERSPROG=1, LOGIN='ADMIN', PASSW='admin', FIO='Адміністратор',
+                                ROLENAME='ADMIN', USER_ID=1)]))
+    # Bases registered by the archivator (001 ArchivatorForm.RegisterArchivedBase); none at first.
+    ts.append(T('REGISTREDBD', [V('PATHDB', 255, 'Шлях до бази', width=300), I('YEARDB', 'Рік', width=60)],
+                order='REGISTREDBD.YEARDB'))
+    ts.append(T('PRELOADTABLES', [V('DATABASECODE', 10, 'Програма', notnull=1, width=60),
+                                  V('NAMEPRELOADTABLES', 100, 'Таблиця', notnull=1, width=200),
+                                  I('NSTATEYN', 'Завантажувати', width=60)],
+                order='PRELOADTABLES.DATABASECODE, PRELOADTABLES.NAMEPRELOADTABLES',
+                rows=[dict(ID_PRELOADTABLES=i + 1, DATABASECODE='WC', NAMEPRELOADTABLES=n, NSTATEYN=1)
+                      for i, n in enumerate(PRELOAD)]))
+    ts.append(T('TYPEQUERY', [I('NTYPEQUERY', 'Код', width=60), V('NAMETYPEQUERY', 100, 'Тип запиту', width=200)],
+                order='TYPEQUERY.NTYPEQUERY'))
+    ts.append(T('UPDATEINFO', [I('VERSION', 'Версія', width=60), DT('DATEUPDATE', 'Дата оновлення'),
+                               V('ABOUTUPDATE', 255, 'Зміст', width=300)], order='UPDATEINFO.VERSION'))
+    return ts
+
+
+def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
+    """A rate table: a value (STAVKA) in force from BDATE to EDATE."""
+    return T(name, list(extra) + [DT('BDATE', 'Діє з', date_comp[0], notnull=1),
+                                  DT('EDATE', 'Діє по', date_comp[1], notnull=1),
+                                  D('STAVKA', 'Ставка', 'stavkaTxtBox', notnull=1)],
+             order='%s.BDATE' % name, rows=rows)
+
+
+def wc_tables():
+    ts = framework_tables() + state_tables()
+    # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
+    ts.append(users_table([]))
+    # Simple lists of the forms written with issue 6 (control names from their add/edit forms).
+    for name, cols in [('REPORTTYPE', [V('REPORT_CODE', 50, 'Код звіту', 'report_codeTxtBox', notnull=1),
+                                       V('NAMEREPFILE', 255, 'Файл звіту', 'namerepfileTxtBox', width=250)]),
+                       ('CASHDOCREPFILE', [V('NAMECASHDOCREPFILE', 200, 'Назва', 'namecashdocrepfileTxtBox', width=250),
+                                           V('NAMEREPFILE', 255, 'Файл звіту', 'namerepfileTxtBox', width=250)]),
+                       ('DOCREPFILE', [V('NAMEDOCREPFILE', 200, 'Назва', 'namedocrepfileTxtBox', width=250),
+                                       V('NAMEREPFILE', 255, 'Файл звіту', 'namerepfileTxtBox', width=250)]),
+                       ('TYPECASHDOC', [V('NAMETYPECASHDOC', 200, 'Вид касового документа', 'nametypecashdocTxtBox',
+                                          notnull=1, width=250)]),
+                       ('TYPEDOC', [V('NAMETYPEDOC', 200, 'Вид документа', 'nametypedocTxtBox', notnull=1, width=250)]),
+                       ('TYPESORTFORSOTRUDNIK', [V('NAMETYPESORTFORSOTRUDNIK', 200, 'Порядок списку працівників',
+                                                   'nametypesortforsotrudnikTxtBox', notnull=1, width=250)]),
+                       ('TYPEVALUE', [V('NAMETYPEVALUE', 200, 'Вид значення', 'nametypevalueTxtBox', notnull=1,
+                                        width=250)])]:
+        ts.append(T(name, cols))
+    ts.append(T('PROPS', [V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', notnull=1, width=250),
+                          V('EDRPOU', 10, 'ЄДРПОУ', 'edrpouTxtBox', notnull=1),
+                          V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox'),
+                          V('NAMED', 100, 'Керівник', 'namedTxtBox', width=200),
+                          V('DOLGNOSTD', 100, 'Посада керівника', 'dolgnostdTxtBox'),
+                          V('INNDIRECTOR', 10, 'ІПН керівника', 'inndirectorTxtBox'),
+                          V('NAMEB', 100, 'Головний бухгалтер', 'namebTxtBox', width=200),
+                          V('DOLGNOSTB', 100, 'Посада бухгалтера', 'dolgnostbTxtBox'),
+                          V('INNBUH', 10, 'ІПН бухгалтера', 'innbuhTxtBox')],
+                rows=[dict(ID_PROPS=1, NAMEORG='ТОВ "Світанок"', EDRPOU='32456781', OKPONALOG='2650',
+                           NAMED='Коваленко Петро Іванович', DOLGNOSTD='Директор', INNDIRECTOR='2845612378',
+                           NAMEB='Мельник Олена Василівна', DOLGNOSTB='Головний бухгалтер', INNBUH='2956734512')]))
+    ts.append(T('OPTIONSPROG', [V('NAMEOPTIONSPROG', 100, 'Параметр', 'nameoptionsprogTxtBox', notnull=1, width=200),
+                                V('VALUEOPTIONSPROG', 100, 'Значення', 'valueoptionsprogTxtBox'),
+                                DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'),
+                                DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                                V('INFO', 255, 'Опис', 'infoTxtBox', width=300)],
+                order='OPTIONSPROG.NAMEOPTIONSPROG',
+                rows=[dict(ID_OPTIONSPROG=1, NAMEOPTIONSPROG='FILLSOTR1', VALUEOPTIONSPROG='YES',
+                           BEGINDATE='2000-01-01', ENDDATE='2099-12-31', INFO='Повна картка працівника'),
+                      dict(ID_OPTIONSPROG=2, NAMEOPTIONSPROG='FILLSOTR2', VALUEOPTIONSPROG='YES',
+                           BEGINDATE='2000-01-01', ENDDATE='2099-12-31', INFO='Картка працівника'),
+                      dict(ID_OPTIONSPROG=3, NAMEOPTIONSPROG='ISCALCESV2015AFTER2016', VALUEOPTIONSPROG='YES',
+                           BEGINDATE='2000-01-01', ENDDATE='2099-12-31',
+                           INFO='Розрахунок ЄСВ за правилами 2016 року')]))
+    # The calculation month: the first day of the month in which the databases are set up.
+    ts.append(T('CURDATECALCZP', [DT('DCURDATECALCZP', 'Місяць розрахунку', 'dcurdatecalczpDTxtBox', notnull=1)],
+                rows=[dict(ID_CURDATECALCZP=1,
+                           DCURDATECALCZP=Raw('(current_date - extract(day from current_date) + 1)'))]))
+    ts.append(T('BASEVERSION', [I('VERSION'), DT('DATEUPDATE')], noid=True, meta=False,
+                rows=[dict(VERSION=1, DATEUPDATE=Raw('current_date'))]))
+    ts.append(T('DLLVERSION', [I('VERSION'), DT('DATEUPDATE')], noid=True, meta=False,
+                rows=[dict(VERSION=1, DATEUPDATE=Raw('current_date'))]))
+
+    # Lookups of the wage calculation.
+    ts.append(T('TYPEGROUPSNU', [V('NTYPEGROUPSNU', 10, 'Код групи', 'ntypegroupsnuTxtBox', notnull=1, width=60),
+                                 V('NAMETYPEGROUPSNU', 200, 'Група нарахувань', 'nametypegroupsnuTxtBox', width=250)],
+                order='TYPEGROUPSNU.NTYPEGROUPSNU',
+                rows=[dict(ID_TYPEGROUPSNU=1, NTYPEGROUPSNU='101', NAMETYPEGROUPSNU='Основна заробітна плата'),
+                      dict(ID_TYPEGROUPSNU=2, NTYPEGROUPSNU='111', NAMETYPEGROUPSNU='Додаткова заробітна плата'),
+                      dict(ID_TYPEGROUPSNU=3, NTYPEGROUPSNU='112',
+                           NAMETYPEGROUPSNU='Заохочувальні та компенсаційні виплати'),
+                      dict(ID_TYPEGROUPSNU=4, NTYPEGROUPSNU='200', NAMETYPEGROUPSNU='Утримання')]))
+    ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
+                                     V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
+                rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
+                      dict(ID_TYPEOPERATIONDIV=2, NTYPEOPERATIONDIV='1', NAMETYPEOPERATIONDIV='Робочі дні за графіком'),
+                      dict(ID_TYPEOPERATIONDIV=3, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Відпрацьовані години'),
+                      dict(ID_TYPEOPERATIONDIV=4, NTYPEOPERATIONDIV='1', NAMETYPEOPERATIONDIV='Відпрацьовані дні'),
+                      dict(ID_TYPEOPERATIONDIV=5, NTYPEOPERATIONDIV='1', NAMETYPEOPERATIONDIV='Календарні дні')]))
+    ts.append(T('TYPEOPERATIONMULT', [V('NTYPEOPERATIONMULT', 10, 'Код', 'ntypeoperationmultTxtBox', notnull=1, width=60),
+                                      V('NAMETYPEOPERATIONMULT', 200, 'Множник', 'nametypeoperationmultTxtBox', width=250)],
+                rows=[dict(ID_TYPEOPERATIONMULT=1, NTYPEOPERATIONMULT='2', NAMETYPEOPERATIONMULT='Відпрацьовані години'),
+                      dict(ID_TYPEOPERATIONMULT=2, NTYPEOPERATIONMULT='1', NAMETYPEOPERATIONMULT='Відпрацьовані дні'),
+                      dict(ID_TYPEOPERATIONMULT=3, NTYPEOPERATIONMULT='3', NAMETYPEOPERATIONMULT='Нічні години'),
+                      dict(ID_TYPEOPERATIONMULT=4, NTYPEOPERATIONMULT='4', NAMETYPEOPERATIONMULT='Святкові години')]))
+    ts.append(T('TYPEASSURANCE', [V('CODETYPEASSURANCE', 10, 'Код', 'codetypeassuranceTxtBox', width=60),
+                                  V('NAMETYPEASSURANCE', 200, 'Вид страхування', 'nametypeassuranceTxtBox', width=250)],
+                rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове')]))
+    ts.append(T('TYPENFZP', [V('NTYPENFZP', 10, 'Код', 'ntypenfzpTxtBox', width=60),
+                             V('NAMETYPENFZP', 200, 'Вид фонду', 'nametypenfzpTxtBox', width=250),
+                             F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група')],
+                rows=[dict(ID_TYPENFZP=1, NTYPENFZP='1', NAMETYPENFZP='Фонд оплати праці', ID_TYPEGROUPSNU=1)]))
+    ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
+                            V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
+                order='TYPEESV.NTYPEESV',
+                rows=[dict(ID_TYPEESV=1, NTYPEESV='1', NAMETYPEESV='Наймані працівники'),
+                      dict(ID_TYPEESV=2, NTYPEESV='2', NAMETYPEESV='Особи з інвалідністю')]))
+    ts.append(T('SOURCEFINANCE', [V('CODESOURCE', 10, 'Код', notnull=1, width=60),
+                                  V('NAMESOURCE', 200, 'Джерело фінансування', width=250),
+                                  V('KPK', 20, 'КПК'), I('ID_WAGES', vis=0),
+                                  I('ISCALCDIRECT', 'Прямий розрахунок', width=60)],
+                order='SOURCEFINANCE.CODESOURCE',
+                rows=[dict(ID_SOURCEFINANCE=1, CODESOURCE='1', NAMESOURCE='Загальний фонд', KPK='', ISCALCDIRECT=0)]))
+    ts.append(rate('PNTAX', [D('BAR', 'Межа доходу', 'barTxtBox')],
+                   rows=[dict(ID_PNTAX=1, BAR=0, BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=18)],
+                   date_comp=('bdateTxtBox', 'edateTxtBox')))
+    ts.append(rate('OUTWORKTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
+    ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
+    ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
+                           V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
+                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний')]))
+    ts.append(rate('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
+                                  F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску')]))
+    ts.append(rate('MINZP', rows=[dict(ID_MINZP=1, BDATE='2025-01-01', EDATE='2025-12-31', STAVKA=8000),
+                                  dict(ID_MINZP=2, BDATE='2026-01-01', EDATE='2099-12-31', STAVKA=8647)]))
+    ts.append(rate('MAXZP', rows=[dict(ID_MAXZP=1, BDATE='2025-01-01', EDATE='2025-12-31', STAVKA=120000),
+                                  dict(ID_MAXZP=2, BDATE='2026-01-01', EDATE='2099-12-31', STAVKA=129705)]))
+    ts.append(rate('PROGITMIN', rows=[dict(ID_PROGITMIN=1, BDATE='2025-01-01', EDATE='2099-12-31', STAVKA=3028)]))
+    ts.append(rate('SOCL', rows=[dict(ID_SOCL=1, BDATE='2025-01-01', EDATE='2099-12-31', STAVKA=1514)]))
+    ts.append(rate('ESVTAX', [F('ID_TYPEESV', 'TYPEESV', 'NAMETYPEESV', 'nametypeesvCBox', 'Категорія ЄСВ'),
+                              F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група'),
+                              D('BAR', 'Межа', 'barTxtBox')],
+                   rows=[dict(ID_ESVTAX=1, ID_TYPEESV=1, ID_TYPEGROUPSNU=1, BAR=0, BDATE='2016-01-01',
+                              EDATE='2099-12-31', STAVKA=22),
+                         dict(ID_ESVTAX=2, ID_TYPEESV=2, ID_TYPEGROUPSNU=1, BAR=0, BDATE='2016-01-01',
+                              EDATE='2099-12-31', STAVKA=8.41)]))
+    ts.append(rate('STAVKANFZP', [F('ID_TYPENFZP', 'TYPENFZP', 'NAMETYPENFZP', 'nametypenfzpCBox', 'Вид фонду'),
+                                  F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група'),
+                                  F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'nametypeassuranceCBox',
+                                    'Вид страхування')],
+                   rows=[dict(ID_STAVKANFZP=1, ID_TYPENFZP=1, ID_TYPEGROUPSNU=1, ID_TYPEASSURANCE=1,
+                              BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=22)]))
+    ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
+                                V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
+                rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))
+    ts.append(T('STAVKAFORPOST', [F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox',
+                                    'Вид утримання'),
+                                  D('MINSUM', 'Від суми', 'minsumTxtBox'), D('MAXSUM', 'До суми', 'maxsumTxtBox'),
+                                  D('STAVKA', 'Ставка, %', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
+                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=1.5,
+                           MINTAX=0)]))
+    ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', notnull=1, width=250), V('INN', 10, 'ІПН'),
+                             V('ADRESS', 255, 'Адреса', width=250), D('POSTAGE', 'Поштовий збір, %'),
+                             V('NREESTR', 20, 'Номер у реєстрі'),
+                             F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', cap='Вид утримання')],
+                order='REMITTEE.FIOREMITTEE'))
+    ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
+                         V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
+                order='KEKV.CODEKEKV', rows=[dict(ID_KEKV=1, CODEKEKV='2111', NAMEKEKV='Заробітна плата')]))
+    ts.append(T('HOSOPERATIONS', [V('NAMEHOSOPERATIONS', 200, 'Господарська операція', notnull=1, width=250),
+                                  V('NMO', 10, 'Меморіальний ордер'),
+                                  F('ID_KEKV', 'KEKV', 'CODEKEKV', cap='КЕКВ'),
+                                  I('ID_SOURCEFINANCE', vis=0), I('ID_SCHETDB', vis=0), I('ID_SCHETKR', vis=0),
+                                  V('BSD', 10, 'Дебет'), V('BSDSUB', 10, 'Субрахунок дебету'),
+                                  V('BSK', 10, 'Кредит'), V('BSKSUB', 10, 'Субрахунок кредиту')],
+                order='HOSOPERATIONS.NAMEHOSOPERATIONS'))
+    ts.append(T('TARIFFGROUP', [V('NTARIFFGROUP', 10, 'Група', 'ntariffgroupTxtBox', notnull=1, width=60),
+                                V('NAMETARIFFGROUP', 200, 'Назва', 'nametariffgroupTxtBox', width=250)],
+                order='TARIFFGROUP.NTARIFFGROUP'))
+    snu_flags = [('PNTAXCALC', 'ПДФО', 'pntaxCBox'), ('PENSIONTAXCALC', 'Пенсійний', 'pensiontaxCBox'),
+                 ('SOCIALTAXCALC', 'Соціальний', 'socialtaxCBox'), ('OUTWORKTAXCAL', 'Безробіття', 'outworktaxCBox'),
+                 ('PROFTRAXCAL', 'Профспілка', 'proftraxCBox'), ('ALIMENTTAXCALC', 'Аліменти', 'alimenttaxCBox'),
+                 ('ESVTAXCALC', 'ЄСВ', 'esvtaxcalcCBox'), ('VACATIONCALC', 'Відпускні', 'vacationcalcCBox'),
+                 ('HOSPITALCALC', 'Лікарняні', 'hospitalcalcCBox'), ('HELPCALC', 'Допомога', 'helpcalcCBox'),
+                 ('BISINES_TRIP', 'Відрядження', None), ('INDEXATION', 'Індексація', 'indexationtCBox'),
+                 ('MINWAGES', 'Доплата до мінімальної', 'minwagesCBox'),
+                 ('SOCPRIVILEGE', 'Соціальна пільга', 'socprivilegeCBox'),
+                 ('RASPODILSOURCE', 'Розподіл за джерелами', 'raspodilsourceCBox')]
+    ts.append(T('SNU', [V('CODESNU', 10, 'Код', 'codeSnuTxtBox', notnull=1, width=60),
+                        V('NAMESNU', 200, 'Назва нарахування/утримання', 'NameSnuTxtBox', notnull=1, width=250),
+                        F('GROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'groupsnuCBox', 'Група'),
+                        F('MULTIPLY', 'TYPEOPERATIONMULT', 'NAMETYPEOPERATIONMULT', 'multiCBox', 'Множник'),
+                        F('DIVIDE', 'TYPEOPERATIONDIV', 'NAMETYPEOPERATIONDIV', 'divCBox', 'Дільник')]
+                + [FLAG(n, c, comp) for n, c, comp in snu_flags]
+                + [V('PUNCTUALDATE', 8, 'Пунктуальність', 'punctualdateCBox'),
+                   V('TYPEDOHOD', 10, 'Ознака доходу', 'typedohodCBox'),
+                   D('ESVCHERGE', 'ЄСВ, %', 'esvchergeTxtBox'), D('PROFCHERGE', 'Профспілка, %', 'profchergeTxtBox'),
+                   D('PENSIONCHERGE', 'Пенсійний, %', 'pensionchergeTxtBox'),
+                   D('SOCIALCHERGE', 'Соціальний, %', 'socialchergeTxtBox'),
+                   D('OUTWORKCHERGE', 'Безробіття, %', 'outworkchergeTxtBox'),
+                   D('ACCIDENTCHERGE', 'Нещасні випадки, %', 'accidentchergeTxtBox'),
+                   F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hosoperationTxtBox',
+                     'Господарська операція'),
+                   F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvTxtBox', 'КЕКВ'),
+                   F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourcefinanceTxtBox', 'Джерело'),
+                   F('ID_TARIFFGROUP', 'TARIFFGROUP', 'NTARIFFGROUP', cap='Тарифна група')],
+                order='SNU.CODESNU',
+                rows=[dict(ID_SNU=1, CODESNU='2010', NAMESNU='Посадовий оклад', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='0', PROFTRAXCAL='1',
+                           ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                           BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                           ID_KEKV=1, ID_SOURCEFINANCE=1),
+                      dict(ID_SNU=2, CODESNU='2100', NAMESNU='Премія', GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
+                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='0', PROFTRAXCAL='1',
+                           ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                           BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                           ID_KEKV=1, ID_SOURCEFINANCE=1),
+                      dict(ID_SNU=3, CODESNU='320', NAMESNU='Єдиний соціальний внесок', GROUPSNU=4,
+                           ID_KEKV=1, ID_SOURCEFINANCE=1),
+                      dict(ID_SNU=4, CODESNU='762', NAMESNU='Профспілкові внески', GROUPSNU=4,
+                           ID_KEKV=1, ID_SOURCEFINANCE=1)]))
+    ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
+                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
+    ts.append(T('TYPEGRAPH', [V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
+                rows=[dict(ID_TYPEGRAPH=1, NAMETYPEGRAPH='П\'ятиденний робочий тиждень')]))
+    ts.append(T('GRAPH', [F('ID_TYPEGRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'ntypegraphTxtBox', 'Вид графіка'),
+                          V('NAMEGRAPH', 100, 'Графік', 'namegraphTxtBox', width=200),
+                          DT('DATAGRAPH', 'Місяць', 'datagraphDTxtBox', notnull=1),
+                          I('AMOUNTWORKDAYS', 'Робочих днів', 'amountworkdaysTxtBox', width=60),
+                          D('AMOUNTWORKHOURS', 'Робочих годин', 'amountworkhoursTxtBox', width=60),
+                          I('AMOUNTCALENDARDAYS', 'Календарних днів', 'amountcalendardaysTxtBox', width=60)]
+                + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
+                order='GRAPH.DATAGRAPH'))
+    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codedepTxtBox', width=60),
+                                V('NAMEDEP', 200, 'Підрозділ', 'namedepTxtBox', notnull=1, width=250),
+                                I('ID_SOTRUDNIK', vis=0)],
+                order='DEPARTMANTS.CODEDEP', rows=[dict(ID_DEPARTMANTS=1, CODEDEP='1', NAMEDEP='Адміністрація')]))
+    ts.append(T('POSITIONS', [V('NAMEPOSITIONS', 200, 'Посада', 'namepositionsTxtBox', notnull=1, width=250)],
+                order='POSITIONS.NAMEPOSITIONS',
+                rows=[dict(ID_POSITIONS=1, NAMEPOSITIONS='Директор'),
+                      dict(ID_POSITIONS=2, NAMEPOSITIONS='Головний бухгалтер')]))
+    ts.append(T('KATEGORY', [V('CODEKATEGORY', 10, 'Код', 'codekategoryTxtBox', notnull=1, width=60),
+                             V('NAMEKATEGORY', 100, 'Категорія', 'namekategoryTxtBox', notnull=1, width=200)],
+                order='KATEGORY.CODEKATEGORY', rows=[dict(ID_KATEGORY=1, CODEKATEGORY='1', NAMEKATEGORY='Службовці')]))
+    ts.append(T('SPETSSTAZH', [V('CODESPETSSTAZH', 10, 'Код', 'codespetsstazhTxtBox', width=60),
+                               V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250)]))
+    ts.append(T('TEMA', [V('NTEMA', 10, 'Номер', 'ntemaTxtBox', width=60),
+                         V('NAMETEMA', 200, 'Тема', 'nametemaTxtBox', width=250),
+                         V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)]))
+    ts.append(T('TYPEPAY', [V('NAMETYPEPAY', 100, 'Спосіб виплати', 'nametypepayTxtBox', notnull=1, width=200),
+                            V('NAMEBANK', 200, 'Банк', 'namebankTxtBox', width=200),
+                            V('MFOBANK', 10, 'МФО', 'mfobankTxtBox'), V('EDRPOUBANK', 10, 'ЄДРПОУ банку', 'edrpoubankTxtBox')],
+                rows=[dict(ID_TYPEPAY=1, NAMETYPEPAY='Каса')]))
+    ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', width=60),
+                                      V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', width=250)],
+                rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи')]))
+    ts.append(T('RANK', [V('NRANK', 10, 'Номер', 'nrankTxtBox', width=60),
+                         V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250)]))
+    ts.append(T('TARIFS', [V('NTARIFS', 10, 'Номер', 'ntarifsTxtBox', width=60),
+                           V('NAMETARIFS', 200, 'Тариф', 'nametarifsTxtBox', width=250), D('K', 'Коефіцієнт', 'kTxtBox')]))
+    ts.append(T('SOTRUDNIK', [
+        V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', notnull=1, width=60),
+        V('FIO', 200, 'П.І.Б.', 'fioTxtBox', notnull=1, width=250),
+        V('REPFIO', 200, 'П.І.Б. у родовому', 'repfioTxtBox', vis=0),
+        V('IDCODE', 10, 'ІПН', 'idcodeTxtBox'),
+        DT('BEGWORKDATE', 'Прийнятий', 'begworkdateDTxtBox'),
+        DT('ENDWORKDATE', 'Звільнений', 'endworkdateDTxtBox'),
+        F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', 'departmantsTxtBox', 'Підрозділ'),
+        F('ID_POSITIONS', 'POSITIONS', 'NAMEPOSITIONS', 'positionsTxtBox', 'Посада'),
+        F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', 'graphTxtBox', 'Графік'),
+        F('ID_KATEGORY', 'KATEGORY', 'NAMEKATEGORY', 'kategoryCBox', 'Категорія'),
+        F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
+        F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'pentaxCBox', 'Пенсійний внесок'),
+        F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourcefinanceCBox', 'Джерело'),
+        F('ID_SPETSSTAZH', 'SPETSSTAZH', 'NSPETSSTAZH', 'spetsstazhCBox', 'Спецстаж'),
+        F('ID_TEMA', 'TEMA', 'NAMETEMA', cap='Тема'),
+        F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'typeassuranceCBox', 'Вид страхування'),
+        F('ID_TYPEESV', 'TYPEESV', 'NAMETYPEESV', 'nametypeesvCBox', 'Категорія ЄСВ'),
+        F('ID_RANK', 'RANK', 'NAMERANK', 'rankCBox', 'Ранг'),
+        F('ID_TARIFS', 'TARIFS', 'NAMETARIFS', 'tarifsCBox', 'Тариф'),
+        F('PAYPLACE', 'TYPEPAY', 'NAMETYPEPAY', 'payplaceCBox', 'Спосіб виплати'),
+        V('BANKACCOUNT', 34, 'Рахунок', 'bankaccountTxtBox'),
+        FLAG('PROFTAXCALC', 'Член профспілки', 'proftaxcalcCBox'),
+        FLAG('OUTWORKTAXCALC', 'Внесок на безробіття'),
+        V('SEX', 1, 'Стать', 'sexCBox', width=40),
+        V('SOTRUDNIK_TYPE', 10, 'Вид працівника', 'sotrudniktypeCBox'),
+        V('NATIONALITY', 50, 'Громадянство', 'nationalityCBox', vis=0),
+        V('CODESNU', 10, 'Основне нарахування', vis=0),
+        I('ID_SNU', vis=0),
+        D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
+        D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox'),
+    ], order='SOTRUDNIK.TABNUMBER', doc=True))
+    ts.append(T('TABEL', [F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', cap='Графік'),
+                          DT('DATEGRAPH', 'Місяць', notnull=1),
+                          I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
+                          D('NIGHTHOURS', 'Нічні'), D('HOLIDAYHOURS', 'Святкові'),
+                          D('WORKMIXHOURS', 'Години суміщення'), I('WORKMIXDAYS', 'Дні суміщення'),
+                          D('WORKOVERTIMEHOURS', 'Надурочні'), D('WORKVACATIONHOURS', 'Години відпустки'),
+                          D('DUTYHOURS', 'Чергування'),
+                          I('VACATIONDAYS', 'Відпустка'), I('ADMVACATIONDAYS', 'Відпустка без збереження'),
+                          I('HOSPITALDAYS', 'Лікарняні')],
+                master='SOTRUDNIK', order='TABEL.DATEGRAPH'))
+    ts.append(T('CONSTANTCH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
+                               DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                               D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),
+                               I('ARITHMETICAT', 'Порядок до', 'arifmeticatTxtBox'),
+                               I('ARITHMETICAFTER', 'Порядок після', 'arifmeticafterTxtBox'),
+                               V('ISMAINFORDAY', 1, 'Основне за день', 'isMainSnuForDayTxtBox'),
+                               F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', 'graphCBox', 'Графік'),
+                               F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvTxtBox', 'КЕКВ'),
+                               F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'kontragentTxtBox', 'Одержувач'),
+                               F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
+                               F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
+                                 'Господарська операція'),
+                               V('NAMEHOSPERATION', 200, 'Операція', vis=0)],
+                master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE'))
+    ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
+                           DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
+                           D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),
+                           I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
+                           I('ID_DOC', vis=0), I('ID_TYPEDOC', vis=0), I('ID_TNFZP', vis=0),
+                           F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvTxtBox', 'КЕКВ'),
+                           F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeCBox', 'Одержувач'),
+                           F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
+                           F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
+                             'Господарська операція')],
+                master='SOTRUDNIK', order='ONCECH.REGISTRDATE', doc=True))
+    ts.append(T('PRIVILEGE', [V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),
+                              DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                              D('PROCENTVALUE', '%', 'procentTxtBox'),
+                              I('CONUTCHILDREN', 'Дітей', 'countchildrenTxtBox')],
+                master='SOTRUDNIK', order='PRIVILEGE.BEGINDATE'))
+    ts.append(T('SALDO', [I('ID_SOTRUDNIK', vis=0),
+                          F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', cap='Джерело'),
+                          DT('ONDATESALDO', 'На дату'), D('SUMDEB', 'Дебет'), D('SUMKRE', 'Кредит')],
+                order='SALDO.ONDATESALDO'))
+    journal = [I('ID_SOTRUDNIK', vis=0), F('ID_SNU', 'SNU', 'NAMESNU', cap='Нарахування'),
+               V('CODESNU', 10, 'Код'), DT('DATER', 'Місяць розрахунку'), DT('DATEU', 'За місяць'),
+               D('S', 'Сума'), D('PROCENTVALUE', '%'), I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
+               I('ID_HOZOPER', vis=0), I('ID_REMITTEE', vis=0), I('ID_SOURS', vis=0), I('ID_SOURCE', vis=0),
+               I('ID_KEKV', vis=0), I('ID_TYPENFZP', vis=0), D('NDS', 'ПДВ', vis=0), D('POSTTAX', 'Поштовий збір', vis=0),
+               V('PUNCTUAL', 8, 'Пунктуальність', vis=0), V('AUTOREC', 1, 'Ознака запису', vis=0),
+               I('ID_DOC', vis=0), I('ID_TYPEDOC', vis=0), DT('REGISTRDATE', 'Дата', vis=0),
+               D('SUMAVALUE', 'Сума документа', vis=0)]
+    ts.append(T('JOURNALCALCZP', journal + [D('D%d' % d, str(d), vis=0, width=30) for d in range(1, 32)],
+                order='JOURNALCALCZP.CODESNU', doc=True))
+    ts.append(T('JOURNALNAK', journal + [D('SN', 'Нараховано', vis=0), D('SU', 'Утримано', vis=0)],
+                order='JOURNALNAK.DATER, JOURNALNAK.CODESNU', doc=True))
+    return ts
+
+
+def table_rows(t):
+    out = []
+    for r in t.rows:
+        names = list(r.keys())
+        if not t.noid:
+            for k in ('MODEL_ID', 'USER_ID'):
+                if k not in names:
+                    names.append(k)
+        vals = [r.get(n, 0 if n == 'MODEL_ID' else 1 if n == 'USER_ID' else None) for n in names]
+        out.append('INSERT INTO %s (%s) VALUES (%s);' % (t.name, ', '.join(names), ', '.join(q(v) for v in vals)))
+    if t.rows and not t.noid:
+        ids = [r['ID_' + t.name] for r in t.rows if 'ID_' + t.name in r]
+        if ids:
+            out.append('SET GENERATOR GEN_%s_ID TO %d;' % (t.name, max(ids)))
+    return out
+
+
+def write(path, title, tables):
+    byname = {t.name: t for t in tables}
+    meta = Meta()
+    for t in tables:
+        if t.meta:
+            meta.add(t, byname)
+    parts = ['-- %s' % title,
+             '-- Written by db/gen.py; db/setup.sh runs it with isql-fb after SET NAMES UTF8 and CREATE DATABASE.', '']
+    for t in tables:
+        parts.append(ddl(t))
+        parts.append('')
+    parts.append('COMMIT;')
+    parts.append('SET AUTODDL OFF;')
+    for t in tables:
+        parts.extend(table_rows(t))
+    parts.extend(meta.lines)
+    parts.append('SET GENERATOR GEN_QUERYFORSQLTXTS_ID TO %d;' % meta.q_id)
+    parts.append('SET GENERATOR GEN_SQLFIELDSINFOARRAY_ID TO %d;' % meta.f_id)
+    parts.append('SET GENERATOR GEN_DISPLAYINFOARRAY_ID TO %d;' % meta.d_id)
+    parts.append('COMMIT;')
+    with open(path, 'w', encoding='utf-8', newline='\n') as f:
+        f.write('\n'.join(parts) + '\n')
+
+
+if __name__ == '__main__':
+    write(os.path.join(HERE, 'adm.sql'), 'ADM database: users, registered bases, preload list, metadata.', adm_tables())
+    write(os.path.join(HERE, 'wc.sql'), 'WC database: what the start and the wage calculation read.', wc_tables())

@@ -1,0 +1,234 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Talnovio.DataModels;
+using Talnovio.ManagerAutorisation;
+using Talnovio.ManagerConnection;
+using Xunit;
+
+namespace TalnovioWC.Tests
+{
+    /// <summary>
+    /// The databases that db/setup.sh creates, read through the program's own DataModel and
+    /// DefaultSqlTxts, on the connections configured from the shipped settings files as
+    /// MainForm_Load configures them.
+    /// </summary>
+    public class DatabaseTests
+    {
+        // What MainForm_Load and DataSetForWageCalc open on the WC connection.
+        public static IEnumerable<object[]> StartTables()
+        {
+            foreach (string t in new[] { "SQLFIELDSINFOARRAY", "QUERYFORSQLTXTS", "CURDATECALCZP", "PROPS", "OPTIONSPROG",
+                "GRAPH", "SNU", "SOTRUDNIK", "SOCL", "PNTAX", "OUTWORKTAX", "SOCIALTAX", "PENTAX", "PENSIONTAX", "MAXZP",
+                "MINZP", "PROGITMIN", "JOURNALCALCZP", "JOURNALNAK", "TYPEOPERATIONDIV", "TYPEOPERATIONMULT", "TYPEGROUPSNU",
+                "SALDO", "TYPENFZP", "STAVKANFZP", "SOURCEFINANCE", "ESVTAX", "TYPEESV", "STAVKAFORPOST", "REMITTEE",
+                "STATEWM", "USERSPROG" })
+                yield return new object[] { t };
+        }
+
+        // Detail tables of the wage calculation with the master id field they are read by.
+        public static IEnumerable<object[]> DetailTables()
+        {
+            yield return new object[] { "SNUDEPENDENCE", "ID_SNU" };
+            yield return new object[] { "TABEL", "ID_SOTRUDNIK" };
+            yield return new object[] { "CONSTANTCH", "ID_SOTRUDNIK" };
+            yield return new object[] { "ONCECH", "ID_SOTRUDNIK" };
+            yield return new object[] { "PRIVILEGE", "ID_SOTRUDNIK" };
+            yield return new object[] { "DISPLAYINFOARRAY", "ID_SQLFIELDSINFOARRAY" };
+        }
+
+        [Theory]
+        [MemberData(nameof(StartTables))]
+        public void StartTableLoadsWithEveryDescribedColumn(string table)
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, table);
+            dm.loadData();
+            assertColumns(dm, table);
+        }
+
+        [Theory]
+        [MemberData(nameof(DetailTables))]
+        public void DetailTableLoadsForItsMaster(string table, string masterIdField)
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            AutorisationSystem aut = signedIn();
+            ArrayList errors = null;
+            DataModel dm = new DataModel(masterIdField, "1", table, new DefaultSqlTxts(wc, table), wc.getNewConnection(ref errors), ref aut);
+            dm.loadData();
+            assertColumns(dm, table);
+        }
+
+        [Theory]
+        [InlineData("PRELOADTABLES")]
+        [InlineData("USERSPROG")]
+        [InlineData("REGISTREDBD")]
+        public void AdmForeignTableLoads(string table)
+        {
+            DataModel dm = model(admConnection(), table);
+            dm.loadData();
+            assertColumns(dm, table);
+        }
+
+        [Fact]
+        public void PreloadListNamesRegisteredWcTables()
+        {
+            DataModel dm = model(admConnection(), "PRELOADTABLES");
+            dm.loadData();
+            // The filter of CommonListWindowForTables.getPreloadTables.
+            DataRow[] rows = dm.getDataSource().Tables["PRELOADTABLES"].Select("DATABASECODE='WC' and NSTATEYN = 1");
+            Assert.NotEmpty(rows);
+            ManagerConnectionSystem wc = wcConnection();
+            foreach (DataRow r in rows)
+            {
+                DataModel preloaded = model(wc, r["NAMEPRELOADTABLES"].ToString());
+                preloaded.loadData();
+            }
+        }
+
+        [Fact]
+        public void StartRowsAreThere()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel cur = model(wc, "CURDATECALCZP");
+            cur.loadData();
+            DateTime month = (DateTime)cur.getRow(0)["DCURDATECALCZP"];
+            Assert.Equal(1, month.Day);
+
+            DataModel props = model(wc, "PROPS");
+            props.loadData();
+            Assert.NotEqual("", props.getRow(0)["NAMEORG"].ToString());
+            Assert.Equal(8, props.getRow(0)["EDRPOU"].ToString().Length);
+
+            DataModel options = model(wc, "OPTIONSPROG");
+            options.loadData();
+            foreach (string name in new[] { "FILLSOTR1", "FILLSOTR2", "ISCALCESV2015AFTER2016" })
+            {
+                DataRow option = options.findFirstRow("NAMEOPTIONSPROG", name, "VARCHAR");
+                Assert.NotNull(option);
+                Assert.Contains(option["VALUEOPTIONSPROG"].ToString(), new[] { "YES", "NO" });
+            }
+
+            ArrayList errors = null;
+            Assert.True(DataModel.isExistsTable(wc.getNewConnection(ref errors), "BASEVERSION"));
+            Assert.True(DataModel.isExistsTable(wc.getNewConnection(ref errors), "DLLVERSION"));
+        }
+
+        [Fact]
+        public void NewRowGetsItsIdAndIsStored()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, "KATEGORY");
+            dm.loadData();
+            int n = dm.InsertEmptyRow();
+            DataRow row = dm.getRow(n);
+            string id = row["ID_KATEGORY"].ToString();
+            row["CODEKATEGORY"] = "T" + id;
+            row["NAMEKATEGORY"] = "Тестова категорія";
+            dm.UpdateData(UpdateType.INSERT);
+            dm.ApplyChanges();
+
+            DataModel again = model(wc, "KATEGORY");
+            again.loadData();
+            DataRow stored = again.findFirstRow("ID_KATEGORY", id);
+            Assert.NotNull(stored);
+            Assert.Equal("Тестова категорія", stored["NAMEKATEGORY"].ToString());
+            Assert.Equal("1", stored["USER_ID"].ToString());
+
+            again.deleteRow(again.findRow(stored), true);
+            again.UpdateData(UpdateType.DELETE);
+            again.ApplyChanges();
+            DataModel after = model(wc, "KATEGORY");
+            after.loadData();
+            Assert.Null(after.findFirstRow("ID_KATEGORY", id));
+        }
+
+        [Fact]
+        public void EveryDescribedWcTableSelects()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            List<string> tables = new List<string>();
+            ArrayList errors = null;
+            using (FbConnection c = wc.getNewConnection(ref errors))
+            {
+                c.Open();
+                using (FbCommand cmd = new FbCommand("select TABLENAME, SELECTTXTWITHID from QUERYFORSQLTXTS", c))
+                using (FbDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        if (r.IsDBNull(1))
+                            tables.Add(r.GetString(0));
+            }
+            Assert.True(tables.Count > 40);
+            foreach (string t in tables)
+            {
+                DataModel dm = model(wc, t);
+                dm.loadData();
+                assertColumns(dm, t);
+            }
+        }
+
+        private static void assertColumns(DataModel dm, string table)
+        {
+            DataTable dt = dm.getDataSource().Tables[table];
+            Assert.NotNull(dt);
+            Assert.NotEmpty(dm.fieldsModel);
+            foreach (SqlFieldInfo f in dm.fieldsModel)
+                Assert.True(dt.Columns.Contains(f.name), table + ": no column " + f.name);
+            Assert.True(dt.Columns.Contains("ID_" + table), table + ": no ID_" + table);
+            Assert.True(dt.Columns.Contains("MODEL_ID") && dt.Columns.Contains("USER_ID"), table + ": MODEL_ID/USER_ID");
+        }
+
+        private static DataModel model(ManagerConnectionSystem mcs, string table)
+        {
+            AutorisationSystem aut = signedIn();
+            ArrayList errors = null;
+            return new DataModel(table, new DefaultSqlTxts(mcs, table), mcs.getNewConnection(ref errors), ref aut);
+        }
+
+        private static AutorisationSystem signedIn()
+        {
+            ArrayList errors = new ArrayList();
+            AutorisationSystem aut = new AutorisationSystem();
+            Assert.True(aut.Autorisation(admConnection().getNewOpenConnection(ref errors), "ADMIN", "admin", ref errors));
+            return aut;
+        }
+
+        private static ManagerConnectionSystem wcConnection()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            ManagerConnectionSystem wc = null;
+            ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            return wc;
+        }
+
+        private static ManagerConnectionSystem admConnection()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            ManagerConnectionSystem adm = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnectionForDataBase(ref adm, "ADM");
+            return adm;
+        }
+    }
+
+    internal static class TestSettings
+    {
+        /// <summary>
+        /// The program looks for TalnovioConfig.xml beside Application.ExecutablePath, which under
+        /// the test host is the host's folder; the shipped file is copied there when it is absent.
+        /// Its path "." then names the test output folder (the current folder), where config.xml is.
+        /// </summary>
+        public static void EnsureConfigBesideExecutable()
+        {
+            string exeDir = new FileInfo(Application.ExecutablePath).DirectoryName;
+            string target = Path.Combine(exeDir, "TalnovioConfig.xml");
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TalnovioConfig.xml");
+            if (!File.Exists(target) && File.Exists(source))
+                File.Copy(source, target);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+        }
+    }
+}
