@@ -60,9 +60,12 @@ def FLAG(name, cap, comp=None):
 
 class T:
     def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
-                 noid=False, extra=''):
+                 noid=False, extra='', view_of=None, more=()):
         self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
         self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
+        # view_of: the table whose rows this list edits (an updatable view ID_<T> = ID_<base>);
+        # more: further shown columns [(table, join condition or None if joined already, [C, ...])].
+        self.view_of, self.more = view_of, list(more)
         self.order = order if order else '%s.ID_%s' % (name, name)
 
 
@@ -97,6 +100,10 @@ def own_cols(t):
 
 def ddl(t):
     cols = own_cols(t)
+    if t.view_of:
+        base = ['ID_' + t.view_of] + [c.name for c in cols[1:]]
+        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s;\nCREATE GENERATOR GEN_%s_ID;'
+                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of, t.name))
     out = ['CREATE TABLE %s (' % t.name]
     body = []
     for c in cols:
@@ -138,6 +145,15 @@ def select_parts(t):
         names.add(show)
         sel.append('%s.%s' % (alias, show))
         shown.append((c, show, showcap, width, ft))
+    for ft, on, mcols in t.more:
+        if on:
+            joins.append('left join %s on %s' % (ft, on))
+        for mc in mcols:
+            if mc.name in names:
+                continue
+            names.add(mc.name)
+            sel.append('%s.%s' % (ft, mc.name))
+            shown.append((None, mc.name, mc.cap, mc.width, ft))
     text = 'select ' + ', '.join(sel) + ' from ' + t.name + ('' if not joins else ' ' + ' '.join(joins))
     return cols, shown, text
 
@@ -158,7 +174,7 @@ class Meta:
         update = 'update %s set %s where ID_%s = @ID_%s' % (t.name, ', '.join('%s = @%s' % (n, n) for n in upd),
                                                           t.name, t.name)
         delete = 'delete from %s where ID_%s = @ID_%s' % (t.name, t.name, t.name)
-        idtxt = 'select gen_id(GEN_%s_ID, 1) from rdb$database' % t.name
+        idtxt = 'select gen_id(GEN_%s_ID, 1) from rdb$database' % (t.view_of or t.name)
         withid = withidwhere = withidorder = None
         if t.master:
             withid, withidwhere, withidorder = sel, '%s.ID_%s = @ID_%s' % (t.name, t.master, t.master), t.order
@@ -193,7 +209,7 @@ class Meta:
             ty, size = (st[0].t, st[0].size) if st else ('VARCHAR', 100)
             rows.append(dict(NAME=show, TYPEFIELD=META_TYPE[ty], SIZEFIELD=str(size), CAPTION=showcap, VISIBLE='1',
                              INDEXFIELD=index, WIDTH=width, NOTNULL='0', TABINDEX=0, USEINREPORT='1', USEINPRINT='1',
-                             COMPONENT=c.comp, ISNOTFOREIGNFIELD='1', display=None))
+                             COMPONENT=c.comp if c else None, ISNOTFOREIGNFIELD='1', display=None))
         keys = ['NAME', 'TYPEFIELD', 'SIZEFIELD', 'CAPTION', 'VISIBLE', 'INDEXFIELD', 'WIDTH', 'NOTNULL', 'TABINDEX',
                 'USEINREPORT', 'USEINPRINT', 'COMPONENT', 'ISNOTFOREIGNFIELD', 'NAMEFOREIGNTABLE', 'NAMEFOREIGNFIELD',
                 'NAMEVISUALISATIONFIELD', 'FOREIGNFIELDFORVISUALISATION']
@@ -311,6 +327,39 @@ def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
                                   DT('EDATE', 'Діє по', date_comp[1], notnull=1),
                                   D('STAVKA', 'Ставка', 'stavkaTxtBox', notnull=1)],
              order='%s.BDATE' % name, rows=rows)
+
+
+# The working-time schedule of the calculation month (the month of the set-up): 8 hours on
+# Monday to Friday.
+GRAPH_OF_MONTH = '''SET TERM ^ ;
+EXECUTE BLOCK AS
+  DECLARE m DATE;
+  DECLARE d DATE;
+  DECLARE n INTEGER = 1;
+  DECLARE h INTEGER;
+  DECLARE days INTEGER = 0;
+BEGIN
+  m = current_date - extract(day from current_date) + 1;
+  INSERT INTO GRAPH (ID_GRAPH, ID_TYPEGRAPH, NAMEGRAPH, DATAGRAPH, MODEL_ID, USER_ID)
+    VALUES (1, 1, 'П''ятиденний, 40 годин', :m, 0, 1);
+  d = m;
+  WHILE (extract(month from d) = extract(month from m)) DO
+  BEGIN
+    h = 0;
+    IF (extract(weekday from d) BETWEEN 1 AND 5) THEN
+    BEGIN
+      h = 8;
+      days = days + 1;
+    END
+    EXECUTE STATEMENT ('UPDATE GRAPH SET D' || n || ' = ' || h || ' WHERE ID_GRAPH = 1');
+    d = d + 1;
+    n = n + 1;
+  END
+  UPDATE GRAPH SET AMOUNTWORKDAYS = :days, AMOUNTWORKHOURS = 8 * :days, AMOUNTCALENDARDAYS = :n - 1
+    WHERE ID_GRAPH = 1;
+END^
+SET TERM ; ^
+SET GENERATOR GEN_GRAPH_ID TO 1;'''
 
 
 def wc_tables():
@@ -515,7 +564,7 @@ def wc_tables():
                           D('AMOUNTWORKHOURS', 'Робочих годин', 'amountworkhoursTxtBox', width=60),
                           I('AMOUNTCALENDARDAYS', 'Календарних днів', 'amountcalendardaysTxtBox', width=60)]
                 + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
-                order='GRAPH.DATAGRAPH'))
+                order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH))
     ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codedepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'namedepTxtBox', notnull=1, width=250),
                                 I('ID_SOTRUDNIK', vis=0)],
@@ -543,6 +592,99 @@ def wc_tables():
                          V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250)]))
     ts.append(T('TARIFS', [V('NTARIFS', 10, 'Номер', 'ntarifsTxtBox', width=60),
                            V('NAMETARIFS', 200, 'Тариф', 'nametarifsTxtBox', width=250), D('K', 'Коефіцієнт', 'kTxtBox')]))
+    # Lookups of the dictionaries menu: a number (N...) and a name (NAME...) on their add/edit forms.
+    for name, ncol, ncap, namecol, namecap in [
+            ('TYPECODESNU', 'NTYPECODESNU', 'Код', 'NAMETYPECODESNU', 'Вид коду нарахування'),
+            ('TYPEORG', 'NTYPEORG', 'Код', 'NAMETYPEORG', 'Вид організації'),
+            ('TYPESTATEDOC', 'NTYPESTATEDOC', 'Код', 'NAMETYPESTATEDOC', 'Стан документа'),
+            ('TYPEDFREPORT', 'NTYPEDFREPORT', 'Код', 'NAMETYPEDFREPORT', 'Вид звіту 1ДФ'),
+            ('CI', 'NCI', 'Код', 'NAMECI', 'Одиниця виміру'),
+            ('VIDDOGOVOR', 'NVIDDOGOVOR', 'Код', 'NAMEVIDDOGOVOR', 'Вид договору'),
+            ('FORMARASCHETA', 'NFORMARASCHETA', 'Код', 'NAMEFORMARASCHETA', 'Форма розрахунку'),
+            ('CLASSSHET', 'NCLASSSHET', 'Клас', 'NAMECLASSSHET', 'Клас рахунків'),
+            ('SCHETFIRSTORDER', 'NSCHETFIRSTORDER', 'Рахунок', 'NAMESCHETFIRSTORDER', 'Рахунок першого порядку'),
+            ('TYPE_ORDERDOC', 'N_TYPE_ORDERDOC', 'Код', 'NAME_TYPE_ORDERDOC', 'Вид наказу')]:
+        ts.append(T(name, [V(ncol, 10, ncap, ncol.lower() + 'TxtBox', width=60),
+                           V(namecol, 200, namecap, namecol.lower() + 'TxtBox', notnull=1, width=250)],
+                    order='%s.%s' % (name, ncol)))
+    ts.append(T('TOVAR', [V('NTOVAR', 10, 'Код', 'ntovarTxtBox', width=60),
+                          V('NAMETOVAR', 200, 'Товар', 'nametovarTxtBox', notnull=1, width=250),
+                          V('UKTZED', 20, 'УКТЗЕД', 'uktzedTxtBox')], order='TOVAR.NTOVAR'))
+    ts.append(T('KEKVDET', [F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
+                            V('NKEKVDET', 10, 'Код', 'nkekvdetTxtBox', width=60),
+                            V('NAMEKEKVDET', 200, 'Деталізація КЕКВ', 'namekekvdetTxtBox', width=250)],
+                order='KEKVDET.NKEKVDET'))
+    for name, codecomp in [('TYPEDOCS', 'codetypedocsTxtBox'), ('TYPEADVANCEDOC', None),
+                           ('TYPEACCOUNTSDOC', 'codetypedocTxtBox')]:
+        cols = [V('N' + name, 10, 'Номер', 'n%sTxtBox' % name.lower(), width=60),
+                V('NAME' + name, 200, 'Вид документа', 'name%sTxtBox' % name.lower(), notnull=1, width=250)]
+        if codecomp:
+            cols.append(V('CODE' + name, 10, 'Код', codecomp, width=60))
+        cols.append(F('ID_HOSOPERATIONS', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hoCBox', 'Господарська операція'))
+        ts.append(T(name, cols, order='%s.N%s' % (name, name)))
+    ts.append(T('TYPEBALANCEDOC2', [V('NTYPEBALANCEDOC2', 10, 'Номер', 'ntypebalancedoc2TxtBox', width=60),
+                                    V('NAMETYPEBALANCEDOC2', 200, 'Вид документа', 'nametypebalancedoc2TxtBox',
+                                      notnull=1, width=250),
+                                    V('CODE', 10, 'Код', 'codeTxtBox', width=60)],
+                order='TYPEBALANCEDOC2.NTYPEBALANCEDOC2'))
+    ts.append(T('TYPESCHET', [V('NTYPESCHET', 100, 'Вид рахунку', notnull=1, width=200)],
+                order='TYPESCHET.NTYPESCHET'))
+    ts.append(T('SCHET', [V('NSCHET', 10, 'Рахунок', 'nschetTxtBox', notnull=1, width=60),
+                          V('SUBSCHET', 10, 'Субрахунок', 'subschetTxtBox', width=60),
+                          V('NAMESCHET', 200, 'Назва', 'nameschetTxtBox', width=250),
+                          V('CLASSSCHET', 10, 'Клас', 'classTxtBox', width=60),
+                          V('MO_D', 10, 'МО дебет', 'mo_dTxtBox', width=60),
+                          V('MO_K', 10, 'МО кредит', 'mo_kTxtBox', width=60),
+                          V('ABOUTSCHET', 255, 'Опис', 'aboutschetTxtBox', vis=0),
+                          F('ID_TYPESCHET', 'TYPESCHET', 'NTYPESCHET', 'nameTypeschetCBox', 'Вид рахунку'),
+                          F('ID_SF', 'SOURCEFINANCE', 'NAMESOURCE', 'sfCBox', 'Джерело')],
+                order='SCHET.NSCHET'))
+    ts.append(T('SOTRUDNIKMOL', [V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', width=60),
+                                 V('FIO', 200, 'П.І.Б.', 'fioTxtBox', notnull=1, width=250),
+                                 F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'depCBox', 'Підрозділ')],
+                order='SOTRUDNIKMOL.FIO'))
+    ts.append(T('ORGANIZATIONS', [V('NORGANIZATIONS', 10, 'Код', 'norganizationsTxtBox', width=60),
+                                  V('NAMEORGANIZATIONS', 200, 'Організація', 'nameorganizationsTxtBox', notnull=1,
+                                    width=250),
+                                  V('INN', 12, 'ІПН', 'innTxtBox'),
+                                  V('NSVIDOTSTVO', 20, 'Свідоцтво ПДВ', 'n_sv_ndsTxtBox'),
+                                  V('ADRESORGANIZATIONS', 255, 'Адреса', width=250),
+                                  V('TELORGANIZATIONS', 50, 'Телефон'),
+                                  F('TYPEORGANIZATIONS', 'TYPEORG', 'NAMETYPEORG', cap='Вид організації')],
+                order='ORGANIZATIONS.NAMEORGANIZATIONS'))
+    ts.append(T('CURDATEBALANCE', [DT('DCURDATEBALANCE', 'Місяць обліку', 'dcurdatebalanceDTxtBox', notnull=1)],
+                rows=[dict(ID_CURDATEBALANCE=1,
+                           DCURDATEBALANCE=Raw('(current_date - extract(day from current_date) + 1)'))]))
+    ts.append(T('CURDATEDOC', [DT('BCURDATEDOC', 'Документи з', 'bcurdatedocDTxtBox', notnull=1),
+                               DT('ECURDATEDOC', 'Документи по', 'ecurdatedocDTxtBox', notnull=1)],
+                rows=[dict(ID_CURDATEDOC=1, BCURDATEDOC=Raw('(current_date - extract(day from current_date) + 1)'),
+                           ECURDATEDOC=Raw('(current_date - extract(day from current_date) + 1 + 31 - '
+                                           'extract(day from (current_date - extract(day from current_date) + 1 + 31)))'))]))
+    ts.append(T('INDEXCOMSUMER', [DT('MONTHINDEX', 'Місяць', 'monthindexDTxtBox', notnull=1),
+                                  D('INDEXGSU', 'Індекс споживчих цін', 'indexgsuTxtBox'),
+                                  D('INDEXPOROG', 'Поріг індексації', 'indexporogTxtBox')],
+                order='INDEXCOMSUMER.MONTHINDEX'))
+    ts.append(T('HOLIDAYS', [I('YEARHOLIDAYS', 'Рік', 'yearholidaysTxtBox', notnull=1, width=60),
+                             V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)], order='HOLIDAYS.YEARHOLIDAYS'))
+    ts.append(T('HOLIDAYSDET', [DT('DATEHOLIDAYS', 'Святковий день', 'dateholidaysDTxtBox', notnull=1)],
+                master='HOLIDAYS', order='HOLIDAYSDET.DATEHOLIDAYS'))
+    ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
+                                     width=250),
+                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
+                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE'))
+    ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
+                                    D('PROCENTEXPERIENCE', 'Відсоток')],
+                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
+    ts.append(T('CELLINFO', [V('NAMECELLINFO', 100, 'Комірка', 'namecellinfoTxtBox', notnull=1, width=200),
+                             V('TYPECELL', 20, 'Тип', 'typeCellTxtBox'),
+                             V('CELLINPUTTYPE', 20, 'Тип вводу', 'cellinputtypeTxtBox'),
+                             V('ALIGMENT', 20, 'Вирівнювання', 'aligmentTxtBox'),
+                             V('CELLCOLOR', 30, 'Колір комірки', 'cellcolorTxtBox'),
+                             V('FONTCOLOR', 30, 'Колір шрифту', 'fontcolorTxtBox'),
+                             V('FONTNAME', 50, 'Шрифт', 'fontnameTxtBox'),
+                             V('FONTSIZE', 10, 'Розмір шрифту', 'fontsizeTxtBox'),
+                             V('FONTSTYLE', 20, 'Стиль шрифту', 'fontStyleTxtBox')],
+                order='CELLINFO.NAMECELLINFO'))
     ts.append(T('SOTRUDNIK', [
         V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', notnull=1, width=60),
         V('FIO', 200, 'П.І.Б.', 'fioTxtBox', notnull=1, width=250),
@@ -575,6 +717,22 @@ def wc_tables():
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
         D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox'),
     ], order='SOTRUDNIK.TABNUMBER', doc=True))
+    ts.append(T('ORDER_DOC', [V('N_ORDER_DOC', 20, 'Номер наказу', 'n_order_docTxtBox', notnull=1, width=80),
+                              DT('DATE_ORDER_DOC', 'Дата наказу', 'date_order_docDTxtBox', notnull=1),
+                              F('ID_TYPE_ORDERDOC', 'TYPE_ORDERDOC', 'NAME_TYPE_ORDERDOC', 'type_orderdocCBox',
+                                'Вид наказу'),
+                              V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='ORDER_DOC.DATE_ORDER_DOC', doc=True))
+    ts.append(T('ORDER_DOC_DET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'sotrudnikTxtBoxBtn', 'П.І.Б.', width=250)],
+                master='ORDER_DOC', order='ORDER_DOC_DET.ID_ORDER_DOC_DET'))
+    ts.append(T('PERSON_INFO_SOTRUDNIK',
+                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
+                 V('PASPORT_SERIYA', 10, 'Серія паспорта', 'pasport_seriyaTxtBox', width=60),
+                 V('PASPORT_NOMER', 20, 'Номер паспорта', 'pasport_nomerTxtBox'),
+                 V('ADDRESS', 255, 'Адреса', 'addressTxtBox', width=250)]
+                + [V('PERSON_INFO_VALUE%d' % i, 255, 'Дані %d' % i, 'person_info_value%dTxtBox' % i)
+                   for i in range(1, 12)],
+                order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
     ts.append(T('TABEL', [F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', cap='Графік'),
                           DT('DATEGRAPH', 'Місяць', notnull=1),
                           I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
@@ -597,6 +755,7 @@ def wc_tables():
                                F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
                                F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
                                  'Господарська операція'),
+                               F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ'),
                                V('NAMEHOSPERATION', 200, 'Операція', vis=0)],
                 master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE'))
     ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
@@ -608,7 +767,8 @@ def wc_tables():
                            F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeCBox', 'Одержувач'),
                            F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
                            F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
-                             'Господарська операція')],
+                             'Господарська операція'),
+                           F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 master='SOTRUDNIK', order='ONCECH.REGISTRDATE', doc=True))
     ts.append(T('PRIVILEGE', [V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),
                               DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
@@ -631,6 +791,318 @@ def wc_tables():
                 order='JOURNALCALCZP.CODESNU', doc=True))
     ts.append(T('JOURNALNAK', journal + [D('SN', 'Нараховано', vis=0), D('SU', 'Утримано', vis=0)],
                 order='JOURNALNAK.DATER, JOURNALNAK.CODESNU', doc=True))
+    # Documents.
+    ts.append(T('CASHDOC', [V('NCASHDOC', 20, 'Номер', 'ncashdocTxtBox', notnull=1, width=60),
+                            DT('DATECASHDOC', 'Дата', 'datecashdocDTxtBox', notnull=1),
+                            DT('DATEPAY', 'Дата виплати', 'datepayDTxtBox'),
+                            F('ID_TYPECASHDOC', 'TYPECASHDOC', 'NAMETYPECASHDOC', 'typecashdocCBox', 'Вид документа'),
+                            F('ID_SNU', 'SNU', 'CODESNU', 'snuCBox', 'Код виплати'),
+                            V('ABOUTCASHDOC', 255, 'Зміст', 'aboutcashdocTxtBox', width=250),
+                            I('ID_DOC', vis=0), I('ID_TYPEDOC', vis=0), I('ID_HOZOPEATION', vis=0),
+                            I('ID_SOURCEFINANS', vis=0)],
+                order='CASHDOC.DATECASHDOC, CASHDOC.NCASHDOC', doc=True))
+    ts.append(T('CASHDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                               D('AMOUNT', 'Сума', 'amountTxtBox')],
+                master='CASHDOC', order='CASHDOCDET.ID_CASHDOCDET',
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+    ts.append(T('PREPAYMENT', [DT('DATEPREPAYMENT', 'Дата', 'dateprepaymentDTxtBox', notnull=1)],
+                order='PREPAYMENT.DATEPREPAYMENT', doc=True))
+    ts.append(T('PREPAYMENTDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                                  D('S', 'Нараховано', 'sTxtBox'), D('SFORPAY', 'До виплати', 'sforpayTxtBox'),
+                                  D('SUMPNTAX', 'ПДФО', 'sumpntaxTxtBox'), D('WTAX', 'Військовий збір', 'wtaxTxtBox'),
+                                  D('SUMPROFTAX', 'Профспілка', 'proftaxTxtBox'),
+                                  D('SUMESVTAX', 'ЄСВ утримано', 'sumesvtaxTxtBox'),
+                                  D('SUMESVTAXGE', 'ЄСВ утримано (ЦПХ)', 'sumesvtaxgeTxtBox'),
+                                  D('SUMESVTACME', 'ЄСВ утримано (декрет)', 'sumesvtaxmeTxtBox'),
+                                  D('SUMESVTAXSICK', 'ЄСВ утримано (лікарняні)', 'sumesvtaxsickTxtBox'),
+                                  D('SUMESVTAXWC', 'ЄСВ утримано (інваліди)', 'sumesvtaxwcTxtBox'),
+                                  D('SUMESVCH', 'ЄСВ нараховано', 'sumesvchTxtBox'),
+                                  D('SUMESVCHME', 'ЄСВ нараховано (декрет)', 'smesvchmeTxtBox'),
+                                  D('SUMESVCHSICK', 'ЄСВ нараховано (лікарняні)', 'sumesvchsickTxtBox'),
+                                  D('SUMESVCHWC', 'ЄСВ нараховано (інваліди)', 'sumesvchwcTxtBox'),
+                                  D('SUMESVCHDISABLED', 'ЄСВ нараховано (особи з інвалідністю)',
+                                    'sumesvchdisabledTxtBox')],
+                master='PREPAYMENT', order='PREPAYMENTDET.ID_PREPAYMENTDET', doc=True,
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+    ts.append(T('DOCALIMONY', [V('NDOCALIMONY', 20, 'Номер', 'ndocalimonyTxtBox', notnull=1, width=60),
+                               DT('DATEDOCALIMONY', 'Дата', 'datedocalimonyDTxtBox', notnull=1)],
+                order='DOCALIMONY.DATEDOCALIMONY', doc=True))
+    # ID_SOTRUDNIK of a line holds the recipient (REMITTEE), ID_SOTR the employee (040 CreatelistForm).
+    ts.append(T('DOCALIMONYDET', [I('NDOCALIMONYDET', 'N', width=40),
+                                  F('ID_SOTRUDNIK', 'REMITTEE', 'FIOREMITTEE', cap='Одержувач', width=250),
+                                  I('ID_SOTR', vis=0),
+                                  D('ALIMONYSUM', 'Разом'), D('SUMSEND', 'Сума переказу'), D('POSTSUM', 'Поштовий збір'),
+                                  D('POSTSUMWITHOUTNDS', 'Збір без ПДВ'), D('NDSSUM', 'ПДВ')],
+                master='DOCALIMONY', order='DOCALIMONYDET.NDOCALIMONYDET',
+                more=[('REMITTEE', None, [V('ADRESS', 255, 'Адреса', width=200), V('NREESTR', 20, 'Номер у реєстрі'),
+                                          D('POSTAGE', 'Поштовий збір, %')])]))
+    ts.append(T('BALANCE', [DT('DATEBALANCE', 'Дата', 'datebalanceDTxtBox', notnull=1),
+                            D('SUMVALUE', 'Сума', 'sumvalueTxtBox'),
+                            F('ID_KEKV', 'KEKV', 'CODEKEKV', 'codekekvCBox', 'КЕКВ'),
+                            F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                            F('ID_HOZOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
+                              'Господарська операція'),
+                            F('ID_ORGANIZATIONS', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'orgCBox', 'Організація'),
+                            F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
+                            I('ID_DOC', vis=0), F('ID_TYPEDOC', 'TYPEDOC', 'NAMETYPEDOC', cap='Вид документа')],
+                order='BALANCE.DATEBALANCE', doc=True))
+    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+                             V('SERIALSICKLIST', 10, 'Серія', 'serialsicklistTxtBox', width=60),
+                             V('NUMBERSICKLIST', 20, 'Номер', 'numbersicklistTxtBox', width=80),
+                             V('TYPESICKLIST', 10, 'Вид', vis=0),
+                             DT('BEGINDATESICKLIST', 'З', 'begindatesicklistDTxtBox', notnull=1),
+                             DT('ENDDATESICKLIST', 'По', 'enddatesicklistDTxtBox', notnull=1),
+                             I('COUNTDAYSSICKLIST', 'Днів', 'countdayssicklistTxtBox', width=60),
+                             D('PROCENTSICKLIST', '%', 'procentsicklistTxtBox', width=60),
+                             D('PROCENTSICKLIST2', '% (2)', 'procentsicklist2TxtBox', width=60),
+                             D('SUMMEDIUM', 'Середня', 'summediumTxtBox'),
+                             D('SUMMEDIUM2', 'Середня (2)', 'summedium2TxtBox'),
+                             D('SUMSICKLIST', 'Сума', 'sumsicklistTxtBox'),
+                             D('SUMMONTHOKLAD', 'Оклад', vis=0), D('SUMMONTHSICKLIST', 'Сума за місяць', vis=0),
+                             D('SUMALLFORCALC', 'База розрахунку', vis=0),
+                             D('SUMMAXTARIFSTAVKAFORDAY', 'Максимум за день', vis=0),
+                             DT('BD', 'Початок періоду', vis=0), DT('ED', 'Кінець періоду', vis=0),
+                             DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
+                             DT('DATEMONTHSICKLIST', 'Місяць', vis=0),
+                             I('COUNTDAYSMONTHSICKLIST', 'Днів у місяці', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
+                             D('WH', 'Години', vis=0),
+                             F('ID_SNURABODATEL', 'SNU', 'CODESNU', cap='Код (роботодавець)'),
+                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')],
+                order='SICKLIST.BEGINDATESICKLIST', doc=True))
+    ts.append(T('SICKLISTCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
+                                 I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),
+                                 D('SUMNAK', 'Нараховано', 'sumnakTxtBox'), D('INDEXATION', 'Індексація', 'indexationTxtBox'),
+                                 D('SR', 'Середня', 'srTxtBox'), D('PSR', '% середньої', 'psrTxtBox'),
+                                 D('GD', 'Годин/днів', 'gdTxtBox'), D('SUMITOG', 'Разом', 'sumitogTxtBox')],
+                master='SICKLIST', order='SICKLISTCALC.DATENAK'))
+    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+                                 V('NNAKAZ', 20, 'Наказ', 'nnakazTxtBox', width=60),
+                                 DT('DATENAKAZ', 'Дата наказу', 'datenakazDTxtBox'),
+                                 DT('BEGINDATEBT', 'З', 'begindatebtDTxtBox', notnull=1),
+                                 DT('ENDDATEBT', 'По', 'enddatebtDTxtBox', notnull=1),
+                                 I('COUNTDAYSBT', 'Днів', 'countdaysbtTxtBox', width=60),
+                                 D('SUMMEDIUM', 'Середня', 'summediumTxtBox'), D('SUMBT', 'Сума', 'sumbtTxtBox'),
+                                 D('SUMMEDIUM2', 'Середня (2)', vis=0), D('SUMMEDIUMCALC', 'Середня розрахована', vis=0),
+                                 D('SUMZPCALC', 'Заробіток періоду', vis=0), I('COUNTDAYSZPCALC', 'Днів періоду', vis=0),
+                                 I('MONTHZPCALC', 'Місяців періоду', vis=0), V('INFOCALCL', 255, 'Розрахунок', vis=0),
+                                 DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0), DT('BPERIOD', 'Період з', vis=0),
+                                 DT('EPERIOD', 'Період по', vis=0), I('COUNTDAYS', 'Днів', vis=0),
+                                 I('COUNTDAYSNAK', 'Днів нараховано', vis=0), I('COUNTDAYSVACATION', 'Днів відпустки', vis=0),
+                                 DT('DATEMONTHBT', 'Місяць', vis=0), D('SUMITOGNAK', 'Разом нараховано', vis=0),
+                                 D('SUMMONTHBT', 'Сума за місяць', vis=0),
+                                 F('ID_SNU', 'SNU', 'CODESNU', cap='Код')],
+                order='BUSINESSTRIP.BEGINDATEBT', doc=True))
+    ts.append(T('BUSINESSTRIPCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
+                                     I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),
+                                     D('SUMNAK', 'Нараховано', 'sumnakTxtBox'),
+                                     D('INDEXATION', 'Індексація', 'indexationTxtBox'),
+                                     D('SUMITOG', 'Разом', 'sumitogTxtBox')],
+                master='BUSINESSTRIP', order='BUSINESSTRIPCALC.DATENAK'))
+
+    ts.append(T('MO5', [V('NMO5', 20, 'Номер', width=60), DT('DATEMO5', 'Дата', 'datemo5DTxtBox', notnull=1),
+                        V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)], order='MO5.DATEMO5', doc=True))
+    ts.append(T('MO5DET', [V('NMO5DET', 10, 'N', 'nmo5detTxtBox', width=40),
+                           V('TYPEMO5DET', 10, 'Вид', 'typemo5detTxtBox', width=40),
+                           F('ID_SNU', 'SNU', 'CODESNU', 'codesnuCBox', 'Код'),
+                           F('ID_KEKV', 'KEKV', 'CODEKEKV', 'codekekvCBox', 'КЕКВ'),
+                           F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
+                             'Господарська операція'),
+                           F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'namesourceCBox', 'Джерело'),
+                           D('S', 'Сума', 'sTxtBox'), V('ABOUTOPERATION', 255, 'Зміст операції', 'aboutoperationTxtBox')],
+                master='MO5', order='MO5DET.NMO5DET',
+                more=[('HOSOPERATIONS', None, [V('BSD', 10, 'Дебет'), V('BSK', 10, 'Кредит')])]))
+    ts.append(T('PERSONIFDOC', [V('NPERSONIFDOC', 20, 'Номер', 'npersonifdocTxtBox', notnull=1, width=60),
+                                DT('DATEPERSONIFDOC', 'Дата', 'datepersonifdocDTxtBox', notnull=1),
+                                V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='PERSONIFDOC.DATEPERSONIFDOC', doc=True))
+    person = [I('ID_SOTRUDNIK', vis=0), V('NUMIDENT', 10, 'ІПН'), V('LN', 100, 'Прізвище'), V('NM', 100, "Ім'я"),
+              V('FTN', 100, 'По батькові'), V('UKR_GROMAD', 1, 'Громадянин України', width=40),
+              V('PERIOD_M', 2, 'Місяць', width=40), V('PERIOD_Y', 4, 'Рік', width=50)]
+    ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', width=40), DT('START_DT', 'Початок'),
+                                   DT('END_DT', 'Кінець')],
+                master='PERSONIFDOC', order='PFF05.ID_PFF05'))
+    ts.append(T('PFF06', person + [V('FLN', 100, 'П.І.Б.', vis=0), V('ZO', 2, 'Код категорії', width=40),
+                                   V('PAY_TP', 2, 'Тип нарахування', width=40), V('PAY_MNTH', 2, 'За місяць', width=40),
+                                   V('PAY_YEAR', 4, 'За рік', width=50), V('KD_PTV', 10, 'Днів тимчасової непрацездатності'),
+                                   V('EXP', 1, 'Стаж', width=40), V('OTK', 1, 'Трудова книжка', width=40),
+                                   V('ST', 10, 'Спецстаж'), V('WRM', 10, 'Робочий час'),
+                                   D('SUM_TOTAL', 'Нараховано'), D('SUM_MAX', 'Понад максимум'),
+                                   D('SUM_INS', 'База ЄСВ'), D('SUM_FZP_ESV', 'ЄСВ')],
+                master='PERSONIFDOC', order='PFF06.ID_PFF06'))
+    ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави'), DT('DT_NAK', 'Дата наказу'),
+                                   V('NUM_NAK', 20, 'Номер наказу'), I('DAYS', 'Днів'), I('HH', 'Годин'),
+                                   I('MM', 'Хвилин'), V('NORMA', 10, 'Норма'), V('NORMZ', 10, 'Норма зміни')],
+                master='PERSONIFDOC', order='PFF07.ID_PFF07'))
+    ts.append(T('BALANCESALDO', [DT('DATESALDO', 'Дата', 'datesaldoDTxtBox', notnull=1),
+                                 F('ID_SCHET', 'SCHET', 'NSCHET', 'fullnschetCBox', 'Рахунок'),
+                                 F('ID_KEKV', 'KEKV', 'CODEKEKV', 'codekekvCBox', 'КЕКВ'),
+                                 F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                                 F('ID_ORGANIZATIONS', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'orgCBox', 'Організація'),
+                                 F('ID_SF', 'SOURCEFINANCE', 'NAMESOURCE', 'sfCBox', 'Джерело'),
+                                 F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
+                                 D('DTSUM', 'Дебет', 'dtsumTxtBox'), D('KTSUM', 'Кредит', 'ktsumTxtBox'),
+                                 DT('DATECREATE', 'Створено', vis=0)],
+                order='BALANCESALDO.DATESALDO'))
+    ts.append(T('VIDNALOGNAKLAD', [V('NVIDNALOGNAKLAD', 10, 'Код', width=60),
+                                   V('NAMEVIDNALOGNAKLAD', 200, 'Вид податкової накладної', notnull=1, width=250)]))
+    ts.append(T('NALOGNAKLAD', [V('NNALOGNAKLAD', 20, 'Номер', 'nnalognakladTxtBox', notnull=1, width=60),
+                                DT('DATANALOGNAKLAD', 'Дата', 'datanalognakladDTxtBox', notnull=1),
+                                DT('PERIODNALOGNAKLAD', 'Період', 'periodnalognakladDTxtBox'),
+                                F('ID_KONTRAGENT', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'kontragentCBox', 'Контрагент'),
+                                F('ID_VIDNALOGNAKLAD', 'VIDNALOGNAKLAD', 'NAMEVIDNALOGNAKLAD', 'vidnalognakladCBox', 'Вид'),
+                                F('FORMARASCHETA', 'FORMARASCHETA', 'NAMEFORMARASCHETA', 'formaraschetaCBox',
+                                  'Форма розрахунку'),
+                                F('VIDDOGOVOR', 'VIDDOGOVOR', 'NAMEVIDDOGOVOR', 'viddogovorCBox', 'Вид договору'),
+                                V('DESCRIPTION', 255, 'Опис', 'descriptionTxtBox', width=250)],
+                order='NALOGNAKLAD.DATANALOGNAKLAD', doc=True))
+    ts.append(T('NALOGNAKLADDET', [DT('DATANO', 'Дата', 'datanoDTxtBox'),
+                                   F('ID_TOVAR', 'TOVAR', 'NAMETOVAR', 'tovarCBox', 'Товар', width=250),
+                                   F('ID_CI', 'CI', 'NAMECI', 'ciCBox', 'Од. виміру'),
+                                   D('KVO1', 'Кількість', 'kvo1TxtBox'), D('KVO2', 'Ціна', 'kvo2TxtBox'),
+                                   D('SUMA1', 'Сума 1', 'suma1TxtBox'), D('SUMA2', 'Сума 2', 'suma2TxtBox'),
+                                   D('SUMA3', 'Сума 3', 'suma3TxtBox'),
+                                   D('SUMAWITHOUTNDS', 'Сума без ПДВ', 'sumawithoutndsTxtBox'),
+                                   DT('DATAWITHOUTNDS', 'Дата (без ПДВ)', 'datawithoutndsDTxtBox')],
+                master='NALOGNAKLAD', order='NALOGNAKLADDET.ID_NALOGNAKLADDET'))
+    ts.append(T('BALANCEDOC', [V('NBALANCEDOC', 20, 'Номер', 'nbalancedocTxtBox', notnull=1, width=60),
+                               DT('DATEBALANCEDOC', 'Дата', 'datebalancedocDTxtBox', notnull=1),
+                               F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
+                                 'Господарська операція'),
+                               F('ID_KEKV', 'KEKV', 'NAMEKEKV', 'namekekvCBox', 'КЕКВ')],
+                order='BALANCEDOC.DATEBALANCEDOC', doc=True))
+    ts.append(T('BALANCEDOCDET', [F('ID_KEKV', 'KEKV', 'NAMEKEKV', 'namekekvCBox', 'КЕКВ'),
+                                  F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                                  D('SUMVALUE', 'Сума', 'sumvalueTxtBox')],
+                master='BALANCEDOC', order='BALANCEDOCDET.ID_BALANCEDOCDET'))
+    ts.append(T('BALANCEDOC2', [V('NBALANCEDOC2', 20, 'Номер', 'nbalancedoc2TxtBox', notnull=1, width=60),
+                                DT('DATEBALANCEDOC2', 'Дата', 'datebalancedoc2DTxtBox', notnull=1),
+                                F('ID_TYPEBALANCEDOC2', 'TYPEBALANCEDOC2', 'NAMETYPEBALANCEDOC2', 'tdocCBox',
+                                  'Вид документа'),
+                                V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='BALANCEDOC2.DATEBALANCEDOC2', doc=True))
+    ts.append(T('BALANCEDOC2DET', [F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hosopeartionCBox',
+                                     'Господарська операція'),
+                                   F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
+                                   F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                                   F('ID_ORGANIZATIONS', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'orgCBox', 'Організація'),
+                                   F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
+                                   D('SUMVALUE', 'Сума', 'sumvalueTxtBox')],
+                master='BALANCEDOC2', order='BALANCEDOC2DET.ID_BALANCEDOC2DET'))
+    ts.append(T('ADVANCEDOC', [V('NADVANCEDOC', 20, 'Номер', 'nadvancedocTxtBox', notnull=1, width=60),
+                               DT('DATEADVANCEDOC', 'Дата', 'dateadvancedocDTxtBox', notnull=1),
+                               F('ID_TYPEADVANCEDOC', 'TYPEADVANCEDOC', 'NAMETYPEADVANCEDOC', 'typedocCBox',
+                                 'Вид документа'),
+                               V('ABOUT1', 255, 'Зміст', 'about1TxtBox', width=250),
+                               V('ABOUT2', 255, 'Зміст (2)', 'about2TxtBox', vis=0),
+                               V('ABOUT3', 255, 'Зміст (3)', 'about3TxtBox', vis=0)],
+                order='ADVANCEDOC.DATEADVANCEDOC', doc=True))
+    ts.append(T('ADVANCEDOCDET', [F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrudnikCBox', 'Підзвітна особа'),
+                                  F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
+                                  F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                                  D('SUMVALUE', 'Сума', 'sumvalueTxtBox'),
+                                  D('SUMAOTRIMANO', 'Отримано', 'sumaOtrimanoTxtBox'),
+                                  D('SUMMAOSTATOK', 'Залишок', 'summaOstatokTxtBox'),
+                                  V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                master='ADVANCEDOC', order='ADVANCEDOCDET.ID_ADVANCEDOCDET'))
+    ts.append(T('ACCOUNTSDOC', [V('NACCOUNTSDOC', 20, 'Номер', 'naccountsdocTxtBox', notnull=1, width=60),
+                                DT('DATEACCOUNTSDOC', 'Дата', 'dateaccountsdocDTxtBox', notnull=1),
+                                F('ID_TYPEACCOUNTSDOC', 'TYPEACCOUNTSDOC', 'NAMETYPEACCOUNTSDOC', 'typedocCBox',
+                                  'Вид документа'),
+                                F('ID_ORGANIZATIONS', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'organizationCBox',
+                                  'Організація'),
+                                V('NDOCUMENT', 20, 'Номер документа', 'ndocumentTxtBox'),
+                                DT('DATEDOCUMENT', 'Дата документа', 'datedocumentDTxtBox'),
+                                V('NDOGOVOR', 20, 'Номер договору', 'ndogovorTxtBox'),
+                                DT('DATEDOGOVOR', 'Дата договору', 'datedogovorDTxtBox'),
+                                D('SUMVALUE', 'Сума', 'sumvalueTxtBox'), D('SUMVALUENDS', 'ПДВ', 'sumvaluendsTxtBox')],
+                order='ACCOUNTSDOC.DATEACCOUNTSDOC', doc=True))
+    ts.append(T('ADVANCEDOC2', [V('NADVANCEDOC2', 20, 'Номер', 'nadvancedoc2TxtBox', notnull=1, width=60),
+                                DT('DATEADVANCEDOC2', 'Дата', 'dateadvancedoc2DTxtBox', notnull=1),
+                                F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', cap='Деталізація'),
+                                V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='ADVANCEDOC2.DATEADVANCEDOC2', doc=True))
+    ts.append(T('ADVANCEDOC2DET', [F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hoCBox',
+                                     'Господарська операція'),
+                                   F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
+                                   F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', 'kekvdetCBox', 'Деталізація'),
+                                   F('ID_ORGANIZATION', 'ORGANIZATIONS', 'NAMEORGANIZATIONS', 'orgCBox', 'Організація'),
+                                   D('SUMVALUE', 'Сума', 'sumvalueTxtBox'),
+                                   V('VIDDOK', 100, 'Вид документа', 'viddokTxtBox'),
+                                   V('N_DOK', 20, 'Номер документа', 'n_dokTxtBox'),
+                                   DT('D_DOK', 'Дата документа', 'd_dokTxtBox'),
+                                   V('NDOGOVOR', 20, 'Номер договору', 'ndogovorTxtBox'),
+                                   DT('DATEDOGOVOR', 'Дата договору', 'datedogovorDTxtBox'),
+                                   V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                master='ADVANCEDOC2', order='ADVANCEDOC2DET.ID_ADVANCEDOC2DET'))
+    ts.append(T('DOC_030010', [V('N_DOC', 20, 'Номер', 'n_docTxtBox', width=60),
+                               DT('D_DOC', 'Дата', 'd_docDTxtBox', notnull=1),
+                               F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', 'typeDocCBox', 'Вид звіту'),
+                               V('PORCIYA', 10, 'Порція', 'porciyaTxtBox', width=40),
+                               I('COUNT_PAGES', 'Аркушів', 'count_pagesTxtBox', width=40),
+                               V('NAME_ORG', 200, 'Організація', 'name_orgTxtBox', width=250),
+                               V('OKPO_ORG', 10, 'ЄДРПОУ', 'okpo_orgTxtBox'),
+                               V('CODE_NALOG_DEP', 10, 'Код податкової', 'code_nalog_depTxtBox'),
+                               V('FIO_DIR', 100, 'Керівник', 'fio_dirTxtBox'), V('INN_DIR', 10, 'ІПН керівника', 'inn_dirTxtBox'),
+                               V('FIO_BUH', 100, 'Бухгалтер', 'fio_buhTxtBox'), V('INN_BUH', 10, 'ІПН бухгалтера', 'inn_buhTxtBox')],
+                order='DOC_030010.D_DOC', doc=True))
+    ts.append(T('DOC_030010_DET', [I('ID_SOTRUDNIK', vis=0), V('INN_EMPLOYEE', 10, 'ІПН', 'inn_employeeTxtBox'),
+                                   V('F_EMPLOYEE', 100, 'Прізвище', 'f_employeeTxtBox'),
+                                   V('I_EMPLOYEE', 100, "Ім'я", 'i_employeeTxtBox'),
+                                   V('O_EMPLOYEE', 100, 'По батькові', 'o_employeeTxtBox'),
+                                   V('CATEGORY_EMPLOYEE', 10, 'Категорія', 'category_employeeTxtBox'),
+                                   DT('D_BEGIN_WORK', 'Початок роботи', 'd_begin_workDTxtBox'),
+                                   V('N_NAKAZ', 20, 'Номер наказу', 'n_nakazTxtBox'),
+                                   DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
+                master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
+
+    # The list windows ("editing as a list") edit the rows of a base table for all employees:
+    # updatable views, so that what is entered lands in the table the calculation reads.
+    sotr = ('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60), I('ID_DEPARTMANTS', vis=0)])
+    sotrdep = ('DEPARTMANTS', 'DEPARTMANTS.ID_DEPARTMANTS = SOTRUDNIK.ID_DEPARTMANTS',
+               [V('CODEDEP', 10, 'Код підрозділу', width=60), V('NAMEDEP', 200, 'Підрозділ', width=200)])
+    ts.append(T('ONCECHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),
+                               F('ID_SNU', 'SNU', 'CODESNU', cap='Код'),
+                               DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
+                               D('SUMAVALUE', 'Сума', 'sumavalueTxtBox'), D('PROCENTVALUE', '%'),
+                               I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
+                               F('ID_KEKV', 'KEKV', 'CODEKEKV', cap='КЕКВ'),
+                               F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeCBox', 'Одержувач'),
+                               F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', cap='Джерело'),
+                               F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationTxtBoxBtn',
+                                 'Господарська операція'),
+                               F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
+                view_of='ONCECH', doc=True, order='ONCECHLIST.REGISTRDATE',
+                more=[sotr, ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])]))
+    ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Код'),
+                                   DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                                   D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox')],
+                view_of='CONSTANTCH', order='CONSTANTCHLIST.BEGINDATE', more=[sotr, sotrdep]))
+    ts.append(T('PRIVILEGELIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                                  V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),
+                                  DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                                  D('PROCENTVALUE', '%', 'procentvalueTxtBox'),
+                                  I('CONUTCHILDREN', 'Дітей', 'conutchildrenTxtBox')],
+                view_of='PRIVILEGE', order='PRIVILEGELIST.BEGINDATE', more=[sotr, sotrdep]))
+    ts.append(T('TABELHH', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                            F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', cap='Графік'),
+                            DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
+                            I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
+                            D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],
+                view_of='TABEL', order='TABELHH.DATEGRAPH', more=[sotr, sotrdep]))
+    emp = ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])
+    ts.append(T('SOTRFOREDITAVANS', [V('TABNUMBER', 10, 'Таб. номер', width=60),
+                                     V('FIO', 200, 'П.І.Б.', 'fioTxtBox', width=250),
+                                     F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
+                                     D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
+                                     D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox')],
+                view_of='SOTRUDNIK', order='SOTRFOREDITAVANS.TABNUMBER', more=[emp]))
+    ts.append(T('SOTRUDNIKENDWORK', [V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', width=60),
+                                     V('FIO', 200, 'П.І.Б.', 'fioTxtBox', width=250),
+                                     F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
+                                     DT('ENDWORKDATE', 'Звільнений'),
+                                     V('RECINDICATION', 1, 'Стан', 'recindicationTxtBox', width=40)],
+                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp]))
     return ts
 
 
@@ -666,6 +1138,8 @@ def write(path, title, tables):
     parts.append('SET AUTODDL OFF;')
     for t in tables:
         parts.extend(table_rows(t))
+        if t.extra:
+            parts.append(t.extra)
     parts.extend(meta.lines)
     parts.append('SET GENERATOR GEN_QUERYFORSQLTXTS_ID TO %d;' % meta.q_id)
     parts.append('SET GENERATOR GEN_SQLFIELDSINFOARRAY_ID TO %d;' % meta.f_id)

@@ -23,10 +23,7 @@ namespace Talnovio.ListWindowsForReports
             linkes[2].nameReport = "REPORT_WAGECALCLIST";
             linkes[2].nameDelegate = Talnovio.WC.Reports.WageCalcLists.WageCalcListsForm.createWindow;
             linkes[3].nameReport = "REPORT_IMPORTDBFROMCHIZH";
-            // This code has no window, so its delegate stays null. Any caller must check
-            // nameDelegate for null before invoking it, or opening this code throws
-            // NullReferenceException.
-            linkes[3].nameDelegate = null;
+            linkes[3].nameDelegate = Talnovio.WC.Report.ImportDBFromPrivinix.ReportImportDBFromPrivinixForm.createWindow;
             linkes[4].nameReport = "REPORT_CALCZP";
             linkes[4].nameDelegate = Talnovio.WC.Report.CalcZP.CalcZPForm.createWindow;
             linkes[5].nameReport = "REPORT_PERCENT_RECOUNT";

@@ -50,11 +50,11 @@ namespace Talnovio.ListWindowsForTables {
         /// entry order follows no sort, so a new table can go at the end without moving the others.
         /// </summary>
         public override void   createLinkes() {
-            // The array length must equal the highest index used below plus one, 113 + 1 = 114.
-            // Adding a table means raising this size and using the next free index, 114. Removing
+            // The array length must equal the highest index used below plus one, 114 + 1 = 115.
+            // Adding a table means raising this size and using the next free index, 115. Removing
             // one means closing the gap, or leaving a slot whose fields were never set. An index
             // past the length throws IndexOutOfRangeException when this method runs.
-            linkes=new Talnovio.DataModels.CommonListWindowForTables.WindowForTaleInfo[114];
+            linkes=new Talnovio.DataModels.CommonListWindowForTables.WindowForTaleInfo[115];
             // Fields are set directly on the elements of the freshly created array without
             // constructing each one first. Each entry pairs a table name with the static
             // createWindow method that opens that table's editing window. The name must match the
@@ -291,6 +291,8 @@ namespace Talnovio.ListWindowsForTables {
             linkes[112].nameDelegate= new Talnovio.DataModels.CommonListWindowForTables.WindowForTaleInfo.TDelegate(Talnovio.Cellinfo.CellinfoForm.createWindow);
             linkes[113].nameTable="ORDER_DOC";
             linkes[113].nameDelegate= new Talnovio.DataModels.CommonListWindowForTables.WindowForTaleInfo.TDelegate(Talnovio.WC.Order_doc.Order_docForm.createWindow);
+            linkes[114].nameTable="PERSON_INFO_SOTRUDNIK";
+            linkes[114].nameDelegate= new Talnovio.DataModels.CommonListWindowForTables.WindowForTaleInfo.TDelegate(Talnovio.WC.Person_info_sotrudnik.Person_info_sotrudnikForm.createWindow);
         }
     }
 }

@@ -10,6 +10,9 @@ using Talnovio.ManagerAutorisation;
 using Talnovio.ManagerConnection;
 using Xunit;
 
+// The tests share the two databases and the settings files: run them one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TalnovioWC.Tests
 {
     /// <summary>
