@@ -60,12 +60,13 @@ def FLAG(name, cap, comp=None):
 
 class T:
     def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
-                 noid=False, extra='', view_of=None, more=()):
+                 noid=False, extra='', view_of=None, more=(), procedures=''):
         self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
         self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
         # view_of: the table whose rows this list edits (an updatable view ID_<T> = ID_<base>);
         # more: further shown columns [(table, join condition or None if joined already, [C, ...])].
         self.view_of, self.more = view_of, list(more)
+        self.procedures = procedures
         self.order = order if order else '%s.ID_%s' % (name, name)
 
 
@@ -360,6 +361,49 @@ BEGIN
 END^
 SET TERM ; ^
 SET GENERATOR GEN_GRAPH_ID TO 1;'''
+
+
+# The month close (118 TransitionmonthForm), each step run in its own transaction in this order:
+# ADD_DATA_JC_TO_JN, CLEAR_DATA_JC, CLEAR_DATA_ONCECH, ADD_SOTR_TO_ARHIV, CREATE_TABEL_FROM_DATE and
+# SET_CURDATECALCZP, the last three with the first day of the new month.
+JOURNAL_COLS = ('ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_HOZOPER, '
+                'ID_REMITTEE, ID_SOURS, ID_SOURCE, ID_KEKV, ID_TYPENFZP, NDS, POSTTAX, PUNCTUAL, AUTOREC, ID_DOC, '
+                'ID_TYPEDOC, REGISTRDATE, SUMAVALUE, RECINDICATION, MODEL_ID, USER_ID')
+MONTH_CLOSE = '''SET TERM ^ ;
+CREATE PROCEDURE ADD_DATA_JC_TO_JN AS
+BEGIN
+  INSERT INTO JOURNALNAK (%(c)s)
+    SELECT %(c)s FROM JOURNALCALCZP WHERE COALESCE(RECINDICATION, '0') <> '1';
+END^
+CREATE PROCEDURE CLEAR_DATA_JC AS
+BEGIN
+  DELETE FROM JOURNALCALCZP;
+END^
+CREATE PROCEDURE CLEAR_DATA_ONCECH AS
+  DECLARE m DATE;
+BEGIN
+  SELECT FIRST 1 DCURDATECALCZP FROM CURDATECALCZP INTO :m;
+  DELETE FROM ONCECH WHERE REGISTRDATE IS NULL OR REGISTRDATE < DATEADD(1 MONTH TO :m);
+END^
+CREATE PROCEDURE ADD_SOTR_TO_ARHIV (DATETABEL DATE) AS
+BEGIN
+  UPDATE SOTRUDNIK SET RECINDICATION = '1'
+    WHERE ENDWORKDATE IS NOT NULL AND ENDWORKDATE < :DATETABEL AND COALESCE(RECINDICATION, '0') = '0';
+END^
+CREATE PROCEDURE CREATE_TABEL_FROM_DATE (DATETABEL DATE) AS
+BEGIN
+  INSERT INTO TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS,
+                     VACATIONDAYS, ADMVACATIONDAYS, HOSPITALDAYS, MODEL_ID, USER_ID)
+    SELECT S.ID_SOTRUDNIK, S.ID_GRAPH, :DATETABEL, G.AMOUNTWORKDAYS, G.AMOUNTWORKHOURS, 0, 0, 0, 0, 0, 0, 1
+    FROM SOTRUDNIK S JOIN GRAPH G ON G.ID_TYPEGRAPH = S.ID_GRAPH AND G.DATAGRAPH = :DATETABEL
+    WHERE COALESCE(S.RECINDICATION, '0') <> '1'
+      AND NOT EXISTS (SELECT 1 FROM TABEL T WHERE T.ID_SOTRUDNIK = S.ID_SOTRUDNIK AND T.DATEGRAPH = :DATETABEL);
+END^
+CREATE PROCEDURE SET_CURDATECALCZP (DATETABEL DATE) AS
+BEGIN
+  UPDATE CURDATECALCZP SET DCURDATECALCZP = :DATETABEL;
+END^
+SET TERM ; ^''' % {'c': JOURNAL_COLS}
 
 
 def wc_tables():
@@ -685,6 +729,8 @@ def wc_tables():
                              V('FONTSIZE', 10, 'Розмір шрифту', 'fontsizeTxtBox'),
                              V('FONTSTYLE', 20, 'Стиль шрифту', 'fontStyleTxtBox')],
                 order='CELLINFO.NAMECELLINFO'))
+    # ID_GRAPH of an employee, a constant accrual and a timesheet names the kind of schedule
+    # (TYPEGRAPH); GRAPH holds its norms per month (ID_TYPEGRAPH, DATAGRAPH), as WageCalc reads them.
     ts.append(T('SOTRUDNIK', [
         V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', notnull=1, width=60),
         V('FIO', 200, 'П.І.Б.', 'fioTxtBox', notnull=1, width=250),
@@ -694,7 +740,7 @@ def wc_tables():
         DT('ENDWORKDATE', 'Звільнений', 'endworkdateDTxtBox'),
         F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', 'departmantsTxtBox', 'Підрозділ'),
         F('ID_POSITIONS', 'POSITIONS', 'NAMEPOSITIONS', 'positionsTxtBox', 'Посада'),
-        F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', 'graphTxtBox', 'Графік'),
+        F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
         F('ID_KATEGORY', 'KATEGORY', 'NAMEKATEGORY', 'kategoryCBox', 'Категорія'),
         F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBox', 'КЕКВ'),
         F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'pentaxCBox', 'Пенсійний внесок'),
@@ -733,7 +779,7 @@ def wc_tables():
                 + [V('PERSON_INFO_VALUE%d' % i, 255, 'Дані %d' % i, 'person_info_value%dTxtBox' % i)
                    for i in range(1, 12)],
                 order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
-    ts.append(T('TABEL', [F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', cap='Графік'),
+    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
                           DT('DATEGRAPH', 'Місяць', notnull=1),
                           I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
                           D('NIGHTHOURS', 'Нічні'), D('HOLIDAYHOURS', 'Святкові'),
@@ -749,7 +795,7 @@ def wc_tables():
                                I('ARITHMETICAT', 'Порядок до', 'arifmeticatTxtBox'),
                                I('ARITHMETICAFTER', 'Порядок після', 'arifmeticafterTxtBox'),
                                V('ISMAINFORDAY', 1, 'Основне за день', 'isMainSnuForDayTxtBox'),
-                               F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', 'graphCBox', 'Графік'),
+                               F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphCBox', 'Графік'),
                                F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvTxtBox', 'КЕКВ'),
                                F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'kontragentTxtBox', 'Одержувач'),
                                F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
@@ -787,10 +833,23 @@ def wc_tables():
                V('PUNCTUAL', 8, 'Пунктуальність', vis=0), V('AUTOREC', 1, 'Ознака запису', vis=0),
                I('ID_DOC', vis=0), I('ID_TYPEDOC', vis=0), DT('REGISTRDATE', 'Дата', vis=0),
                D('SUMAVALUE', 'Сума документа', vis=0)]
+    # Both journals are also read per employee (detail of SOTRUDNIK on its card).
     ts.append(T('JOURNALCALCZP', journal + [D('D%d' % d, str(d), vis=0, width=30) for d in range(1, 32)],
-                order='JOURNALCALCZP.CODESNU', doc=True))
+                order='JOURNALCALCZP.CODESNU', doc=True, master='SOTRUDNIK'))
     ts.append(T('JOURNALNAK', journal + [D('SN', 'Нараховано', vis=0), D('SU', 'Утримано', vis=0)],
-                order='JOURNALNAK.DATER, JOURNALNAK.CODESNU', doc=True))
+                order='JOURNALNAK.DATER, JOURNALNAK.CODESNU', doc=True, master='SOTRUDNIK',
+                procedures=MONTH_CLOSE))
+    ts.append(T('EXPERIENCE', [F('ID_TYPEEXPERIENCE', 'TYPEEXPERIENCE', 'NAMETYPEEXPERIENCE', 'nametypeexperienceTxtBox',
+                                 'Вид стажу', width=200),
+                               DT('BEGINDATEEXPERIENCE', 'Стаж з', 'begindateexperienceDTxtBox'),
+                               I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
+                               I('D', 'Днів', 'dTxtBox', width=40)],
+                master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
+    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць'),
+                                     D('INDEXVALUE', 'Індекс'), D('SUMINDEX', 'Сума індексації')],
+                master='SOTRUDNIK', order='INDEXSATIONWAGES.MONTHINDEX'))
+    ts.append(T('INDEXZP', [DT('FROMMONTH', 'З місяця', 'frommonthDTxtBox'), D('INDEXFORZP', 'Індекс', 'indexforzpTxtBox')],
+                master='INDEXCOMSUMER', order='INDEXZP.FROMMONTH'))
     # Documents.
     ts.append(T('CASHDOC', [V('NCASHDOC', 20, 'Номер', 'ncashdocTxtBox', notnull=1, width=60),
                             DT('DATECASHDOC', 'Дата', 'datecashdocDTxtBox', notnull=1),
@@ -1055,6 +1114,105 @@ def wc_tables():
                                    DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
                 master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
 
+    ts.append(T('SPECSTAZH', [V('CODESPECSTAZH', 10, 'Код', width=60),
+                              V('NAMESPECSTAZH', 200, 'Спеціальний стаж', notnull=1, width=250)],
+                order='SPECSTAZH.CODESPECSTAZH'))
+    # Recalculation of the income tax for a year (069, 097): a value per month 1..12 and the year total.
+    recalc = [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('Y', 'Рік', width=50),
+              DT('DATERECALCPN', 'Дата перерахунку'), I('DATEMONTH', 'Місяць', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
+              I('COUNTCHILDREN', 'Дітей', vis=0), D('BARIER', 'Граничний дохід', vis=0),
+              D('MAXZPFORPILGA', 'Межа для пільги', vis=0), D('SUMMAXZPFORPILGA', 'Сума межі для пільги', vis=0)]
+    for base, cap in [('SUMZP', 'Дохід'), ('SUMESV', 'ЄСВ'), ('SUMPILGA', 'Пільга'), ('SUMPN', 'ПДФО утримано'),
+                      ('SUMNEWPN', 'ПДФО перераховано'), ('SUMRAZNICA', 'Різниця')]:
+        recalc.append(D(base, cap))
+        recalc += [D('%s%d' % (base, m), '%s, %d' % (cap, m), vis=0) for m in range(1, 13)]
+    recalc += [DT('DATEMONTH%d' % m, 'Місяць %d' % m, vis=0) for m in range(1, 13)]
+    ts.append(T('RECALCPN', recalc, order='RECALCPN.DATERECALCPN'))
+    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+                            V('NUMBERPRIKAZ', 20, 'Наказ'), DT('DATEPRIKAZ', 'Дата наказу'),
+                            DT('BEGINDATEONLEAVE', 'З', notnull=1), DT('ENDDATEONLEAVE', 'По', notnull=1),
+                            I('COUNTDAYSONLEAVE', 'Днів'), DT('BEGINPERIODONLEAVE', 'Період роботи з'),
+                            DT('ENDPERIODONLEAVE', 'Період роботи по'), D('SUMMEDIUM', 'Середня'),
+                            D('SUMONLEAVE', 'Сума'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
+                            D('SUMMONTHONLEAVE', 'Сума за місяць', vis=0), DT('DATEMONTHONLEAVE', 'Місяць', vis=0),
+                            I('COUNTDAYSMONTHONLEAVE', 'Днів у місяці', vis=0), I('COUNTWORKDAYS', 'Робочих днів', vis=0),
+                            I('COUNTWORKMONTH', 'Місяців', vis=0), I('COUNTCALENDARDAYFORWORK', 'Календарних днів', vis=0),
+                            DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
+                            F('ID_SNUCURRENTONLEAVE', 'SNU', 'CODESNU', cap='Код (поточний місяць)'),
+                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')],
+                order='ONLEAVE.BEGINDATEONLEAVE', doc=True))
+    ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць'), I('COUNTWORKDAYS', 'Робочих днів'),
+                                I('COUNTCALENDARDAYS', 'Календарних днів'), D('SUMNAK', 'Нараховано'),
+                                D('INDEXATION', 'Індексація'), D('SUMITOG', 'Разом')],
+                master='ONLEAVE', order='ONLEAVECALC.DATENAK'))
+    ts.append(T('TARIFSDET', [DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
+                              D('OKLAD', 'Оклад', 'okladTxtBox'), D('OKLADT', 'Оклад (тариф)', 'okladtTxtBox')],
+                master='TARIFS', order='TARIFSDET.BEGINDATE'))
+    ts.append(T('HOSOPERATIONSDET', [V('NHOSOPERATIONSDET', 20, 'Номер')], master='HOSOPERATIONS',
+                order='HOSOPERATIONSDET.NHOSOPERATIONSDET'))
+    for name in ['TYPEORDERDOC', 'TYPEORDERDOCFORONCE']:
+        ts.append(T(name, [V('N' + name, 10, 'Код', width=60), V('NAME' + name, 200, 'Вид наказу', notnull=1, width=250),
+                           F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name)))
+    ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
+                                     DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
+                                     F('ID_TYPEORDERDOC', 'TYPEORDERDOC', 'NAMETYPEORDERDOC', 'typeorderdocCBox', 'Вид наказу'),
+                                     V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='ORDERDOCFORCONST.DATEORDERDOCFORCONST', doc=True))
+    ts.append(T('ORDERDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                                D('AMOUNT', 'Сума', 'amountTxtBox'), D('PROCENTAMOUNT', '%', 'procentamountTxtBox')],
+                master='ORDERDOCFORCONST', order='ORDERDOCDET.ID_ORDERDOCDET',
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+    ts.append(T('ORDERDOCFORONCE', [V('NORDERDOCFORONCE', 20, 'Номер', 'norderdocforonceTxtBox', notnull=1, width=60),
+                                    DT('DATEORDERDOCFORONCE', 'Дата', 'dateorderdocforonceDTxtBox', notnull=1),
+                                    F('ID_TYPEORDERDOCFORONCE', 'TYPEORDERDOCFORONCE', 'NAMETYPEORDERDOCFORONCE',
+                                      'typeorderdocforonceCBox', 'Вид наказу'),
+                                    V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
+                order='ORDERDOCFORONCE.DATEORDERDOCFORONCE', doc=True))
+    ts.append(T('ORDERONCEDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
+                                    D('AMOUNT', 'Сума', 'amountTxtBox')],
+                master='ORDERDOCFORONCE', order='ORDERONCEDOCDET.ID_ORDERONCEDOCDET',
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+    ts.append(T('DFMASTER', [F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', cap='Вид звіту'),
+                             I('DFYEAR', 'Рік', width=50), I('DFKVARTAL', 'Квартал', width=50),
+                             I('DFPORCIYA', 'Порція', width=50), DT('EDITDATE', 'Дата'),
+                             V('NAMEORG', 200, 'Організація', width=250), V('OKPOORG', 10, 'ЄДРПОУ'),
+                             V('NTYPEORG', 10, 'Вид організації', vis=0), V('ADRESS', 255, 'Адреса', vis=0),
+                             V('NAMENALOG', 200, 'Податкова', vis=0), V('OKPONALOG', 10, 'Код податкової', vis=0),
+                             V('FIODIRECTOR', 100, 'Керівник', vis=0), V('INNDIRECTOR', 10, 'ІПН керівника', vis=0),
+                             V('PHONEDIRECTOR', 30, 'Телефон керівника', vis=0),
+                             V('FIOBUH', 100, 'Бухгалтер', vis=0), V('INNBUH', 10, 'ІПН бухгалтера', vis=0),
+                             V('PHONEBUH', 30, 'Телефон бухгалтера', vis=0),
+                             I('SOTRSHTAT', 'Штатних', vis=0), I('SOTROUT', 'Позаштатних', vis=0),
+                             D('FOND_ATO_M', 'Фонд АТО (м)', vis=0), D('FOND_ATO_P', 'Фонд АТО (п)', vis=0),
+                             D('ATO_TAX_M', 'Податок АТО (м)', vis=0), D('ATO_TAX_P', 'Податок АТО (п)', vis=0)],
+                order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True))
+    ts.append(T('DFDET', [I('NP', 'N', width=40), V('TIN', 10, 'ІПН'), D('S_NAR', 'Нараховано'), D('S_DOX', 'Виплачено'),
+                          D('S_TAXN', 'Податок нарахований'), D('S_TAXP', 'Податок перерахований'),
+                          V('OZN_DOX', 10, 'Ознака доходу'), DT('D_PRIYN', 'Прийнятий'), DT('D_ZVILN', 'Звільнений'),
+                          V('OZN_PILG', 10, 'Ознака пільги'), V('OZNAKA', 10, 'Ознака')],
+                master='DFMASTER', order='DFDET.NP'))
+    ts.append(T('PAYMENTDOC', [V('NPAYMENTDOC', 20, 'Номер', notnull=1, width=60),
+                               DT('DATEPAYMENTDOC', 'Дата', notnull=1), V('ABOUT', 255, 'Зміст', width=250)],
+                order='PAYMENTDOC.DATEPAYMENTDOC', doc=True))
+    ts.append(T('PAYMENTDOCDET', [F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', cap='Одержувач'),
+                                  F('ID_KEKV', 'KEKV', 'CODEKEKV', cap='КЕКВ'),
+                                  F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', cap='Деталізація'),
+                                  D('SUMVALUE', 'Сума')],
+                master='PAYMENTDOC', order='PAYMENTDOCDET.ID_PAYMENTDOCDET'))
+    # Written by ManagerError.storeErrorInfo (009); not opened as a model.
+    ts.append(T('ERROR_MESSAGE_LOG', [DT('EVENT_DATE'), V('EVENT_TIME', 20), V('EVENT_TYPE', 50), V('EVENT_LEVEL', 50),
+                                      V('EVENT_PLACE_USER', 255), C('EVENT_USERMESSAGE', 'BLOB'),
+                                      C('EVENT_PROGMESSAGE', 'BLOB'), C('EVENT_ADDITION_INFO', 'BLOB'),
+                                      V('CODE_SOURCE', 50), C('SOURCE_ADDITION_INFO', 'BLOB'), V('CODE_LOGIC', 50),
+                                      C('LOGIC_INFO', 'BLOB')], meta=False))
+
+    # The advances of one employee on the employee card: the lines of the advance documents.
+    ts.append(T('PREPAYMENTFORSOTR', [I('ID_PREPAYMENT', vis=0), D('S', 'Нараховано'), D('SFORPAY', 'До виплати'),
+                                      D('SUMPNTAX', 'ПДФО'), D('WTAX', 'Військовий збір'), D('SUMESVTAX', 'ЄСВ')],
+                view_of='PREPAYMENTDET', master='SOTRUDNIK', doc=True, order='PREPAYMENT.DATEPREPAYMENT',
+                more=[('PREPAYMENT', 'PREPAYMENT.ID_PREPAYMENT = PREPAYMENTFORSOTR.ID_PREPAYMENT',
+                       [DT('DATEPREPAYMENT', 'Дата')])]))
+
     # The list windows ("editing as a list") edit the rows of a base table for all employees:
     # updatable views, so that what is entered lands in the table the calculation reads.
     sotr = ('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60), I('ID_DEPARTMANTS', vis=0)])
@@ -1085,7 +1243,7 @@ def wc_tables():
                                   I('CONUTCHILDREN', 'Дітей', 'conutchildrenTxtBox')],
                 view_of='PRIVILEGE', order='PRIVILEGELIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('TABELHH', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                            F('ID_GRAPH', 'GRAPH', 'NAMEGRAPH', cap='Графік'),
+                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
                             DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                             I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                             D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],
@@ -1134,6 +1292,10 @@ def write(path, title, tables):
     for t in tables:
         parts.append(ddl(t))
         parts.append('')
+    for t in tables:
+        if t.procedures:
+            parts.append(t.procedures)
+            parts.append('')
     parts.append('COMMIT;')
     parts.append('SET AUTODDL OFF;')
     for t in tables:

@@ -665,9 +665,11 @@ namespace MainWindow
             }
 			else 
 			{
-				// Closing the main form from Load ends Application.Run, so the program exits.
+				// Closing the main form ends Application.Run, so the program exits. The close is
+				// posted to run after Load returns, because Mono's Application.Run still shows the
+				// form after Load and a form closed inside Load is already disposed there.
 				MessageBox.Show("Не виконана авторизація!!!","_______Авторизація_______");
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 			}
             
 

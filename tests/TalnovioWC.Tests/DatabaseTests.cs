@@ -174,6 +174,54 @@ namespace TalnovioWC.Tests
             }
         }
 
+        [Fact]
+        public void MonthCloseMovesTheJournalAndTheMonth()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            ArrayList errors = null;
+            using (FbConnection c = wc.getNewConnection(ref errors))
+            {
+                c.Open();
+                FbTransaction tr = c.BeginTransaction();
+                try
+                {
+                    DateTime month = (DateTime)scalar(c, tr, "select DCURDATECALCZP from CURDATECALCZP", null);
+                    DateTime next = month.AddMonths(1);
+                    scalar(c, tr, "insert into GRAPH (ID_TYPEGRAPH, NAMEGRAPH, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, MODEL_ID, USER_ID) values (1, 'test', @D, 20, 160, 0, 1) returning ID_GRAPH", next);
+                    int idSotr = (int)scalar(c, tr, "insert into SOTRUDNIK (TABNUMBER, FIO, ID_GRAPH, MODEL_ID, USER_ID) values ('9999', 'Тест', 1, 0, 1) returning ID_SOTRUDNIK", null);
+                    scalar(c, tr, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, MODEL_ID, USER_ID) values (" + idSotr + ", 1, '2010', @D, @D, 1000, 0, 1) returning ID_JOURNALCALCZP", month);
+                    long before = Convert.ToInt64(scalar(c, tr, "select count(*) from JOURNALNAK", null));
+
+                    // The steps and the parameter of 118 TransitionmonthForm.
+                    scalar(c, tr, " execute procedure add_data_jc_to_jn ", null);
+                    scalar(c, tr, " execute procedure CLEAR_DATA_JC ", null);
+                    scalar(c, tr, " execute procedure CLEAR_DATA_ONCECH ", null);
+                    scalar(c, tr, " execute procedure ADD_SOTR_TO_ARHIV @D ", next);
+                    scalar(c, tr, " execute procedure CREATE_TABEL_FROM_DATE @D ", next);
+                    scalar(c, tr, " execute procedure SET_CURDATECALCZP @D ", next);
+
+                    Assert.Equal(before + 1, Convert.ToInt64(scalar(c, tr, "select count(*) from JOURNALNAK", null)));
+                    Assert.Equal(0L, Convert.ToInt64(scalar(c, tr, "select count(*) from JOURNALCALCZP", null)));
+                    Assert.Equal(20, (int)scalar(c, tr, "select WORKDAYS from TABEL where ID_SOTRUDNIK = " + idSotr + " and DATEGRAPH = @D", next));
+                    Assert.Equal(next, (DateTime)scalar(c, tr, "select DCURDATECALCZP from CURDATECALCZP", null));
+                }
+                finally
+                {
+                    tr.Rollback();
+                }
+            }
+        }
+
+        private static object scalar(FbConnection c, FbTransaction tr, string sql, object date)
+        {
+            using (FbCommand cmd = new FbCommand(sql, c, tr))
+            {
+                if (date != null)
+                    cmd.Parameters.Add(sql.Contains("@DATETABEL") ? "@DATETABEL" : "@D", FbDbType.Date).Value = date;
+                return cmd.ExecuteScalar();
+            }
+        }
+
         private static void assertColumns(DataModel dm, string table)
         {
             DataTable dt = dm.getDataSource().Tables[table];
