@@ -212,6 +212,39 @@ namespace TalnovioWC.Tests
             }
         }
 
+        [Fact]
+        public void ReportProceduresSumTheJournal()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            ArrayList errors = null;
+            using (FbConnection c = wc.getNewConnection(ref errors))
+            {
+                c.Open();
+                FbTransaction tr = c.BeginTransaction();
+                try
+                {
+                    DateTime month = (DateTime)scalar(c, tr, "select DCURDATECALCZP from CURDATECALCZP", null);
+                    int idSotr = (int)scalar(c, tr, "insert into SOTRUDNIK (TABNUMBER, FIO, ID_PENTAX, MODEL_ID, USER_ID) values ('9998', 'Тест', 1, 0, 1) returning ID_SOTRUDNIK", null);
+                    scalar(c, tr, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, ID_SOURS, MODEL_ID, USER_ID) values (" + idSotr + ", 1, '2010', @D, @D, 1000, 1, 0, 1) returning ID_JOURNALCALCZP", month);
+                    scalar(c, tr, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, ID_SOURS, MODEL_ID, USER_ID) values (" + idSotr + ", 3, '320', @D, @D, 220, 1, 0, 1) returning ID_JOURNALCALCZP", month);
+                    scalar(c, tr, "insert into SALDO (ID_SOTRUDNIK, ID_SOURCEFINANCE, ONDATESALDO, SUMDEB, SUMKRE, MODEL_ID, USER_ID) values (" + idSotr + ", 1, @D, 0, 50, 0, 1) returning ID_SALDO", month);
+
+                    // As the reports call them, inside a select over the employees.
+                    string from = " from SOTRUDNIK s where s.ID_SOTRUDNIK = " + idSotr;
+                    Assert.Equal(1000.0, (double)scalar(c, tr, "select (select sumsnu from getsumsnu(s.id_sotrudnik, 1))" + from, null));
+                    Assert.Equal(1000.0, (double)scalar(c, tr, "select (select ss.sumsnu from getsumsnu_ex2(s.id_sotrudnik, 1, 1, @D) ss)" + from, month));
+                    Assert.Equal(50.0, (double)scalar(c, tr, "select (select sumsaldo from getsimplesaldo(s.id_sotrudnik, @D))" + from, month));
+                    Assert.Equal(780.0, (double)scalar(c, tr, "select p.SUM_DIFF" + from.Replace(" where", " left join get_jcalc_sum_nuch_udr_diff(s.id_sotrudnik, null) p on p.Id_sotrudnik = s.id_sotrudnik where"), null));
+                    Assert.Equal("320", (string)scalar(c, tr, "select (select pgetcode.codesnu from getcodesnu(3) pgetcode)" + from, null));
+                    Assert.Equal(2L, Convert.ToInt64(scalar(c, tr, "select count(*) from getjournalnak(@D) where ID_SOTRUDNIK = " + idSotr, month)));
+                }
+                finally
+                {
+                    tr.Rollback();
+                }
+            }
+        }
+
         private static object scalar(FbConnection c, FbTransaction tr, string sql, object date)
         {
             using (FbCommand cmd = new FbCommand(sql, c, tr))
