@@ -24,10 +24,11 @@ YESNO = [('1', 'Так'), ('0', 'Ні')]
 class C:
     """A column of the table itself. t: INTEGER, VARCHAR, DOUBLE, DATE, BLOB."""
     def __init__(self, name, t, size=0, cap=None, comp=None, vis=1, notnull=0, width=100,
-                 display=None):
+                 display=None, default=None):
         self.name, self.t, self.size, self.cap = name, t, size, cap if cap else name
         self.comp, self.vis, self.notnull, self.width = comp, vis, notnull, width
         self.display = display  # DISPLAYINFOARRAY rows [(dbvalue, shown)]
+        self.default = default
         self.fk = None
 
 
@@ -47,10 +48,11 @@ def DT(name, cap=None, comp=None, **kw):
     return C(name, 'DATE', 0, cap, comp, **kw)
 
 
-def F(name, table, show, comp=None, cap=None, showcap=None, width=150):
-    """Foreign key column `name` -> table.ID_<table>, with `show` joined in for display."""
+def F(name, table, show, comp=None, cap=None, showcap=None, width=150, show_as=None):
+    """Foreign key column `name` -> table.ID_<table>, with `show` joined in for display (named
+    `show_as` in the select when the code reads it under another name)."""
     c = C(name, 'INTEGER', 0, cap, comp, vis=0)
-    c.fk = (table, show, showcap if showcap else (cap if cap else show), width)
+    c.fk = (table, show, showcap if showcap else (cap if cap else show), width, show_as or show)
     return c
 
 
@@ -110,7 +112,7 @@ def ddl(t):
     for c in cols:
         ty = SQLTYPE[c.t] % c.size if c.t == 'VARCHAR' else SQLTYPE[c.t]
         nn = ' NOT NULL' if (c.name == 'ID_' + t.name and not t.noid) else ''
-        dflt = " DEFAULT '0'" if c.name == 'RECINDICATION' else ''
+        dflt = " DEFAULT '0'" if c.name == 'RECINDICATION' else (' DEFAULT %s' % c.default if c.default is not None else '')
         body.append('  %s %s%s%s' % (c.name, ty, dflt, nn))
     if not t.noid:
         body.append('  CONSTRAINT PK_%s PRIMARY KEY (ID_%s)' % (t.name, t.name))
@@ -135,17 +137,17 @@ def select_parts(t):
     for c in cols:
         if not c.fk:
             continue
-        ft, show, showcap, width = c.fk
+        ft, show, showcap, width, show_as = c.fk
         used[ft] = used.get(ft, 0) + 1
         alias = ft if used[ft] == 1 and ft != t.name else '%s_%d' % (ft[:25], used[ft])
         joins.append('left join %s %s on %s.ID_%s = %s.%s' % (ft, alias, alias, ft, t.name, c.name)
                      if alias != ft else
                      'left join %s on %s.ID_%s = %s.%s' % (ft, ft, ft, t.name, c.name))
-        if show in names:
+        if show_as in names:
             continue
-        names.add(show)
-        sel.append('%s.%s' % (alias, show))
-        shown.append((c, show, showcap, width, ft))
+        names.add(show_as)
+        sel.append('%s.%s' % (alias, show) + ('' if show_as == show else ' as %s' % show_as))
+        shown.append((c, show_as, showcap, width, ft, show))
     for ft, on, mcols in t.more:
         if on:
             joins.append('left join %s on %s' % (ft, on))
@@ -154,7 +156,7 @@ def select_parts(t):
                 continue
             names.add(mc.name)
             sel.append('%s.%s' % (ft, mc.name))
-            shown.append((None, mc.name, mc.cap, mc.width, ft))
+            shown.append((None, mc.name, mc.cap, mc.width, ft, mc.name))
     text = 'select ' + ', '.join(sel) + ' from ' + t.name + ('' if not joins else ' ' + ' '.join(joins))
     return cols, shown, text
 
@@ -176,15 +178,18 @@ class Meta:
                                                           t.name, t.name)
         delete = 'delete from %s where ID_%s = @ID_%s' % (t.name, t.name, t.name)
         idtxt = 'select gen_id(GEN_%s_ID, 1) from rdb$database' % (t.view_of or t.name)
-        withid = withidwhere = withidorder = None
+        withid = withidwhere = withidorder = selwhere = None
         if t.master:
             withid, withidwhere, withidorder = sel, '%s.ID_%s = @ID_%s' % (t.name, t.master, t.master), t.order
+            # With a stored detail condition the code takes the stored where-part of the plain select
+            # as present too (getEmptyDataModelForTable appends " where <it> and T.id_T = -1").
+            selwhere = '%s.ID_%s is not null' % (t.name, t.name)
         self.q_id += 1
         self.lines.append(
             'INSERT INTO QUERYFORSQLTXTS (ID_QUERYFORSQLTXTS, TABLENAME, SELECTTXT, SELECTTXTWHERE, SELECTTXTORDER, '
             'SELECTTXTWITHID, SELECTTXTWITHIDWHERE, SELECTTXTWITHIDORDER, INSERTTXT, UPDATETXT, DELETETXT, IDTXT, '
-            'SELECTMODIFYRECFROMLOGTXT, MODEL_ID, USER_ID) VALUES (%d, %s, %s, null, %s, %s, %s, %s, %s, %s, %s, %s, null, 0, 1);'
-            % (self.q_id, q(t.name), q(sel), q(t.order), q(withid), q(withidwhere), q(withidorder), q(insert),
+            'SELECTMODIFYRECFROMLOGTXT, MODEL_ID, USER_ID) VALUES (%d, %s, %s, %s, %s, %s, %s, %s, %s, %s, %s, %s, null, 0, 1);'
+            % (self.q_id, q(t.name), q(sel), q(selwhere), q(t.order), q(withid), q(withidwhere), q(withidorder), q(insert),
                q(update), q(delete), q(idtxt)))
         index = 0
         tab = 0
@@ -200,13 +205,13 @@ class Meta:
                      TABINDEX=tabindex, USEINREPORT='1' if c.vis else '0', USEINPRINT='1' if c.vis else '0',
                      COMPONENT=c.comp, ISNOTFOREIGNFIELD='1', display=c.display)
             if c.fk:
-                ft, show = c.fk[0], c.fk[1]
+                ft, show, show_as = c.fk[0], c.fk[1], c.fk[4]
                 r.update(ISNOTFOREIGNFIELD='0', NAMEFOREIGNTABLE=ft, NAMEFOREIGNFIELD='ID_' + ft,
-                         NAMEVISUALISATIONFIELD=show, FOREIGNFIELDFORVISUALISATION=show)
+                         NAMEVISUALISATIONFIELD=show_as, FOREIGNFIELDFORVISUALISATION=show)
             rows.append(r)
-        for c, show, showcap, width, ft in shown:
+        for c, show, showcap, width, ft, src in shown:
             index += 1
-            st = [x for x in own_cols(tables[ft]) if x.name == show] if ft in tables else []
+            st = [x for x in own_cols(tables[ft]) if x.name == src] if ft in tables else []
             ty, size = (st[0].t, st[0].size) if st else ('VARCHAR', 100)
             rows.append(dict(NAME=show, TYPEFIELD=META_TYPE[ty], SIZEFIELD=str(size), CAPTION=showcap, VISIBLE='1',
                              INDEXFIELD=index, WIDTH=width, NOTNULL='0', TABINDEX=0, USEINREPORT='1', USEINPRINT='1',
@@ -410,7 +415,17 @@ SET TERM ; ^''' % {'c': JOURNAL_COLS}
 # the tables above: SNU codes above 2000 are accruals, below 2000 deductions; SALDO holds what the
 # organisation owes an employee (credit) or the employee owes (debit) at the start of a month.
 REPORT_PROCEDURES = '''SET TERM ^ ;
-CREATE PROCEDURE GETCODESNU (ID_SNU INTEGER) RETURNS (CODESNU VARCHAR(10)) AS
+-- addDay and addMonth of the fbudf library (148 CreateVacationForm: addday(addmonth(@DATEMONTH, 1), -1)),
+-- as PSQL functions: Firebird 3 leaves external functions off (UdfAccess = None).
+CREATE FUNCTION ADDDAY (D TIMESTAMP, N INTEGER) RETURNS TIMESTAMP AS
+BEGIN
+  RETURN DATEADD(N DAY TO D);
+END^
+CREATE FUNCTION ADDMONTH (D TIMESTAMP, N INTEGER) RETURNS TIMESTAMP AS
+BEGIN
+  RETURN DATEADD(N MONTH TO D);
+END^
+CREATE PROCEDURE GETCODESNU (ID_SNU INTEGER) RETURNS (CODESNU INTEGER) AS
 BEGIN
   SELECT S.CODESNU FROM SNU S WHERE S.ID_SNU = :ID_SNU INTO :CODESNU;
   SUSPEND;
@@ -481,8 +496,8 @@ CREATE PROCEDURE GET_JCALC_SUM_NUCH_UDR_DIFF (ID_SOTR INTEGER, ID_SOURCEFINANCE 
   RETURNS (ID_SOTRUDNIK INTEGER, SUM_NUCH DOUBLE PRECISION, SUM_UDR DOUBLE PRECISION, SUM_DIFF DOUBLE PRECISION) AS
 BEGIN
   ID_SOTRUDNIK = ID_SOTR;
-  SELECT COALESCE(SUM(IIF(CAST(J.CODESNU AS INTEGER) > 2000, J.S, 0)), 0),
-         COALESCE(SUM(IIF(CAST(J.CODESNU AS INTEGER) < 2000, J.S, 0)), 0)
+  SELECT COALESCE(SUM(IIF(J.CODESNU > 2000, J.S, 0)), 0),
+         COALESCE(SUM(IIF(J.CODESNU < 2000, J.S, 0)), 0)
     FROM JOURNALCALCZP J
     WHERE J.ID_SOTRUDNIK = :ID_SOTR AND COALESCE(J.RECINDICATION, '0') <> '1'
       AND (:ID_SOURCEFINANCE IS NULL OR J.ID_SOURS = :ID_SOURCEFINANCE) INTO :SUM_NUCH, :SUM_UDR;
@@ -493,15 +508,15 @@ CREATE PROCEDURE GET_JCALC_SUM_NUCH_UDR_DIFF2 (ID_SOTR INTEGER, ID_SOURCEFINANCE
   RETURNS (ID_SOTRUDNIK INTEGER, SUM_NUCH DOUBLE PRECISION, SUM_UDR DOUBLE PRECISION, SUM_DIFF DOUBLE PRECISION) AS
 BEGIN
   ID_SOTRUDNIK = ID_SOTR;
-  SELECT COALESCE(SUM(IIF(CAST(J.CODESNU AS INTEGER) > 2000, J.S, 0)), 0),
-         COALESCE(SUM(IIF(CAST(J.CODESNU AS INTEGER) < 2000, J.S, 0)), 0)
+  SELECT COALESCE(SUM(IIF(J.CODESNU > 2000, J.S, 0)), 0),
+         COALESCE(SUM(IIF(J.CODESNU < 2000, J.S, 0)), 0)
     FROM JOURNALNAK J
     WHERE J.ID_SOTRUDNIK = :ID_SOTR AND J.DATER = :D_DATER AND COALESCE(J.RECINDICATION, '0') <> '1'
       AND (:ID_SOURCEFINANCE IS NULL OR J.ID_SOURS = :ID_SOURCEFINANCE) INTO :SUM_NUCH, :SUM_UDR;
   SUM_DIFF = SUM_NUCH - SUM_UDR;
   SUSPEND;
 END^
-CREATE PROCEDURE GET_NAME_TYPEPENTAX_FOR_REPORT (ID_PENTAX INTEGER) RETURNS (NAME_TYPE VARCHAR(200)) AS
+%(journals)sCREATE PROCEDURE GET_NAME_TYPEPENTAX_FOR_REPORT (ID_PENTAX INTEGER) RETURNS (NAME_TYPE VARCHAR(200)) AS
 BEGIN
   SELECT P.NAMEPENTAX FROM PENTAX P WHERE P.ID_PENTAX = :ID_PENTAX INTO :NAME_TYPE;
   SUSPEND;
@@ -514,7 +529,7 @@ BEGIN
   SUSPEND;
 END^
 CREATE PROCEDURE GETJOURNALNAK (D_DATER DATE)
-  RETURNS (ID_SOTRUDNIK INTEGER, ID_SNU INTEGER, CODESNU VARCHAR(10), DATER DATE, DATEU DATE, S DOUBLE PRECISION,
+  RETURNS (ID_SOTRUDNIK INTEGER, ID_SNU INTEGER, CODESNU INTEGER, DATER DATE, DATEU DATE, S DOUBLE PRECISION,
            WORKDAYS INTEGER, WORKHOURS DOUBLE PRECISION, ID_SOURS INTEGER, ID_REMITTEE INTEGER, ID_TYPENFZP INTEGER) AS
 BEGIN
   FOR SELECT J.ID_SOTRUDNIK, J.ID_SNU, J.CODESNU, J.DATER, J.DATEU, J.S, J.WORKDAYS, J.WORKHOURS, J.ID_SOURS,
@@ -546,6 +561,29 @@ BEGIN
   END
 END^
 SET TERM ; ^'''
+
+# The year's income, ESV and income tax of an employee by month (069 RecalcPnForm, "group by dateu"),
+# from both journals: accruals (codes above 2000), the ESV deductions 300/305/310/320 and the income
+# tax deductions 681/6810 that the calculation writes (DataSetForWageCalc.AddTaxInJournalcalczp).
+JOURNAL_SUM_PROC = '''CREATE PROCEDURE %s (ID_SOTRUDNIK INTEGER, BEGINDATE DATE, ENDDATE DATE)
+  RETURNS (S DOUBLE PRECISION, DATEU DATE) AS
+BEGIN
+  FOR SELECT J.S, J.DATEU FROM JOURNALNAK J
+        WHERE J.ID_SOTRUDNIK = :ID_SOTRUDNIK AND J.DATEU BETWEEN :BEGINDATE AND :ENDDATE
+          AND COALESCE(J.RECINDICATION, '0') <> '1' AND %s
+      UNION ALL
+      SELECT J.S, J.DATEU FROM JOURNALCALCZP J
+        WHERE J.ID_SOTRUDNIK = :ID_SOTRUDNIK AND J.DATEU BETWEEN :BEGINDATE AND :ENDDATE
+          AND COALESCE(J.RECINDICATION, '0') <> '1' AND %s
+      INTO :S, :DATEU
+  DO SUSPEND;
+END^
+'''
+REPORT_PROCEDURES = REPORT_PROCEDURES.replace('%(journals)s', ''.join(
+    JOURNAL_SUM_PROC % (name, cond, cond) for name, cond in [
+        ('GET_DATA_FROM_JOURNALS_FOR_SOTR', 'J.CODESNU > 2000'),
+        ('GET_ESV_FROM_JOURNALS_FOR_SOTR', "J.CODESNU IN (300, 305, 310, 320)"),
+        ('GET_PN_FROM_JOURNALS_FOR_SOTR', "J.CODESNU IN (681, 6810)")]))
 
 
 def wc_tables():
@@ -605,11 +643,23 @@ def wc_tables():
     ts.append(T('TYPEGROUPSNU', [V('NTYPEGROUPSNU', 10, 'Код групи', 'ntypegroupsnuTxtBox', notnull=1, width=60),
                                  V('NAMETYPEGROUPSNU', 200, 'Група нарахувань', 'nametypegroupsnuTxtBox', width=250)],
                 order='TYPEGROUPSNU.NTYPEGROUPSNU',
-                rows=[dict(ID_TYPEGROUPSNU=1, NTYPEGROUPSNU='101', NAMETYPEGROUPSNU='Основна заробітна плата'),
-                      dict(ID_TYPEGROUPSNU=2, NTYPEGROUPSNU='111', NAMETYPEGROUPSNU='Додаткова заробітна плата'),
-                      dict(ID_TYPEGROUPSNU=3, NTYPEGROUPSNU='112',
-                           NAMETYPEGROUPSNU='Заохочувальні та компенсаційні виплати'),
-                      dict(ID_TYPEGROUPSNU=4, NTYPEGROUPSNU='200', NAMETYPEGROUPSNU='Утримання')]))
+                # The codes the calculation tests (WageCalc, DataSetForWageCalc.getTypeHosoperationFromTypeGroupCodesnu):
+                # 0..50 accruals (8: of the previous month, 25: vacation pay), 101.. deductions, 111/112
+                # payments, 121.. employer's contributions; each names a column of SOURCEFINANCE.
+                rows=[dict(ID_TYPEGROUPSNU=i + 1, NTYPEGROUPSNU=n, NAMETYPEGROUPSNU=name) for i, (n, name) in enumerate([
+                    ('1', 'Основна заробітна плата'), ('8', 'Нарахування за попередній місяць'),
+                    ('25', 'Відпускні'), ('101', 'Податок на доходи фізичних осіб'), ('102', 'Пенсійний внесок'),
+                    ('103', 'Внесок на випадок безробіття'), ('104', 'Внесок на соціальне страхування'),
+                    ('105', 'Профспілкові внески'), ('106', 'Єдиний соціальний внесок (утримання)'),
+                    ('109', 'Військовий збір'), ('111', 'Виплата через касу'), ('112', 'Виплата через банк'),
+                    ('121', 'Пенсійний внесок роботодавця'), ('122', 'Соціальне страхування (роботодавець)'),
+                    ('123', 'Страхування на випадок безробіття (роботодавець)'),
+                    ('124', 'Страхування від нещасних випадків'), ('125', 'Профспілкові відрахування'),
+                    ('126', 'Єдиний соціальний внесок (нарахування)'),
+                    ('1261', 'Єдиний соціальний внесок з виплат особам з інвалідністю'),
+                    ('501', 'Загальнообов\'язкове державне соціальне страхування'),
+                    ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
+                    ('107', 'Аліменти'), ('108', 'Компенсація податку')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -629,28 +679,49 @@ def wc_tables():
     ts.append(T('TYPENFZP', [V('NTYPENFZP', 10, 'Код', 'ntypenfzpTxtBox', width=60),
                              V('NAMETYPENFZP', 200, 'Вид фонду', 'nametypenfzpTxtBox', width=250),
                              F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група')],
-                rows=[dict(ID_TYPENFZP=1, NTYPENFZP='1', NAMETYPENFZP='Фонд оплати праці', ID_TYPEGROUPSNU=1)]))
+                # The employer's contributions (NFZP) by the codes the calculation uses; the journal keeps the
+                # code in ID_TYPENFZP (AddNFZPInJournalcalczp), so the id equals the code.
+                rows=[dict(ID_TYPENFZP=n, NTYPENFZP=str(n), NAMETYPENFZP=name, ID_TYPEGROUPSNU=grp) for n, name, grp in [
+                    (1, 'Пенсійний внесок роботодавця', 13), (2, 'Соціальне страхування', 14),
+                    (3, 'Страхування на випадок безробіття', 15), (4, 'Страхування від нещасних випадків', 16),
+                    (5, 'Профспілкові відрахування', 17), (6, 'Єдиний соціальний внесок', 18),
+                    (7, 'Єдиний соціальний внесок з лікарняних', None),
+                    (8, 'Єдиний соціальний внесок з виплат особам з інвалідністю', 19),
+                    (9, 'Єдиний соціальний внесок за договорами ЦПХ', None),
+                    (10, 'Єдиний соціальний внесок з виплат військовослужбовцям', None),
+                    (11, 'Соціальне страхування, код 128', None)]]))
     ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
                             V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
                 order='TYPEESV.NTYPEESV',
                 rows=[dict(ID_TYPEESV=1, NTYPEESV='1', NAMETYPEESV='Наймані працівники'),
                       dict(ID_TYPEESV=2, NTYPEESV='2', NAMETYPEESV='Особи з інвалідністю')]))
+    # The business operation (HOSOPERATIONS) a source books each group of codes with.
+    source_ops = ['ID_WAGES', 'ID_PNTAX', 'ID_PENSIONTAX', 'ID_OUTWORKTAX', 'ID_SOCIALTAX', 'ID_PROFTAX',
+                  'ID_ESVTAX', 'ID_ATOTAX', 'ID_PAYCASHIER', 'ID_PAYBANK', 'ID_PENSIONCHERGE', 'ID_SOCIALCHERGE',
+                  'ID_OUTWORKCHERGE', 'ID_ACCIDENTCHERGE', 'ID_PROFCHERGE', 'ID_ESVCHERGE', 'ID_ESV_INVLD_CHERGE']
     ts.append(T('SOURCEFINANCE', [V('CODESOURCE', 10, 'Код', notnull=1, width=60),
                                   V('NAMESOURCE', 200, 'Джерело фінансування', width=250),
-                                  V('KPK', 20, 'КПК'), I('ID_WAGES', vis=0),
-                                  I('ISCALCDIRECT', 'Прямий розрахунок', width=60)],
+                                  V('KPK', 20, 'КПК'),
+                                  I('ISCALCDIRECT', 'Прямий розрахунок', width=60)]
+                + [I(n, vis=0) for n in source_ops],
                 order='SOURCEFINANCE.CODESOURCE',
                 rows=[dict(ID_SOURCEFINANCE=1, CODESOURCE='1', NAMESOURCE='Загальний фонд', KPK='', ISCALCDIRECT=0)]))
     ts.append(rate('PNTAX', [D('BAR', 'Межа доходу', 'barTxtBox')],
-                   rows=[dict(ID_PNTAX=1, BAR=0, BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=18)],
+                   # BAR: upper bound of the band (DataSetForWageCalc.getStavkaValueFromTables); one band.
+                   rows=[dict(ID_PNTAX=1, BAR=999999999, BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=18)],
                    date_comp=('bdateTxtBox', 'edateTxtBox')))
     ts.append(rate('OUTWORKTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
                 rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний')]))
-    ts.append(rate('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
-                                  F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску')]))
+    ts.append(T('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
+                               F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску'),
+                               DT('BDATE', 'Діє з', 'bdateDTxtBox', notnull=1), DT('EDATE', 'Діє по', 'edateDTxtBox', notnull=1),
+                               D('STAVKA', 'Ставка', 'stavkaTxtBox', notnull=1)],
+                order='PENSIONTAX.BDATE',
+                # the rates are picked by the employee's CODEPENTAX
+                more=[('PENTAX', None, [V('CODEPENTAX', 10, 'Код внеску', width=60)])]))
     ts.append(rate('MINZP', rows=[dict(ID_MINZP=1, BDATE='2025-01-01', EDATE='2025-12-31', STAVKA=8000),
                                   dict(ID_MINZP=2, BDATE='2026-01-01', EDATE='2099-12-31', STAVKA=8647)]))
     ts.append(rate('MAXZP', rows=[dict(ID_MAXZP=1, BDATE='2025-01-01', EDATE='2025-12-31', STAVKA=120000),
@@ -660,16 +731,24 @@ def wc_tables():
     ts.append(rate('ESVTAX', [F('ID_TYPEESV', 'TYPEESV', 'NAMETYPEESV', 'nametypeesvCBox', 'Категорія ЄСВ'),
                               F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група'),
                               D('BAR', 'Межа', 'barTxtBox')],
-                   rows=[dict(ID_ESVTAX=1, ID_TYPEESV=1, ID_TYPEGROUPSNU=1, BAR=0, BDATE='2016-01-01',
-                              EDATE='2099-12-31', STAVKA=22),
-                         dict(ID_ESVTAX=2, ID_TYPEESV=2, ID_TYPEGROUPSNU=1, BAR=0, BDATE='2016-01-01',
-                              EDATE='2099-12-31', STAVKA=8.41)]))
+                   # Per ESV category and insurance group 501 (general) / 502 (temporary disability), as
+                   # WageCalc asks for them; BAR -1: the base ends at the maximum (MAXZP). The
+                   # contribution rates are fractions (WageCalc multiplies by them), the income tax
+                   # rate (PNTAX) a percentage.
+                   # ESVTAX is what is withheld from the employee: nothing since 2016 (the employer pays, STAVKANFZP).
+                   rows=[dict(ID_ESVTAX=i + 1, ID_TYPEESV=typ, ID_TYPEGROUPSNU=grp, BAR=-1, BDATE='2016-01-01',
+                              EDATE='2099-12-31', STAVKA=0)
+                         for i, (typ, grp) in enumerate([(1, 20), (1, 21), (2, 20), (2, 21)])]))
     ts.append(rate('STAVKANFZP', [F('ID_TYPENFZP', 'TYPENFZP', 'NAMETYPENFZP', 'nametypenfzpCBox', 'Вид фонду'),
                                   F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група'),
                                   F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'nametypeassuranceCBox',
                                     'Вид страхування')],
-                   rows=[dict(ID_STAVKANFZP=1, ID_TYPENFZP=1, ID_TYPEGROUPSNU=1, ID_TYPEASSURANCE=1,
-                              BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=22)]))
+                   # ESV charged by the employer (type 6; type 8 for persons with disabilities) on the
+                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them.
+                   rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=1,
+                              BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=rate)
+                         for i, (typ, grp, rate) in enumerate([(6, 20, 0.22), (6, 21, 0.22), (8, 20, 0.0841),
+                                                               (8, 21, 0.0841)])]))
     ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
                                 V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
                 rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))
@@ -687,18 +766,23 @@ def wc_tables():
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
                 order='KEKV.CODEKEKV', rows=[dict(ID_KEKV=1, CODEKEKV='2111', NAMEKEKV='Заробітна плата')]))
-    ts.append(T('HOSOPERATIONS', [V('NAMEHOSOPERATIONS', 200, 'Господарська операція', notnull=1, width=250),
-                                  V('NMO', 10, 'Меморіальний ордер'),
-                                  F('ID_KEKV', 'KEKV', 'CODEKEKV', cap='КЕКВ'),
-                                  I('ID_SOURCEFINANCE', vis=0), I('ID_SCHETDB', vis=0), I('ID_SCHETKR', vis=0),
-                                  V('BSD', 10, 'Дебет'), V('BSDSUB', 10, 'Субрахунок дебету'),
-                                  V('BSK', 10, 'Кредит'), V('BSKSUB', 10, 'Субрахунок кредиту')],
+    ts.append(T('HOSOPERATIONS', [V('CODEHOSOPERATIONS', 10, 'Код', 'codehosoperationsTxtBox', width=60),
+                                  V('NAMEHOSOPERATIONS', 200, 'Господарська операція', 'namehosoperationsTxtBox',
+                                    notnull=1, width=250),
+                                  V('NMO', 10, 'Меморіальний ордер', 'nmoTxtBox'),
+                                  F('ID_KEKV', 'KEKV', 'CODEKEKV', 'codekekvCBox', 'КЕКВ'),
+                                  F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sfCBox', 'Джерело'),
+                                  F('ID_SCHETDB', 'SCHET', 'NSCHET', 'nschetdCBox', 'Рахунок дебету', show_as='NSCHETD'),
+                                  F('ID_SCHETKR', 'SCHET', 'NSCHET', 'nschetkCBox', 'Рахунок кредиту', show_as='NSCHETK'),
+                                  V('BSD', 10, 'Дебет', 'bsdTxtBox'), V('BSDSUB', 10, 'Субрахунок дебету', 'bsdsubTxtBox'),
+                                  V('BSK', 10, 'Кредит', 'bskTxtBox'), V('BSKSUB', 10, 'Субрахунок кредиту', 'bsksubTxtBox')],
                 order='HOSOPERATIONS.NAMEHOSOPERATIONS'))
     ts.append(T('TARIFFGROUP', [V('NTARIFFGROUP', 10, 'Група', 'ntariffgroupTxtBox', notnull=1, width=60),
                                 V('NAMETARIFFGROUP', 200, 'Назва', 'nametariffgroupTxtBox', width=250)],
                 order='TARIFFGROUP.NTARIFFGROUP'))
+    # OUTWORKTAXCAL marks the base of the military levy (WageCalc: dohodForAtotax).
     snu_flags = [('PNTAXCALC', 'ПДФО', 'pntaxCBox'), ('PENSIONTAXCALC', 'Пенсійний', 'pensiontaxCBox'),
-                 ('SOCIALTAXCALC', 'Соціальний', 'socialtaxCBox'), ('OUTWORKTAXCAL', 'Безробіття', 'outworktaxCBox'),
+                 ('SOCIALTAXCALC', 'Соціальний', 'socialtaxCBox'), ('OUTWORKTAXCAL', 'Військовий збір', 'outworktaxCBox'),
                  ('PROFTRAXCAL', 'Профспілка', 'proftraxCBox'), ('ALIMENTTAXCALC', 'Аліменти', 'alimenttaxCBox'),
                  ('ESVTAXCALC', 'ЄСВ', 'esvtaxcalcCBox'), ('VACATIONCALC', 'Відпускні', 'vacationcalcCBox'),
                  ('HOSPITALCALC', 'Лікарняні', 'hospitalcalcCBox'), ('HELPCALC', 'Допомога', 'helpcalcCBox'),
@@ -706,7 +790,9 @@ def wc_tables():
                  ('MINWAGES', 'Доплата до мінімальної', 'minwagesCBox'),
                  ('SOCPRIVILEGE', 'Соціальна пільга', 'socprivilegeCBox'),
                  ('RASPODILSOURCE', 'Розподіл за джерелами', 'raspodilsourceCBox')]
-    ts.append(T('SNU', [V('CODESNU', 10, 'Код', 'codeSnuTxtBox', notnull=1, width=60),
+    # CODESNU is a number: the calculation compares it as one (CODESNU>2000 in DataTable.Select,
+    # which Mono's System.Data gets wrong on a string column).
+    ts.append(T('SNU', [I('CODESNU', 'Код', 'codeSnuTxtBox', notnull=1, width=60),
                         V('NAMESNU', 200, 'Назва нарахування/утримання', 'NameSnuTxtBox', notnull=1, width=250),
                         F('GROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'groupsnuCBox', 'Група'),
                         F('MULTIPLY', 'TYPEOPERATIONMULT', 'NAMETYPEOPERATIONMULT', 'multiCBox', 'Множник'),
@@ -726,36 +812,53 @@ def wc_tables():
                    F('ID_TARIFFGROUP', 'TARIFFGROUP', 'NTARIFFGROUP', cap='Тарифна група')],
                 order='SNU.CODESNU',
                 rows=[dict(ID_SNU=1, CODESNU='2010', NAMESNU='Посадовий оклад', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
-                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='0', PROFTRAXCAL='1',
+                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                            ID_KEKV=1, ID_SOURCEFINANCE=1),
-                      dict(ID_SNU=2, CODESNU='2100', NAMESNU='Премія', GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
-                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='0', PROFTRAXCAL='1',
+                      dict(ID_SNU=2, CODESNU='2100', NAMESNU='Премія', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                           PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                            ID_KEKV=1, ID_SOURCEFINANCE=1),
-                      dict(ID_SNU=3, CODESNU='320', NAMESNU='Єдиний соціальний внесок', GROUPSNU=4,
+                      dict(ID_SNU=3, CODESNU='320', NAMESNU='Єдиний соціальний внесок', GROUPSNU=9,
                            ID_KEKV=1, ID_SOURCEFINANCE=1),
-                      dict(ID_SNU=4, CODESNU='762', NAMESNU='Профспілкові внески', GROUPSNU=4,
-                           ID_KEKV=1, ID_SOURCEFINANCE=1)]))
+                      dict(ID_SNU=4, CODESNU='762', NAMESNU='Профспілкові внески', GROUPSNU=8,
+                           ID_KEKV=1, ID_SOURCEFINANCE=1)]
+                + [dict(ID_SNU=5 + i, CODESNU=code, NAMESNU=name, GROUPSNU=group, ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for i, (code, name, group) in enumerate([
+                       ('681', 'Податок на доходи фізичних осіб', 4),
+                       ('6810', 'Повернення податку на доходи фізичних осіб', 4),
+                       ('691', 'Пенсійний внесок', 5), ('333', 'Внесок на випадок безробіття', 6),
+                       ('366', 'Внесок на соціальне страхування', 7), ('300', 'ЄСВ з лікарняних', 9),
+                       ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
+                       ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
+                       ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
+                       ('780', 'Профспілкові внески за заявою', 8)])]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
-    ts.append(T('TYPEGRAPH', [V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
-                rows=[dict(ID_TYPEGRAPH=1, NAMETYPEGRAPH='П\'ятиденний робочий тиждень')]))
-    ts.append(T('GRAPH', [F('ID_TYPEGRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'ntypegraphTxtBox', 'Вид графіка'),
+    ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
+                              V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
+                order='TYPEGRAPH.NTYPEGRAPH',
+                rows=[dict(ID_TYPEGRAPH=1, NTYPEGRAPH='1', NAMETYPEGRAPH='П\'ятиденний робочий тиждень')]))
+    ts.append(T('GRAPH', [F('ID_TYPEGRAPH', 'TYPEGRAPH', 'NTYPEGRAPH', 'ntypegraphTxtBox', 'Вид графіка', width=60),
                           V('NAMEGRAPH', 100, 'Графік', 'namegraphTxtBox', width=200),
                           DT('DATAGRAPH', 'Місяць', 'datagraphDTxtBox', notnull=1),
                           I('AMOUNTWORKDAYS', 'Робочих днів', 'amountworkdaysTxtBox', width=60),
                           D('AMOUNTWORKHOURS', 'Робочих годин', 'amountworkhoursTxtBox', width=60),
                           I('AMOUNTCALENDARDAYS', 'Календарних днів', 'amountcalendardaysTxtBox', width=60)]
                 + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
-                order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH))
-    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codedepTxtBox', width=60),
-                                V('NAMEDEP', 200, 'Підрозділ', 'namedepTxtBox', notnull=1, width=250),
-                                I('ID_SOTRUDNIK', vis=0)],
+                order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH,
+                more=[('TYPEGRAPH', None, [V('NAMETYPEGRAPH', 200, 'Вид графіка', width=200)])]))
+    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codeDepTxtBox', width=60),
+                                V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
+                                V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
+                                V('MAINDEP', 10, 'Головний підрозділ', 'mainDepTxtBox', width=60),
+                                V('TABNDIRECTOR', 10, 'Таб. № керівника', 'tabnDirectorTxtBox', width=60),
+                                V('TABNBUHGALTER', 10, 'Таб. № бухгалтера', 'tabnBuhgalterTxtBox', width=60)],
                 order='DEPARTMANTS.CODEDEP', rows=[dict(ID_DEPARTMANTS=1, CODEDEP='1', NAMEDEP='Адміністрація')]))
-    ts.append(T('POSITIONS', [V('NAMEPOSITIONS', 200, 'Посада', 'namepositionsTxtBox', notnull=1, width=250)],
+    ts.append(T('POSITIONS', [V('CODEPOSITIONS', 10, 'Код', 'codepositionsTxtBox', width=60),
+                              V('NAMEPOSITIONS', 200, 'Посада', 'namepositionsTxtBox', notnull=1, width=250)],
                 order='POSITIONS.NAMEPOSITIONS',
                 rows=[dict(ID_POSITIONS=1, NAMEPOSITIONS='Директор'),
                       dict(ID_POSITIONS=2, NAMEPOSITIONS='Головний бухгалтер')]))
@@ -763,19 +866,25 @@ def wc_tables():
                              V('NAMEKATEGORY', 100, 'Категорія', 'namekategoryTxtBox', notnull=1, width=200)],
                 order='KATEGORY.CODEKATEGORY', rows=[dict(ID_KATEGORY=1, CODEKATEGORY='1', NAMEKATEGORY='Службовці')]))
     ts.append(T('SPETSSTAZH', [V('CODESPETSSTAZH', 10, 'Код', 'codespetsstazhTxtBox', width=60),
-                               V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250)]))
+                               V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250),
+                               V('ABOUTSPETSSTAZH', 255, 'Опис', 'aboutspetsstazhTxtBox', vis=0),
+                               FLAG('ISUSE', 'Використовується', 'isUseChBox')]))
     ts.append(T('TEMA', [V('NTEMA', 10, 'Номер', 'ntemaTxtBox', width=60),
                          V('NAMETEMA', 200, 'Тема', 'nametemaTxtBox', width=250),
                          V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)]))
-    ts.append(T('TYPEPAY', [V('NAMETYPEPAY', 100, 'Спосіб виплати', 'nametypepayTxtBox', notnull=1, width=200),
+    ts.append(T('TYPEPAY', [V('CODETYPEPAY', 10, 'Код', 'codetypepayTxtBox', width=60),
+                            V('NAMETYPEPAY', 100, 'Спосіб виплати', 'nametypepayTxtBox', notnull=1, width=200),
                             V('NAMEBANK', 200, 'Банк', 'namebankTxtBox', width=200),
                             V('MFOBANK', 10, 'МФО', 'mfobankTxtBox'), V('EDRPOUBANK', 10, 'ЄДРПОУ банку', 'edrpoubankTxtBox')],
                 rows=[dict(ID_TYPEPAY=1, NAMETYPEPAY='Каса')]))
-    ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', width=60),
-                                      V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', width=250)],
+    ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', 'codetypeworksotrudnikTxtBox', width=60),
+                                      V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', 'nametypeworksotrudnikTxtBox',
+                                        width=250)],
                 rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи')]))
     ts.append(T('RANK', [V('NRANK', 10, 'Номер', 'nrankTxtBox', width=60),
-                         V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250)]))
+                         V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250),
+                         F('ID_KATEGORY', 'KATEGORY', 'NAMEKATEGORY', 'kategoryCBox', 'Категорія'),
+                         D('P', '%', 'pTxtBox', width=60), D('S', 'Сума', 'sTxtBox')]))
     ts.append(T('TARIFS', [V('NTARIFS', 10, 'Номер', 'ntarifsTxtBox', width=60),
                            V('NAMETARIFS', 200, 'Тариф', 'nametarifsTxtBox', width=250), D('K', 'Коефіцієнт', 'kTxtBox')]))
     # Lookups of the dictionaries menu: a number (N...) and a name (NAME...) on their add/edit forms.
@@ -900,7 +1009,7 @@ def wc_tables():
         V('SEX', 1, 'Стать', 'sexCBox', width=40),
         V('SOTRUDNIK_TYPE', 10, 'Вид працівника', 'sotrudniktypeCBox'),
         V('NATIONALITY', 50, 'Громадянство', 'nationalityCBox', vis=0),
-        V('CODESNU', 10, 'Основне нарахування', vis=0),
+        I('CODESNU', 'Основне нарахування', vis=0),
         I('ID_SNU', vis=0),
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
         D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox'),
@@ -937,15 +1046,19 @@ def wc_tables():
                                I('ARITHMETICAT', 'Порядок до', 'arifmeticatTxtBox'),
                                I('ARITHMETICAFTER', 'Порядок після', 'arifmeticafterTxtBox'),
                                V('ISMAINFORDAY', 1, 'Основне за день', 'isMainSnuForDayTxtBox'),
+                               I('OFFCALCPRMONTH', 'Не рахувати за попередній місяць', default=0),
+                               D('T', 'Коефіцієнт часу', 'tTxtBox', width=60),
+                               DT('STAG', 'Стаж з', 'stagDTxtBox'),
+                               F('ID_TEMA', 'TEMA', 'NAMETEMA', 'temaCBox', 'Тема'),
                                F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphCBox', 'Графік'),
                                F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvTxtBox', 'КЕКВ'),
                                F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'kontragentTxtBox', 'Одержувач'),
                                F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
                                F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
-                                 'Господарська операція'),
-                               F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ'),
-                               V('NAMEHOSPERATION', 200, 'Операція', vis=0)],
-                master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE'))
+                                 'Господарська операція', show_as='NAMEHOSPERATION'),
+                               F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
+                master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE',
+                more=[('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
     ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                            DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
                            D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),
@@ -955,9 +1068,11 @@ def wc_tables():
                            F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeCBox', 'Одержувач'),
                            F('ID_SOURCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourceCBox', 'Джерело'),
                            F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationCBox',
-                             'Господарська операція'),
-                           F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
-                master='SOTRUDNIK', order='ONCECH.REGISTRDATE', doc=True))
+                             'Господарська операція', show_as='NAMEHOSOPERATION'),
+                           F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ'),
+                           F('ID_TEMA', 'TEMA', 'NAMETEMA', 'temaCBox', 'Тема')],
+                master='SOTRUDNIK', order='ONCECH.REGISTRDATE', doc=True,
+                more=[('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
     ts.append(T('PRIVILEGE', [V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),
                               DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
                               D('PROCENTVALUE', '%', 'procentTxtBox'),
@@ -968,7 +1083,7 @@ def wc_tables():
                           DT('ONDATESALDO', 'На дату'), D('SUMDEB', 'Дебет'), D('SUMKRE', 'Кредит')],
                 order='SALDO.ONDATESALDO'))
     journal = [I('ID_SOTRUDNIK', vis=0), F('ID_SNU', 'SNU', 'NAMESNU', cap='Нарахування'),
-               V('CODESNU', 10, 'Код'), DT('DATER', 'Місяць розрахунку'), DT('DATEU', 'За місяць'),
+               I('CODESNU', 'Код'), DT('DATER', 'Місяць розрахунку'), DT('DATEU', 'За місяць'),
                D('S', 'Сума'), D('PROCENTVALUE', '%'), I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
                I('ID_HOZOPER', vis=0), I('ID_REMITTEE', vis=0), I('ID_SOURS', vis=0), I('ID_SOURCE', vis=0),
                I('ID_KEKV', vis=0), I('ID_TYPENFZP', vis=0), D('NDS', 'ПДВ', vis=0), D('POSTTAX', 'Поштовий збір', vis=0),
@@ -1361,13 +1476,13 @@ def wc_tables():
     sotrdep = ('DEPARTMANTS', 'DEPARTMANTS.ID_DEPARTMANTS = SOTRUDNIK.ID_DEPARTMANTS',
                [V('CODEDEP', 10, 'Код підрозділу', width=60), V('NAMEDEP', 200, 'Підрозділ', width=200)])
     ts.append(T('ONCECHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),
-                               F('ID_SNU', 'SNU', 'CODESNU', cap='Код'),
+                               F('ID_SNU', 'SNU', 'CODESNU', 'codesnuCBoxBtn', 'Код'),
                                DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
                                D('SUMAVALUE', 'Сума', 'sumavalueTxtBox'), D('PROCENTVALUE', '%'),
                                I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
-                               F('ID_KEKV', 'KEKV', 'CODEKEKV', cap='КЕКВ'),
+                               F('ID_KEKV', 'KEKV', 'CODEKEKV', 'codekekvCBoxBtn', 'КЕКВ'),
                                F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeCBox', 'Одержувач'),
-                               F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', cap='Джерело'),
+                               F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', 'codesourceCBoxBtn', 'Джерело'),
                                F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'namehosoperationTxtBoxBtn',
                                  'Господарська операція'),
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
@@ -1455,4 +1570,4 @@ def write(path, title, tables):
 
 if __name__ == '__main__':
     write(os.path.join(HERE, 'adm.sql'), 'ADM database: users, registered bases, preload list, metadata.', adm_tables())
-    write(os.path.join(HERE, 'wc.sql'), 'WC database: what the start and the wage calculation read.', wc_tables())
+    write(os.path.join(HERE, 'wc.sql'), 'WC database: the payroll tables and views, their metadata rows, procedures and the start data.', wc_tables())

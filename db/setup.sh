@@ -30,7 +30,7 @@ log() { echo "db/setup.sh: $*"; }
 # 1. The server.
 if ! pidof fbguard >/dev/null 2>&1 && ! pidof firebird >/dev/null 2>&1; then
     log "starting the Firebird server"
-    service firebird3.0 start >/dev/null
+    /etc/init.d/firebird3.0 start >/dev/null
 fi
 for _ in $(seq 1 30); do
     (exec 3<>/dev/tcp/127.0.0.1/"${WC[1]}") 2>/dev/null && break
@@ -46,10 +46,10 @@ if ! gsec -user "$USER_" -password "$PASS" -display >/dev/null 2>&1; then
     else
         # Unknown old password: set it in the security database without the server.
         log "setting the SYSDBA password in embedded mode"
-        service firebird3.0 stop >/dev/null || true
+        /etc/init.d/firebird3.0 stop >/dev/null || true
         echo "ALTER USER $USER_ PASSWORD '$PASS'; COMMIT;" |
             runuser -u firebird -- isql-fb -q -user SYSDBA /var/lib/firebird/3.0/system/security3.fdb
-        service firebird3.0 start >/dev/null
+        /etc/init.d/firebird3.0 start >/dev/null
         sleep 2
     fi
     if [ -f "$PWFILE" ]; then

@@ -41,7 +41,7 @@ namespace Talnovio.Cellinfo
         {
             this.InitializeComponent();
             // Switched only after the controls exist, and only when built with a model.
-            this.formManager.changeState(FormManagerStates.DEFAULT);
+            this.formManager.changeState(FormManagerStates.FILTRED);
         }
 
         /// <summary>

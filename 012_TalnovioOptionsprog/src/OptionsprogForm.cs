@@ -16,8 +16,8 @@ namespace Talnovio.Optionsprog
             : base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-            // Switches to the default state after the base constructor, whatever state was passed in.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // Switches to the view state after the base constructor, whatever state was passed in.
+            formManager.changeState(FormManagerStates.FILTRED);
 		}
        
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -22,8 +22,8 @@ namespace Talnovio.Props
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Forces the default state, whatever state was handed to the base constructor.
-            formManager.changeState(FormManagerStates.DEFAULT); 
+            // Forces the view state, whatever state was handed to the base constructor.
+            formManager.changeState(FormManagerStates.FILTRED); 
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

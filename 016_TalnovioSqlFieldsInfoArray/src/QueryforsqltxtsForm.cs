@@ -27,8 +27,8 @@ namespace Talnovio.SqlFieldsInfoArray
             InitializeComponent();
 
             // The base constructor runs first, so the form manager already exists when it is
-            // switched to its default state.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // switched to its view state.
+            formManager.changeState(FormManagerStates.FILTRED);
 
         }
 

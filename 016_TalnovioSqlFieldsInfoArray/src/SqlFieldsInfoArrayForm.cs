@@ -44,8 +44,8 @@ namespace Talnovio.SqlFieldsInfoArray
             base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The window opens in the default state.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // The window opens in the view state.
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
 

@@ -43,8 +43,8 @@ namespace Talnovio.statewm
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Moves the form manager to its default state once the controls exist.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // Moves the form manager to its view state once the controls exist.
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Talnovio.stateyn
             : base(model, state, manCoordinationSys) 
         {
 			InitializeComponent();
-			formManager.changeState(FormManagerStates.DEFAULT);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -33,9 +33,9 @@ namespace Talnovio.Usersprog
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // The form always opens in the DEFAULT state, whatever state was given to the base
+            // The form always opens in the view state, whatever state was given to the base
             // constructor.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

@@ -28,8 +28,8 @@ namespace Talnovio.WC.Businesstrip
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            // Switches to DEFAULT only after the layout has been built.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // Switches to the view state only after the layout has been built.
+            formManager.changeState(FormManagerStates.FILTRED);
         }
         
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

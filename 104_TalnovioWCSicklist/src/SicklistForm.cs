@@ -35,8 +35,8 @@ namespace Talnovio.WC.Sicklist
         {
             InitializeComponent();
 
-            // The list opens in the DEFAULT state.
-            formManager.changeState(FormManagerStates.DEFAULT);
+            // The list opens in the view state.
+            formManager.changeState(FormManagerStates.FILTRED);
         }
 
 

@@ -23,8 +23,8 @@ namespace Talnovio.WC.Sotrudnikmol
 		public SotrudnikmolForm(DataModel model, FormStates state, IManagerCoordinationSystem manCoordinationSys) : base(model, state, manCoordinationSys)
 		{
 			InitializeComponent();
-			// Switches the manager to DEFAULT only after the controls exist.
-			base.formManager.changeState(FormManagerStates.DEFAULT);
+			// Switches the manager to the view state only after the controls exist.
+			base.formManager.changeState(FormManagerStates.FILTRED);
 		}
 
 		protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)

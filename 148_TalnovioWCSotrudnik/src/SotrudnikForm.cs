@@ -32,7 +32,7 @@ namespace Talnovio.WC.Sotrudnik
             : base(model, state, manCoordinationSys)
         {
             InitializeComponent();
-            formManager.changeState(FormManagerStates.DEFAULT);
+            formManager.changeState(FormManagerStates.FILTRED);
             // This overrides the designer's DropDownList so users can type a department name and
             // get suggestions from the list items.
             cbDep.DropDownStyle = ComboBoxStyle.DropDown;

@@ -151,6 +151,40 @@ namespace TalnovioWC.Tests
         }
 
         [Fact]
+        public void ListWindowRowLandsInItsTable()
+        {
+            // PRIVILEGELIST (the "social relief as a list" window) edits PRIVILEGE rows.
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, "PRIVILEGELIST");
+            dm.loadData();
+            int n = dm.InsertEmptyRow();
+            DataRow row = dm.getRow(n);
+            string id = row["ID_PRIVILEGELIST"].ToString();
+            row["TYPEPRIVILEGE"] = "1";
+            row["PROCENTVALUE"] = 100.0;
+            row["BEGINDATE"] = new DateTime(2026, 1, 1);
+            dm.UpdateData(UpdateType.INSERT);
+            dm.ApplyChanges();
+
+            ArrayList errors = null;
+            using (FbConnection c = wc.getNewConnection(ref errors))
+            {
+                c.Open();
+                using (FbTransaction tr = c.BeginTransaction())
+                {
+                    Assert.Equal(100.0, Convert.ToDouble(new FbCommand("select PROCENTVALUE from PRIVILEGE where ID_PRIVILEGE = " + id, c, tr).ExecuteScalar()));
+                }
+            }
+
+            DataModel again = model(wc, "PRIVILEGELIST");
+            again.loadData();
+            DataRow stored = again.findFirstRow("ID_PRIVILEGELIST", id);
+            again.deleteRow(again.findRow(stored), true);
+            again.UpdateData(UpdateType.DELETE);
+            again.ApplyChanges();
+        }
+
+        [Fact]
         public void EveryDescribedWcTableSelects()
         {
             ManagerConnectionSystem wc = wcConnection();
@@ -235,7 +269,7 @@ namespace TalnovioWC.Tests
                     Assert.Equal(1000.0, (double)scalar(c, tr, "select (select ss.sumsnu from getsumsnu_ex2(s.id_sotrudnik, 1, 1, @D) ss)" + from, month));
                     Assert.Equal(50.0, (double)scalar(c, tr, "select (select sumsaldo from getsimplesaldo(s.id_sotrudnik, @D))" + from, month));
                     Assert.Equal(780.0, (double)scalar(c, tr, "select p.SUM_DIFF" + from.Replace(" where", " left join get_jcalc_sum_nuch_udr_diff(s.id_sotrudnik, null) p on p.Id_sotrudnik = s.id_sotrudnik where"), null));
-                    Assert.Equal("320", (string)scalar(c, tr, "select (select pgetcode.codesnu from getcodesnu(3) pgetcode)" + from, null));
+                    Assert.Equal(320, Convert.ToInt32(scalar(c, tr, "select (select pgetcode.codesnu from getcodesnu(3) pgetcode)" + from, null)));
                     Assert.Equal(2L, Convert.ToInt64(scalar(c, tr, "select count(*) from getjournalnak(@D) where ID_SOTRUDNIK = " + idSotr, month)));
                 }
                 finally

@@ -20,7 +20,7 @@ namespace Talnovio.WC.TypeCashDoc
             : base(model, state, manCoordinationSys)
         {
 			InitializeComponent();
-			formManager.changeState(FormManagerStates.DEFAULT);
+			formManager.changeState(FormManagerStates.FILTRED);
 		}
 
         protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
