@@ -174,7 +174,7 @@ namespace Talnovio.SimpleReport
             {
                 folder = null;
             }
-            return string.IsNullOrEmpty(folder) ? reportName : folder + "\\" + reportName;
+            return folder + "\\" + reportName;
         }
 
         /// <summary>Fills the data, takes the template, binds the data and prepares the report.</summary>
