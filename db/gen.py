@@ -586,6 +586,112 @@ REPORT_PROCEDURES = REPORT_PROCEDURES.replace('%(journals)s', ''.join(
         ('GET_PN_FROM_JOURNALS_FOR_SOTR', "J.CODESNU IN (681, 6810)")]))
 
 
+# The ESV/NFZP report sums (091 ReportNfzp, 092 ReportNfzp2), all selectable, one column SUMMA, for one finance
+# source (JOURNAL*.ID_SOURS) and one department (SOTRUDNIK.ID_DEPARTMANTS) as the reports group them; tp is the
+# NFZP type 5..10 (JOURNAL*.ID_TYPENFZP of the employer's charge rows, DataSetForWageCalc.AddNFZPInJournalcalczp).
+# <KIND> = the base of the charge of type tp, summed over the accruals (codes above 2000) the way the calculation
+# builds it (WageCalc.7.cs createBaseForTaxFromJournal / createBaseForChFromJournal, WageCalc.6.cs calcTax):
+# ESVTAXCALC accruals split by the SNU group (71-73 sick pay, 81 civil contracts) and the employee's ESV type
+# (TYPEESV.NTYPEESV, "1" when none) and assurance type; <KIND>_UDER = the employee's deduction with the given
+# code for the same employees; NFZP = the employer's charge rows of type tp (the name, not tp, picks the base).
+# GET_SUM_*: JOURNALCALCZP; *2 of 091 add the employee's ID_TYPEESV. G_SUM_*: one employee, JOURNALCALCZP, all
+# months / 2 = months up to 31.12.2015 / 3 = months after. GN_SUM_*: one employee, the journal of the month
+# CALCDATE (GETJOURNALNAK) for the months BEGDATE..ENDDATE.
+NFZP_GROUP = "COALESCE(G.NTYPEGROUPSNU, '')"
+NFZP_TYPEESV = "COALESCE(E.NTYPEESV, '1')"
+NFZP_OTHER_GROUP = "%s NOT IN ('71', '72', '73', '81')" % NFZP_GROUP
+NFZP_NOT_SICK = "N.ESVTAXCALC = '1' AND " + NFZP_OTHER_GROUP
+NFZP_KINDS = [
+    # (name in GET_SUM_/G_SUM_/GN_SUM_, name of the _UDER procedure, accrual condition, employee condition)
+    ('PROFTAX', 'PROFTAX_UDER', "N.PROFCHERGE = 1", "S.PROFTAXCALC = '1'"),
+    ('ESV_FIZ_GOS_NOT_SICK', 'ESV_FIZ_GOS_NT_SICK_UDR', NFZP_NOT_SICK,
+     "%s IN ('1', '2') AND S.ID_TYPEASSURANCE = 1" % NFZP_TYPEESV),
+    ('ESV_SICK', 'ESV_SICK_UDER', "N.ESVTAXCALC = '1' AND %s IN ('71', '72', '73')" % NFZP_GROUP,
+     "%s IN ('1', '2', '6')" % NFZP_TYPEESV),
+    ('FZP_INVALID_NOT_SICK', 'FZP_INVALID_NT_SICK_UDR', NFZP_NOT_SICK, "S.ID_TYPEASSURANCE = 2"),
+    ('ESV_CPH', 'ESV_CPH_UDER',
+     "N.ESVTAXCALC = '1' AND (%s = '81' OR (%s AND %s = '4' AND S.ID_TYPEASSURANCE IS DISTINCT FROM 2))"
+     % (NFZP_GROUP, NFZP_OTHER_GROUP, NFZP_TYPEESV), None),
+    ('VOEN_ATT', 'VOEN_ATT_UDER', NFZP_NOT_SICK,
+     "%s = '3' AND S.ID_TYPEASSURANCE IS DISTINCT FROM 2" % NFZP_TYPEESV),
+]
+# 091 "2" names that are spelled differently from the rest of their family.
+NFZP_NAMES_091_2 = {'GET_SUM_ESV_FIZ_GOS_NT_SICK_UDR2': 'GET_SUM_ESV_FZ_GOS_NT_SICK_UDR2',
+                    'GET_SUM_FZP_INVALID_NT_SICK_UDR2': 'GET_SUM_FZP_INVLID_NT_SICK_UDR2'}
+NFZP_BASE = 'ID_SOURCEFINANCE INTEGER, ID_DEPARTMANTS INTEGER'
+NFZP_PERIOD = 'CALCDATE DATE, BEGDATE DATE, ENDDATE DATE'
+
+
+def nfzp_proc(name, params, source, conds):
+    return ('CREATE PROCEDURE %s (%s)\n  RETURNS (SUMMA DOUBLE PRECISION) AS\nBEGIN\n'
+            '  SELECT COALESCE(SUM(J.S), 0) FROM %s J\n'
+            '    JOIN SOTRUDNIK S ON S.ID_SOTRUDNIK = J.ID_SOTRUDNIK\n'
+            '    LEFT JOIN TYPEESV E ON E.ID_TYPEESV = S.ID_TYPEESV\n'
+            '    LEFT JOIN SNU N ON N.ID_SNU = J.ID_SNU\n'
+            '    LEFT JOIN TYPEGROUPSNU G ON G.ID_TYPEGROUPSNU = N.GROUPSNU\n'
+            '    WHERE J.ID_SOURS IS NOT DISTINCT FROM :ID_SOURCEFINANCE\n'
+            '      AND S.ID_DEPARTMANTS IS NOT DISTINCT FROM :ID_DEPARTMANTS\n'
+            '      AND %s\n'
+            '    INTO :SUMMA;\n  SUSPEND;\nEND^\n') % (name, params, source, '\n      AND '.join(c for c in conds if c))
+
+
+def nfzp_procedures():
+    out = []
+    live = "COALESCE(J.RECINDICATION, '0') <> '1'"
+    # (prefix, suffix, extra parameters after tp[, codesnu], source, extra conditions)
+    variants = [
+        ('GET_SUM_', '', '', 'JOURNALCALCZP', [live]),
+        ('GET_SUM_', '2', '', 'JOURNALCALCZP', [live, 'S.ID_TYPEESV = :ID_TYPEESV']),
+        ('G_SUM_', '', ', ID_SOTRUDNIK INTEGER', 'JOURNALCALCZP', [live, 'J.ID_SOTRUDNIK = :ID_SOTRUDNIK']),
+        ('G_SUM_', '2', ', ID_SOTRUDNIK INTEGER', 'JOURNALCALCZP',
+         [live, 'J.ID_SOTRUDNIK = :ID_SOTRUDNIK', "J.DATEU <= DATE '2015-12-31'"]),
+        ('G_SUM_', '3', ', ID_SOTRUDNIK INTEGER', 'JOURNALCALCZP',
+         [live, 'J.ID_SOTRUDNIK = :ID_SOTRUDNIK', "J.DATEU > DATE '2015-12-31'"]),
+        ('GN_SUM_', '', ', ID_SOTRUDNIK INTEGER, ' + NFZP_PERIOD, 'GETJOURNALNAK(:CALCDATE)',
+         ['J.ID_SOTRUDNIK = :ID_SOTRUDNIK', 'J.DATEU BETWEEN :BEGDATE AND :ENDDATE']),
+    ]
+    for prefix, suffix, more, source, extra in variants:
+        # 091's "2" procedures take the ESV type before tp: (sf, dep, id_typeesv, tp[, codesnu]).
+        head = NFZP_BASE + (', ID_TYPEESV INTEGER' if prefix == 'GET_SUM_' and suffix == '2' else '')
+        out.append(nfzp_proc(prefix + 'NFZP' + suffix, head + ', TP INTEGER' + more, source,
+                             extra + ['J.ID_TYPENFZP = :TP']))
+        for kind, uder, accrual, employee in NFZP_KINDS:
+            out.append(nfzp_proc(prefix + kind + suffix, head + ', TP INTEGER' + more, source,
+                                 extra + ['J.ID_TYPENFZP IS NULL', 'J.CODESNU > 2000', accrual, employee]))
+            name = prefix + uder + suffix
+            out.append(nfzp_proc(NFZP_NAMES_091_2.get(name, name), head + ', TP INTEGER, CODESNU INTEGER' + more,
+                                 source, extra + ['J.ID_TYPENFZP IS NULL', 'J.CODESNU = :CODESNU', employee]))
+    return ''.join(out)
+
+
+# The income and the income tax of one employee for the three months of a quarter, by income type
+# (072 CreateDataFrom1DFForm.getSumFromZP, the stored-procedure path): accruals (codes above 2000) of JOURNALNAK
+# by SNU.TYPEDOHOD -> TYPECODESNU.NTYPECODESNU, and the deductions (codes below 2000) whose SNU group number is
+# that income type, as the form's inline variant of the same query sums them.
+TYPEDOHOD_PROC = """CREATE PROCEDURE GET_TYPEDOHOD_SUM_FROM_SOTR_JN (DATER1 DATE, DATER2 DATE, DATER3 DATE, ID_SOTRUDNIK INTEGER)
+  RETURNS (SUMDOHOD_OUT DOUBLE PRECISION, SUMNALOG_OUT DOUBLE PRECISION, NTYPEDOHOD_OUT VARCHAR(10)) AS
+BEGIN
+  FOR SELECT T.NTYPECODESNU, SUM(J.S) FROM JOURNALNAK J
+        LEFT JOIN SNU N ON N.ID_SNU = J.ID_SNU
+        LEFT JOIN TYPECODESNU T ON T.ID_TYPECODESNU = N.TYPEDOHOD
+        WHERE J.ID_SOTRUDNIK = :ID_SOTRUDNIK AND J.DATER IN (:DATER1, :DATER2, :DATER3) AND N.CODESNU > 2000
+          AND COALESCE(J.RECINDICATION, '0') <> '1'
+        GROUP BY T.NTYPECODESNU
+      INTO :NTYPEDOHOD_OUT, :SUMDOHOD_OUT
+  DO BEGIN
+    SELECT COALESCE(SUM(J.S), 0) FROM JOURNALNAK J
+      LEFT JOIN SNU N ON N.ID_SNU = J.ID_SNU
+      LEFT JOIN TYPEGROUPSNU G ON G.ID_TYPEGROUPSNU = N.GROUPSNU
+      WHERE J.ID_SOTRUDNIK = :ID_SOTRUDNIK AND J.DATER IN (:DATER1, :DATER2, :DATER3) AND N.CODESNU < 2000
+        AND COALESCE(J.RECINDICATION, '0') <> '1' AND G.NTYPEGROUPSNU = :NTYPEDOHOD_OUT
+      INTO :SUMNALOG_OUT;
+    SUSPEND;
+  END
+END^
+"""
+REPORT_PROCEDURES = REPORT_PROCEDURES.replace('SET TERM ; ^', nfzp_procedures() + TYPEDOHOD_PROC + 'SET TERM ; ^')
+
+
 def wc_tables():
     ts = framework_tables() + state_tables()
     # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
