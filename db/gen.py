@@ -735,7 +735,9 @@ def wc_tables():
                            BEGINDATE='2000-01-01', ENDDATE='2099-12-31', INFO='Картка працівника'),
                       dict(ID_OPTIONSPROG=3, NAMEOPTIONSPROG='ISCALCESV2015AFTER2016', VALUEOPTIONSPROG='YES',
                            BEGINDATE='2000-01-01', ENDDATE='2099-12-31',
-                           INFO='Розрахунок ЄСВ за правилами 2016 року')]))
+                           INFO='Розрахунок ЄСВ за правилами 2016 року'),
+                      dict(ID_OPTIONSPROG=4, NAMEOPTIONSPROG='NEWTEST', VALUEOPTIONSPROG='NO',
+                           BEGINDATE='2000-01-01', ENDDATE='2099-12-31', INFO='Перевірний розрахунок у картці працівника')]))
     # The calculation month: the first day of the month in which the databases are set up.
     ts.append(T('CURDATECALCZP', [DT('DCURDATECALCZP', 'Місяць розрахунку', 'dcurdatecalczpDTxtBox', notnull=1)],
                 rows=[dict(ID_CURDATECALCZP=1,
@@ -805,9 +807,9 @@ def wc_tables():
     source_ops = ['ID_WAGES', 'ID_PNTAX', 'ID_PENSIONTAX', 'ID_OUTWORKTAX', 'ID_SOCIALTAX', 'ID_PROFTAX',
                   'ID_ESVTAX', 'ID_ATOTAX', 'ID_PAYCASHIER', 'ID_PAYBANK', 'ID_PENSIONCHERGE', 'ID_SOCIALCHERGE',
                   'ID_OUTWORKCHERGE', 'ID_ACCIDENTCHERGE', 'ID_PROFCHERGE', 'ID_ESVCHERGE', 'ID_ESV_INVLD_CHERGE']
-    ts.append(T('SOURCEFINANCE', [V('CODESOURCE', 10, 'Код', notnull=1, width=60),
-                                  V('NAMESOURCE', 200, 'Джерело фінансування', width=250),
-                                  V('KPK', 20, 'КПК'),
+    ts.append(T('SOURCEFINANCE', [V('CODESOURCE', 10, 'Код', 'codesourceTxtBox', notnull=1, width=60),
+                                  V('NAMESOURCE', 200, 'Джерело фінансування', 'namesourceTxtBox', width=250),
+                                  V('KPK', 20, 'КПК', 'kpkTxtBox'),
                                   I('ISCALCDIRECT', 'Прямий розрахунок', width=60)]
                 + [I(n, vis=0) for n in source_ops],
                 order='SOURCEFINANCE.CODESOURCE',
@@ -864,10 +866,12 @@ def wc_tables():
                                   D('STAVKA', 'Ставка, %', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
                 rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=1.5,
                            MINTAX=0)]))
-    ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', notnull=1, width=250), V('INN', 10, 'ІПН'),
-                             V('ADRESS', 255, 'Адреса', width=250), D('POSTAGE', 'Поштовий збір, %'),
-                             V('NREESTR', 20, 'Номер у реєстрі'),
-                             F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', cap='Вид утримання')],
+    ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', 'fioremitteeTxtBox', notnull=1, width=250),
+                             V('INN', 10, 'ІПН', 'innTxtBox'),
+                             V('ADRESS', 255, 'Адреса', 'adressTxtBox', width=250),
+                             D('POSTAGE', 'Поштовий збір, %', 'postageTxtBox'),
+                             V('NREESTR', 20, 'Номер у реєстрі', 'nreestrTxtBox'),
+                             F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox', cap='Вид утримання')],
                 order='REMITTEE.FIOREMITTEE'))
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
@@ -1028,7 +1032,7 @@ def wc_tables():
                                       notnull=1, width=250),
                                     V('CODE', 10, 'Код', 'codeTxtBox', width=60)],
                 order='TYPEBALANCEDOC2.NTYPEBALANCEDOC2'))
-    ts.append(T('TYPESCHET', [V('NTYPESCHET', 100, 'Вид рахунку', notnull=1, width=200)],
+    ts.append(T('TYPESCHET', [V('NTYPESCHET', 100, 'Вид рахунку', 'ntypeschetTxtBox', notnull=1, width=200)],
                 order='TYPESCHET.NTYPESCHET'))
     ts.append(T('SCHET', [V('NSCHET', 10, 'Рахунок', 'nschetTxtBox', notnull=1, width=60),
                           V('SUBSCHET', 10, 'Субрахунок', 'subschetTxtBox', width=60),
@@ -1137,14 +1141,14 @@ def wc_tables():
                    for i in range(1, 12)],
                 order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
     ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
-                          DT('DATEGRAPH', 'Місяць', notnull=1),
-                          I('WORKDAYS', 'Дні'), D('WORKHOURS', 'Години'),
-                          D('NIGHTHOURS', 'Нічні'), D('HOLIDAYHOURS', 'Святкові'),
+                          DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
+                          I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
+                          D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox'),
                           D('WORKMIXHOURS', 'Години суміщення'), I('WORKMIXDAYS', 'Дні суміщення'),
                           D('WORKOVERTIMEHOURS', 'Надурочні'), D('WORKVACATIONHOURS', 'Години відпустки'),
                           D('DUTYHOURS', 'Чергування'),
-                          I('VACATIONDAYS', 'Відпустка'), I('ADMVACATIONDAYS', 'Відпустка без збереження'),
-                          I('HOSPITALDAYS', 'Лікарняні')],
+                          I('VACATIONDAYS', 'Відпустка', 'vacationdaysTxtBox'), I('ADMVACATIONDAYS', 'Відпустка без збереження', 'admvacationdaysTxtBox'),
+                          I('HOSPITALDAYS', 'Лікарняні', 'hospitaldaysTxtBox')],
                 master='SOTRUDNIK', order='TABEL.DATEGRAPH'))
     ts.append(T('CONSTANTCH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                                DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
@@ -1185,8 +1189,8 @@ def wc_tables():
                               I('CONUTCHILDREN', 'Дітей', 'countchildrenTxtBox')],
                 master='SOTRUDNIK', order='PRIVILEGE.BEGINDATE'))
     ts.append(T('SALDO', [I('ID_SOTRUDNIK', vis=0),
-                          F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', cap='Джерело'),
-                          DT('ONDATESALDO', 'На дату'), D('SUMDEB', 'Дебет'), D('SUMKRE', 'Кредит')],
+                          F('ID_SOURCEFINANCE', 'SOURCEFINANCE', 'NAMESOURCE', 'sourcefinanceCBox', cap='Джерело'),
+                          DT('ONDATESALDO', 'На дату', 'ondatesaldoDTxtBox'), D('SUMDEB', 'Дебет', 'sumdebTxtBox'), D('SUMKRE', 'Кредит', 'sumkreTxtBox')],
                 order='SALDO.ONDATESALDO'))
     journal = [I('ID_SOTRUDNIK', vis=0), F('ID_SNU', 'SNU', 'NAMESNU', cap='Нарахування'),
                I('CODESNU', 'Код'), DT('DATER', 'Місяць розрахунку'), DT('DATEU', 'За місяць'),
@@ -1208,7 +1212,7 @@ def wc_tables():
                                I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
                                I('D', 'Днів', 'dTxtBox', width=40)],
                 master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
-    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць'),
+    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
                                      D('INDEXVALUE', 'Індекс'), D('SUMINDEX', 'Сума індексації')],
                 master='SOTRUDNIK', order='INDEXSATIONWAGES.MONTHINDEX'))
     ts.append(T('INDEXZP', [DT('FROMMONTH', 'З місяця', 'frommonthDTxtBox'), D('INDEXFORZP', 'Індекс', 'indexforzpTxtBox')],
@@ -1366,7 +1370,7 @@ def wc_tables():
                                  DT('DATECREATE', 'Створено', vis=0)],
                 order='BALANCESALDO.DATESALDO'))
     ts.append(T('VIDNALOGNAKLAD', [V('NVIDNALOGNAKLAD', 10, 'Код', width=60),
-                                   V('NAMEVIDNALOGNAKLAD', 200, 'Вид податкової накладної', notnull=1, width=250)]))
+                                   V('NAMEVIDNALOGNAKLAD', 200, 'Вид податкової накладної', 'namevidnalognakladTxtBox', notnull=1, width=250)]))
     ts.append(T('NALOGNAKLAD', [V('NNALOGNAKLAD', 20, 'Номер', 'nnalognakladTxtBox', notnull=1, width=60),
                                 DT('DATANALOGNAKLAD', 'Дата', 'datanalognakladDTxtBox', notnull=1),
                                 DT('PERIODNALOGNAKLAD', 'Період', 'periodnalognakladDTxtBox'),
@@ -1492,11 +1496,11 @@ def wc_tables():
     recalc += [DT('DATEMONTH%d' % m, 'Місяць %d' % m, vis=0) for m in range(1, 13)]
     ts.append(T('RECALCPN', recalc, order='RECALCPN.DATERECALCPN'))
     ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
-                            V('NUMBERPRIKAZ', 20, 'Наказ'), DT('DATEPRIKAZ', 'Дата наказу'),
-                            DT('BEGINDATEONLEAVE', 'З', notnull=1), DT('ENDDATEONLEAVE', 'По', notnull=1),
-                            I('COUNTDAYSONLEAVE', 'Днів'), DT('BEGINPERIODONLEAVE', 'Період роботи з'),
-                            DT('ENDPERIODONLEAVE', 'Період роботи по'), D('SUMMEDIUM', 'Середня'),
-                            D('SUMONLEAVE', 'Сума'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
+                            V('NUMBERPRIKAZ', 20, 'Наказ', 'numberprikazTxtBox'), DT('DATEPRIKAZ', 'Дата наказу', 'dateprikazDTxtBox'),
+                            DT('BEGINDATEONLEAVE', 'З', 'begindateonleaveDTxtBox', notnull=1), DT('ENDDATEONLEAVE', 'По', 'enddateonleaveDTxtBox', notnull=1),
+                            I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
+                            DT('ENDPERIODONLEAVE', 'Період роботи по', 'endperiodonleaveDTxtBox'), D('SUMMEDIUM', 'Середня', 'summediumTxtBox'),
+                            D('SUMONLEAVE', 'Сума', 'sumonleaveTxtBox'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
                             D('SUMMONTHONLEAVE', 'Сума за місяць', vis=0), DT('DATEMONTHONLEAVE', 'Місяць', vis=0),
                             I('COUNTDAYSMONTHONLEAVE', 'Днів у місяці', vis=0), I('COUNTWORKDAYS', 'Робочих днів', vis=0),
                             I('COUNTWORKMONTH', 'Місяців', vis=0), I('COUNTCALENDARDAYFORWORK', 'Календарних днів', vis=0),
@@ -1514,7 +1518,8 @@ def wc_tables():
     ts.append(T('HOSOPERATIONSDET', [V('NHOSOPERATIONSDET', 20, 'Номер')], master='HOSOPERATIONS',
                 order='HOSOPERATIONSDET.NHOSOPERATIONSDET'))
     for name in ['TYPEORDERDOC', 'TYPEORDERDOCFORONCE']:
-        ts.append(T(name, [V('N' + name, 10, 'Код', width=60), V('NAME' + name, 200, 'Вид наказу', notnull=1, width=250),
+        ts.append(T(name, [V('N' + name, 10, 'Код', 'n' + name.lower() + 'TxtBox', width=60),
+                           V('NAME' + name, 200, 'Вид наказу', 'name' + name.lower() + 'TxtBox', notnull=1, width=250),
                            F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name)))
     ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
                                      DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
@@ -1535,19 +1540,19 @@ def wc_tables():
                                     D('AMOUNT', 'Сума', 'amountTxtBox')],
                 master='ORDERDOCFORONCE', order='ORDERONCEDOCDET.ID_ORDERONCEDOCDET',
                 more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
-    ts.append(T('DFMASTER', [F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', cap='Вид звіту'),
-                             I('DFYEAR', 'Рік', width=50), I('DFKVARTAL', 'Квартал', width=50),
-                             I('DFPORCIYA', 'Порція', width=50), DT('EDITDATE', 'Дата'),
-                             V('NAMEORG', 200, 'Організація', width=250), V('OKPOORG', 10, 'ЄДРПОУ'),
-                             V('NTYPEORG', 10, 'Вид організації', vis=0), V('ADRESS', 255, 'Адреса', vis=0),
-                             V('NAMENALOG', 200, 'Податкова', vis=0), V('OKPONALOG', 10, 'Код податкової', vis=0),
-                             V('FIODIRECTOR', 100, 'Керівник', vis=0), V('INNDIRECTOR', 10, 'ІПН керівника', vis=0),
-                             V('PHONEDIRECTOR', 30, 'Телефон керівника', vis=0),
-                             V('FIOBUH', 100, 'Бухгалтер', vis=0), V('INNBUH', 10, 'ІПН бухгалтера', vis=0),
-                             V('PHONEBUH', 30, 'Телефон бухгалтера', vis=0),
-                             I('SOTRSHTAT', 'Штатних', vis=0), I('SOTROUT', 'Позаштатних', vis=0),
-                             D('FOND_ATO_M', 'Фонд АТО (м)', vis=0), D('FOND_ATO_P', 'Фонд АТО (п)', vis=0),
-                             D('ATO_TAX_M', 'Податок АТО (м)', vis=0), D('ATO_TAX_P', 'Податок АТО (п)', vis=0)],
+    ts.append(T('DFMASTER', [F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', 'typedfreportCBox', cap='Вид звіту'),
+                             I('DFYEAR', 'Рік', 'dfyearTxtBox', width=50), I('DFKVARTAL', 'Квартал', 'dfkvartalTxtBox', width=50),
+                             I('DFPORCIYA', 'Порція', 'dfporciyaTxtBox', width=50), DT('EDITDATE', 'Дата', 'editdateDTxtBox'),
+                             V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', width=250), V('OKPOORG', 10, 'ЄДРПОУ', 'okpoorgTxtBox'),
+                             V('NTYPEORG', 10, 'Вид організації', 'ntypeorgTxtBox', vis=0), V('ADRESS', 255, 'Адреса', 'adressTxtBox', vis=0),
+                             V('NAMENALOG', 200, 'Податкова', 'namenalogTxtBox', vis=0), V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox', vis=0),
+                             V('FIODIRECTOR', 100, 'Керівник', 'fiodirectorTxtBox', vis=0), V('INNDIRECTOR', 10, 'ІПН керівника', 'inndirectorTxtBox', vis=0),
+                             V('PHONEDIRECTOR', 30, 'Телефон керівника', 'phonedirectorTxtBox', vis=0),
+                             V('FIOBUH', 100, 'Бухгалтер', 'fiobuhTxtBox', vis=0), V('INNBUH', 10, 'ІПН бухгалтера', 'innbuhTxtBox', vis=0),
+                             V('PHONEBUH', 30, 'Телефон бухгалтера', 'phonebuhTxtBox', vis=0),
+                             I('SOTRSHTAT', 'Штатних', 'sotrshtatTxtBox', vis=0), I('SOTROUT', 'Позаштатних', 'sotroutTxtBox', vis=0),
+                             D('FOND_ATO_M', 'Фонд АТО (м)', 'fond_ato_mTxtBox', vis=0), D('FOND_ATO_P', 'Фонд АТО (п)', 'fond_ato_pTxtBox', vis=0),
+                             D('ATO_TAX_M', 'Податок АТО (м)', 'ato_tax_mTxtBox', vis=0), D('ATO_TAX_P', 'Податок АТО (п)', 'ato_tax_pTxtBox', vis=0)],
                 order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True))
     ts.append(T('DFDET', [I('NP', 'N', width=40), V('TIN', 10, 'ІПН'), D('S_NAR', 'Нараховано'), D('S_DOX', 'Виплачено'),
                           D('S_TAXN', 'Податок нарахований'), D('S_TAXP', 'Податок перерахований'),
@@ -1570,8 +1575,8 @@ def wc_tables():
                                       C('LOGIC_INFO', 'BLOB')], meta=False))
 
     # The advances of one employee on the employee card: the lines of the advance documents.
-    ts.append(T('PREPAYMENTFORSOTR', [I('ID_PREPAYMENT', vis=0), D('S', 'Нараховано'), D('SFORPAY', 'До виплати'),
-                                      D('SUMPNTAX', 'ПДФО'), D('WTAX', 'Військовий збір'), D('SUMESVTAX', 'ЄСВ')],
+    ts.append(T('PREPAYMENTFORSOTR', [I('ID_PREPAYMENT', vis=0), D('S', 'Нараховано', 'sTxtBox'), D('SFORPAY', 'До виплати', 'sforpayTxtBox'),
+                                      D('SUMPNTAX', 'ПДФО', 'sumpntaxTxtBox'), D('WTAX', 'Військовий збір', 'wtaxTxtBox'), D('SUMESVTAX', 'ЄСВ', 'sumesvtaxTxtBox')],
                 view_of='PREPAYMENTDET', master='SOTRUDNIK', doc=True, order='PREPAYMENT.DATEPREPAYMENT',
                 more=[('PREPAYMENT', 'PREPAYMENT.ID_PREPAYMENT = PREPAYMENTFORSOTR.ID_PREPAYMENT',
                        [DT('DATEPREPAYMENT', 'Дата')])]))

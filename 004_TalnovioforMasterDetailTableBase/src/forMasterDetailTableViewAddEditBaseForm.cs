@@ -306,7 +306,7 @@ namespace Talnovio.forMasterDetailTableBaseForm
             if (this.ManagerCoordinationSys == null) return false;
             var managerConnectionSystem=this.managerCoordinationSystem.getManagerConnectionSystem();
             if (managerConnectionSystem == null) return false;
-            else if (!managerConnectionSystem.DataBaseNotDependedFromYear()) return true;
+            else if (managerConnectionSystem.DataBaseNotDependedFromYear()) return true;
             else
             {
                 var tmpBaseDm = this.dataModel;

@@ -25,10 +25,10 @@ namespace Talnovio.WC.Sotrudnik
             ArrayList error = new ArrayList();
             AutorisationSystem autoSys = dataModel.getAutorisationSystem();
             setFillingAddEditingProperies(activeRow);
-            createDependedDataModel(ref dataModel, mCoordSys, idMasterTable, ref error, ref autoSys);
-            detailDataModel = oncechDM;
-
             dataSetForWageCalc = mCoordSys.getSingletonDataSetForWageCalc(ref openSelectFunctions);
+            setBegValueCompState();
+            createDependedDataModel(ref dataModel, mCoordSys, idMasterTable, ref error, ref autoSys);
+            detailDataModel = constantchDM;
 
             dgv = new DataGridView();
             dgv.Dock = DockStyle.Fill;
@@ -36,8 +36,8 @@ namespace Talnovio.WC.Sotrudnik
             dgv.AllowUserToAddRows = false;
             dgv.AllowUserToDeleteRows = false;
             dgv.Visible = false;
+            dgv.Parent = this;
 
-            setBegValueCompState();
             setBegVisibleCompState();
 
             formManager = new FormManager(this, getCurWorkingDbGrid());

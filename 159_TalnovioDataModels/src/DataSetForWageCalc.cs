@@ -1132,8 +1132,10 @@ namespace Talnovio.DataModels
             string nTypeEsvtax = "1";
             if (curSotrudnik.Length > 0)
             {
-                // An empty ID_TYPEESV makes the filter expression invalid, and Select throws.
-                drEsvTax = getDataSetForWageCalc().Tables["TYPEESV"].Select("ID_TYPEESV = " + curSotrudnik[0]["ID_TYPEESV"].ToString());
+                string idTypeEsv = curSotrudnik[0]["ID_TYPEESV"].ToString();
+                // An empty ID_TYPEESV is searched as 0.
+                if (string.IsNullOrEmpty(idTypeEsv)) idTypeEsv = "0";
+                drEsvTax = getDataSetForWageCalc().Tables["TYPEESV"].Select("ID_TYPEESV = " + idTypeEsv);
                 if (drEsvTax.Length > 0)
                 {
                     nTypeEsvtax = drEsvTax[0]["NTYPEESV"].ToString();
