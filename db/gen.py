@@ -1148,7 +1148,8 @@ def wc_tables():
                           D('WORKOVERTIMEHOURS', 'Надурочні'), D('WORKVACATIONHOURS', 'Години відпустки'),
                           D('DUTYHOURS', 'Чергування'),
                           I('VACATIONDAYS', 'Відпустка', 'vacationdaysTxtBox'), I('ADMVACATIONDAYS', 'Відпустка без збереження', 'admvacationdaysTxtBox'),
-                          I('HOSPITALDAYS', 'Лікарняні', 'hospitaldaysTxtBox')],
+                          I('HOSPITALDAYS', 'Лікарняні', 'hospitaldaysTxtBox'), I('CALC', 'Розрахувати', vis=0)]
+                + [V('D%d' % d, 10, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
                 master='SOTRUDNIK', order='TABEL.DATEGRAPH'))
     ts.append(T('CONSTANTCH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                                DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
