@@ -60,6 +60,10 @@ fi
 
 isql() { isql-fb -q -bail -user "$USER_" -password "$PASS" "$@"; }
 
+# The WC database lies in a folder of its own: the exports keep their DBF templates (_etalon_dbf)
+# and write their files (_export) beside it.
+install -d -o firebird -g firebird "$(dirname "${WC[2]}")" "$(dirname "${ADM[2]}")"
+
 # 3. The databases.
 create() { # host port path script extra-sql
     local dsn="$1/$2:$3"
