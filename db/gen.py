@@ -1169,7 +1169,8 @@ def wc_tables():
                                  'Господарська операція', show_as='NAMEHOSPERATION'),
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE',
-                more=[('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
+                more=[('SNU', None, [V('NAMESNU', 200, 'Назва')]),
+                      ('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
     ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                            DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
                            D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),

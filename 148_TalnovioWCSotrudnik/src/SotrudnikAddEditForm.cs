@@ -1213,6 +1213,7 @@ namespace Talnovio.WC.Sotrudnik
         private void SotrudnikAddEditForm_Load(object sender, EventArgs e)
         {
             startLoadDataInThread();
+            calcDateValue = getCurDateCalZP().ToShortDateString();
             // The selected tab is the general one at this point, so showConstnach runs against the
             // constant accruals that were loaded synchronously.
             getDetailDataModelForSotrudnikTabControl();
