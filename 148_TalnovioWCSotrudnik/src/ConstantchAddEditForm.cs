@@ -241,6 +241,8 @@ namespace Talnovio.WC.Sotrudnik
             var combobx = extendedCbox.getComboBox();
 
             string groupValue = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref combobx, "GROUPSNU");
+            // Mono validates the box when the window opens or closes, before a code is chosen.
+            if (groupValue == null) return;
 
             int groupValueInt = -1;
             

@@ -21,9 +21,8 @@ namespace Talnovio.SystemFunctions
                 {
                     if (ind >= 0) //если выбран элемент (была возможность, что ComboBox - создан, но пустой)
                     {
-                        // Rows are taken by position, so the list order must match the table's row
-                        // order.
-                        rv = dt.Rows[ind][fieldName].ToString();
+                        // The list shows the table's default view, so the row is taken from it.
+                        rv = dt.DefaultView[ind][fieldName].ToString();
                     }
                 }
                 catch (Exception ex)
