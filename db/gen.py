@@ -944,7 +944,17 @@ def wc_tables():
                        ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
-                       ('780', 'Профспілкові внески за заявою', 8)])]))
+                       ('780', 'Профспілкові внески за заявою', 8)])]
+                # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
+                # CreateWithoutVacationForm).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
+                                              (17033, '2311', 'Відпускні за наступні місяці'),
+                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -1116,9 +1126,10 @@ def wc_tables():
         V('BANKACCOUNT', 34, 'Рахунок', 'bankaccountTxtBox'),
         FLAG('PROFTAXCALC', 'Член профспілки', 'proftaxcalcCBox'),
         FLAG('OUTWORKTAXCALC', 'Внесок на безробіття'),
-        V('SEX', 1, 'Стать', 'sexCBox', width=40),
-        V('SOTRUDNIK_TYPE', 10, 'Вид працівника', 'sotrudniktypeCBox'),
-        V('NATIONALITY', 50, 'Громадянство', 'nationalityCBox', vis=0),
+        # The hire windows (067, 070) store the ids of STATEWM, TYPEWORKSOTRUDNIK and STATEYN here.
+        F('SEX', 'STATEWM', 'VALUESTATEWM', 'sexCBox', 'Стать', width=60),
+        F('SOTRUDNIK_TYPE', 'TYPEWORKSOTRUDNIK', 'NAMETYPEWORKSOTRUDNIK', 'sotrudniktypeCBox', 'Вид працівника'),
+        F('NATIONALITY', 'STATEYN', 'VALUESTATEYN', 'nationalityCBox', 'Укр. громадянство', width=60),
         I('CODESNU', 'Основне нарахування', vis=0),
         I('ID_SNU', vis=0),
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
@@ -1214,9 +1225,16 @@ def wc_tables():
                                I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
                                I('D', 'Днів', 'dTxtBox', width=40)],
                 master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
-    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
-                                     D('INDEXVALUE', 'Індекс'), D('SUMINDEX', 'Сума індексації')],
-                master='SOTRUDNIK', order='INDEXSATIONWAGES.MONTHINDEX'))
+    # The columns of the card's indexation window (148 IndexsationwagesAddEditForm), named after its boxes.
+    ts.append(T('INDEXSATIONWAGES', [DT('DATECALC', 'Дата розрахунку', 'datecalcDTxtBox'),
+                                     DT('DATEINDEX', 'Місяць', 'dateindexDTxtBox'),
+                                     D('INDEXSALDOSUM', 'Сума на початок', 'indexsaldosumTxtBox'),
+                                     D('INDEXSUMCURMONTH', 'Сума індексації', 'indexsumcurmonthTxtBox'),
+                                     D('INDEXSUMTOTAL', 'Підсумкова сума індексації', 'indexsumtotalTxtBox'),
+                                     DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
+                                     D('UPPERZP', 'Сума підвищення ЗП', 'textBox1'),
+                                     D('CURZP', 'Сума ЗП', 'curzpTxtBox')],
+                master='SOTRUDNIK', order='INDEXSATIONWAGES.DATEINDEX'))
     ts.append(T('INDEXZP', [DT('FROMMONTH', 'З місяця', 'frommonthDTxtBox'), D('INDEXFORZP', 'Індекс', 'indexforzpTxtBox')],
                 master='INDEXCOMSUMER', order='INDEXZP.FROMMONTH'))
     # Documents.
@@ -1503,12 +1521,15 @@ def wc_tables():
                             I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
                             DT('ENDPERIODONLEAVE', 'Період роботи по', 'endperiodonleaveDTxtBox'), D('SUMMEDIUM', 'Середня', 'summediumTxtBox'),
                             D('SUMONLEAVE', 'Сума', 'sumonleaveTxtBox'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
-                            D('SUMMONTHONLEAVE', 'Сума за місяць', vis=0), DT('DATEMONTHONLEAVE', 'Місяць', vis=0),
-                            I('COUNTDAYSMONTHONLEAVE', 'Днів у місяці', vis=0), I('COUNTWORKDAYS', 'Робочих днів', vis=0),
+                            I('COUNTWORKDAYS', 'Робочих днів', vis=0),
                             I('COUNTWORKMONTH', 'Місяців', vis=0), I('COUNTCALENDARDAYFORWORK', 'Календарних днів', vis=0),
                             DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
                             F('ID_SNUCURRENTONLEAVE', 'SNU', 'CODESNU', cap='Код (поточний місяць)'),
-                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')],
+                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')]
+                # The vacation windows of the card (148) write the six months of the average in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHONLEAVE%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHONLEAVE%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHONLEAVE%d' % i, 'Днів у місяці %d' % i, vis=0))],
                 order='ONLEAVE.BEGINDATEONLEAVE', doc=True))
     ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць'), I('COUNTWORKDAYS', 'Робочих днів'),
                                 I('COUNTCALENDARDAYS', 'Календарних днів'), D('SUMNAK', 'Нараховано'),

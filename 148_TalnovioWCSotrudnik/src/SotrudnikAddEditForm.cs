@@ -413,11 +413,10 @@ namespace Talnovio.WC.Sotrudnik
                     forPD = new ExperienceAddEditForm(experienceDM, numRow, managerCoordinationSystem);
                     break;
                 case 8:
-                    // RECINDICATION is compared as text. Only the value "0" opens the editor with
-                    // the last flag true. Any other value, including null, shows the warning and
-                    // opens the form with false. prepaymentDM must have a selected row at this
-                    // point.
-                    if (prepaymentDM.getSelectedRow()["RECINDICATION"].ToString() == "0")
+                    // RECINDICATION is compared as text. "0" or empty (a new row) opens the editor
+                    // with the last flag true. Any other value shows the warning and opens the
+                    // form with false. prepaymentDM must have a selected row at this point.
+                    if ("0".Contains(prepaymentDM.getSelectedRow()["RECINDICATION"].ToString()))
                     {
                         forPD = new Talnovio.WC.Prepayment.PrepaymentdetAddEditForm(prepaymentDM, numRow, 
                         (Talnovio.ManagerCoordination.ManagerCoordinationSystem)managerCoordinationSystem, false, true);
@@ -1406,16 +1405,17 @@ namespace Talnovio.WC.Sotrudnik
     cm.Items.Clear();
     cm.Items.Add("Розрахунок до 04.07.2015 р.");
     cm.Items.Add("Розрахунок з 04.07.2015 р.");
+    cm.Tag = this.createSicklistBtn;
     cm.Show(this.createSicklistBtn, new Point(0, this.createSicklistBtn.Height));
         }
 
         private void cm_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             ContextMenuStrip cms = sender as ContextMenuStrip;
-            // SourceControl is the button that was passed to cm.Show. Neither button name contains
-            // the other, so the two Contains checks never both match. For both buttons, the second
-            // item opens the same form.
-            Button btn = cms.SourceControl as Button;
+            // Tag is the button that showed the menu (Mono leaves SourceControl empty after
+            // cm.Show). Neither button name contains the other, so the two Contains checks never
+            // both match. For both buttons, the second item opens the same form.
+            Button btn = cms.Tag as Button;
             if (btn != null)
             {
                 if (btn.Name.Contains(createSicklistBtn.Name))
@@ -1507,6 +1507,7 @@ namespace Talnovio.WC.Sotrudnik
             cm.Items.Clear();
             cm.Items.Add("Розрахунок до 04.07.2015 р.");
             cm.Items.Add("Розрахунок з 04.07.2015 р.");
+            cm.Tag = this.createSicklistPBtn;
             cm.Show(this.createSicklistPBtn, new Point(0, this.createSicklistPBtn.Height));
         }
 
