@@ -62,12 +62,13 @@ def FLAG(name, cap, comp=None):
 
 class T:
     def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
-                 noid=False, extra='', view_of=None, more=(), procedures=''):
+                 noid=False, extra='', view_of=None, more=(), procedures='', view_where=None):
         self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
         self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
         # view_of: the table whose rows this list edits (an updatable view ID_<T> = ID_<base>);
         # more: further shown columns [(table, join condition or None if joined already, [C, ...])].
         self.view_of, self.more = view_of, list(more)
+        self.view_where = view_where  # condition on the base rows the view shows
         self.procedures = procedures
         self.order = order if order else '%s.ID_%s' % (name, name)
 
@@ -105,8 +106,9 @@ def ddl(t):
     cols = own_cols(t)
     if t.view_of:
         base = ['ID_' + t.view_of] + [c.name for c in cols[1:]]
-        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s;\nCREATE GENERATOR GEN_%s_ID;'
-                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of, t.name))
+        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s%s;\nCREATE GENERATOR GEN_%s_ID;'
+                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of,
+                   ' WHERE ' + t.view_where if t.view_where else '', t.name))
     out = ['CREATE TABLE %s (' % t.name]
     body = []
     for c in cols:
@@ -988,7 +990,8 @@ def wc_tables():
     ts.append(T('SPETSSTAZH', [V('CODESPETSSTAZH', 10, 'Код', 'codespetsstazhTxtBox', width=60),
                                V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250),
                                V('ABOUTSPETSSTAZH', 255, 'Опис', 'aboutspetsstazhTxtBox', vis=0),
-                               FLAG('ISUSE', 'Використовується', 'isUseChBox')]))
+                               FLAG('ISUSE', 'Використовується', 'isUseChBox')],
+                rows=[dict(ID_SPETSSTAZH=1, CODESPETSSTAZH='0', NSPETSSTAZH='Без спеціального стажу', ISUSE='1')]))
     ts.append(T('TEMA', [V('NTEMA', 10, 'Номер', 'ntemaTxtBox', width=60),
                          V('NAMETEMA', 200, 'Тема', 'nametemaTxtBox', width=250),
                          V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)]))
@@ -1086,7 +1089,9 @@ def wc_tables():
     ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
                                      width=250),
                                    F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
-                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE'))
+                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
+                # The hire (070) asks for a kind of service length.
+                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж')]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
                 master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
@@ -1144,7 +1149,7 @@ def wc_tables():
     ts.append(T('ORDER_DOC_DET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'sotrudnikTxtBoxBtn', 'П.І.Б.', width=250)],
                 master='ORDER_DOC', order='ORDER_DOC_DET.ID_ORDER_DOC_DET'))
     ts.append(T('PERSON_INFO_SOTRUDNIK',
-                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
+                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
                  V('PASPORT_SERIYA', 10, 'Серія паспорта', 'pasport_seriyaTxtBox', width=60),
                  V('PASPORT_NOMER', 20, 'Номер паспорта', 'pasport_nomerTxtBox'),
                  V('ADDRESS', 255, 'Адреса', 'addressTxtBox', width=250)]
@@ -1501,9 +1506,11 @@ def wc_tables():
                                    DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
                 master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
 
-    ts.append(T('SPECSTAZH', [V('CODESPECSTAZH', 10, 'Код', width=60),
+    # The quick hire (067 QRecruitmentForm) takes the id of the row with NSPETSSTAZH 0.
+    ts.append(T('SPECSTAZH', [V('NSPETSSTAZH', 10, 'Код', width=60),
                               V('NAMESPECSTAZH', 200, 'Спеціальний стаж', notnull=1, width=250)],
-                order='SPECSTAZH.CODESPECSTAZH'))
+                order='SPECSTAZH.NSPETSSTAZH',
+                rows=[dict(ID_SPECSTAZH=1, NSPETSSTAZH='0', NAMESPECSTAZH='Без спеціального стажу')]))
     # Recalculation of the income tax for a year (069, 097): a value per month 1..12 and the year total.
     recalc = [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('Y', 'Рік', width=50),
               DT('DATERECALCPN', 'Дата перерахунку'), I('DATEMONTH', 'Місяць', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
@@ -1651,7 +1658,8 @@ def wc_tables():
                                      F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
                                      DT('ENDWORKDATE', 'Звільнений'),
                                      V('RECINDICATION', 1, 'Стан', 'recindicationTxtBox', width=40)],
-                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp]))
+                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp],
+                view_where='ENDWORKDATE IS NOT NULL'))
     return ts
 
 

@@ -38,6 +38,8 @@ namespace Talnovio.WC.Person_info_sotrudnik
         private System.Windows.Forms.TextBox person_info_value10TxtBox;
         private System.Windows.Forms.Label person_info_value11Lbl;
         private System.Windows.Forms.TextBox person_info_value11TxtBox;
+        private System.Windows.Forms.Label fioLbl;
+        private TextBoxWithButton.TextBoxWithButton fioTxtBox;
         private System.ComponentModel.IContainer components = null;
         #endregion
 
@@ -64,6 +66,11 @@ namespace Talnovio.WC.Person_info_sotrudnik
         protected override void fillArrayLinks()
         {
             base.fillArrayLinksFromDB(this);
+        }
+
+        private void fioTxtBox_Click(object sender, System.EventArgs e)
+        {
+            selectValue("SOTRUDNIK", "ID_SOTRUDNIK");
         }
 
         protected override void Dispose(bool disposing)
@@ -106,13 +113,15 @@ namespace Talnovio.WC.Person_info_sotrudnik
             this.person_info_value10TxtBox = new System.Windows.Forms.TextBox();
             this.person_info_value11Lbl = new System.Windows.Forms.Label();
             this.person_info_value11TxtBox = new System.Windows.Forms.TextBox();
+            this.fioLbl = new System.Windows.Forms.Label();
+            this.fioTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.buttonsPanel.SuspendLayout();
             this.dataPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // buttonsPanel
             // 
-            this.buttonsPanel.Location = new System.Drawing.Point(0, 282);
+            this.buttonsPanel.Location = new System.Drawing.Point(0, 318);
             this.buttonsPanel.Size = new System.Drawing.Size(600, 63);
             // 
             // dataPanel
@@ -145,7 +154,9 @@ namespace Talnovio.WC.Person_info_sotrudnik
             this.dataPanel.Controls.Add(this.person_info_value10TxtBox);
             this.dataPanel.Controls.Add(this.person_info_value11Lbl);
             this.dataPanel.Controls.Add(this.person_info_value11TxtBox);
-            this.dataPanel.Size = new System.Drawing.Size(600, 345);
+            this.dataPanel.Controls.Add(this.fioLbl);
+            this.dataPanel.Controls.Add(this.fioTxtBox);
+            this.dataPanel.Size = new System.Drawing.Size(600, 381);
             // 
             // okBtn
             // 
@@ -379,11 +390,30 @@ namespace Talnovio.WC.Person_info_sotrudnik
             this.person_info_value11TxtBox.Size = new System.Drawing.Size(140, 24);
             this.person_info_value11TxtBox.TabIndex = 13;
             // 
+            // fioLbl
+            // 
+            this.fioLbl.AutoSize = true;
+            this.fioLbl.Location = new System.Drawing.Point(10, 265);
+            this.fioLbl.Name = "fioLbl";
+            this.fioLbl.Size = new System.Drawing.Size(130, 18);
+            this.fioLbl.TabIndex = 14;
+            this.fioLbl.Text = "Співробітник";
+            // 
+            // fioTxtBox
+            // 
+            this.fioTxtBox.Location = new System.Drawing.Point(145, 262);
+            this.fioTxtBox.Name = "fioTxtBox";
+            this.fioTxtBox.ReadOnly = false;
+            this.fioTxtBox.Size = new System.Drawing.Size(440, 26);
+            this.fioTxtBox.TabIndex = 14;
+            this.fioTxtBox.TextValue = "";
+            this.fioTxtBox.Click += new System.EventHandler(this.fioTxtBox_Click);
+            // 
             // Person_info_sotrudnikAddEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 345);
+            this.ClientSize = new System.Drawing.Size(600, 381);
             this.Name = "Person_info_sotrudnikAddEditForm";
             this.Text = "Редагування : Персональні дані співробітника";
             this.buttonsPanel.ResumeLayout(false);
