@@ -785,7 +785,10 @@ def wc_tables():
                       dict(ID_TYPEOPERATIONMULT=4, NTYPEOPERATIONMULT='4', NAMETYPEOPERATIONMULT='Святкові години')]))
     ts.append(T('TYPEASSURANCE', [V('CODETYPEASSURANCE', 10, 'Код', 'codetypeassuranceTxtBox', width=60),
                                   V('NAMETYPEASSURANCE', 200, 'Вид страхування', 'nametypeassuranceTxtBox', width=250)],
-                rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове')]))
+                # The quick hire (067) takes code 1 for a union member, code 2 otherwise.
+                rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове'),
+                      dict(ID_TYPEASSURANCE=2, CODETYPEASSURANCE='2',
+                           NAMETYPEASSURANCE='Загальнообов\'язкове, не член профспілки')]))
     ts.append(T('TYPENFZP', [V('NTYPENFZP', 10, 'Код', 'ntypenfzpTxtBox', width=60),
                              V('NAMETYPENFZP', 200, 'Вид фонду', 'nametypenfzpTxtBox', width=250),
                              F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група')],
@@ -1003,7 +1006,10 @@ def wc_tables():
     ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', 'codetypeworksotrudnikTxtBox', width=60),
                                       V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', 'nametypeworksotrudnikTxtBox',
                                         width=250)],
-                rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи')]))
+                # Code 1 is the main place of work (061 personification); the quick hire (067) takes code 0.
+                rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи'),
+                      dict(ID_TYPEWORKSOTRUDNIK=2, CODETYPEWORKSOTRUDNIK='0',
+                           NAMETYPEWORKSOTRUDNIK='Не основне місце роботи')]))
     ts.append(T('RANK', [V('NRANK', 10, 'Номер', 'nrankTxtBox', width=60),
                          V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250),
                          F('ID_KATEGORY', 'KATEGORY', 'NAMEKATEGORY', 'kategoryCBox', 'Категорія'),
