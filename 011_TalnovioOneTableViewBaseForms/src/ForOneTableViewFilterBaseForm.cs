@@ -351,6 +351,8 @@ namespace Talnovio.OneTableViewBaseForms
             dv.RowFilter = filterStr;
             // A new BindingSource each time makes the grid rebind to the filtered view.
             BindingSource newBind = new BindingSource();
+            // The binding source hands its own Filter to the view it is given (Mono), so it carries the same one.
+            newBind.Filter = filterStr;
             // A virtual-mode grid is emptied and taken out of virtual mode before binding, so its
             // rows then come from the view.
             if (DbGrid.VirtualMode)
