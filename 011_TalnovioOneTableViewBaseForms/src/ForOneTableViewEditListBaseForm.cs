@@ -28,6 +28,8 @@ namespace Talnovio.OneTableViewBaseForms
             // Редактируемый грид
             firstDbGrid.ReadOnly = false; // update 13.01.2011
             firstDbGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;// update 06/102010
+            // A value typed into a cell changes no row state of the grid: its end saves the row the same way.
+            firstDbGrid.CellEndEdit += new DataGridViewCellEventHandler(firstDbGrid_CellEndEdit);
             } // ForOneTableView
         #region protectredMethodsForEditGrid
 
@@ -45,6 +47,11 @@ namespace Talnovio.OneTableViewBaseForms
             cellInfoChanged();
 
             } // rowStateChangedAction
+
+        private void firstDbGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+            {
+            cellInfoChanged();
+            } // firstDbGrid_CellEndEdit
 
         private void cellInfoChanged()
             {
