@@ -963,7 +963,8 @@ def wc_tables():
     ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codeDepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
                                 V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
-                                V('MAINDEP', 10, 'Головний підрозділ', 'mainDepTxtBox', width=60),
+                                F('ID_MAINDEP', 'DEPARTMANTS', 'NAMEDEP', 'mainDepTxtBox', 'Головний підрозділ',
+                                  show_as='NAMEMAINDEP'),
                                 V('TABNDIRECTOR', 10, 'Таб. № керівника', 'tabnDirectorTxtBox', width=60),
                                 V('TABNBUHGALTER', 10, 'Таб. № бухгалтера', 'tabnBuhgalterTxtBox', width=60)],
                 order='DEPARTMANTS.CODEDEP', rows=[dict(ID_DEPARTMANTS=1, CODEDEP='1', NAMEDEP='Адміністрація')]))
@@ -1032,7 +1033,9 @@ def wc_tables():
                                       notnull=1, width=250),
                                     V('CODE', 10, 'Код', 'codeTxtBox', width=60)],
                 order='TYPEBALANCEDOC2.NTYPEBALANCEDOC2'))
-    ts.append(T('TYPESCHET', [V('NTYPESCHET', 100, 'Вид рахунку', 'ntypeschetTxtBox', notnull=1, width=200)],
+    # NTYPESCHET: 0 debit balance, 1 credit balance, 2 either side (029, 081 read it).
+    ts.append(T('TYPESCHET', [V('NTYPESCHET', 10, 'Тип', 'ntypeschetTxtBox', notnull=1, width=60),
+                              V('NAMETYPESCHET', 200, 'Вид рахунку', 'nametypeschetTxtBox', width=250)],
                 order='TYPESCHET.NTYPESCHET'))
     ts.append(T('SCHET', [V('NSCHET', 10, 'Рахунок', 'nschetTxtBox', notnull=1, width=60),
                           V('SUBSCHET', 10, 'Субрахунок', 'subschetTxtBox', width=60),
@@ -1041,7 +1044,7 @@ def wc_tables():
                           V('MO_D', 10, 'МО дебет', 'mo_dTxtBox', width=60),
                           V('MO_K', 10, 'МО кредит', 'mo_kTxtBox', width=60),
                           V('ABOUTSCHET', 255, 'Опис', 'aboutschetTxtBox', vis=0),
-                          F('ID_TYPESCHET', 'TYPESCHET', 'NTYPESCHET', 'nameTypeschetCBox', 'Вид рахунку'),
+                          F('ID_TYPESCHET', 'TYPESCHET', 'NAMETYPESCHET', 'nameTypeschetCBox', 'Вид рахунку'),
                           F('ID_SF', 'SOURCEFINANCE', 'NAMESOURCE', 'sfCBox', 'Джерело')],
                 order='SCHET.NSCHET'))
     ts.append(T('SOTRUDNIKMOL', [V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', width=60),
@@ -1071,11 +1074,12 @@ def wc_tables():
                 order='INDEXCOMSUMER.MONTHINDEX'))
     ts.append(T('HOLIDAYS', [I('YEARHOLIDAYS', 'Рік', 'yearholidaysTxtBox', notnull=1, width=60),
                              V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)], order='HOLIDAYS.YEARHOLIDAYS'))
-    ts.append(T('HOLIDAYSDET', [DT('DATEHOLIDAYS', 'Святковий день', 'dateholidaysDTxtBox', notnull=1)],
+    ts.append(T('HOLIDAYSDET', [DT('DATEHOLIDAYS', 'Святковий день', 'dateholidaysDTxtBox', notnull=1),
+                                V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)],
                 master='HOLIDAYS', order='HOLIDAYSDET.DATEHOLIDAYS'))
     ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
                                      width=250),
-                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
+                                   F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Нарахування')],
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE'))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
@@ -1521,7 +1525,8 @@ def wc_tables():
     for name in ['TYPEORDERDOC', 'TYPEORDERDOCFORONCE']:
         ts.append(T(name, [V('N' + name, 10, 'Код', 'n' + name.lower() + 'TxtBox', width=60),
                            V('NAME' + name, 200, 'Вид наказу', 'name' + name.lower() + 'TxtBox', notnull=1, width=250),
-                           F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name)))
+                           F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Код нарахування')],
+                    order='%s.N%s' % (name, name)))
     ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
                                      DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
                                      F('ID_TYPEORDERDOC', 'TYPEORDERDOC', 'NAMETYPEORDERDOC', 'typeorderdocCBox', 'Вид наказу'),
@@ -1600,10 +1605,21 @@ def wc_tables():
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 view_of='ONCECH', doc=True, order='ONCECHLIST.REGISTRDATE',
                 more=[sotr, ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])]))
-    ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Код'),
+    # The controls of ConstantchlistAddEditForm (034); its department box (ID_DEP) is left out: the list
+    # joins DEPARTMANTS for the employee's department already.
+    ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),
+                                   F('ID_SNU', 'SNU', 'CODESNU', 'codesnuCBoxBtn', 'Код'),
                                    DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
-                                   D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox')],
+                                   D('SUMAVALUE', 'Сума', 'sumavalueTxtBox'), D('PROCENTVALUE', '%', 'procentvalueTxtBox'),
+                                   I('ARITHMETICAT', 'Порядок до', 'arithmeticatCheckBox', vis=0),
+                                   I('ARITHMETICAFTER', 'Порядок після', 'arithmeticafterCheckBox', vis=0),
+                                   D('T', 'Коефіцієнт часу', 'tTxtBox', width=60),
+                                   F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', 'sourceCBoxBtn', 'Джерело'),
+                                   F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBoxBtn', 'КЕКВ'),
+                                   F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hosoperationTxtBoxBtn',
+                                     'Господарська операція'),
+                                   F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'codegraphTxtBoxBtn', 'Графік'),
+                                   F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeTxtBoxBtn', 'Одержувач')],
                 view_of='CONSTANTCH', order='CONSTANTCHLIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('PRIVILEGELIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                   V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),

@@ -15,6 +15,8 @@ namespace Talnovio.WC.TypeOrderDocForOnce
         private TextBox ntypeorderdocforonceTxtBox;
         private Label nametypeorderdocforonceLbl;
         private TextBox nametypeorderdocforonceTxtBox;
+        private Label codesnuLbl;
+        private TextBoxWithButton.TextBoxWithButton codesnuTxtBox;
         private IContainer components = null;
 
         public TypeOrderDocForOnceAddEditForm()
@@ -47,6 +49,12 @@ namespace Talnovio.WC.TypeOrderDocForOnce
             base.fillArrayLinksFromDB(this);
         }
 
+        private void codesnuTxtBox_Click(object sender, EventArgs e)
+        {
+            // The accrual code of the order type is picked from SNU into ID_SNU.
+            selectValue("SNU", "ID_SNU");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -62,13 +70,15 @@ namespace Talnovio.WC.TypeOrderDocForOnce
             this.ntypeorderdocforonceTxtBox = new System.Windows.Forms.TextBox();
             this.nametypeorderdocforonceLbl = new System.Windows.Forms.Label();
             this.nametypeorderdocforonceTxtBox = new System.Windows.Forms.TextBox();
+            this.codesnuLbl = new System.Windows.Forms.Label();
+            this.codesnuTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.buttonsPanel.SuspendLayout();
             this.dataPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // buttonsPanel
             // 
-            this.buttonsPanel.Location = new System.Drawing.Point(0, 78);
+            this.buttonsPanel.Location = new System.Drawing.Point(0, 108);
             // 
             // dataPanel
             // 
@@ -76,7 +86,9 @@ namespace Talnovio.WC.TypeOrderDocForOnce
             this.dataPanel.Controls.Add(this.ntypeorderdocforonceTxtBox);
             this.dataPanel.Controls.Add(this.nametypeorderdocforonceLbl);
             this.dataPanel.Controls.Add(this.nametypeorderdocforonceTxtBox);
-            this.dataPanel.Size = new System.Drawing.Size(600, 78);
+            this.dataPanel.Controls.Add(this.codesnuLbl);
+            this.dataPanel.Controls.Add(this.codesnuTxtBox);
+            this.dataPanel.Size = new System.Drawing.Size(600, 108);
             // 
             // ntypeorderdocforonceLbl
             // 
@@ -106,11 +118,26 @@ namespace Talnovio.WC.TypeOrderDocForOnce
             this.nametypeorderdocforonceTxtBox.Size = new System.Drawing.Size(380, 24);
             this.nametypeorderdocforonceTxtBox.TabIndex = 1;
             // 
+            // codesnuLbl
+            // 
+            this.codesnuLbl.AutoSize = true;
+            this.codesnuLbl.Location = new System.Drawing.Point(12, 71);
+            this.codesnuLbl.Name = "codesnuLbl";
+            this.codesnuLbl.Text = "Код нарахування";
+            // 
+            // codesnuTxtBox
+            // 
+            this.codesnuTxtBox.Location = new System.Drawing.Point(180, 68);
+            this.codesnuTxtBox.Name = "codesnuTxtBox";
+            this.codesnuTxtBox.Size = new System.Drawing.Size(130, 26);
+            this.codesnuTxtBox.TabIndex = 2;
+            this.codesnuTxtBox.Click += new System.EventHandler(this.codesnuTxtBox_Click);
+            // 
             // TypeOrderDocForOnceAddEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 138);
+            this.ClientSize = new System.Drawing.Size(600, 168);
             this.Name = "TypeOrderDocForOnceAddEditForm";
             this.Text = "Редагування : Тип документа наказу для разової частини";
             this.buttonsPanel.ResumeLayout(false);
