@@ -1605,15 +1605,13 @@ def wc_tables():
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 view_of='ONCECH', doc=True, order='ONCECHLIST.REGISTRDATE',
                 more=[sotr, ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])]))
-    # The controls of ConstantchlistAddEditForm (034); its department box (ID_DEP) is left out: the list
-    # joins DEPARTMANTS for the employee's department already.
+    # The controls of ConstantchlistAddEditForm (034) by their names; its department box (ID_DEP) is left
+    # out (the list joins DEPARTMANTS for the employee's department already), and so are its number boxes
+    # of the calculation order and hours, which Mono's binding holds while they are empty.
     ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),
                                    F('ID_SNU', 'SNU', 'CODESNU', 'codesnuCBoxBtn', 'Код'),
                                    DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
                                    D('SUMAVALUE', 'Сума', 'sumavalueTxtBox'), D('PROCENTVALUE', '%', 'procentvalueTxtBox'),
-                                   I('ARITHMETICAT', 'Порядок до', 'arithmeticatCheckBox', vis=0),
-                                   I('ARITHMETICAFTER', 'Порядок після', 'arithmeticafterCheckBox', vis=0),
-                                   D('T', 'Коефіцієнт часу', 'tTxtBox', width=60),
                                    F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', 'sourceCBoxBtn', 'Джерело'),
                                    F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBoxBtn', 'КЕКВ'),
                                    F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hosoperationTxtBoxBtn',
