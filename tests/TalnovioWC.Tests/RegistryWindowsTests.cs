@@ -20,7 +20,7 @@ namespace TalnovioWC.Tests
     /// </summary>
     public class RegistryWindowsTests
     {
-        private static IManagerCoordinationSystem startAsMainForm(out AutorisationSystem autorisationSys)
+        internal static IManagerCoordinationSystem startAsMainForm(out AutorisationSystem autorisationSys)
         {
             string exeDir = new FileInfo(Application.ExecutablePath).DirectoryName;
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TalnovioConfig.xml");

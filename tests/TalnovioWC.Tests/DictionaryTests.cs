@@ -1,0 +1,304 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Talnovio.DataModels;
+using Talnovio.ManagerAutorisation;
+using Talnovio.OneTableViewBaseForms;
+using Xunit;
+
+namespace TalnovioWC.Tests
+{
+    /// <summary>
+    /// The dictionary windows and the "edit as a list" windows of Списки та фільтри: a window is
+    /// created by the coordinator as the menu creates it, its add/edit form is filled as a user fills
+    /// it (typed text, a row picked in a selection window) and saved as editRow saves it; a value
+    /// typed into a list's grid cell and the list's Табель № filter go through the list window itself.
+    /// </summary>
+    public class DictionaryTests
+    {
+        public static IEnumerable<object[]> FormsOfTheMendedTables()
+        {
+            yield return new object[] { "DEPARTMANTS", typeof(Talnovio.WC.Departmants.DepartmantsAddEditForm) };
+            yield return new object[] { "TYPESCHET", typeof(Talnovio.WC.Typeschet.TypeschetAddEditForm) };
+            yield return new object[] { "TYPEEXPERIENCE", typeof(Talnovio.WC.TypeExpirience.TypeExpirienceAddEditForm) };
+            yield return new object[] { "HOLIDAYSDET", typeof(Talnovio.WC.Holiidays.HoliidaysDetailAddEditForm) };
+            yield return new object[] { "TYPEORDERDOC", typeof(Talnovio.WC.TypeOrderDoc.TypeOrderDocAddEditForm) };
+            yield return new object[] { "TYPEORDERDOCFORONCE", typeof(Talnovio.WC.TypeOrderDocForOnce.TypeOrderDocForOnceAddEditForm) };
+            yield return new object[] { "CONSTANTCHLIST", typeof(Talnovio.WC.Constantchlist.ConstantchlistAddEditForm) };
+        }
+
+        /// <summary>Every field row that names a control names one of its form's controls.</summary>
+        [Theory]
+        [MemberData(nameof(FormsOfTheMendedTables))]
+        public void FieldRowsNameControlsOfTheForm(string table, Type formType)
+        {
+            AutorisationSystem aut;
+            IManagerCoordinationSystem mcs = RegistryWindowsTests.startAsMainForm(out aut);
+            DataModel dm = model(mcs, aut, table);
+            int row = dm.InsertEmptyRow();
+            using (forOneTableAddEditBaseForm form = (forOneTableAddEditBaseForm)Activator.CreateInstance(formType, dm, row, mcs))
+            {
+                List<string> names = componentsOf(mcs, table);
+                Assert.NotEmpty(names);
+                foreach (string name in names)
+                    Assert.True(Array.Exists(form.getFillingArrayLinks(), l => l.component != null && l.component.Name.ToUpper() == name.ToUpper()),
+                        table + ": no control " + name);
+            }
+            dm.CancelChanges();
+        }
+
+        [Fact]
+        public void DepartmentKeepsTheParentPickedForIt()
+        {
+            withRows(new[] { "insert into DEPARTMANTS (ID_DEPARTMANTS, CODEDEP, NAMEDEP, MODEL_ID, USER_ID) values (9901, '9901', 'Тест відділ', 0, 1)" },
+                new[] { "delete from DEPARTMANTS where ID_DEPARTMANTS = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "DEPARTMANTS");
+                DataRow parent = model(mcs, aut, "DEPARTMANTS").findFirstRow("ID_DEPARTMANTS", "1");
+                saveThroughForm(dm, rowOf(dm, "ID_DEPARTMANTS", 9901), new Talnovio.WC.Departmants.DepartmantsAddEditForm(dm, rowOf(dm, "ID_DEPARTMANTS", 9901), mcs),
+                    form => form.getOpenSelectFunctions().fillForeignFields("ID_MAINDEP", ref parent));
+                Assert.Equal(1, Convert.ToInt32(scalar("select ID_MAINDEP from DEPARTMANTS where ID_DEPARTMANTS = 9901")));
+            });
+        }
+
+        /// <summary>The accrual code picked in the SNU window is saved with the dictionary row.</summary>
+        [Theory]
+        [InlineData("TYPEEXPERIENCE", "NAMETYPEEXPERIENCE", typeof(Talnovio.WC.TypeExpirience.TypeExpirienceAddEditForm))]
+        [InlineData("TYPEORDERDOC", "NAMETYPEORDERDOC", typeof(Talnovio.WC.TypeOrderDoc.TypeOrderDocAddEditForm))]
+        [InlineData("TYPEORDERDOCFORONCE", "NAMETYPEORDERDOCFORONCE", typeof(Talnovio.WC.TypeOrderDocForOnce.TypeOrderDocForOnceAddEditForm))]
+        public void AccrualCodePickedForTheTypeIsSaved(string table, string nameColumn, Type formType)
+        {
+            withRows(new[] { "insert into " + table + " (ID_" + table + ", " + nameColumn + ", MODEL_ID, USER_ID) values (9901, 'Тест', 0, 1)" },
+                new[] { "delete from " + table + " where ID_" + table + " = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, table);
+                DataRow accrual = model(mcs, aut, "SNU").findFirstRow("ID_SNU", "2");
+                int row = rowOf(dm, "ID_" + table, 9901);
+                saveThroughForm(dm, row, (forOneTableAddEditBaseForm)Activator.CreateInstance(formType, dm, row, mcs),
+                    form => form.getOpenSelectFunctions().fillForeignFields("ID_SNU", ref accrual));
+                Assert.Equal(2, Convert.ToInt32(scalar("select ID_SNU from " + table + " where ID_" + table + " = 9901")));
+            });
+        }
+
+        [Fact]
+        public void AccountTypeKeepsItsTypedName()
+        {
+            withRows(new[] { "insert into TYPESCHET (ID_TYPESCHET, NTYPESCHET, MODEL_ID, USER_ID) values (9901, '1', 0, 1)" },
+                new[] { "delete from TYPESCHET where ID_TYPESCHET = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "TYPESCHET");
+                int row = rowOf(dm, "ID_TYPESCHET", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Typeschet.TypeschetAddEditForm(dm, row, mcs),
+                    form => form.Controls.Find("nametypeschetTxtBox", true)[0].Text = "Пасивний");
+                Assert.Equal("Пасивний", scalar("select NAMETYPESCHET from TYPESCHET where ID_TYPESCHET = 9901"));
+            });
+        }
+
+        [Fact]
+        public void HolidayKeepsItsTypedDescription()
+        {
+            withRows(new[] { "insert into HOLIDAYS (ID_HOLIDAYS, YEARHOLIDAYS, MODEL_ID, USER_ID) values (9901, 2099, 0, 1)",
+                             "insert into HOLIDAYSDET (ID_HOLIDAYSDET, ID_HOLIDAYS, DATEHOLIDAYS, MODEL_ID, USER_ID) values (9901, 9901, '2099-01-01', 0, 1)" },
+                new[] { "delete from HOLIDAYSDET where ID_HOLIDAYS = 9901", "delete from HOLIDAYS where ID_HOLIDAYS = 9901" }, (mcs, aut) =>
+            {
+                // The day list of one year, as HoliidaysAddEditForm builds it.
+                ArrayList errors = null;
+                DataModel dm = new DataModel("ID_HOLIDAYS", "9901", "HOLIDAYSDET",
+                    new Talnovio.WC.Holiidays.HoliidaysDetailSqlTxts(mcs.getManagerConnectionSystem(), "HOLIDAYSDET"),
+                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
+                dm.loadData();
+                int row = rowOf(dm, "ID_HOLIDAYSDET", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Holiidays.HoliidaysDetailAddEditForm(dm, row, mcs),
+                    form => form.Controls.Find("aboutTxtBox", true)[0].Text = "Новий рік");
+                Assert.Equal("Новий рік", scalar("select ABOUT from HOLIDAYSDET where ID_HOLIDAYSDET = 9901"));
+            });
+        }
+
+        [Fact]
+        public void ConstantAccrualListShowsAndSavesItsEmployeeAndSum()
+        {
+            withEmployees(new[] { "insert into CONSTANTCH (ID_CONSTANTCH, ID_SOTRUDNIK, ID_SNU, BEGINDATE, SUMAVALUE, MODEL_ID, USER_ID) values (9901, 9901, 1, '2099-01-01', 10000, 0, 1)" },
+                new[] { "delete from CONSTANTCH where ID_CONSTANTCH = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "CONSTANTCHLIST");
+                int row = rowOf(dm, "ID_CONSTANTCHLIST", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Constantchlist.ConstantchlistAddEditForm(dm, row, mcs), form =>
+                {
+                    Assert.Equal("Тест Перший", form.Controls.Find("fioTxtBoxBtn", true)[0].Text);
+                    Assert.Equal("10000", form.Controls.Find("sumavalueTxtBox", true)[0].Text);
+                    form.Controls.Find("sumavalueTxtBox", true)[0].Text = "13000";
+                    form.Controls.Find("procentvalueTxtBox", true)[0].Text = "5";
+                });
+                Assert.Equal(13000.0, Convert.ToDouble(scalar("select SUMAVALUE from CONSTANTCH where ID_CONSTANTCH = 9901")));
+                Assert.Equal(5.0, Convert.ToDouble(scalar("select PROCENTVALUE from CONSTANTCH where ID_CONSTANTCH = 9901")));
+            });
+        }
+
+        [Fact]
+        public void AdvanceTypedIntoTheListGridIsSaved()
+        {
+            withEmployees(new string[0], new string[0], (mcs, aut) =>
+            {
+                using (Form window = listWindow(mcs, aut, "SOTRFOREDITAVANS"))
+                {
+                    DataGridView grid = ((forOneTableViewBaseForm)window).firstDbGrid;
+                    DataGridViewRow line = rowOfGrid(grid, "9902");
+                    grid.CurrentCell = line.Cells["AVANCEPROC"];
+                    Assert.True(grid.BeginEdit(true));
+                    grid.EditingControl.Text = "40";
+                    Assert.True(grid.EndEdit());
+                }
+                Assert.Equal(40.0, Convert.ToDouble(scalar("select AVANCEPROC from SOTRUDNIK where ID_SOTRUDNIK = 9902")));
+            });
+        }
+
+        /// <summary>The Табель № box and its filter button of the advance and one-off lists.</summary>
+        [Theory]
+        [InlineData("SOTRFOREDITAVANS")]
+        [InlineData("ONCECHLIST")]
+        public void TabelNumberFilterLeavesThatEmployee(string table)
+        {
+            withEmployees(new[] { "insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, MODEL_ID, USER_ID) values (9901, 2, '2099-01-01', 500, 0, 1)",
+                                  "insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, MODEL_ID, USER_ID) values (9902, 2, '2099-01-01', 700, 0, 1)" },
+                new[] { "delete from ONCECH where ID_SOTRUDNIK in (9901, 9902)" }, (mcs, aut) =>
+            {
+                using (Form window = listWindow(mcs, aut, table))
+                {
+                    DataGridView grid = ((forOneTableViewBaseForm)window).firstDbGrid;
+                    Assert.NotNull(rowOfGrid(grid, "9901"));
+                    window.Controls.Find("tbTabnum", true)[0].Text = "9902";
+                    ((Button)window.Controls.Find("btnApplyFilter", true)[0]).PerformClick();
+                    Assert.True(grid.Rows.Count > 0);
+                    foreach (DataGridViewRow line in grid.Rows)
+                        if (!line.IsNewRow)
+                            Assert.Equal("9902", line.Cells["TABNUMBER"].Value.ToString());
+                }
+            });
+        }
+
+        private static void saveThroughForm(DataModel dm, int row, forOneTableAddEditBaseForm form, Action<forOneTableAddEditBaseForm> fill)
+        {
+            // As forOneTableViewBaseForm.editRow: the form on the row, OK, then the model's update.
+            dm.setIndexForSelectedRow(row);
+            form.Show();
+            fill(form);
+            form.ValidateChildren();
+            form.DialogResult = DialogResult.OK;
+            form.Close();
+            FormGlobalFunctions.applyUserUpdate(dm, DialogResult.OK, row);
+        }
+
+        private static Form listWindow(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)
+        {
+            ArrayList errors = null;
+            CreatedWindowParam param = new CreatedWindowParam();
+            param.autorisationSys = aut;
+            param.connection = mcs.getManagerConnectionSystem().getNewConnection(ref errors);
+            param.formStates = FormStates.SELECT_EDIT;
+            param.nameTable = table;
+            param.manCoordSys = mcs;
+            Form window = (Form)mcs.createWindow(param);
+            window.Show();
+            return window;
+        }
+
+        private static DataGridViewRow rowOfGrid(DataGridView grid, string tabnumber)
+        {
+            foreach (DataGridViewRow line in grid.Rows)
+                if (line.Cells["TABNUMBER"].Value != null && line.Cells["TABNUMBER"].Value.ToString() == tabnumber)
+                    return line;
+            return null;
+        }
+
+        private static DataModel model(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)
+        {
+            ArrayList errors = null;
+            DataModel dm = new DataModel(table, new DefaultSqlTxts(mcs.getManagerConnectionSystem(), table),
+                mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
+            dm.loadData();
+            return dm;
+        }
+
+        private static int rowOf(DataModel dm, string idColumn, int id)
+        {
+            DataRowCollection rows = dm.getDataSource().Tables[dm.TableName].Rows;
+            for (int i = 0; i < rows.Count; i++)
+                if (Convert.ToInt32(rows[i][idColumn]) == id)
+                    return i;
+            throw new InvalidOperationException(dm.TableName + ": no row " + id);
+        }
+
+        private static List<string> componentsOf(IManagerCoordinationSystem mcs, string table)
+        {
+            List<string> names = new List<string>();
+            ArrayList errors = null;
+            using (FbConnection c = mcs.getManagerConnectionSystem().getNewConnection(ref errors))
+            {
+                c.Open();
+                FbCommand cmd = new FbCommand("select distinct COMPONENT from SQLFIELDSINFOARRAY where TABLENAME = @T and COMPONENT is not null", c);
+                cmd.Parameters.AddWithValue("@T", table);
+                using (FbDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        names.Add(r.GetString(0));
+            }
+            return names;
+        }
+
+        private static void withEmployees(string[] setUp, string[] tearDown, Action<IManagerCoordinationSystem, AutorisationSystem> job)
+        {
+            List<string> up = new List<string> {
+                "insert into SOTRUDNIK (ID_SOTRUDNIK, TABNUMBER, FIO, ID_DEPARTMANTS, MODEL_ID, USER_ID) values (9901, '9901', 'Тест Перший', 1, 0, 1)",
+                "insert into SOTRUDNIK (ID_SOTRUDNIK, TABNUMBER, FIO, ID_DEPARTMANTS, MODEL_ID, USER_ID) values (9902, '9902', 'Тест Другий', 1, 0, 1)" };
+            up.AddRange(setUp);
+            List<string> down = new List<string>(tearDown);
+            down.Add("delete from SOTRUDNIK where ID_SOTRUDNIK in (9901, 9902)");
+            withRows(up.ToArray(), down.ToArray(), job);
+        }
+
+        private static void withRows(string[] setUp, string[] tearDown, Action<IManagerCoordinationSystem, AutorisationSystem> job)
+        {
+            AutorisationSystem aut;
+            IManagerCoordinationSystem mcs = RegistryWindowsTests.startAsMainForm(out aut);
+            execute(setUp);
+            try
+            {
+                job(mcs, aut);
+            }
+            finally
+            {
+                execute(tearDown);
+            }
+        }
+
+        private static void execute(string[] statements)
+        {
+            using (FbConnection c = wc())
+            using (FbTransaction tr = c.BeginTransaction())
+            {
+                foreach (string sql in statements)
+                    new FbCommand(sql, c, tr).ExecuteNonQuery();
+                tr.Commit();
+            }
+        }
+
+        private static object scalar(string sql)
+        {
+            using (FbConnection c = wc())
+                return new FbCommand(sql, c).ExecuteScalar();
+        }
+
+        private static FbConnection wc()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            Talnovio.ManagerConnection.ManagerConnectionSystem mcs = null;
+            Talnovio.ManagerConnection.ManagerConnectionSystem.ConfigManagerConnection(ref mcs);
+            ArrayList errors = null;
+            FbConnection c = mcs.getNewConnection(ref errors);
+            c.Open();
+            return c;
+        }
+    }
+}
