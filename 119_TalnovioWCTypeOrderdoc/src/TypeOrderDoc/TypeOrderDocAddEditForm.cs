@@ -137,7 +137,7 @@ namespace Talnovio.WC.TypeOrderDoc
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 168);
+            this.ClientSize = new System.Drawing.Size(600, 190);
             this.Name = "TypeOrderDocAddEditForm";
             this.Text = "Редагування : Тип документа наказу";
             this.buttonsPanel.ResumeLayout(false);

@@ -137,7 +137,7 @@ namespace Talnovio.WC.TypeOrderDocForOnce
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 168);
+            this.ClientSize = new System.Drawing.Size(600, 190);
             this.Name = "TypeOrderDocForOnceAddEditForm";
             this.Text = "Редагування : Тип документа наказу для разової частини";
             this.buttonsPanel.ResumeLayout(false);
