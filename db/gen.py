@@ -692,6 +692,20 @@ END^
 REPORT_PROCEDURES = REPORT_PROCEDURES.replace('SET TERM ; ^', nfzp_procedures() + TYPEDOHOD_PROC + 'SET TERM ; ^')
 
 
+# The choice lists of the documents' type fields (payment documents, orders), so that a new base can
+# fill them; the order types name the accrual code they set (SNU 1 salary, 2 bonus).
+START_LISTS = {
+    'TYPECASHDOC': [dict(ID_TYPECASHDOC=i + 1, NAMETYPECASHDOC=n) for i, n in enumerate(
+        ['Платіжна відомість', 'Видатковий касовий ордер', 'Платіжне доручення (банк)'])],
+    'TYPEORDERDOC': [dict(ID_TYPEORDERDOC=1, NTYPEORDERDOC='1', NAMETYPEORDERDOC='Встановлення посадового окладу',
+                          ID_SNU=1)],
+    'TYPEORDERDOCFORONCE': [dict(ID_TYPEORDERDOCFORONCE=1, NTYPEORDERDOCFORONCE='1',
+                                 NAMETYPEORDERDOCFORONCE='Преміювання', ID_SNU=2)],
+    'TYPE_ORDERDOC': [dict(ID_TYPE_ORDERDOC=i + 1, N_TYPE_ORDERDOC=str(i + 1), NAME_TYPE_ORDERDOC=n) for i, n in enumerate(
+        ['Прийняття на роботу', 'Звільнення', 'Надання відпустки', 'Направлення у відрядження'])],
+}
+
+
 def wc_tables():
     ts = framework_tables() + state_tables()
     # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
@@ -710,7 +724,7 @@ def wc_tables():
                                                    'nametypesortforsotrudnikTxtBox', notnull=1, width=250)]),
                        ('TYPEVALUE', [V('NAMETYPEVALUE', 200, 'Вид значення', 'nametypevalueTxtBox', notnull=1,
                                         width=250)])]:
-        ts.append(T(name, cols))
+        ts.append(T(name, cols, rows=START_LISTS.get(name, ())))
     ts.append(T('PROPS', [V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', notnull=1, width=250),
                           V('EDRPOU', 10, 'ЄДРПОУ', 'edrpouTxtBox', notnull=1),
                           V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox'),
@@ -797,7 +811,9 @@ def wc_tables():
                     (8, 'Єдиний соціальний внесок з виплат особам з інвалідністю', 19),
                     (9, 'Єдиний соціальний внесок за договорами ЦПХ', None),
                     (10, 'Єдиний соціальний внесок з виплат військовослужбовцям', None),
-                    (11, 'Соціальне страхування, код 128', None)]]))
+                    (11, 'Соціальне страхування, код 128', None),
+                    # the advance's ESV rate (064 CreatelistsotrforprepaymentForm.getStavkaEsvNfzp)
+                    (19, 'Єдиний соціальний внесок з авансу', None)]]))
     ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
                             V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
                 order='TYPEESV.NTYPEESV',
@@ -852,11 +868,12 @@ def wc_tables():
                                   F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'nametypeassuranceCBox',
                                     'Вид страхування')],
                    # ESV charged by the employer (type 6; type 8 for persons with disabilities) on the
-                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them.
+                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them;
+                   # type 19 on the general base: the advance's ESV.
                    rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=1,
                               BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=rate)
                          for i, (typ, grp, rate) in enumerate([(6, 20, 0.22), (6, 21, 0.22), (8, 20, 0.0841),
-                                                               (8, 21, 0.0841)])]))
+                                                               (8, 21, 0.0841), (19, 20, 0.22)])]))
     ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
                                 V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
                 rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))
@@ -1011,7 +1028,7 @@ def wc_tables():
             ('TYPE_ORDERDOC', 'N_TYPE_ORDERDOC', 'Код', 'NAME_TYPE_ORDERDOC', 'Вид наказу')]:
         ts.append(T(name, [V(ncol, 10, ncap, ncol.lower() + 'TxtBox', width=60),
                            V(namecol, 200, namecap, namecol.lower() + 'TxtBox', notnull=1, width=250)],
-                    order='%s.%s' % (name, ncol)))
+                    order='%s.%s' % (name, ncol), rows=START_LISTS.get(name, ())))
     ts.append(T('TOVAR', [V('NTOVAR', 10, 'Код', 'ntovarTxtBox', width=60),
                           V('NAMETOVAR', 200, 'Товар', 'nametovarTxtBox', notnull=1, width=250),
                           V('UKTZED', 20, 'УКТЗЕД', 'uktzedTxtBox')], order='TOVAR.NTOVAR'))
@@ -1273,7 +1290,7 @@ def wc_tables():
                             F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
                             I('ID_DOC', vis=0), F('ID_TYPEDOC', 'TYPEDOC', 'NAMETYPEDOC', cap='Вид документа')],
                 order='BALANCE.DATEBALANCE', doc=True))
-    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                              V('SERIALSICKLIST', 10, 'Серія', 'serialsicklistTxtBox', width=60),
                              V('NUMBERSICKLIST', 20, 'Номер', 'numbersicklistTxtBox', width=80),
                              V('TYPESICKLIST', 10, 'Вид', vis=0),
@@ -1302,7 +1319,7 @@ def wc_tables():
                                  D('SR', 'Середня', 'srTxtBox'), D('PSR', '% середньої', 'psrTxtBox'),
                                  D('GD', 'Годин/днів', 'gdTxtBox'), D('SUMITOG', 'Разом', 'sumitogTxtBox')],
                 master='SICKLIST', order='SICKLISTCALC.DATENAK'))
-    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                  V('NNAKAZ', 20, 'Наказ', 'nnakazTxtBox', width=60),
                                  DT('DATENAKAZ', 'Дата наказу', 'datenakazDTxtBox'),
                                  DT('BEGINDATEBT', 'З', 'begindatebtDTxtBox', notnull=1),
@@ -1496,7 +1513,7 @@ def wc_tables():
         recalc += [D('%s%d' % (base, m), '%s, %d' % (cap, m), vis=0) for m in range(1, 13)]
     recalc += [DT('DATEMONTH%d' % m, 'Місяць %d' % m, vis=0) for m in range(1, 13)]
     ts.append(T('RECALCPN', recalc, order='RECALCPN.DATERECALCPN'))
-    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                             V('NUMBERPRIKAZ', 20, 'Наказ', 'numberprikazTxtBox'), DT('DATEPRIKAZ', 'Дата наказу', 'dateprikazDTxtBox'),
                             DT('BEGINDATEONLEAVE', 'З', 'begindateonleaveDTxtBox', notnull=1), DT('ENDDATEONLEAVE', 'По', 'enddateonleaveDTxtBox', notnull=1),
                             I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
@@ -1521,7 +1538,8 @@ def wc_tables():
     for name in ['TYPEORDERDOC', 'TYPEORDERDOCFORONCE']:
         ts.append(T(name, [V('N' + name, 10, 'Код', 'n' + name.lower() + 'TxtBox', width=60),
                            V('NAME' + name, 200, 'Вид наказу', 'name' + name.lower() + 'TxtBox', notnull=1, width=250),
-                           F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name)))
+                           F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name),
+                    rows=START_LISTS.get(name, ())))
     ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
                                      DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
                                      F('ID_TYPEORDERDOC', 'TYPEORDERDOC', 'NAMETYPEORDERDOC', 'typeorderdocCBox', 'Вид наказу'),
@@ -1661,6 +1679,14 @@ def write(path, title, tables):
     for t in tables:
         parts.append(ddl(t))
         parts.append('')
+    for t in tables:
+        # A document's lines go with the document: its list window deletes only the document's row
+        # (an employee is no document: the card's records are not touched here).
+        m = byname.get(t.master)
+        if m is not None and m.doc and m.name != 'SOTRUDNIK' and not (t.view_of or m.view_of):
+            parts.append('SET TERM ^ ;\nCREATE TRIGGER %s_AD FOR %s ACTIVE AFTER DELETE POSITION 0 AS\nBEGIN\n'
+                         '  DELETE FROM %s WHERE ID_%s = OLD.ID_%s;\nEND^\nSET TERM ; ^\n'
+                         % (t.name[:28], m.name, t.name, m.name, m.name))
     for t in tables:
         if t.procedures:
             parts.append(t.procedures)
