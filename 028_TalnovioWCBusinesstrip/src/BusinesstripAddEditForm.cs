@@ -72,6 +72,12 @@ namespace Talnovio.WC.Businesstrip
             base.fillArrayLinksFromDB(this);
         }
 
+        /// <summary>The employee of the document: picked from the list of employees.</summary>
+        private void fioTxtBox_Click(object sender, System.EventArgs e)
+        {
+            this.selectValue("SOTRUDNIK", "ID_SOTRUDNIK");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -98,6 +104,8 @@ namespace Talnovio.WC.Businesstrip
             this.countdaysbtTxtBox = new System.Windows.Forms.TextBox();
             this.sumbtLbl = new System.Windows.Forms.Label();
             this.sumbtTxtBox = new System.Windows.Forms.TextBox();
+            this.fioLbl = new System.Windows.Forms.Label();
+            this.fioTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.buttonsPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitter)).BeginInit();
             this.splitter.Panel1.SuspendLayout();
@@ -125,9 +133,11 @@ namespace Talnovio.WC.Businesstrip
             this.splitter.Panel1.Controls.Add(this.countdaysbtTxtBox);
             this.splitter.Panel1.Controls.Add(this.sumbtLbl);
             this.splitter.Panel1.Controls.Add(this.sumbtTxtBox);
+            this.splitter.Panel1.Controls.Add(this.fioLbl);
+            this.splitter.Panel1.Controls.Add(this.fioTxtBox);
             this.splitter.Panel1Collapsed = false;
             this.splitter.Size = new System.Drawing.Size(860, 589);
-            this.splitter.SplitterDistance = 164;
+            this.splitter.SplitterDistance = 200;
             // 
             // begindatebtLbl
             // 
@@ -250,6 +260,26 @@ namespace Talnovio.WC.Businesstrip
             this.sumbtTxtBox.Size = new System.Drawing.Size(140, 24);
             this.sumbtTxtBox.TabIndex = 6;
             // 
+            // fioLbl
+            // 
+            this.fioLbl.AutoSize = true;
+            this.fioLbl.Location = new System.Drawing.Point(10, 157);
+            this.fioLbl.Name = "fioLbl";
+            this.fioLbl.Size = new System.Drawing.Size(130, 18);
+            this.fioLbl.TabIndex = 7;
+            this.fioLbl.Text = "П.І.Б.";
+            // 
+            // fioTxtBox
+            // 
+            this.fioTxtBox.Location = new System.Drawing.Point(145, 154);
+            this.fioTxtBox.Margin = new System.Windows.Forms.Padding(4);
+            this.fioTxtBox.Name = "fioTxtBox";
+            this.fioTxtBox.ReadOnly = false;
+            this.fioTxtBox.Size = new System.Drawing.Size(440, 26);
+            this.fioTxtBox.TabIndex = 7;
+            this.fioTxtBox.TextValue = "";
+            this.fioTxtBox.Click += new System.EventHandler(this.fioTxtBox_Click);
+            // 
             // BusinesstripAddEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
@@ -281,6 +311,8 @@ namespace Talnovio.WC.Businesstrip
         private System.Windows.Forms.TextBox countdaysbtTxtBox;
         private System.Windows.Forms.Label sumbtLbl;
         private System.Windows.Forms.TextBox sumbtTxtBox;
+        private System.Windows.Forms.Label fioLbl;
+        private TextBoxWithButton.TextBoxWithButton fioTxtBox;
         private System.ComponentModel.IContainer components = null;
     }
 }

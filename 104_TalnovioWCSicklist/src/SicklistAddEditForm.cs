@@ -72,6 +72,12 @@ namespace Talnovio.WC.Sicklist
             base.fillArrayLinksFromDB(this);
         }
 
+        /// <summary>The employee of the document: picked from the list of employees.</summary>
+        private void fioTxtBox_Click(object sender, System.EventArgs e)
+        {
+            this.selectValue("SOTRUDNIK", "ID_SOTRODNIK");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -104,6 +110,8 @@ namespace Talnovio.WC.Sicklist
             this.countdayssicklistTxtBox = new System.Windows.Forms.TextBox();
             this.sumsicklistLbl = new System.Windows.Forms.Label();
             this.sumsicklistTxtBox = new System.Windows.Forms.TextBox();
+            this.fioLbl = new System.Windows.Forms.Label();
+            this.fioTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.buttonsPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitter)).BeginInit();
             this.splitter.Panel1.SuspendLayout();
@@ -137,9 +145,11 @@ namespace Talnovio.WC.Sicklist
             this.splitter.Panel1.Controls.Add(this.countdayssicklistTxtBox);
             this.splitter.Panel1.Controls.Add(this.sumsicklistLbl);
             this.splitter.Panel1.Controls.Add(this.sumsicklistTxtBox);
+            this.splitter.Panel1.Controls.Add(this.fioLbl);
+            this.splitter.Panel1.Controls.Add(this.fioTxtBox);
             this.splitter.Panel1Collapsed = false;
             this.splitter.Size = new System.Drawing.Size(860, 589);
-            this.splitter.SplitterDistance = 200;
+            this.splitter.SplitterDistance = 236;
             // 
             // begindatesicklistLbl
             // 
@@ -307,6 +317,26 @@ namespace Talnovio.WC.Sicklist
             this.sumsicklistTxtBox.Size = new System.Drawing.Size(140, 24);
             this.sumsicklistTxtBox.TabIndex = 9;
             // 
+            // fioLbl
+            // 
+            this.fioLbl.AutoSize = true;
+            this.fioLbl.Location = new System.Drawing.Point(10, 193);
+            this.fioLbl.Name = "fioLbl";
+            this.fioLbl.Size = new System.Drawing.Size(130, 18);
+            this.fioLbl.TabIndex = 10;
+            this.fioLbl.Text = "П.І.Б.";
+            // 
+            // fioTxtBox
+            // 
+            this.fioTxtBox.Location = new System.Drawing.Point(145, 190);
+            this.fioTxtBox.Margin = new System.Windows.Forms.Padding(4);
+            this.fioTxtBox.Name = "fioTxtBox";
+            this.fioTxtBox.ReadOnly = false;
+            this.fioTxtBox.Size = new System.Drawing.Size(440, 26);
+            this.fioTxtBox.TabIndex = 10;
+            this.fioTxtBox.TextValue = "";
+            this.fioTxtBox.Click += new System.EventHandler(this.fioTxtBox_Click);
+            // 
             // SicklistAddEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
@@ -344,6 +374,8 @@ namespace Talnovio.WC.Sicklist
         private System.Windows.Forms.TextBox countdayssicklistTxtBox;
         private System.Windows.Forms.Label sumsicklistLbl;
         private System.Windows.Forms.TextBox sumsicklistTxtBox;
+        private System.Windows.Forms.Label fioLbl;
+        private TextBoxWithButton.TextBoxWithButton fioTxtBox;
         private System.ComponentModel.IContainer components = null;
     }
 }

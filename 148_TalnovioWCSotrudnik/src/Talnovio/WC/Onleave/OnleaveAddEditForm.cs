@@ -72,6 +72,12 @@ namespace Talnovio.WC.Onleave
             base.fillArrayLinksFromDB(this);
         }
 
+        /// <summary>The employee of the document: picked from the list of employees.</summary>
+        private void fioTxtBox_Click(object sender, System.EventArgs e)
+        {
+            this.selectValue("SOTRUDNIK", "ID_SOTRUDNIK");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -102,6 +108,8 @@ namespace Talnovio.WC.Onleave
             this.countdaysonleaveTxtBox = new System.Windows.Forms.TextBox();
             this.sumonleaveLbl = new System.Windows.Forms.Label();
             this.sumonleaveTxtBox = new System.Windows.Forms.TextBox();
+            this.fioLbl = new System.Windows.Forms.Label();
+            this.fioTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.buttonsPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitter)).BeginInit();
             this.splitter.Panel1.SuspendLayout();
@@ -133,9 +141,11 @@ namespace Talnovio.WC.Onleave
             this.splitter.Panel1.Controls.Add(this.countdaysonleaveTxtBox);
             this.splitter.Panel1.Controls.Add(this.sumonleaveLbl);
             this.splitter.Panel1.Controls.Add(this.sumonleaveTxtBox);
+            this.splitter.Panel1.Controls.Add(this.fioLbl);
+            this.splitter.Panel1.Controls.Add(this.fioTxtBox);
             this.splitter.Panel1Collapsed = false;
             this.splitter.Size = new System.Drawing.Size(860, 589);
-            this.splitter.SplitterDistance = 200;
+            this.splitter.SplitterDistance = 236;
             // 
             // begindateonleaveLbl
             // 
@@ -296,6 +306,26 @@ namespace Talnovio.WC.Onleave
             this.sumonleaveTxtBox.Size = new System.Drawing.Size(140, 24);
             this.sumonleaveTxtBox.TabIndex = 8;
             // 
+            // fioLbl
+            // 
+            this.fioLbl.AutoSize = true;
+            this.fioLbl.Location = new System.Drawing.Point(10, 193);
+            this.fioLbl.Name = "fioLbl";
+            this.fioLbl.Size = new System.Drawing.Size(130, 18);
+            this.fioLbl.TabIndex = 9;
+            this.fioLbl.Text = "П.І.Б.";
+            // 
+            // fioTxtBox
+            // 
+            this.fioTxtBox.Location = new System.Drawing.Point(145, 190);
+            this.fioTxtBox.Margin = new System.Windows.Forms.Padding(4);
+            this.fioTxtBox.Name = "fioTxtBox";
+            this.fioTxtBox.ReadOnly = false;
+            this.fioTxtBox.Size = new System.Drawing.Size(440, 26);
+            this.fioTxtBox.TabIndex = 9;
+            this.fioTxtBox.TextValue = "";
+            this.fioTxtBox.Click += new System.EventHandler(this.fioTxtBox_Click);
+            // 
             // OnleaveAddEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
@@ -331,6 +361,8 @@ namespace Talnovio.WC.Onleave
         private System.Windows.Forms.TextBox countdaysonleaveTxtBox;
         private System.Windows.Forms.Label sumonleaveLbl;
         private System.Windows.Forms.TextBox sumonleaveTxtBox;
+        private System.Windows.Forms.Label fioLbl;
+        private TextBoxWithButton.TextBoxWithButton fioTxtBox;
         private System.ComponentModel.IContainer components = null;
     }
 }
