@@ -535,7 +535,7 @@ namespace Talnovio.WC.CashDoc
 
                 // The file is written in code page 1251 and opened without append, so each export
                 // replaces the earlier pay sheet for the same format.
-                StreamWriter file = new StreamWriter(fileNameDarrccmm + "\\" + "pay_sheet_for_" + typeTxt + ".DBF.txt", false, cp1251);
+                StreamWriter file = new StreamWriter(Path.Combine(fileNameDarrccmm, "pay_sheet_for_" + typeTxt + ".DBF.txt"), false, cp1251);
 
                 String nNumDoc = ncashdoc;
                 String nDateDoc = datecashdoc;

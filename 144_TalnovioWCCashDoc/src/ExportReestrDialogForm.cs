@@ -112,7 +112,7 @@ namespace Talnovio.WC.CashDoc
         // путь к папке экспорта по умолчанию
         private string getDefaultPathExport()
             {
-            return GetProgrammDirectory() + "DB\\_export";
+            return System.IO.Path.Combine(GetProgrammDirectory(), "DB", "_export");
             }
 
         /// <summary>
@@ -505,15 +505,16 @@ namespace Talnovio.WC.CashDoc
             // The file name is "vf" plus the eight codes joined in field order, with no
             // separators. An empty field simply shortens the name, and a file with the same name
             // is overwritten.
-            string fileName = pathName + "\\vf" +
+            string fileName = System.IO.Path.Combine(pathName, "vf" +
                         fileName_param1 + fileName_param2 + fileName_param3 + fileName_param4 +
-                        fileName_param5 + fileName_param6 + fileName_param7 + fileName_param8 + ".xlsx";
+                        fileName_param5 + fileName_param6 + fileName_param7 + fileName_param8 + ".xlsx");
 
             _fileName = fileName;
             try
                 {
                 // SaveAs fails when Excel has the target locked, and the catch below treats any
-                // save exception that way.
+                // save exception that way. The folder (the default DB\_export too) is made when missing.
+                System.IO.Directory.CreateDirectory(pathName);
                 sl.SaveAs(fileName);
                 convertXlsxToXls(fileName);
                 }
