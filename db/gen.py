@@ -1248,7 +1248,9 @@ def wc_tables():
     ts.append(T('CASHDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                D('AMOUNT', 'Сума', 'amountTxtBox')],
                 master='CASHDOC', order='CASHDOCDET.ID_CASHDOCDET',
-                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+                # the bank export (ExportCashDocToDBF) reads the employee's code, account and name for reports
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60), V('IDCODE', 10, 'ІПН'),
+                                           V('BANKACCOUNT', 29, 'Рахунок'), V('REPFIO', 200, 'П.І.Б. для звітів', vis=0)])]))
     ts.append(T('PREPAYMENT', [DT('DATEPREPAYMENT', 'Дата', 'dateprepaymentDTxtBox', notnull=1)],
                 order='PREPAYMENT.DATEPREPAYMENT', doc=True))
     ts.append(T('PREPAYMENTDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),

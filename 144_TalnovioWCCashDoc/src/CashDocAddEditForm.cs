@@ -164,6 +164,9 @@ namespace Talnovio.WC.CashDoc
             AskFormatForm askForm = new AskFormatForm();
             if (askForm.ShowDialog() != DialogResult.OK)
                 return;
+            // The export reads the document (number, date) from the database: a new one is saved first.
+            this.dataModel.endEditRow(this.activeRowMainTable);
+            this.dataModel.UpdateData(UpdateType.UPDATE);
             ExportCashDocToDBF exportForm = new ExportCashDocToDBF(null,
                                                 this.dataModel.getSqlTxts().getCurrentFilterModel(),
                                                 this.managerCoordinationSystem,
