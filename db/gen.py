@@ -692,8 +692,8 @@ END^
 REPORT_PROCEDURES = REPORT_PROCEDURES.replace('SET TERM ; ^', nfzp_procedures() + TYPEDOHOD_PROC + 'SET TERM ; ^')
 
 
-# The choice lists of the documents' type fields (payment documents, orders), so that a new base can
-# fill them; the order types name the accrual code they set (SNU 1 salary, 2 bonus).
+# The choice lists of the documents' type fields (payment documents, their business operation, orders),
+# so that a new base can fill them; the order types name the accrual code they set (SNU 1 salary, 2 bonus).
 START_LISTS = {
     'TYPECASHDOC': [dict(ID_TYPECASHDOC=i + 1, NAMETYPECASHDOC=n) for i, n in enumerate(
         ['Платіжна відомість', 'Видатковий касовий ордер', 'Платіжне доручення (банк)'])],
@@ -701,6 +701,8 @@ START_LISTS = {
                           ID_SNU=1)],
     'TYPEORDERDOCFORONCE': [dict(ID_TYPEORDERDOCFORONCE=1, NTYPEORDERDOCFORONCE='1',
                                  NAMETYPEORDERDOCFORONCE='Преміювання', ID_SNU=2)],
+    'HOSOPERATIONS': [dict(ID_HOSOPERATIONS=1, CODEHOSOPERATIONS='1', NAMEHOSOPERATIONS='Виплата заробітної плати',
+                           NMO='5', BSD='661', BSK='311')],
     'TYPE_ORDERDOC': [dict(ID_TYPE_ORDERDOC=i + 1, N_TYPE_ORDERDOC=str(i + 1), NAME_TYPE_ORDERDOC=n) for i, n in enumerate(
         ['Прийняття на роботу', 'Звільнення', 'Надання відпустки', 'Направлення у відрядження'])],
 }
@@ -903,7 +905,7 @@ def wc_tables():
                                   F('ID_SCHETKR', 'SCHET', 'NSCHET', 'nschetkCBox', 'Рахунок кредиту', show_as='NSCHETK'),
                                   V('BSD', 10, 'Дебет', 'bsdTxtBox'), V('BSDSUB', 10, 'Субрахунок дебету', 'bsdsubTxtBox'),
                                   V('BSK', 10, 'Кредит', 'bskTxtBox'), V('BSKSUB', 10, 'Субрахунок кредиту', 'bsksubTxtBox')],
-                order='HOSOPERATIONS.NAMEHOSOPERATIONS'))
+                order='HOSOPERATIONS.NAMEHOSOPERATIONS', rows=START_LISTS.get('HOSOPERATIONS', ())))
     ts.append(T('TARIFFGROUP', [V('NTARIFFGROUP', 10, 'Група', 'ntariffgroupTxtBox', notnull=1, width=60),
                                 V('NAMETARIFFGROUP', 200, 'Назва', 'nametariffgroupTxtBox', width=250)],
                 order='TARIFFGROUP.NTARIFFGROUP'))
