@@ -62,12 +62,13 @@ def FLAG(name, cap, comp=None):
 
 class T:
     def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
-                 noid=False, extra='', view_of=None, more=(), procedures=''):
+                 noid=False, extra='', view_of=None, more=(), procedures='', view_where=None):
         self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
         self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
         # view_of: the table whose rows this list edits (an updatable view ID_<T> = ID_<base>);
         # more: further shown columns [(table, join condition or None if joined already, [C, ...])].
         self.view_of, self.more = view_of, list(more)
+        self.view_where = view_where  # condition on the base rows the view shows
         self.procedures = procedures
         self.order = order if order else '%s.ID_%s' % (name, name)
 
@@ -105,8 +106,9 @@ def ddl(t):
     cols = own_cols(t)
     if t.view_of:
         base = ['ID_' + t.view_of] + [c.name for c in cols[1:]]
-        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s;\nCREATE GENERATOR GEN_%s_ID;'
-                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of, t.name))
+        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s%s;\nCREATE GENERATOR GEN_%s_ID;'
+                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of,
+                   ' WHERE ' + t.view_where if t.view_where else '', t.name))
     out = ['CREATE TABLE %s (' % t.name]
     body = []
     for c in cols:
@@ -963,7 +965,17 @@ def wc_tables():
                        ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
-                       ('780', 'Профспілкові внески за заявою', 8)])]))
+                       ('780', 'Профспілкові внески за заявою', 8)])]
+                # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
+                # CreateWithoutVacationForm).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
+                                              (17033, '2311', 'Відпускні за наступні місяці'),
+                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -997,7 +1009,8 @@ def wc_tables():
     ts.append(T('SPETSSTAZH', [V('CODESPETSSTAZH', 10, 'Код', 'codespetsstazhTxtBox', width=60),
                                V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250),
                                V('ABOUTSPETSSTAZH', 255, 'Опис', 'aboutspetsstazhTxtBox', vis=0),
-                               FLAG('ISUSE', 'Використовується', 'isUseChBox')]))
+                               FLAG('ISUSE', 'Використовується', 'isUseChBox')],
+                rows=[dict(ID_SPETSSTAZH=1, CODESPETSSTAZH='0', NSPETSSTAZH='Без спеціального стажу', ISUSE='1')]))
     ts.append(T('TEMA', [V('NTEMA', 10, 'Номер', 'ntemaTxtBox', width=60),
                          V('NAMETEMA', 200, 'Тема', 'nametemaTxtBox', width=250),
                          V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)]))
@@ -1095,7 +1108,9 @@ def wc_tables():
     ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
                                      width=250),
                                    F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
-                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE'))
+                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
+                # The hire (070) asks for a kind of service length.
+                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж')]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
                 master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
@@ -1135,9 +1150,10 @@ def wc_tables():
         V('BANKACCOUNT', 34, 'Рахунок', 'bankaccountTxtBox'),
         FLAG('PROFTAXCALC', 'Член профспілки', 'proftaxcalcCBox'),
         FLAG('OUTWORKTAXCALC', 'Внесок на безробіття'),
-        V('SEX', 1, 'Стать', 'sexCBox', width=40),
-        V('SOTRUDNIK_TYPE', 10, 'Вид працівника', 'sotrudniktypeCBox'),
-        V('NATIONALITY', 50, 'Громадянство', 'nationalityCBox', vis=0),
+        # The hire windows (067, 070) store the ids of STATEWM, TYPEWORKSOTRUDNIK and STATEYN here.
+        F('SEX', 'STATEWM', 'VALUESTATEWM', 'sexCBox', 'Стать', width=60),
+        F('SOTRUDNIK_TYPE', 'TYPEWORKSOTRUDNIK', 'NAMETYPEWORKSOTRUDNIK', 'sotrudniktypeCBox', 'Вид працівника'),
+        F('NATIONALITY', 'STATEYN', 'VALUESTATEYN', 'nationalityCBox', 'Укр. громадянство', width=60),
         I('CODESNU', 'Основне нарахування', vis=0),
         I('ID_SNU', vis=0),
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
@@ -1152,7 +1168,7 @@ def wc_tables():
     ts.append(T('ORDER_DOC_DET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'sotrudnikTxtBoxBtn', 'П.І.Б.', width=250)],
                 master='ORDER_DOC', order='ORDER_DOC_DET.ID_ORDER_DOC_DET'))
     ts.append(T('PERSON_INFO_SOTRUDNIK',
-                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
+                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
                  V('PASPORT_SERIYA', 10, 'Серія паспорта', 'pasport_seriyaTxtBox', width=60),
                  V('PASPORT_NOMER', 20, 'Номер паспорта', 'pasport_nomerTxtBox'),
                  V('ADDRESS', 255, 'Адреса', 'addressTxtBox', width=250)]
@@ -1188,7 +1204,8 @@ def wc_tables():
                                  'Господарська операція', show_as='NAMEHOSPERATION'),
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE',
-                more=[('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
+                more=[('SNU', None, [V('NAMESNU', 200, 'Назва')]),
+                      ('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
     ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                            DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
                            D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),
@@ -1232,9 +1249,16 @@ def wc_tables():
                                I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
                                I('D', 'Днів', 'dTxtBox', width=40)],
                 master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
-    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
-                                     D('INDEXVALUE', 'Індекс'), D('SUMINDEX', 'Сума індексації')],
-                master='SOTRUDNIK', order='INDEXSATIONWAGES.MONTHINDEX'))
+    # The columns of the card's indexation window (148 IndexsationwagesAddEditForm), named after its boxes.
+    ts.append(T('INDEXSATIONWAGES', [DT('DATECALC', 'Дата розрахунку', 'datecalcDTxtBox'),
+                                     DT('DATEINDEX', 'Місяць', 'dateindexDTxtBox'),
+                                     D('INDEXSALDOSUM', 'Сума на початок', 'indexsaldosumTxtBox'),
+                                     D('INDEXSUMCURMONTH', 'Сума індексації', 'indexsumcurmonthTxtBox'),
+                                     D('INDEXSUMTOTAL', 'Підсумкова сума індексації', 'indexsumtotalTxtBox'),
+                                     DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
+                                     D('UPPERZP', 'Сума підвищення ЗП', 'textBox1'),
+                                     D('CURZP', 'Сума ЗП', 'curzpTxtBox')],
+                master='SOTRUDNIK', order='INDEXSATIONWAGES.DATEINDEX'))
     ts.append(T('INDEXZP', [DT('FROMMONTH', 'З місяця', 'frommonthDTxtBox'), D('INDEXFORZP', 'Індекс', 'indexforzpTxtBox')],
                 master='INDEXCOMSUMER', order='INDEXZP.FROMMONTH'))
     # Documents.
@@ -1503,9 +1527,11 @@ def wc_tables():
                                    DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
                 master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
 
-    ts.append(T('SPECSTAZH', [V('CODESPECSTAZH', 10, 'Код', width=60),
+    # The quick hire (067 QRecruitmentForm) takes the id of the row with NSPETSSTAZH 0.
+    ts.append(T('SPECSTAZH', [V('NSPETSSTAZH', 10, 'Код', width=60),
                               V('NAMESPECSTAZH', 200, 'Спеціальний стаж', notnull=1, width=250)],
-                order='SPECSTAZH.CODESPECSTAZH'))
+                order='SPECSTAZH.NSPETSSTAZH',
+                rows=[dict(ID_SPECSTAZH=1, NSPETSSTAZH='0', NAMESPECSTAZH='Без спеціального стажу')]))
     # Recalculation of the income tax for a year (069, 097): a value per month 1..12 and the year total.
     recalc = [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('Y', 'Рік', width=50),
               DT('DATERECALCPN', 'Дата перерахунку'), I('DATEMONTH', 'Місяць', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
@@ -1523,12 +1549,15 @@ def wc_tables():
                             I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
                             DT('ENDPERIODONLEAVE', 'Період роботи по', 'endperiodonleaveDTxtBox'), D('SUMMEDIUM', 'Середня', 'summediumTxtBox'),
                             D('SUMONLEAVE', 'Сума', 'sumonleaveTxtBox'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
-                            D('SUMMONTHONLEAVE', 'Сума за місяць', vis=0), DT('DATEMONTHONLEAVE', 'Місяць', vis=0),
-                            I('COUNTDAYSMONTHONLEAVE', 'Днів у місяці', vis=0), I('COUNTWORKDAYS', 'Робочих днів', vis=0),
+                            I('COUNTWORKDAYS', 'Робочих днів', vis=0),
                             I('COUNTWORKMONTH', 'Місяців', vis=0), I('COUNTCALENDARDAYFORWORK', 'Календарних днів', vis=0),
                             DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
                             F('ID_SNUCURRENTONLEAVE', 'SNU', 'CODESNU', cap='Код (поточний місяць)'),
-                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')],
+                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')]
+                # The vacation windows of the card (148) write the six months of the average in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHONLEAVE%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHONLEAVE%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHONLEAVE%d' % i, 'Днів у місяці %d' % i, vis=0))],
                 order='ONLEAVE.BEGINDATEONLEAVE', doc=True))
     ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць'), I('COUNTWORKDAYS', 'Робочих днів'),
                                 I('COUNTCALENDARDAYS', 'Календарних днів'), D('SUMNAK', 'Нараховано'),
@@ -1651,7 +1680,8 @@ def wc_tables():
                                      F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
                                      DT('ENDWORKDATE', 'Звільнений'),
                                      V('RECINDICATION', 1, 'Стан', 'recindicationTxtBox', width=40)],
-                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp]))
+                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp],
+                view_where='ENDWORKDATE IS NOT NULL'))
     return ts
 
 
