@@ -1,0 +1,333 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Talnovio.DataModels;
+using Talnovio.ManagerAutorisation;
+using Talnovio.ManagerConnection;
+using Talnovio.ManagerCoordination;
+using Talnovio.OneTableViewBaseForms;
+using Talnovio.WC.CashDoc;
+using Xunit;
+
+namespace TalnovioWC.Tests
+{
+    /// <summary>
+    /// The jobs of the Документи menu on two employees of a department of their own: the advance list,
+    /// the bank export and the register export of a payment document, the employee of the sick,
+    /// vacation and trip journals, the automatic payment documents after a calculation. Each window
+    /// is built as its menu builds it and its own handler runs; where the handler ends in a message
+    /// box, the steps before it run in its order.
+    /// </summary>
+    public class DocumentJobsTests
+    {
+        private class Session : IDisposable
+        {
+            public ManagerConnectionSystem Wc;
+            public AutorisationSystem Aut;
+            public IManagerCoordinationSystem Mcs;
+            public IOpenSelect Open;
+            public Form Owner = new Form();
+            public int Dep;
+            public int[] Ids = new int[2];
+
+            public Session()
+            {
+                TestSettings.EnsureConfigBesideExecutable();
+                ArrayList error = new ArrayList();
+                ManagerConnectionSystem adm = new ManagerConnectionSystem();
+                ManagerConnectionSystem.ConfigManagerConnectionForDataBase(ref adm, "ADM");
+                Aut = new AutorisationSystem();
+                Assert.True(Aut.Autorisation(adm.getNewOpenConnection(ref error), "ADMIN", "admin", ref error));
+                Wc = new ManagerConnectionSystem();
+                ManagerConnectionSystem.ConfigManagerConnection(ref Wc);
+                IManagerCoordinationSystem preload = new ManagerCoordinationSystem(ref adm);
+                string[] tables = CommonListWindowForTables.getPreloadTables(ref Aut, ref preload, "WC");
+                Mcs = new ManagerCoordinationSystem(ref Wc, ref Aut, tables);
+                Open = new DefaultIOpenSelectRelease(Owner, Mcs, Aut);
+                Dep = (int)Scalar("insert into DEPARTMANTS (CODEDEP, NAMEDEP, MODEL_ID, USER_ID) values ('9923', 'Тест документів', 0, 1) returning ID_DEPARTMANTS");
+                string[] fio = { "Шевченко Тарас Іванович", "Коваленко Олена Петрівна" };
+                for (int i = 0; i < 2; i++)
+                {
+                    Ids[i] = (int)Scalar("insert into SOTRUDNIK (TABNUMBER, FIO, IDCODE, BANKACCOUNT, BEGWORKDATE, ID_DEPARTMANTS, ID_POSITIONS, ID_GRAPH, ID_PENTAX, ID_SOURCEFINANCE, ID_TYPEASSURANCE, ID_TYPEESV, PAYPLACE, PROFTAXCALC, OUTWORKTAXCALC, AVANCESUM, MODEL_ID, USER_ID) values (@P0, @P1, @P2, @P3, '2020-01-01', @P4, 1, 1, 1, 1, 1, 1, 1, '0', '0', @P5, 0, 1) returning ID_SOTRUDNIK",
+                        "992" + i, fio[i], "123456789" + i, "414949991234567" + i, Dep, 1500 + 500 * i);
+                    Exec("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 1, '2020-01-01', '2099-12-31', @P1, 0, 1, 1, 1, 0, 1)", Ids[i], 20000 - 5000 * i);
+                    Exec("insert into TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS, MODEL_ID, USER_ID) select @P0, 1, c.DCURDATECALCZP, g.AMOUNTWORKDAYS, g.AMOUNTWORKHOURS, 0, 0, 0, 1 from CURDATECALCZP c join GRAPH g on g.ID_TYPEGRAPH = 1 and g.DATAGRAPH = c.DCURDATECALCZP", Ids[i]);
+                }
+            }
+
+            public object Scalar(string sql, params object[] p)
+            {
+                ArrayList error = new ArrayList();
+                using (FbConnection c = Wc.getNewConnection(ref error))
+                {
+                    c.Open();
+                    using (FbTransaction tr = c.BeginTransaction())
+                    {
+                        FbCommand cmd = new FbCommand(sql, c, tr);
+                        for (int i = 0; i < p.Length; i++)
+                            cmd.Parameters.AddWithValue("@P" + i, p[i]);
+                        object r = cmd.ExecuteScalar();
+                        tr.Commit();
+                        return r;
+                    }
+                }
+            }
+
+            public void Exec(string sql, params object[] p) { Scalar(sql, p); }
+
+            public double Sum(string sql, params object[] p)
+            {
+                object r = Scalar(sql, p);
+                return r == null || r == DBNull.Value ? 0 : Convert.ToDouble(r);
+            }
+
+            /// <summary>The department's employees, their lines of every document and the department go.</summary>
+            public void Dispose()
+            {
+                foreach (int id in Ids)
+                {
+                    foreach (string t in new[] { "JOURNALCALCZP", "JOURNALNAK", "SALDO", "TABEL", "CONSTANTCH", "ONCECH",
+                                                 "PREPAYMENTDET", "CASHDOCDET", "ONLEAVE", "BUSINESSTRIP", "SOTRUDNIK" })
+                        Exec("delete from " + t + " where ID_SOTRUDNIK = @P0", id);
+                    Exec("delete from SICKLIST where ID_SOTRODNIK = @P0", id);
+                }
+                Exec("delete from DEPARTMANTS where ID_DEPARTMANTS = @P0", Dep);
+                Owner.Dispose();
+            }
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Аванс > Створити список, "за сумою в картці" for the department: each employee's line holds
+        /// the card's sum, 18 % income tax, 1.5 % levy and the employer's ESV at the advance rate (22 %,
+        /// NFZP type 19); deleting the advance deletes its lines.
+        /// </summary>
+        [Fact]
+        public void AdvanceListChargesEsvAndGoesWithItsDocument()
+        {
+            using (Session s = new Session())
+            {
+                string idPrep = s.Scalar("insert into PREPAYMENT (DATEPREPAYMENT, MODEL_ID, USER_ID) values (current_date, 0, 1) returning ID_PREPAYMENT").ToString();
+                try
+                {
+                    DataModel det = s.Open.getDataModelWithDependedModelsForTable("PREPAYMENT",
+                        new List<string> { "PREPAYMENTDET" }, idPrep).getDependedModel("PREPAYMENTDET");
+                    FilterModel fm = s.Open.getEmptyDataModelForTable("PREPAYMENT").getSqlTxts().createEmptyFilterModel();
+                    using (var form = new Talnovio.WC.Prepayment.CreatelistsotrforprepaymentForm(fm, s.Mcs, s.Aut, idPrep, ref det))
+                    {
+                        form.Show();
+                        ((RadioButton)Field(form, "summaRBtn")).Checked = true;
+                        ((RadioButton)Field(form, "manyDepartmanRBtn")).Checked = true;
+                        CheckedListBox deps = (CheckedListBox)Field(form, "departmantsChListBox");
+                        for (int i = 0; i < deps.Items.Count; i++)
+                            deps.SetItemChecked(i, ((DataRowView)deps.Items[i])[0].ToString() == s.Dep.ToString());
+                        Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        form.Close();
+                    }
+                    for (int i = 0; i < 2; i++)
+                    {
+                        double sum = 1500 + 500 * i;
+                        Assert.Equal(sum, s.Sum("select S from PREPAYMENTDET where ID_PREPAYMENT = @P0 and ID_SOTRUDNIK = @P1", idPrep, s.Ids[i]));
+                        Assert.Equal(sum * 0.22, s.Sum("select SUMESVCH from PREPAYMENTDET where ID_PREPAYMENT = @P0 and ID_SOTRUDNIK = @P1", idPrep, s.Ids[i]), 2);
+                        Assert.Equal(sum * 0.18, s.Sum("select SUMPNTAX from PREPAYMENTDET where ID_PREPAYMENT = @P0 and ID_SOTRUDNIK = @P1", idPrep, s.Ids[i]), 2);
+                        Assert.Equal(sum * (1 - 0.18 - 0.015), s.Sum("select SFORPAY from PREPAYMENTDET where ID_PREPAYMENT = @P0 and ID_SOTRUDNIK = @P1", idPrep, s.Ids[i]), 2);
+                    }
+                }
+                finally
+                {
+                    s.Exec("delete from PREPAYMENT where ID_PREPAYMENT = @P0", idPrep);
+                }
+                Assert.Equal(0, Convert.ToInt32(s.Scalar("select count(*) from PREPAYMENTDET where ID_PREPAYMENT = @P0", idPrep)));
+            }
+        }
+
+        /// <summary>
+        /// Платіжний документ > Експорт для банку, each format: the template shipped for it is copied
+        /// into the export folder, filled with the two lines and moved to its dated name, as
+        /// btnExport_Click does it before its message.
+        /// </summary>
+        [Theory]
+        [InlineData(1, "zarpl", "NAME", "Шевченко Тарас Iванович", "AMOUNT", 1500.50)]
+        [InlineData(2, "privat_z", "FAM", "Шевченко Тарас Iванович", "RLSUM", 1500.50)]
+        [InlineData(3, "zarplata", "FAM", "Шевченко", "RLSUM", 1500.50)]
+        [InlineData(4, "UUU", "NK_B", "Шевченко Тарас Iванович", "SUMMA", 150050)]
+        [InlineData(5, "ZARPL2", "CARD_ACCT", "4149499912345670", "AMOUNT", 1500.50)]
+        [InlineData(6, "aval", "FIO", "Шевченко Тарас Iванович", "SUMA", 1500.50)]
+        [InlineData(7, "NPL_ZP", "SBK_FIO", "Шевченко Тарас Iванович", "SBK_SUM", 1500.50)]
+        public void BankExportFillsTheTemplateOfItsFormat(int format, string name, string textField, string text,
+                                                          string sumField, double sum)
+        {
+            using (Session s = new Session())
+            {
+                string idDoc = s.Scalar("insert into CASHDOC (NCASHDOC, DATECASHDOC, ID_TYPECASHDOC, MODEL_ID, USER_ID) values ('9923', current_date, 1, 0, 1) returning ID_CASHDOC").ToString();
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        s.Exec("insert into CASHDOCDET (ID_CASHDOC, ID_SOTRUDNIK, AMOUNT, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 0, 1)", idDoc, s.Ids[i], 1500.5 + i);
+                    FilterModel fm = s.Open.getEmptyDataModelForTable("CASHDOC").getSqlTxts().createEmptyFilterModel();
+                    using (ExportCashDocToDBF form = new ExportCashDocToDBF(null, fm, s.Mcs, s.Aut, idDoc, "", format, false))
+                    {
+                        string folder = ((TextBox)Field(form, "txtBoxDPAFileName")).Text;
+                        foreach (string f in Directory.GetFiles(folder, "*" + name + ".dbf"))
+                            File.Delete(f);
+                        Call(form, "copyEtalon");
+                        DataModel master = s.Open.getDataModelWithDependedModelsForTable("CASHDOC", new List<string> { "CASHDOCDET" }, idDoc);
+                        DataModel det = master.getDependedModel("CASHDOCDET");
+                        form.GetType().GetField("ncashdoc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "9923");
+                        form.GetType().GetField("datecashdoc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, DateTime.Today.ToShortDateString());
+                        Call(form, "cmdDarrccmmDbExport", new Label(), det);
+                        Call(form, "renameDataBase", folder);
+
+                        string[] written = Directory.GetFiles(folder, "*_" + name + ".dbf");
+                        Assert.Single(written);
+                        DataTable back = ParseDBF.ReadDBF(written[0], "NOTUSE", "NOTUSE");
+                        Assert.Equal(2, back.Rows.Count);
+                        Assert.Equal(text, back.Rows[0][textField].ToString().Trim());
+                        Assert.Equal(sum, Convert.ToDouble(back.Rows[0][sumField]), 2);
+                        File.Delete(written[0]);
+                    }
+                }
+                finally
+                {
+                    s.Exec("delete from CASHDOC where ID_CASHDOC = @P0", idDoc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The register export of the payment documents of the period (three steps of the dialog): the
+        /// file is written into the default folder DB/_export, which is made when missing.
+        /// </summary>
+        [Fact]
+        public void RegisterExportWritesIntoItsDefaultFolder()
+        {
+            using (Session s = new Session())
+            {
+                string idDoc = s.Scalar("insert into CASHDOC (NCASHDOC, DATECASHDOC, ID_TYPECASHDOC, MODEL_ID, USER_ID) select '9923', DCURDATECALCZP, 1, 0, 1 from CURDATECALCZP returning ID_CASHDOC").ToString();
+                string file = null;
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        s.Exec("insert into CASHDOCDET (ID_CASHDOC, ID_SOTRUDNIK, AMOUNT, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 0, 1)", idDoc, s.Ids[i], 1000 + i);
+                    if (Directory.Exists("DB"))
+                        Directory.Delete("DB", true);
+                    using (ExportReestrDialogForm form = new ExportReestrDialogForm(s.Mcs, s.Open.getDataModelForTable("PROPS")))
+                    {
+                        form.Show();
+                        Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        CheckedListBox docs = (CheckedListBox)Field(form, "cashdocChListBox");
+                        for (int i = 0; i < docs.Items.Count; i++)
+                            docs.SetItemChecked(i, ((DataRowView)docs.Items[i])[0].ToString() == idDoc);
+                        Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        object[] args = { null };
+                        Assert.True((bool)Call(form, "createFiles", args));
+                        file = (string)args[0];
+                        form.Close();
+                    }
+                    Assert.Equal(Path.GetFullPath(Path.Combine("DB", "_export")), Path.GetDirectoryName(Path.GetFullPath(file)));
+                    Assert.True(new FileInfo(file).Length > 0);
+                }
+                finally
+                {
+                    s.Exec("delete from CASHDOC where ID_CASHDOC = @P0", idDoc);
+                    if (file != null && File.Exists(file))
+                        File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The add windows of the sick, vacation and trip journals: the employee picked in the П.І.Б.
+        /// field (fillForeignFields, as its selection window does) is saved with the document.
+        /// </summary>
+        [Theory]
+        [InlineData("SICKLIST", "ID_SOTRODNIK")]
+        [InlineData("ONLEAVE", "ID_SOTRUDNIK")]
+        [InlineData("BUSINESSTRIP", "ID_SOTRUDNIK")]
+        public void JournalAddWindowSavesTheEmployee(string table, string employeeColumn)
+        {
+            using (Session s = new Session())
+            {
+                DataModel dm = s.Open.getDataModelForTable(table);
+                int row = dm.InsertEmptyRow();
+                Form form;
+                if (table == "SICKLIST")
+                    form = new Talnovio.WC.Sicklist.SicklistAddEditForm(dm, row, s.Mcs, dm.getRow(row)["ID_SICKLIST"].ToString(), true);
+                else if (table == "ONLEAVE")
+                    form = new Talnovio.WC.Onleave.OnleaveAddEditForm(dm, row, s.Mcs, dm.getRow(row)["ID_ONLEAVE"].ToString(), true);
+                else
+                    form = new Talnovio.WC.Businesstrip.BusinesstripAddEditForm(dm, row, s.Mcs, dm.getRow(row)["ID_BUSINESSTRIP"].ToString(), true);
+                using (form)
+                {
+                    Control[] fio = form.Controls.Find("fioTxtBox", true);
+                    Assert.Single(fio);
+                    DataRow employee = s.Open.getDataModelForTable("SOTRUDNIK").findFirstRow("ID_SOTRUDNIK", s.Ids[1].ToString(), "INTEGER");
+                    ((IFillingSelected)form).fillForeignFields(employeeColumn, ref employee);
+                    Assert.Equal("Коваленко Олена Петрівна", ((TextBoxWithButton.TextBoxWithButton)fio[0]).TextValue);
+                }
+                dm.getRow(row)["BEGINDATE" + (table == "SICKLIST" ? "SICKLIST" : table == "ONLEAVE" ? "ONLEAVE" : "BT")] = DateTime.Today;
+                FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row);
+                Assert.Equal(1, Convert.ToInt32(s.Scalar("select count(*) from " + table + " where " + employeeColumn + " = @P0", s.Ids[1])));
+            }
+        }
+
+        /// <summary>
+        /// Автоматичне створення Платіжних документів after Розрахунок ЗП: the document holds each
+        /// employee's balance to pay (salary less 18 % income tax and 1.5 % levy).
+        /// </summary>
+        [Fact]
+        public void AutomaticPaymentDocumentAfterTheCalculation()
+        {
+            using (Session s = new Session())
+            {
+                DataSetForWageCalc set = s.Mcs.getSingletonDataSetForWageCalc(ref s.Open);
+                foreach (int id in s.Ids)
+                {
+                    List<DataSetForWageCalc.ErrorInfo> errors;
+                    set.addSotrudnikForCondition(id, out errors);
+                    new WageCalc(ref set, id).calcZP(id.ToString());
+                }
+                FilterModel fm = s.Open.getEmptyDataModelForTable("CASHDOC").getSqlTxts().createEmptyFilterModel();
+                string idDoc = null;
+                try
+                {
+                    using (var form = new Talnovio.WC.Reports.CreateChashDocs.CreateChashDocsForm(fm, s.Mcs, s.Aut))
+                    {
+                        form.Show();
+                        ((TextBox)Field(form, "ndocTxtBox")).Text = "9923";
+                        foreach (string cb in new[] { "typedocCBox", "codesnuCBox", "hosoperationCBox" })
+                            ((ComboBox)Field(form, cb)).SelectedIndex = 0;
+                        var none = new Talnovio.WC.Reports.CreateChashDocs.Source();
+                        none.id = none.kpk = none.name = string.Empty;
+                        Assert.Equal(1, (int)Call(form, "createCashdoc", Call(form, "getSaldoDate"), none, null));
+                        form.Close();
+                    }
+                    idDoc = s.Scalar("select max(ID_CASHDOC) from CASHDOC where NCASHDOC = '9923'").ToString();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        double salary = 20000 - 5000 * i;
+                        Assert.Equal(salary * (1 - 0.18 - 0.015), s.Sum("select AMOUNT from CASHDOCDET where ID_CASHDOC = @P0 and ID_SOTRUDNIK = @P1", idDoc, s.Ids[i]), 2);
+                    }
+                }
+                finally
+                {
+                    s.Exec("delete from CASHDOC where NCASHDOC = '9923'");
+                }
+            }
+        }
+    }
+}
