@@ -884,8 +884,9 @@ def wc_tables():
     ts.append(T('STAVKAFORPOST', [F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox',
                                     'Вид утримання'),
                                   D('MINSUM', 'Від суми', 'minsumTxtBox'), D('MAXSUM', 'До суми', 'maxsumTxtBox'),
-                                  D('STAVKA', 'Ставка, %', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
-                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=1.5,
+                                  D('STAVKA', 'Ставка', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
+                # STAVKA is a fraction: WageCalc.calcPosttax charges sum * STAVKA (+ MINTAX) as postage.
+                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=0.015,
                            MINTAX=0)]))
     ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', 'fioremitteeTxtBox', notnull=1, width=250),
                              V('INN', 10, 'ІПН', 'innTxtBox'),
@@ -893,7 +894,10 @@ def wc_tables():
                              D('POSTAGE', 'Поштовий збір, %', 'postageTxtBox'),
                              V('NREESTR', 20, 'Номер у реєстрі', 'nreestrTxtBox'),
                              F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox', cap='Вид утримання')],
-                order='REMITTEE.FIOREMITTEE'))
+                order='REMITTEE.FIOREMITTEE',
+                # the calculation's postage (WageCalc.getDataSetForRemitteeFromDB) filters the recipient as
+                # "r", the alimony journal's list (040 CreatelistForm) as "REMITTEE": the row joins itself as r
+                more=[('REMITTEE r', 'r.ID_REMITTEE = REMITTEE.ID_REMITTEE', [])]))
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
                 order='KEKV.CODEKEKV', rows=[dict(ID_KEKV=1, CODEKEKV='2111', NAMEKEKV='Заробітна плата')]))
