@@ -329,5 +329,59 @@ namespace TalnovioWC.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Журнал переказів Виконавчих листів > Получить список after Розрахунок ЗП: each employee's
+        /// alimony (code 769, 25 % of the salary) goes to the recipient of the register number with the
+        /// postage (code 869) at the shipped rate, 1.5 % of it.
+        /// </summary>
+        [Fact]
+        public void AlimonyTransfersAfterTheCalculation()
+        {
+            using (Session s = new Session())
+            {
+                int[] rem = new int[2];
+                string idDoc = null;
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        rem[i] = (int)s.Scalar("insert into REMITTEE (FIOREMITTEE, NREESTR, ID_TYPEALIMTAX, MODEL_ID, USER_ID) values (@P0, '9923', 1, 0, 1) returning ID_REMITTEE", "Одержувач " + i);
+                        s.Exec("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, ID_REMITTEE, MODEL_ID, USER_ID) select @P0, ID_SNU, '2020-01-01', '2099-12-31', 0, 25, 1, 1, 1, @P1, 0, 1 from SNU where CODESNU = 769", s.Ids[i], rem[i]);
+                    }
+                    DataSetForWageCalc set = s.Mcs.getSingletonDataSetForWageCalc(ref s.Open);
+                    foreach (int id in s.Ids)
+                    {
+                        List<DataSetForWageCalc.ErrorInfo> errors;
+                        set.addSotrudnikForCondition(id, out errors);
+                        new WageCalc(ref set, id).calcZP(id.ToString());
+                    }
+                    idDoc = s.Scalar("insert into DOCALIMONY (NDOCALIMONY, DATEDOCALIMONY, MODEL_ID, USER_ID) values ('9923', current_date, 0, 1) returning ID_DOCALIMONY").ToString();
+                    DataModel det = s.Open.getDataModelWithDependedModelsForTable("DOCALIMONY",
+                        new List<string> { "DOCALIMONYDET" }, idDoc).getDependedModel("DOCALIMONYDET");
+                    FilterModel fm = s.Open.getEmptyDataModelForTable("DOCALIMONY").getSqlTxts().createEmptyFilterModel();
+                    using (var form = new Talnovio.WC.Docalimony.CreatelistForm(fm, s.Mcs, s.Aut, idDoc, ref det))
+                    {
+                        form.Show();
+                        ((TextBox)Field(form, "nreestrTxtBox")).Text = "9923";
+                        Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        form.Close();
+                    }
+                    for (int i = 0; i < 2; i++)
+                    {
+                        double alimony = (20000 - 5000 * i) * 0.25;
+                        Assert.Equal(alimony, s.Sum("select SUMSEND from DOCALIMONYDET where ID_DOCALIMONY = @P0 and ID_SOTRUDNIK = @P1", idDoc, rem[i]), 2);
+                        Assert.Equal(alimony * 0.015, s.Sum("select POSTSUM from DOCALIMONYDET where ID_DOCALIMONY = @P0 and ID_SOTRUDNIK = @P1", idDoc, rem[i]), 2);
+                    }
+                }
+                finally
+                {
+                    if (idDoc != null)
+                        s.Exec("delete from DOCALIMONY where ID_DOCALIMONY = @P0", idDoc);
+                    s.Exec("delete from CONSTANTCH where ID_REMITTEE in (@P0, @P1)", rem[0], rem[1]);
+                    s.Exec("delete from REMITTEE where ID_REMITTEE in (@P0, @P1)", rem[0], rem[1]);
+                }
+            }
+        }
     }
 }
