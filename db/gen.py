@@ -785,7 +785,11 @@ def wc_tables():
                     ('1261', 'Єдиний соціальний внесок з виплат особам з інвалідністю'),
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
-                    ('107', 'Аліменти'), ('108', 'Компенсація податку')])]))
+                    ('107', 'Аліменти'), ('108', 'Компенсація податку'),
+                    # sick pay by the employer (71) and by the social insurance (72), business trips (12): the
+                    # groups whose first code the card's sick-list and trip windows preselect
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
+                    ('12', 'Оплата відряджень')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -979,7 +983,17 @@ def wc_tables():
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
                                               (17033, '2311', 'Відпускні за наступні місяці'),
-                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]))
+                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]
+                # Sick pay and trip pay: the codes of the groups (TYPEGROUPSNU 71, 72, 12) that the card's
+                # sick-list and trip windows preselect (148 CreateSicklist2015Form, CreateBusinessTripForm).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25),
+                                                   (12120, '2120', 'Оплата за час відрядження', 26)]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -1343,7 +1357,15 @@ def wc_tables():
                              I('COUNTDAYSMONTHSICKLIST', 'Днів у місяці', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
                              D('WH', 'Години', vis=0),
                              F('ID_SNURABODATEL', 'SNU', 'CODESNU', cap='Код (роботодавець)'),
-                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')],
+                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')]
+                # The sick-list window of the card (148 CreateSicklist2015Form) writes its six months of
+                # payment in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHSICKLIST%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHSICKLIST%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHSICKLIST%d' % i, 'Днів у місяці %d' % i, vis=0),
+                                                    V('TYPESICKLIST%d' % i, 10, 'Вид %d' % i, vis=0),
+                                                    D('WH%d' % i, 'Години %d' % i, vis=0),
+                                                    DT('BD%d' % i, 'З %d' % i, vis=0), DT('ED%d' % i, 'По %d' % i, vis=0))],
                 order='SICKLIST.BEGINDATESICKLIST', doc=True))
     ts.append(T('SICKLISTCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
                                  I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),
