@@ -786,10 +786,9 @@ def wc_tables():
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
                     ('107', 'Аліменти'), ('108', 'Компенсація податку'),
-                    # sick pay by the employer (71) and by the social insurance (72), business trips (12): the
-                    # groups whose first code the card's sick-list and trip windows preselect
-                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
-                    ('12', 'Оплата відряджень')])]))
+                    # sick pay by the employer (71) and by the social insurance (72): the groups whose first
+                    # code the card's sick-list window preselects
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -984,16 +983,15 @@ def wc_tables():
                    for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
                                               (17033, '2311', 'Відпускні за наступні місяці'),
                                               (17004, '2320', 'Компенсація за невикористану відпустку')]]
-                # Sick pay and trip pay: the codes of the groups (TYPEGROUPSNU 71, 72, 12) that the card's
-                # sick-list and trip windows preselect (148 CreateSicklist2015Form, CreateBusinessTripForm).
+                # Sick pay: the codes of the groups (TYPEGROUPSNU 71, 72) that the card's sick-list window
+                # preselects (148 CreateSicklist2015Form).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
-                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25),
-                                                   (12120, '2120', 'Оплата за час відрядження', 26)]]))
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
