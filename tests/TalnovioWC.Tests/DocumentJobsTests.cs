@@ -383,5 +383,26 @@ namespace TalnovioWC.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Sick pay as the card's sick-list window adds it to the one-off accruals (the first code of
+        /// group 71, paid by the employer) reaches Розрахунок ЗП: it is in the journal, taxed with the
+        /// salary, and the employer's ESV of sick pay (type 7) is 22 % of it.
+        /// </summary>
+        [Fact]
+        public void SickPayOfTheCardReachesTheCalculation()
+        {
+            using (Session s = new Session())
+            {
+                s.Exec("insert into ONCECH (ID_SOTRUDNIK, ID_SNU, SUMAVALUE, REGISTRDATE, WORKDAYS, MODEL_ID, USER_ID) select @P0, min(n.ID_SNU), 4761.90, c.DCURDATECALCZP, 5, 1, 1 from SNU n join TYPEGROUPSNU g on g.ID_TYPEGROUPSNU = n.GROUPSNU, CURDATECALCZP c where g.NTYPEGROUPSNU = '71' group by c.DCURDATECALCZP", s.Ids[0]);
+                DataSetForWageCalc set = s.Mcs.getSingletonDataSetForWageCalc(ref s.Open);
+                List<DataSetForWageCalc.ErrorInfo> errors;
+                set.addSotrudnikForCondition(s.Ids[0], out errors);
+                new WageCalc(ref set, s.Ids[0]).calcZP(s.Ids[0].ToString());
+                Assert.Equal(4761.90, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '6902'", s.Ids[0]), 2);
+                Assert.Equal((20000 + 4761.90) * 0.18, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '681'", s.Ids[0]), 2);
+                Assert.Equal(4761.90 * 0.22, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and ID_TYPENFZP = 7", s.Ids[0]), 2);
+            }
+        }
     }
 }
