@@ -694,6 +694,22 @@ END^
 REPORT_PROCEDURES = REPORT_PROCEDURES.replace('SET TERM ; ^', nfzp_procedures() + TYPEDOHOD_PROC + 'SET TERM ; ^')
 
 
+# The choice lists of the documents' type fields (payment documents, their business operation, orders),
+# so that a new base can fill them; the order types name the accrual code they set (SNU 1 salary, 2 bonus).
+START_LISTS = {
+    'TYPECASHDOC': [dict(ID_TYPECASHDOC=i + 1, NAMETYPECASHDOC=n) for i, n in enumerate(
+        ['Платіжна відомість', 'Видатковий касовий ордер', 'Платіжне доручення (банк)'])],
+    'TYPEORDERDOC': [dict(ID_TYPEORDERDOC=1, NTYPEORDERDOC='1', NAMETYPEORDERDOC='Встановлення посадового окладу',
+                          ID_SNU=1)],
+    'TYPEORDERDOCFORONCE': [dict(ID_TYPEORDERDOCFORONCE=1, NTYPEORDERDOCFORONCE='1',
+                                 NAMETYPEORDERDOCFORONCE='Преміювання', ID_SNU=2)],
+    'HOSOPERATIONS': [dict(ID_HOSOPERATIONS=1, CODEHOSOPERATIONS='1', NAMEHOSOPERATIONS='Виплата заробітної плати',
+                           NMO='5', BSD='661', BSK='311')],
+    'TYPE_ORDERDOC': [dict(ID_TYPE_ORDERDOC=i + 1, N_TYPE_ORDERDOC=str(i + 1), NAME_TYPE_ORDERDOC=n) for i, n in enumerate(
+        ['Прийняття на роботу', 'Звільнення', 'Надання відпустки', 'Направлення у відрядження'])],
+}
+
+
 def wc_tables():
     ts = framework_tables() + state_tables()
     # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
@@ -712,7 +728,7 @@ def wc_tables():
                                                    'nametypesortforsotrudnikTxtBox', notnull=1, width=250)]),
                        ('TYPEVALUE', [V('NAMETYPEVALUE', 200, 'Вид значення', 'nametypevalueTxtBox', notnull=1,
                                         width=250)])]:
-        ts.append(T(name, cols))
+        ts.append(T(name, cols, rows=START_LISTS.get(name, ())))
     ts.append(T('PROPS', [V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', notnull=1, width=250),
                           V('EDRPOU', 10, 'ЄДРПОУ', 'edrpouTxtBox', notnull=1),
                           V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox'),
@@ -769,7 +785,10 @@ def wc_tables():
                     ('1261', 'Єдиний соціальний внесок з виплат особам з інвалідністю'),
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
-                    ('107', 'Аліменти'), ('108', 'Компенсація податку')])]))
+                    ('107', 'Аліменти'), ('108', 'Компенсація податку'),
+                    # sick pay by the employer (71) and by the social insurance (72): the groups whose first
+                    # code the card's sick-list window preselects
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -802,7 +821,9 @@ def wc_tables():
                     (8, 'Єдиний соціальний внесок з виплат особам з інвалідністю', 19),
                     (9, 'Єдиний соціальний внесок за договорами ЦПХ', None),
                     (10, 'Єдиний соціальний внесок з виплат військовослужбовцям', None),
-                    (11, 'Соціальне страхування, код 128', None)]]))
+                    (11, 'Соціальне страхування, код 128', None),
+                    # the advance's ESV rate (064 CreatelistsotrforprepaymentForm.getStavkaEsvNfzp)
+                    (19, 'Єдиний соціальний внесок з авансу', None)]]))
     ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
                             V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
                 order='TYPEESV.NTYPEESV',
@@ -857,19 +878,21 @@ def wc_tables():
                                   F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'nametypeassuranceCBox',
                                     'Вид страхування')],
                    # ESV charged by the employer (type 6; type 8 for persons with disabilities) on the
-                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them.
+                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them;
+                   # type 19 on the general base: the advance's ESV.
                    rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=1,
                               BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=rate)
                          for i, (typ, grp, rate) in enumerate([(6, 20, 0.22), (6, 21, 0.22), (8, 20, 0.0841),
-                                                               (8, 21, 0.0841)])]))
+                                                               (8, 21, 0.0841), (19, 20, 0.22)])]))
     ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
                                 V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
                 rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))
     ts.append(T('STAVKAFORPOST', [F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox',
                                     'Вид утримання'),
                                   D('MINSUM', 'Від суми', 'minsumTxtBox'), D('MAXSUM', 'До суми', 'maxsumTxtBox'),
-                                  D('STAVKA', 'Ставка, %', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
-                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=1.5,
+                                  D('STAVKA', 'Ставка', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
+                # STAVKA is a fraction: WageCalc.calcPosttax charges sum * STAVKA (+ MINTAX) as postage.
+                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=0.015,
                            MINTAX=0)]))
     ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', 'fioremitteeTxtBox', notnull=1, width=250),
                              V('INN', 10, 'ІПН', 'innTxtBox'),
@@ -877,7 +900,10 @@ def wc_tables():
                              D('POSTAGE', 'Поштовий збір, %', 'postageTxtBox'),
                              V('NREESTR', 20, 'Номер у реєстрі', 'nreestrTxtBox'),
                              F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox', cap='Вид утримання')],
-                order='REMITTEE.FIOREMITTEE'))
+                order='REMITTEE.FIOREMITTEE',
+                # the calculation's postage (WageCalc.getDataSetForRemitteeFromDB) filters the recipient as
+                # "r", the alimony journal's list (040 CreatelistForm) as "REMITTEE": the row joins itself as r
+                more=[('REMITTEE r', 'r.ID_REMITTEE = REMITTEE.ID_REMITTEE', [])]))
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
                 order='KEKV.CODEKEKV', rows=[dict(ID_KEKV=1, CODEKEKV='2111', NAMEKEKV='Заробітна плата')]))
@@ -891,7 +917,7 @@ def wc_tables():
                                   F('ID_SCHETKR', 'SCHET', 'NSCHET', 'nschetkCBox', 'Рахунок кредиту', show_as='NSCHETK'),
                                   V('BSD', 10, 'Дебет', 'bsdTxtBox'), V('BSDSUB', 10, 'Субрахунок дебету', 'bsdsubTxtBox'),
                                   V('BSK', 10, 'Кредит', 'bskTxtBox'), V('BSKSUB', 10, 'Субрахунок кредиту', 'bsksubTxtBox')],
-                order='HOSOPERATIONS.NAMEHOSOPERATIONS'))
+                order='HOSOPERATIONS.NAMEHOSOPERATIONS', rows=START_LISTS.get('HOSOPERATIONS', ())))
     ts.append(T('TARIFFGROUP', [V('NTARIFFGROUP', 10, 'Група', 'ntariffgroupTxtBox', notnull=1, width=60),
                                 V('NAMETARIFFGROUP', 200, 'Назва', 'nametariffgroupTxtBox', width=250)],
                 order='TARIFFGROUP.NTARIFFGROUP'))
@@ -959,7 +985,16 @@ def wc_tables():
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
                                               (17033, '2311', 'Відпускні за наступні місяці'),
-                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]))
+                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]
+                # Sick pay: the codes of the groups (TYPEGROUPSNU 71, 72) that the card's sick-list window
+                # preselects (148 CreateSicklist2015Form).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -1031,7 +1066,7 @@ def wc_tables():
             ('TYPE_ORDERDOC', 'N_TYPE_ORDERDOC', 'Код', 'NAME_TYPE_ORDERDOC', 'Вид наказу')]:
         ts.append(T(name, [V(ncol, 10, ncap, ncol.lower() + 'TxtBox', width=60),
                            V(namecol, 200, namecap, namecol.lower() + 'TxtBox', notnull=1, width=250)],
-                    order='%s.%s' % (name, ncol)))
+                    order='%s.%s' % (name, ncol), rows=START_LISTS.get(name, ())))
     ts.append(T('TOVAR', [V('NTOVAR', 10, 'Код', 'ntovarTxtBox', width=60),
                           V('NAMETOVAR', 200, 'Товар', 'nametovarTxtBox', notnull=1, width=250),
                           V('UKTZED', 20, 'УКТЗЕД', 'uktzedTxtBox')], order='TOVAR.NTOVAR'))
@@ -1265,7 +1300,9 @@ def wc_tables():
     ts.append(T('CASHDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                D('AMOUNT', 'Сума', 'amountTxtBox')],
                 master='CASHDOC', order='CASHDOCDET.ID_CASHDOCDET',
-                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+                # the bank export (ExportCashDocToDBF) reads the employee's code, account and name for reports
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60), V('IDCODE', 10, 'ІПН'),
+                                           V('BANKACCOUNT', 29, 'Рахунок'), V('REPFIO', 200, 'П.І.Б. для звітів', vis=0)])]))
     ts.append(T('PREPAYMENT', [DT('DATEPREPAYMENT', 'Дата', 'dateprepaymentDTxtBox', notnull=1)],
                 order='PREPAYMENT.DATEPREPAYMENT', doc=True))
     ts.append(T('PREPAYMENTDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
@@ -1307,7 +1344,7 @@ def wc_tables():
                             F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
                             I('ID_DOC', vis=0), F('ID_TYPEDOC', 'TYPEDOC', 'NAMETYPEDOC', cap='Вид документа')],
                 order='BALANCE.DATEBALANCE', doc=True))
-    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                              V('SERIALSICKLIST', 10, 'Серія', 'serialsicklistTxtBox', width=60),
                              V('NUMBERSICKLIST', 20, 'Номер', 'numbersicklistTxtBox', width=80),
                              V('TYPESICKLIST', 10, 'Вид', vis=0),
@@ -1328,7 +1365,15 @@ def wc_tables():
                              I('COUNTDAYSMONTHSICKLIST', 'Днів у місяці', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
                              D('WH', 'Години', vis=0),
                              F('ID_SNURABODATEL', 'SNU', 'CODESNU', cap='Код (роботодавець)'),
-                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')],
+                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')]
+                # The sick-list window of the card (148 CreateSicklist2015Form) writes its six months of
+                # payment in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHSICKLIST%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHSICKLIST%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHSICKLIST%d' % i, 'Днів у місяці %d' % i, vis=0),
+                                                    V('TYPESICKLIST%d' % i, 10, 'Вид %d' % i, vis=0),
+                                                    D('WH%d' % i, 'Години %d' % i, vis=0),
+                                                    DT('BD%d' % i, 'З %d' % i, vis=0), DT('ED%d' % i, 'По %d' % i, vis=0))],
                 order='SICKLIST.BEGINDATESICKLIST', doc=True))
     ts.append(T('SICKLISTCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
                                  I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),
@@ -1336,7 +1381,7 @@ def wc_tables():
                                  D('SR', 'Середня', 'srTxtBox'), D('PSR', '% середньої', 'psrTxtBox'),
                                  D('GD', 'Годин/днів', 'gdTxtBox'), D('SUMITOG', 'Разом', 'sumitogTxtBox')],
                 master='SICKLIST', order='SICKLISTCALC.DATENAK'))
-    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                  V('NNAKAZ', 20, 'Наказ', 'nnakazTxtBox', width=60),
                                  DT('DATENAKAZ', 'Дата наказу', 'datenakazDTxtBox'),
                                  DT('BEGINDATEBT', 'З', 'begindatebtDTxtBox', notnull=1),
@@ -1532,7 +1577,7 @@ def wc_tables():
         recalc += [D('%s%d' % (base, m), '%s, %d' % (cap, m), vis=0) for m in range(1, 13)]
     recalc += [DT('DATEMONTH%d' % m, 'Місяць %d' % m, vis=0) for m in range(1, 13)]
     ts.append(T('RECALCPN', recalc, order='RECALCPN.DATERECALCPN'))
-    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                             V('NUMBERPRIKAZ', 20, 'Наказ', 'numberprikazTxtBox'), DT('DATEPRIKAZ', 'Дата наказу', 'dateprikazDTxtBox'),
                             DT('BEGINDATEONLEAVE', 'З', 'begindateonleaveDTxtBox', notnull=1), DT('ENDDATEONLEAVE', 'По', 'enddateonleaveDTxtBox', notnull=1),
                             I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
@@ -1561,7 +1606,7 @@ def wc_tables():
         ts.append(T(name, [V('N' + name, 10, 'Код', 'n' + name.lower() + 'TxtBox', width=60),
                            V('NAME' + name, 200, 'Вид наказу', 'name' + name.lower() + 'TxtBox', notnull=1, width=250),
                            F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Код нарахування')],
-                    order='%s.N%s' % (name, name)))
+                    order='%s.N%s' % (name, name), rows=START_LISTS.get(name, ())))
     ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
                                      DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
                                      F('ID_TYPEORDERDOC', 'TYPEORDERDOC', 'NAMETYPEORDERDOC', 'typeorderdocCBox', 'Вид наказу'),
@@ -1711,6 +1756,14 @@ def write(path, title, tables):
     for t in tables:
         parts.append(ddl(t))
         parts.append('')
+    for t in tables:
+        # A document's lines go with the document: its list window deletes only the document's row
+        # (an employee is no document: the card's records are not touched here).
+        m = byname.get(t.master)
+        if m is not None and m.doc and m.name != 'SOTRUDNIK' and not (t.view_of or m.view_of):
+            parts.append('SET TERM ^ ;\nCREATE TRIGGER %s_AD FOR %s ACTIVE AFTER DELETE POSITION 0 AS\nBEGIN\n'
+                         '  DELETE FROM %s WHERE ID_%s = OLD.ID_%s;\nEND^\nSET TERM ; ^\n'
+                         % (t.name[:28], m.name, t.name, m.name, m.name))
     for t in tables:
         if t.procedures:
             parts.append(t.procedures)
