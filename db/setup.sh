@@ -95,4 +95,28 @@ create "${ADM[0]}" "${ADM[1]}" "${ADM[2]}" "$ROOT/db/adm.sql" ""
 # The WC users table holds the DB login: ManagerConnectionSystem.getCurrentUserId looks it up there.
 create "${WC[0]}" "${WC[1]}" "${WC[2]}" "$ROOT/db/wc.sql" \
     "INSERT INTO USERSPROG (ID_USERSPROG, LOGIN, PASSW, FIO, ROLENAME, USER_ID, MODEL_ID) VALUES (1, $(q "$USER_"), $(q "$PASS"), 'Адміністратор', 'ADMIN', 1, 0); SET GENERATOR GEN_USERSPROG_ID TO 1;"
+
+# 4. The support and update server of the <updateserver> element: an FTP server (python3-pyftpdlib)
+#    on this machine with the account and the folders (url, uploadurl) that config.xml names.
+FTPROOT=/srv/talnovio-ftp
+mapfile -t FTP < <(python3 - "$CONFIG" <<'EOF'
+import sys, xml.etree.ElementTree as ET, urllib.parse as U
+e = ET.parse(sys.argv[1]).getroot().find('updateserver')
+if e is not None:
+    u, l = U.urlsplit(e.get('url')), U.urlsplit(e.get('uploadurl'))
+    print(u.hostname, u.port or 21, e.get('user'), e.get('password'), u.path.strip('/'), l.path.strip('/'), sep='\n')
+EOF
+)
+if [ ${#FTP[@]} -gt 0 ]; then
+    install -d "$FTPROOT/${FTP[4]}" "$FTPROOT/${FTP[5]}"
+    if ! (exec 3<>/dev/tcp/127.0.0.1/"${FTP[1]}") 2>/dev/null; then
+        log "starting the FTP server on ${FTP[0]}:${FTP[1]} ($FTPROOT)"
+        setsid -f /usr/bin/python3 -m pyftpdlib -i "${FTP[0]}" -p "${FTP[1]}" -d "$FTPROOT" -w \
+            -u "${FTP[2]}" -P "${FTP[3]}" </dev/null >/var/log/talnovio-ftp.log 2>&1
+        for _ in $(seq 1 30); do
+            (exec 3<>/dev/tcp/127.0.0.1/"${FTP[1]}") 2>/dev/null && break
+            sleep 1
+        done
+    fi
+fi
 log "done"

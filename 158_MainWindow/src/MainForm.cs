@@ -966,10 +966,15 @@ namespace MainWindow
 		{
 			Scripting.FileSystemObject fileSysObj = new Scripting.FileSystemObjectClass();
 			FileInfo appInfo = new FileInfo(Application.ExecutablePath);
-			string pathToFile = appInfo.DirectoryName + @"\" + "instruction_talnovio.doc";
+			string pathToFile = Path.Combine(appInfo.DirectoryName, "instruction_talnovio.doc");
 			if (fileSysObj.FileExists(pathToFile))
 			{
-				Process.Start(pathToFile);
+				// Mono's shell open of a document fails ("Access denied"): there the desktop's
+				// opener xdg-open is started with the file.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", "\"" + pathToFile + "\"");
+				else
+					Process.Start(pathToFile);
 			}
 		}
 

@@ -84,7 +84,9 @@ namespace Talnovio.ProgressBar
         public void CloseByProgram()
         {
             closingByProgram = true;
-            Close();
+            // Under Mono a window that a message box of the worker thread has disabled ignores
+            // Close; setting the result ends its ShowDialog all the same.
+            DialogResult = DialogResult.OK;
         }
 
         private void cancelBtn_Click(object sender, EventArgs e)

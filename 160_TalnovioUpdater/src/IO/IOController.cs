@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Talnovio.Updater.Logger;
+using Talnovio.ManagerMainWindow;
+using Talnovio.SystemFunctions;
 
 namespace Talnovio.Updater.IO
 {
@@ -25,11 +27,9 @@ namespace Talnovio.Updater.IO
         private static string LibWCProgrammPath = "WC";
         private static string RepWCProgrammPath = "WC";
 
-        private static string ZPDB = "ZP.GDB";
-
         private static string ConfigXMLFileWC = "config.xml";
 
-        private static string Slash = "\\";
+        private static string Slash = Path.DirectorySeparatorChar.ToString();
 
         public static void ExistsOrCreatePath(string pathName)
         {
@@ -52,7 +52,7 @@ namespace Talnovio.Updater.IO
 
             if (nameDirectory.Length > 2)
             {
-                if (nameDirectory[nameDirectory.Length - 1] != '\\')
+                if (nameDirectory[nameDirectory.Length - 1] != Slash[0])
                 {
                     lastString += Slash;                    
                 }
@@ -182,7 +182,7 @@ namespace Talnovio.Updater.IO
 
         public static string GetDirectoryForDBZPProgram()
         {
-            return GetProgrammDirectory() + DBProgrammPath;
+            return Path.GetDirectoryName(GetPathZPDB());
         }
 
         public static string GetDirectoryForLibWCProgram()
@@ -197,7 +197,16 @@ namespace Talnovio.Updater.IO
 
         public static string GetFileNameZPDB()
         {
-            return ZPDB;
+            return Path.GetFileName(GetPathZPDB());
+        }
+
+        // the WC database that config.xml names (element database)
+        private static string GetPathZPDB()
+        {
+            using (var reader = new MainWindowManagerSystem().getXmlReader())
+            {
+                return MainWindowCommonManagerSystem.getPathForCode(reader, "database");
+            }
         }
 
         public static bool CopyDirectory(string sourceDirectory, string targetDirectory)
