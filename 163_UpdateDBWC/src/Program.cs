@@ -62,9 +62,9 @@ namespace UpdateDB_WC
             FileInfo lFileInfo = new FileInfo(Application.ExecutablePath);
             // Update sources are expected in lib, scripts and reports folders next to this
             // executable. zero and zero_lib hold the scripts for a database without versions.
-            string pathToLib = lFileInfo.DirectoryName + "\\lib";
-            string pathToScripts = lFileInfo.DirectoryName + "\\scripts";
-            string pathToReports = lFileInfo.DirectoryName + "\\reports";
+            string pathToLib = Path.Combine(lFileInfo.DirectoryName, "lib");
+            string pathToScripts = Path.Combine(lFileInfo.DirectoryName, "scripts");
+            string pathToReports = Path.Combine(lFileInfo.DirectoryName, "reports");
 
 
             if (string.IsNullOrEmpty(dbTargetFileName))
@@ -84,7 +84,7 @@ namespace UpdateDB_WC
 
             // The reports folder sits on the same drive as the program folder and is named after
             // it: for D:\_Talnovio\Library\Wc this gives D:\_Talnovio\Repfiles\Wc.
-            string pathToDestReport = lDInfo.Root + @"_Talnovio\Repfiles\" + lDInfo.Name;
+            string pathToDestReport = Path.Combine(lDInfo.Root.FullName, "_Talnovio", "Repfiles", lDInfo.Name);
             string orgsId = string.Empty;
 
 
@@ -99,7 +99,7 @@ namespace UpdateDB_WC
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // If the zero scripts do not create BASEVERSION, getDataBaseVersion later shows
                 // the same warning again and updateDbFromDir refuses the update.
-                if (executeUpdateScripts(dbTargetFileName, lFileInfo.DirectoryName + @"\zero"))
+                if (executeUpdateScripts(dbTargetFileName, Path.Combine(lFileInfo.DirectoryName, "zero")))
                 {
                     MessageBox.Show("Нулевое обновление для выыбранной базы выполнено успешно.", "ВНИМАНИЕ!",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -114,7 +114,7 @@ namespace UpdateDB_WC
                 // The DLLVERSION zero scripts run after the BASEVERSION ones, and only when that
                 // table is missing. The two checks are independent, so either, both or neither may
                 // run.
-                if (executeUpdateScripts(dbTargetFileName, lFileInfo.DirectoryName + @"\zero_lib"))
+                if (executeUpdateScripts(dbTargetFileName, Path.Combine(lFileInfo.DirectoryName, "zero_lib")))
                 {
                     MessageBox.Show("Нулевое обновление для выыбранной базы DLL выполнено успешно.", "ВНИМАНИЕ!",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -422,17 +422,16 @@ namespace UpdateDB_WC
             // The folder name is the timestamp from GenerateTmpTimeFolder, followed by "-" and the
             // organisation code when one is read. Two runs in the same second for the same
             // organisation share a folder, because existing directories are kept.
-            pathToArchive = lFileInfo.DirectoryName + "\\archive\\"
-                            + GenerateTmpTimeFolder() ;
+            pathToArchive = Path.Combine(lFileInfo.DirectoryName, "archive", GenerateTmpTimeFolder());
             // Reads EDRPOU from PROPS. An empty result leaves the archive name without a suffix.
             string orgsId = getOrgsId();
             if (!string.IsNullOrEmpty(orgsId))
             {
                 pathToArchive = pathToArchive + "-" + orgsId;
             }
-            pathToArchiveLib = pathToArchive + "\\lib";
-            pathToArchiveReport = pathToArchive + "\\reports";
-            pathToArchiveDb = pathToArchive+ "\\db";
+            pathToArchiveLib = Path.Combine(pathToArchive, "lib");
+            pathToArchiveReport = Path.Combine(pathToArchive, "reports");
+            pathToArchiveDb = Path.Combine(pathToArchive, "db");
             try
             {
                 if (!System.IO.Directory.Exists(pathToArchiveLib))
@@ -473,6 +472,8 @@ namespace UpdateDB_WC
         /// </summary>
         private static void configConnection(string pathToTrgetDb, FbConnectionStringBuilder fbcsbConnect)
         {
+            // the database file on the local server
+            fbcsbConnect.DataSource = "localhost";
             fbcsbConnect.Database = pathToTrgetDb;
             fbcsbConnect.UserID = "SYSDBA";
             fbcsbConnect.Password = "masterkey";
