@@ -121,9 +121,12 @@ def ddl(t):
     if not t.noid:
         out.append('CREATE GENERATOR GEN_%s_ID;' % t.name)
         out.append('SET TERM ^ ;')
+        # A NULL that an insert passes in explicitly gets the RECINDICATION default too.
+        rec = ("\n  IF (NEW.RECINDICATION IS NULL) THEN NEW.RECINDICATION = '0';"
+               if any(c.name == 'RECINDICATION' for c in cols) else '')
         out.append('CREATE TRIGGER %s_BI FOR %s ACTIVE BEFORE INSERT POSITION 0 AS\nBEGIN\n'
-                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);\nEND^'
-                   % (t.name[:27], t.name, t.name, t.name, t.name))
+                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);%s\nEND^'
+                   % (t.name[:27], t.name, t.name, t.name, t.name, rec))
         out.append('SET TERM ; ^')
     return '\n'.join(out)
 
@@ -822,7 +825,9 @@ def wc_tables():
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
-                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний')]))
+                # 2: the employees whose PIT Перерахунок ПДФО за рік recalculates (RecalcPnForm: ID_PENTAX 2)
+                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
+                      dict(ID_PENTAX=2, CODEPENTAX='2', NAMEPENTAX='З перерахунком ПДФО за рік')]))
     ts.append(T('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
                                F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску'),
                                DT('BDATE', 'Діє з', 'bdateDTxtBox', notnull=1), DT('EDATE', 'Діє по', 'edateDTxtBox', notnull=1),
@@ -1140,7 +1145,7 @@ def wc_tables():
                 + [V('PERSON_INFO_VALUE%d' % i, 255, 'Дані %d' % i, 'person_info_value%dTxtBox' % i)
                    for i in range(1, 12)],
                 order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
-    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                           DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                           I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                           D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox'),
@@ -1612,7 +1617,7 @@ def wc_tables():
                                   I('CONUTCHILDREN', 'Дітей', 'conutchildrenTxtBox')],
                 view_of='PRIVILEGE', order='PRIVILEGELIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('TABELHH', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                             DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                             I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                             D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],

@@ -13,6 +13,8 @@ namespace Talnovio.WC.Sotrudnik
         #region Компоненты
         private System.Windows.Forms.Label dategraphLbl;
         private DateTextBox.DateTextBox dategraphDTxtBox;
+        private System.Windows.Forms.Label graphLbl;
+        private TextBoxWithButton.TextBoxWithButton graphTxtBox;
         private System.Windows.Forms.Label d1Lbl;
         private System.Windows.Forms.TextBox d1TxtBox;
         private System.Windows.Forms.Label d2Lbl;
@@ -119,6 +121,14 @@ namespace Talnovio.WC.Sotrudnik
         {
             base.fillArrayLinksFromDB(this);
         }
+
+        /// <summary>
+        /// Opens the TYPEGRAPH list to pick the value of ID_GRAPH, as the employee card does.
+        /// </summary>
+        private void graphTxtBox_Click(object sender, System.EventArgs e)
+        {
+            selectValue("TYPEGRAPH", "ID_GRAPH");
+        }
         #endregion
 
         protected override void Dispose(bool disposing)
@@ -135,6 +145,8 @@ namespace Talnovio.WC.Sotrudnik
         {
             this.dategraphLbl = new System.Windows.Forms.Label();
             this.dategraphDTxtBox = new DateTextBox.DateTextBox();
+            this.graphLbl = new System.Windows.Forms.Label();
+            this.graphTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.d1Lbl = new System.Windows.Forms.Label();
             this.d1TxtBox = new System.Windows.Forms.TextBox();
             this.d2Lbl = new System.Windows.Forms.Label();
@@ -224,6 +236,8 @@ namespace Talnovio.WC.Sotrudnik
             // 
             this.dataPanel.Controls.Add(this.dategraphLbl);
             this.dataPanel.Controls.Add(this.dategraphDTxtBox);
+            this.dataPanel.Controls.Add(this.graphLbl);
+            this.dataPanel.Controls.Add(this.graphTxtBox);
             this.dataPanel.Controls.Add(this.d1Lbl);
             this.dataPanel.Controls.Add(this.d1TxtBox);
             this.dataPanel.Controls.Add(this.d2Lbl);
@@ -327,6 +341,22 @@ namespace Talnovio.WC.Sotrudnik
             this.dategraphDTxtBox.Size = new System.Drawing.Size(103, 32);
             this.dategraphDTxtBox.TabIndex = 0;
             this.dategraphDTxtBox.TextValue = "";
+            // 
+            // graphLbl
+            // 
+            this.graphLbl.AutoSize = true;
+            this.graphLbl.Location = new System.Drawing.Point(250, 12);
+            this.graphLbl.Name = "graphLbl";
+            this.graphLbl.Text = "Графік";
+            // 
+            // graphTxtBox
+            // 
+            this.graphTxtBox.Location = new System.Drawing.Point(320, 8);
+            this.graphTxtBox.Name = "graphTxtBox";
+            this.graphTxtBox.ReadOnly = true;
+            this.graphTxtBox.Size = new System.Drawing.Size(250, 26);
+            this.graphTxtBox.TextValue = "";
+            this.graphTxtBox.Click += new System.EventHandler(this.graphTxtBox_Click);
             // 
             // d1Lbl
             // 

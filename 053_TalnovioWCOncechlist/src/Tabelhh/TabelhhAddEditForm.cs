@@ -12,7 +12,9 @@ namespace Talnovio.WC.Tabelhh
     public class TabelhhAddEditForm : forOneTableAddEditBaseForm
     {
         private Label fioLbl;
-        private TextBox fioTxtBox;
+        private TextBoxWithButton.TextBoxWithButton fioTxtBox;
+        private Label graphLbl;
+        private TextBoxWithButton.TextBoxWithButton graphTxtBox;
         private Label dategraphLbl;
         private DateTextBox.DateTextBox dategraphDTxtBox;
         private Label workdaysLbl;
@@ -63,6 +65,14 @@ namespace Talnovio.WC.Tabelhh
             this.selectValue("SOTRUDNIK", "ID_SOTRUDNIK");
         }
 
+        /// <summary>
+        /// Opens the TYPEGRAPH list to pick the value of ID_GRAPH, as the employee card does.
+        /// </summary>
+        private void graphTxtBox_Click(object sender, EventArgs e)
+        {
+            this.selectValue("TYPEGRAPH", "ID_GRAPH");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -75,7 +85,9 @@ namespace Talnovio.WC.Tabelhh
         private void InitializeComponent()
         {
             this.fioLbl = new System.Windows.Forms.Label();
-            this.fioTxtBox = new System.Windows.Forms.TextBox();
+            this.fioTxtBox = new TextBoxWithButton.TextBoxWithButton();
+            this.graphLbl = new System.Windows.Forms.Label();
+            this.graphTxtBox = new TextBoxWithButton.TextBoxWithButton();
             this.dategraphLbl = new System.Windows.Forms.Label();
             this.dategraphDTxtBox = new DateTextBox.DateTextBox();
             this.workdaysLbl = new System.Windows.Forms.Label();
@@ -92,12 +104,14 @@ namespace Talnovio.WC.Tabelhh
             // 
             // buttonsPanel
             // 
-            this.buttonsPanel.Location = new System.Drawing.Point(0, 206);
+            this.buttonsPanel.Location = new System.Drawing.Point(0, 270);
             // 
             // dataPanel
             // 
             this.dataPanel.Controls.Add(this.fioLbl);
             this.dataPanel.Controls.Add(this.fioTxtBox);
+            this.dataPanel.Controls.Add(this.graphLbl);
+            this.dataPanel.Controls.Add(this.graphTxtBox);
             this.dataPanel.Controls.Add(this.dategraphLbl);
             this.dataPanel.Controls.Add(this.dategraphDTxtBox);
             this.dataPanel.Controls.Add(this.workdaysLbl);
@@ -108,7 +122,7 @@ namespace Talnovio.WC.Tabelhh
             this.dataPanel.Controls.Add(this.holidayhoursTxtBox);
             this.dataPanel.Controls.Add(this.nighthoursLbl);
             this.dataPanel.Controls.Add(this.nighthoursTxtBox);
-            this.dataPanel.Size = new System.Drawing.Size(600, 206);
+            this.dataPanel.Size = new System.Drawing.Size(600, 270);
             // 
             // fioLbl
             // 
@@ -121,10 +135,28 @@ namespace Talnovio.WC.Tabelhh
             // 
             this.fioTxtBox.Location = new System.Drawing.Point(180, 8);
             this.fioTxtBox.Name = "fioTxtBox";
-            this.fioTxtBox.Size = new System.Drawing.Size(380, 24);
+            this.fioTxtBox.Size = new System.Drawing.Size(380, 26);
             this.fioTxtBox.TabIndex = 0;
             this.fioTxtBox.ReadOnly = true;
+            this.fioTxtBox.TextValue = "";
             this.fioTxtBox.Click += new System.EventHandler(this.fioTxtBox_Click);
+            // 
+            // graphLbl
+            // 
+            this.graphLbl.AutoSize = true;
+            this.graphLbl.Location = new System.Drawing.Point(12, 199);
+            this.graphLbl.Name = "graphLbl";
+            this.graphLbl.Text = "Графік";
+            // 
+            // graphTxtBox
+            // 
+            this.graphTxtBox.Location = new System.Drawing.Point(180, 196);
+            this.graphTxtBox.Name = "graphTxtBox";
+            this.graphTxtBox.Size = new System.Drawing.Size(380, 26);
+            this.graphTxtBox.TabIndex = 6;
+            this.graphTxtBox.ReadOnly = true;
+            this.graphTxtBox.TextValue = "";
+            this.graphTxtBox.Click += new System.EventHandler(this.graphTxtBox_Click);
             // 
             // dategraphLbl
             // 
@@ -201,7 +233,7 @@ namespace Talnovio.WC.Tabelhh
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 266);
+            this.ClientSize = new System.Drawing.Size(600, 330);
             this.Name = "TabelhhAddEditForm";
             this.Text = "Редагування : Табель співробітника";
             this.buttonsPanel.ResumeLayout(false);
