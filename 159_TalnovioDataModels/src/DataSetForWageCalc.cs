@@ -2162,9 +2162,9 @@ namespace Talnovio.DataModels
             param.value = id_sotrudnik;
             ParamsForConstrain param0 = default(ParamsForConstrain);
             param0.nameField = "ONDATESALDO";
-            // The SALDO rows deleted are those dated one month after the given date. The value is
-            // quoted because it goes into the condition as a date literal.
-            param0.value = "'" + date.AddMonths(1).ToShortDateString() + "'";
+            // The SALDO rows deleted are those dated one month after the given date. The value goes
+            // in as a parameter, so it is not quoted.
+            param0.value = date.AddMonths(1).ToShortDateString();
             listParams.Add(param);
             listParams.Add(param0);
             bool result = clearTableInDataBaseFromConstrait(listParams, "SALDO");
