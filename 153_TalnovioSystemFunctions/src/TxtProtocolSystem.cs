@@ -55,8 +55,10 @@ namespace Talnovio.SystemFunctions
 
                 if (fso.FileExists(eksePath))
                 {
-                    // Starting a .txt path opens it in the shell's associated program.
-                    Process.Start(eksePath);
+                    // Starting a .txt path opens it in the shell's associated program; under Mono
+                    // on Linux that is the desktop's file opener xdg-open (xdg-utils).
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + eksePath + "\"");
+                    else Process.Start(eksePath);
                 }
             }
         }
