@@ -770,7 +770,9 @@ def wc_tables():
                     ('1261', 'Єдиний соціальний внесок з виплат особам з інвалідністю'),
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
-                    ('107', 'Аліменти'), ('108', 'Компенсація податку')])]))
+                    ('107', 'Аліменти'), ('108', 'Компенсація податку'),
+                    # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc)
+                    ('3', 'Разові премії та винагороди')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -949,7 +951,12 @@ def wc_tables():
                        ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
-                       ('780', 'Профспілкові внески за заявою', 8)])]))
+                       ('780', 'Профспілкові внески за заявою', 8)])]
+                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=24, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -965,7 +972,7 @@ def wc_tables():
                 + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
                 order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH,
                 more=[('TYPEGRAPH', None, [V('NAMETYPEGRAPH', 200, 'Вид графіка', width=200)])]))
-    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codeDepTxtBox', width=60),
+    ts.append(T('DEPARTMANTS', [I('CODEDEP', 'Код', 'codeDepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
                                 V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
                                 V('MAINDEP', 10, 'Головний підрозділ', 'mainDepTxtBox', width=60),
