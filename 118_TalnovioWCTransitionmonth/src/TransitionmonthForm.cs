@@ -174,8 +174,9 @@ namespace Talnovio.WC.Transitionmonth
             infoLbl.Refresh();
             this.Refresh();
             MessageBox.Show("Перехід на новий розрахунковий місяць виконано! Перезапуск програми!!!");
-            // The process closes and a new instance starts, so nothing after this line runs.
+            // A new instance starts and this process ends (under Mono Restart leaves it running).
             Application.Restart();
+            Environment.Exit(0);
         }
 
         /// <summary>
