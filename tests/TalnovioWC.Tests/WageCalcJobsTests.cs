@@ -1,0 +1,308 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Talnovio.DataModels;
+using Talnovio.ManagerAutorisation;
+using Talnovio.ManagerConnection;
+using Talnovio.ManagerCoordination;
+using Talnovio.OneTableViewBaseForms;
+using Talnovio.WC.PersentRecount;
+using Talnovio.WC.RecalcPN;
+using Talnovio.WC.Tabelhh;
+using Xunit;
+
+namespace TalnovioWC.Tests
+{
+    /// <summary>
+    /// The jobs of Розрахунки and Завершення періоду розрахунку ЗП, each through the classes its
+    /// window uses, on employees that each test adds and removes again.
+    /// </summary>
+    public class WageCalcJobsTests
+    {
+        private ArrayList error = new ArrayList();
+        private AutorisationSystem autorisationSys;
+        private ManagerConnectionSystem wc;
+
+        /// <summary>Sign-in and the coordinator as MainForm_Load builds them.</summary>
+        private IManagerCoordinationSystem start()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            ManagerConnectionSystem connAUTORIZ = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnectionForDataBase(ref connAUTORIZ, "ADM");
+            autorisationSys = new AutorisationSystem();
+            Assert.True(autorisationSys.Autorisation(connAUTORIZ.getNewOpenConnection(ref error), "ADMIN", "admin", ref error));
+            wc = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            IManagerCoordinationSystem preload = new ManagerCoordinationSystem(ref connAUTORIZ);
+            string[] preloadTables = CommonListWindowForTables.getPreloadTables(ref autorisationSys, ref preload, "WC");
+            IManagerCoordinationSystem mcs = new ManagerCoordinationSystem(ref wc, ref autorisationSys, preloadTables);
+            string[] foreignTables = { "REGISTREDBD", "USERSPROG", "PRELOADTABLES" };
+            mcs.loadForeignTables(ref connAUTORIZ, ref autorisationSys, ref foreignTables);
+            return mcs;
+        }
+
+        private object sql(string text, params object[] args)
+        {
+            if (wc == null)
+            {
+                wc = new ManagerConnectionSystem();
+                ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            }
+            using (FbConnection c = wc.getNewConnection(ref error))
+            {
+                c.Open();
+                using (FbTransaction tr = c.BeginTransaction())
+                {
+                    FbCommand cmd = new FbCommand(text, c, tr);
+                    for (int i = 0; i < args.Length; i++)
+                        cmd.Parameters.AddWithValue("@P" + i, args[i]);
+                    object result = cmd.ExecuteScalar();
+                    tr.Commit();
+                    return result;
+                }
+            }
+        }
+
+        private DateTime curMonth()
+        {
+            return Convert.ToDateTime(sql("select DCURDATECALCZP from CURDATECALCZP"));
+        }
+
+        /// <summary>An employee on the graph of the start data with a salary (code 2010) from 2020.</summary>
+        private int addEmployee(string tabNumber, int salary, int idPentax)
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            int id = (int)sql("insert into SOTRUDNIK (TABNUMBER, FIO, BEGWORKDATE, ID_DEPARTMANTS, ID_POSITIONS, ID_GRAPH, ID_PENTAX, ID_SOURCEFINANCE, ID_TYPEASSURANCE, ID_TYPEESV, PAYPLACE, PROFTAXCALC, OUTWORKTAXCALC, RECINDICATION, MODEL_ID, USER_ID) values (@P0, 'Тест ' || @P0, '2020-01-01', 1, 1, 1, @P1, 1, 1, 1, 1, '0', '0', null, 0, 1) returning ID_SOTRUDNIK", tabNumber, idPentax);
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 1, '2020-01-01', '2099-12-31', @P1, 0, 1, 1, 1, 0, 1)", id, salary);
+            return id;
+        }
+
+        private void addTimesheet(int id, DateTime month)
+        {
+            sql("insert into TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS, MODEL_ID, USER_ID) select @P0, 1, @P1, AMOUNTWORKDAYS, AMOUNTWORKHOURS, 0, 0, 0, 1 from GRAPH where ID_TYPEGRAPH = 1 and DATAGRAPH = @P1", id, month);
+        }
+
+        private void removeEmployee(int id)
+        {
+            foreach (string t in new[] { "JOURNALCALCZP", "JOURNALNAK", "TABEL", "CONSTANTCH", "ONCECH", "SALDO", "RECALCPN", "EXPERIENCE", "SOTRUDNIK" })
+                sql("delete from " + t + " where ID_SOTRUDNIK = @P0", id);
+        }
+
+        /// <summary>As CalcZPForm.calcSotruniksFromDep does it for each employee.</summary>
+        private void calculate(IManagerCoordinationSystem mcs, Form owner, int id)
+        {
+            IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+            DataSetForWageCalc ds = mcs.getSingletonDataSetForWageCalc(ref openSelect);
+            List<DataSetForWageCalc.ErrorInfo> errors;
+            ds.addSotrudnikForCondition(id, out errors);
+            new WageCalc(ref ds, id).calcZP(id.ToString());
+        }
+
+        [Fact]
+        public void TimesheetListWindowBindsEmployeeAndGraph()
+        {
+            IManagerCoordinationSystem mcs = start();
+            CreatedWindowParam param = new CreatedWindowParam();
+            param.autorisationSys = autorisationSys;
+            param.connection = mcs.getManagerConnectionSystem().getNewConnection(ref error);
+            param.formStates = FormStates.SELECT_EDIT;
+            param.nameTable = "TABELHH";
+            param.manCoordSys = mcs;
+            using (Form list = (Form)mcs.createWindow(param))
+            {
+                DataModel dm = ((IforOneTableViewBaseForm)list).getLeadingDataModel();
+                using (TabelhhAddEditForm form = new TabelhhAddEditForm(dm, dm.InsertEmptyRow(), mcs))
+                {
+                    Dictionary<string, Control> bound = new Dictionary<string, Control>();
+                    foreach (LinkComponentField link in form.getFillingArrayLinks())
+                        bound[link.fieldName] = link.component;
+                    // The graph has a pick box; the employee box shows the name, picked, not typed as a number.
+                    Assert.Equal("graphTxtBox", bound["ID_GRAPH"].Name);
+                    Assert.IsType<TextBoxWithButton.TextBoxWithButton>(bound["ID_SOTRUDNIK"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void CalculationRunTwiceLeavesOneNextMonthSaldo()
+        {
+            int id = addEmployee("9981", 20000, 1);
+            DateTime month = curMonth();
+            addTimesheet(id, month);
+            try
+            {
+                IManagerCoordinationSystem mcs = start();
+                using (Form owner = new Form())
+                {
+                    calculate(mcs, owner, id);
+                    calculate(mcs, owner, id);
+                }
+                Assert.Equal(1, Convert.ToInt32(sql("select count(*) from SALDO where ID_SOTRUDNIK = @P0 and ONDATESALDO = @P1", id, month.AddMonths(1))));
+                Assert.Equal(16100.0, Convert.ToDouble(sql("select sum(SUMKRE) from SALDO where ID_SOTRUDNIK = @P0", id)));
+            }
+            finally
+            {
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
+        /// A closed month recalculated (ReCalcZPForm.CalcZPforIdSotrudnik): a one-off premium of the
+        /// one-off group (2110) stays as accrued, one of the main-wage group (2100) is reversed.
+        /// </summary>
+        [Theory]
+        [InlineData("2110", 0.0)]
+        [InlineData("2100", -3000.0)]
+        public void RecalculationOfAClosedMonthReversesOnlyWhatIsNotOneOff(string premiumCode, double correction)
+        {
+            DateTime month = curMonth();
+            int id = addEmployee("9982", 20000, 1);
+            addTimesheet(id, month);
+            sql("insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) select @P0, ID_SNU, @P1, 3000, 0, 0, 0, 1, 1, 0, 1 from SNU where CODESNU = @P2", id, month, premiumCode);
+            try
+            {
+                using (Form owner = new Form())
+                    calculate(start(), owner, id);
+                // The month close: the journal goes to the accumulated journal, the month moves on.
+                sql("insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, WORKDAYS, WORKHOURS, ID_SOURS, MODEL_ID, USER_ID) select ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, WORKDAYS, WORKHOURS, ID_SOURS, 0, 1 from JOURNALCALCZP where ID_SOTRUDNIK = @P0", id);
+                Assert.Equal(3000.0, Convert.ToDouble(sql("select S from JOURNALNAK where ID_SOTRUDNIK = @P0 and CODESNU = @P1", id, premiumCode)));
+                sql("delete from JOURNALCALCZP where ID_SOTRUDNIK = @P0", id);
+                sql("delete from ONCECH where ID_SOTRUDNIK = @P0", id);
+                sql("update CURDATECALCZP set DCURDATECALCZP = @P0", month.AddMonths(1));
+
+                IManagerCoordinationSystem mcs = start();
+                using (Form owner = new Form())
+                {
+                    IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+                    DataSetForWageCalc ds = mcs.getSingletonDataSetForWageCalc(ref openSelect);
+                    List<DataSetForWageCalc.ErrorInfo> errors;
+                    ds.addSotrudnikForCondition(id, out errors);
+                    FbConnection con = mcs.getManagerConnectionSystem().getNewConnection(ref error);
+                    new WageCalc(ref ds, id).recalzZPFromMonthForCurSotrudnik(month, ref con);
+                }
+                object sum = sql("select sum(SUMAVALUE) from ONCECH where ID_SOTRUDNIK = @P0", id);
+                Assert.Equal(correction, sum is DBNull ? 0.0 : Convert.ToDouble(sum));
+            }
+            finally
+            {
+                sql("update CURDATECALCZP set DCURDATECALCZP = @P0", month);
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
+        /// The month close (TransitionmonthForm): an employee inserted with RECINDICATION null, as the
+        /// card inserts it, counts as working (so its graph is checked for a norm), and
+        /// CREATE_TABEL_FROM_DATE gives it the new month's timesheet on its graph.
+        /// </summary>
+        [Fact]
+        public void MonthCloseCreatesTimesheetsOfCardEmployees()
+        {
+            DateTime next = new DateTime(2099, 1, 1);
+            int id = addEmployee("9983", 20000, 1);
+            sql("insert into GRAPH (ID_TYPEGRAPH, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, MODEL_ID, USER_ID) values (1, @P0, 21, 168, 0, 1)", next);
+            try
+            {
+                Assert.Equal("0", sql("select RECINDICATION from SOTRUDNIK where ID_SOTRUDNIK = @P0", id));
+                FbConnection conn = wc.getNewConnection(ref error);
+                conn.Open();
+                FbTransaction tr = conn.BeginTransaction();
+                ParamValues paramvalues = new ParamValues();
+                paramvalues.Add("DATETABEL", new ParamValueInfo("DATE", 0, next.ToShortDateString()));
+                Assert.True(DataModel.executeModifySql(ref conn, ref tr, " execute procedure CREATE_TABEL_FROM_DATE @DATETABEL ", ref paramvalues));
+                tr.Commit();
+                conn.Close();
+                Assert.Equal(21, Convert.ToInt32(sql("select WORKDAYS from TABEL where ID_SOTRUDNIK = @P0 and ID_GRAPH = 1 and DATEGRAPH = @P1", id, next)));
+            }
+            finally
+            {
+                sql("delete from TABEL where DATEGRAPH = @P0", next);
+                sql("delete from GRAPH where DATAGRAPH = @P0", next);
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
+        /// Перерахунок ПДФО за рік (RecalcPnForm.calcSotruniksFromDep for all departments) takes the
+        /// employee of pension-tax type 2 and leaves the one of type 1.
+        /// </summary>
+        [Fact]
+        public void YearPitRecalculationTakesPensionTaxTypeTwo()
+        {
+            // The card offers the type from the start data.
+            Assert.Equal("2", sql("select CODEPENTAX from PENTAX where ID_PENTAX = 2"));
+            int typeTwo = addEmployee("9984", 20000, 2);
+            int typeOne = addEmployee("9986", 20000, 1);
+            int year = curMonth().Year;
+            foreach (int id in new[] { typeTwo, typeOne })
+                for (int m = 1; m <= 2; m++)
+                {
+                    DateTime d = new DateTime(year, m, 1);
+                    sql("insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, ID_SOURS, MODEL_ID, USER_ID) values (@P0, 1, '2010', @P1, @P1, 20000, 1, 0, 1)", id, d);
+                    sql("insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, ID_SOURS, MODEL_ID, USER_ID) values (@P0, 5, '681', @P1, @P1, 3600, 1, 0, 1)", id, d);
+                }
+            try
+            {
+                IManagerCoordinationSystem mcs = start();
+                CreateReportWindowParam param = new CreateReportWindowParam();
+                param.autorisationSys = autorisationSys;
+                param.managerCoordination = mcs;
+                param.reportName = RecalcPnForm.REPORTNAME;
+                using (Form form = (Form)mcs.createReportWindow(param))
+                {
+                    BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ((TextBox)typeof(RecalcPnForm).GetField("yearTxtBox", f).GetValue(form)).Text = year.ToString();
+                    typeof(RecalcPnForm).GetMethod("calcSotruniksFromDep", f).Invoke(form, new object[] { "", "", "" });
+                }
+                Assert.Equal(40000.0, Convert.ToDouble(sql("select SUMZP from RECALCPN where ID_SOTRUDNIK = @P0", typeTwo)));
+                Assert.Equal(0, Convert.ToInt32(sql("select count(*) from RECALCPN where ID_SOTRUDNIK = @P0", typeOne)));
+            }
+            finally
+            {
+                removeEmployee(typeTwo);
+                removeEmployee(typeOne);
+            }
+        }
+
+        /// <summary>
+        /// Перерахунок вислуги років (PercentRecountReportForm.okBtn_Click): 4 years 6 months served
+        /// until 01.06 and recalculated on 14.12 of the same year crosses the 5-year step, so the
+        /// 10 % rate ends on 30.11 and 20 % starts on 01.12.
+        /// </summary>
+        [Fact]
+        public void SeniorityRecalculationMovesToTheNextStep()
+        {
+            int id = addEmployee("9985", 20000, 1);
+            int idType = (int)sql("insert into TYPEEXPERIENCE (NAMETYPEEXPERIENCE, ID_SNU, MODEL_ID, USER_ID) values ('Тест вислуга', 2, 0, 1) returning ID_TYPEEXPERIENCE");
+            foreach (int[] band in new[] { new[] { 0, 3, 0 }, new[] { 3, 5, 10 }, new[] { 5, 10, 20 }, new[] { 10, 100, 30 } })
+                sql("insert into EXPERIENCEVALUE (ID_TYPEEXPERIENCE, BEGINEXPERIENCE, ENDEXPERIENCE, PROCENTEXPERIENCE, MODEL_ID, USER_ID) values (@P0, @P1, @P2, @P3, 0, 1)", idType, band[0], band[1], band[2]);
+            sql("insert into EXPERIENCE (ID_SOTRUDNIK, ID_TYPEEXPERIENCE, BEGINDATEEXPERIENCE, Y, M, D, MODEL_ID, USER_ID) values (@P0, @P1, '2026-06-01', 4, 6, 0, 0, 1)", id, idType);
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 2, '2025-01-01', '2099-12-31', 0, 10, 1, 1, 1, 0, 1)", id);
+            try
+            {
+                IManagerCoordinationSystem mcs = start();
+                using (Form owner = new Form())
+                {
+                    IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+                    DataSet result = new DataSetForPercentRecount(ref openSelect).recalc(new DateTime(2026, 12, 14), idType.ToString(), "all");
+                    DataRow row = result.Tables["RESULTTABLE"].Select("TABNUMBER = 9985")[0];
+                    Assert.Equal(10, Convert.ToInt32(row["OLDPERCENT"]));
+                    Assert.Equal(20, Convert.ToInt32(row["NEWPERCENT"]));
+                    Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(row["CHANGINGDATE"]));
+                }
+                Assert.Equal(new DateTime(2026, 11, 30), Convert.ToDateTime(sql("select ENDDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = 2 and PROCENTVALUE = 10", id)));
+                Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(sql("select BEGINDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = 2 and PROCENTVALUE = 20", id)));
+            }
+            finally
+            {
+                removeEmployee(id);
+                sql("delete from EXPERIENCEVALUE where ID_TYPEEXPERIENCE = @P0", idType);
+                sql("delete from TYPEEXPERIENCE where ID_TYPEEXPERIENCE = @P0", idType);
+            }
+        }
+    }
+}
