@@ -956,9 +956,17 @@ def wc_tables():
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1),
+                   # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
+                   # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
+                   dict(ID_SNU=19, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
-                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
+                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE',
+                rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=19, ID_SNUDEP=1)]))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
                               V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
                 order='TYPEGRAPH.NTYPEGRAPH',
@@ -1088,10 +1096,14 @@ def wc_tables():
     ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
                                      width=250),
                                    F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
-                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE'))
+                order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
+                rows=[dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
-                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
+                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE',
+                rows=[dict(ID_EXPERIENCEVALUE=i + 1, ID_TYPEEXPERIENCE=2, BEGINEXPERIENCE=b, ENDEXPERIENCE=e,
+                           PROCENTEXPERIENCE=p) for i, (b, e, p) in enumerate([(0, 3, 0), (3, 10, 10), (10, 20, 20),
+                                                                               (20, 100, 30)])]))
     ts.append(T('CELLINFO', [V('NAMECELLINFO', 100, 'Комірка', 'namecellinfoTxtBox', notnull=1, width=200),
                              V('TYPECELL', 20, 'Тип', 'typeCellTxtBox'),
                              V('CELLINPUTTYPE', 20, 'Тип вводу', 'cellinputtypeTxtBox'),

@@ -269,39 +269,41 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Перерахунок вислуги років (PercentRecountReportForm.okBtn_Click): 4 years 6 months served
-        /// until 01.06 and recalculated on 14.12 of the same year crosses the 5-year step, so the
-        /// 10 % rate ends on 30.11 and 20 % starts on 01.12.
+        /// Перерахунок вислуги років (PercentRecountReportForm.okBtn_Click) on the start data's kind
+        /// of service length: 9 years 6 months served six months before the month and recalculated
+        /// on its 14th crosses the 10-year step, so the 10 % allowance (2200) ends the day before the
+        /// month and 20 % starts with it; the month's calculation then accrues 20 % of the salary.
         /// </summary>
         [Fact]
         public void SeniorityRecalculationMovesToTheNextStep()
         {
+            DateTime month = curMonth();
             int id = addEmployee("9985", 20000, 1);
-            int idType = (int)sql("insert into TYPEEXPERIENCE (NAMETYPEEXPERIENCE, ID_SNU, MODEL_ID, USER_ID) values ('Тест вислуга', 2, 0, 1) returning ID_TYPEEXPERIENCE");
-            foreach (int[] band in new[] { new[] { 0, 3, 0 }, new[] { 3, 5, 10 }, new[] { 5, 10, 20 }, new[] { 10, 100, 30 } })
-                sql("insert into EXPERIENCEVALUE (ID_TYPEEXPERIENCE, BEGINEXPERIENCE, ENDEXPERIENCE, PROCENTEXPERIENCE, MODEL_ID, USER_ID) values (@P0, @P1, @P2, @P3, 0, 1)", idType, band[0], band[1], band[2]);
-            sql("insert into EXPERIENCE (ID_SOTRUDNIK, ID_TYPEEXPERIENCE, BEGINDATEEXPERIENCE, Y, M, D, MODEL_ID, USER_ID) values (@P0, @P1, '2026-06-01', 4, 6, 0, 0, 1)", id, idType);
-            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 2, '2025-01-01', '2099-12-31', 0, 10, 1, 1, 1, 0, 1)", id);
+            addTimesheet(id, month);
+            int idType = (int)sql("select ID_TYPEEXPERIENCE from TYPEEXPERIENCE where NAMETYPEEXPERIENCE = 'Вислуга років'");
+            int idSnu = (int)sql("select ID_SNU from SNU where CODESNU = 2200");
+            sql("insert into EXPERIENCE (ID_SOTRUDNIK, ID_TYPEEXPERIENCE, BEGINDATEEXPERIENCE, Y, M, D, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 9, 6, 0, 0, 1)", id, idType, month.AddMonths(-6));
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, @P1, '2020-01-01', '2099-12-31', 0, 10, 1, 1, 1, 0, 1)", id, idSnu);
             try
             {
                 IManagerCoordinationSystem mcs = start();
                 using (Form owner = new Form())
                 {
                     IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
-                    DataSet result = new DataSetForPercentRecount(ref openSelect).recalc(new DateTime(2026, 12, 14), idType.ToString(), "all");
+                    DataSet result = new DataSetForPercentRecount(ref openSelect).recalc(month.AddDays(13), idType.ToString(), "all");
                     DataRow row = result.Tables["RESULTTABLE"].Select("TABNUMBER = 9985")[0];
                     Assert.Equal(10, Convert.ToInt32(row["OLDPERCENT"]));
                     Assert.Equal(20, Convert.ToInt32(row["NEWPERCENT"]));
-                    Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(row["CHANGINGDATE"]));
+                    Assert.Equal(month, Convert.ToDateTime(row["CHANGINGDATE"]));
                 }
-                Assert.Equal(new DateTime(2026, 11, 30), Convert.ToDateTime(sql("select ENDDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = 2 and PROCENTVALUE = 10", id)));
-                Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(sql("select BEGINDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = 2 and PROCENTVALUE = 20", id)));
+                Assert.Equal(month.AddDays(-1), Convert.ToDateTime(sql("select ENDDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = @P1 and PROCENTVALUE = 10", id, idSnu)));
+                using (Form owner = new Form())
+                    calculate(start(), owner, id);
+                Assert.Equal(4000.0, Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
             }
             finally
             {
                 removeEmployee(id);
-                sql("delete from EXPERIENCEVALUE where ID_TYPEEXPERIENCE = @P0", idType);
-                sql("delete from TYPEEXPERIENCE where ID_TYPEEXPERIENCE = @P0", idType);
             }
         }
     }
