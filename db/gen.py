@@ -62,12 +62,13 @@ def FLAG(name, cap, comp=None):
 
 class T:
     def __init__(self, name, cols, order=None, master=None, doc=False, rows=(), meta=True,
-                 noid=False, extra='', view_of=None, more=(), procedures=''):
+                 noid=False, extra='', view_of=None, more=(), procedures='', view_where=None):
         self.name, self.cols, self.master, self.doc = name, list(cols), master, doc
         self.rows, self.meta, self.noid, self.extra = list(rows), meta, noid, extra
         # view_of: the table whose rows this list edits (an updatable view ID_<T> = ID_<base>);
         # more: further shown columns [(table, join condition or None if joined already, [C, ...])].
         self.view_of, self.more = view_of, list(more)
+        self.view_where = view_where  # condition on the base rows the view shows
         self.procedures = procedures
         self.order = order if order else '%s.ID_%s' % (name, name)
 
@@ -105,8 +106,9 @@ def ddl(t):
     cols = own_cols(t)
     if t.view_of:
         base = ['ID_' + t.view_of] + [c.name for c in cols[1:]]
-        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s;\nCREATE GENERATOR GEN_%s_ID;'
-                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of, t.name))
+        return ('CREATE VIEW %s (%s) AS\n  SELECT %s FROM %s%s;\nCREATE GENERATOR GEN_%s_ID;'
+                % (t.name, ', '.join(c.name for c in cols), ', '.join(base), t.view_of,
+                   ' WHERE ' + t.view_where if t.view_where else '', t.name))
     out = ['CREATE TABLE %s (' % t.name]
     body = []
     for c in cols:
@@ -695,6 +697,22 @@ END^
 REPORT_PROCEDURES = REPORT_PROCEDURES.replace('SET TERM ; ^', nfzp_procedures() + TYPEDOHOD_PROC + 'SET TERM ; ^')
 
 
+# The choice lists of the documents' type fields (payment documents, their business operation, orders),
+# so that a new base can fill them; the order types name the accrual code they set (SNU 1 salary, 2 bonus).
+START_LISTS = {
+    'TYPECASHDOC': [dict(ID_TYPECASHDOC=i + 1, NAMETYPECASHDOC=n) for i, n in enumerate(
+        ['Платіжна відомість', 'Видатковий касовий ордер', 'Платіжне доручення (банк)'])],
+    'TYPEORDERDOC': [dict(ID_TYPEORDERDOC=1, NTYPEORDERDOC='1', NAMETYPEORDERDOC='Встановлення посадового окладу',
+                          ID_SNU=1)],
+    'TYPEORDERDOCFORONCE': [dict(ID_TYPEORDERDOCFORONCE=1, NTYPEORDERDOCFORONCE='1',
+                                 NAMETYPEORDERDOCFORONCE='Преміювання', ID_SNU=2)],
+    'HOSOPERATIONS': [dict(ID_HOSOPERATIONS=1, CODEHOSOPERATIONS='1', NAMEHOSOPERATIONS='Виплата заробітної плати',
+                           NMO='5', BSD='661', BSK='311')],
+    'TYPE_ORDERDOC': [dict(ID_TYPE_ORDERDOC=i + 1, N_TYPE_ORDERDOC=str(i + 1), NAME_TYPE_ORDERDOC=n) for i, n in enumerate(
+        ['Прийняття на роботу', 'Звільнення', 'Надання відпустки', 'Направлення у відрядження'])],
+}
+
+
 def wc_tables():
     ts = framework_tables() + state_tables()
     # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
@@ -713,7 +731,7 @@ def wc_tables():
                                                    'nametypesortforsotrudnikTxtBox', notnull=1, width=250)]),
                        ('TYPEVALUE', [V('NAMETYPEVALUE', 200, 'Вид значення', 'nametypevalueTxtBox', notnull=1,
                                         width=250)])]:
-        ts.append(T(name, cols))
+        ts.append(T(name, cols, rows=START_LISTS.get(name, ())))
     ts.append(T('PROPS', [V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', notnull=1, width=250),
                           V('EDRPOU', 10, 'ЄДРПОУ', 'edrpouTxtBox', notnull=1),
                           V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox'),
@@ -771,6 +789,9 @@ def wc_tables():
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
                     ('107', 'Аліменти'), ('108', 'Компенсація податку'),
+                    # sick pay by the employer (71) and by the social insurance (72): the groups whose first
+                    # code the card's sick-list window preselects
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
                     # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc)
                     ('3', 'Разові премії та винагороди')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
@@ -788,7 +809,10 @@ def wc_tables():
                       dict(ID_TYPEOPERATIONMULT=4, NTYPEOPERATIONMULT='4', NAMETYPEOPERATIONMULT='Святкові години')]))
     ts.append(T('TYPEASSURANCE', [V('CODETYPEASSURANCE', 10, 'Код', 'codetypeassuranceTxtBox', width=60),
                                   V('NAMETYPEASSURANCE', 200, 'Вид страхування', 'nametypeassuranceTxtBox', width=250)],
-                rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове')]))
+                # The quick hire (067) takes code 1 for a union member, code 2 otherwise.
+                rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове'),
+                      dict(ID_TYPEASSURANCE=2, CODETYPEASSURANCE='2',
+                           NAMETYPEASSURANCE='Загальнообов\'язкове, не член профспілки')]))
     ts.append(T('TYPENFZP', [V('NTYPENFZP', 10, 'Код', 'ntypenfzpTxtBox', width=60),
                              V('NAMETYPENFZP', 200, 'Вид фонду', 'nametypenfzpTxtBox', width=250),
                              F('ID_TYPEGROUPSNU', 'TYPEGROUPSNU', 'NTYPEGROUPSNU', 'ntypegroupsnuCBox', 'Група')],
@@ -802,7 +826,9 @@ def wc_tables():
                     (8, 'Єдиний соціальний внесок з виплат особам з інвалідністю', 19),
                     (9, 'Єдиний соціальний внесок за договорами ЦПХ', None),
                     (10, 'Єдиний соціальний внесок з виплат військовослужбовцям', None),
-                    (11, 'Соціальне страхування, код 128', None)]]))
+                    (11, 'Соціальне страхування, код 128', None),
+                    # the advance's ESV rate (064 CreatelistsotrforprepaymentForm.getStavkaEsvNfzp)
+                    (19, 'Єдиний соціальний внесок з авансу', None)]]))
     ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
                             V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
                 order='TYPEESV.NTYPEESV',
@@ -859,19 +885,21 @@ def wc_tables():
                                   F('ID_TYPEASSURANCE', 'TYPEASSURANCE', 'NAMETYPEASSURANCE', 'nametypeassuranceCBox',
                                     'Вид страхування')],
                    # ESV charged by the employer (type 6; type 8 for persons with disabilities) on the
-                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them.
+                   # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them;
+                   # type 19 on the general base: the advance's ESV.
                    rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=1,
                               BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=rate)
                          for i, (typ, grp, rate) in enumerate([(6, 20, 0.22), (6, 21, 0.22), (8, 20, 0.0841),
-                                                               (8, 21, 0.0841)])]))
+                                                               (8, 21, 0.0841), (19, 20, 0.22)])]))
     ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
                                 V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
                 rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))
     ts.append(T('STAVKAFORPOST', [F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox',
                                     'Вид утримання'),
                                   D('MINSUM', 'Від суми', 'minsumTxtBox'), D('MAXSUM', 'До суми', 'maxsumTxtBox'),
-                                  D('STAVKA', 'Ставка, %', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
-                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=1.5,
+                                  D('STAVKA', 'Ставка', 'stavkaTxtBox'), D('MINTAX', 'Мінімум', 'mintaxTxtBox')],
+                # STAVKA is a fraction: WageCalc.calcPosttax charges sum * STAVKA (+ MINTAX) as postage.
+                rows=[dict(ID_STAVKAFORPOST=1, ID_TYPEALIMTAX=1, MINSUM=0, MAXSUM=999999999, STAVKA=0.015,
                            MINTAX=0)]))
     ts.append(T('REMITTEE', [V('FIOREMITTEE', 200, 'Одержувач', 'fioremitteeTxtBox', notnull=1, width=250),
                              V('INN', 10, 'ІПН', 'innTxtBox'),
@@ -879,7 +907,10 @@ def wc_tables():
                              D('POSTAGE', 'Поштовий збір, %', 'postageTxtBox'),
                              V('NREESTR', 20, 'Номер у реєстрі', 'nreestrTxtBox'),
                              F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox', cap='Вид утримання')],
-                order='REMITTEE.FIOREMITTEE'))
+                order='REMITTEE.FIOREMITTEE',
+                # the calculation's postage (WageCalc.getDataSetForRemitteeFromDB) filters the recipient as
+                # "r", the alimony journal's list (040 CreatelistForm) as "REMITTEE": the row joins itself as r
+                more=[('REMITTEE r', 'r.ID_REMITTEE = REMITTEE.ID_REMITTEE', [])]))
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
                 order='KEKV.CODEKEKV', rows=[dict(ID_KEKV=1, CODEKEKV='2111', NAMEKEKV='Заробітна плата')]))
@@ -893,7 +924,7 @@ def wc_tables():
                                   F('ID_SCHETKR', 'SCHET', 'NSCHET', 'nschetkCBox', 'Рахунок кредиту', show_as='NSCHETK'),
                                   V('BSD', 10, 'Дебет', 'bsdTxtBox'), V('BSDSUB', 10, 'Субрахунок дебету', 'bsdsubTxtBox'),
                                   V('BSK', 10, 'Кредит', 'bskTxtBox'), V('BSKSUB', 10, 'Субрахунок кредиту', 'bsksubTxtBox')],
-                order='HOSOPERATIONS.NAMEHOSOPERATIONS'))
+                order='HOSOPERATIONS.NAMEHOSOPERATIONS', rows=START_LISTS.get('HOSOPERATIONS', ())))
     ts.append(T('TARIFFGROUP', [V('NTARIFFGROUP', 10, 'Група', 'ntariffgroupTxtBox', notnull=1, width=60),
                                 V('NAMETARIFFGROUP', 200, 'Назва', 'nametariffgroupTxtBox', width=250)],
                 order='TARIFFGROUP.NTARIFFGROUP'))
@@ -952,7 +983,26 @@ def wc_tables():
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
                        ('780', 'Профспілкові внески за заявою', 8)])]
-                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=24, MULTIPLY=2, DIVIDE=2,
+                # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
+                # CreateWithoutVacationForm).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
+                                              (17033, '2311', 'Відпускні за наступні місяці'),
+                                              (17004, '2320', 'Компенсація за невикористану відпустку')]]
+                # Sick pay: the codes of the groups (TYPEGROUPSNU 71, 72) that the card's sick-list window
+                # preselects (148 CreateSicklist2015Form).
+                + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                   for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]
+                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
@@ -983,7 +1033,8 @@ def wc_tables():
     ts.append(T('DEPARTMANTS', [I('CODEDEP', 'Код', 'codeDepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
                                 V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
-                                V('MAINDEP', 10, 'Головний підрозділ', 'mainDepTxtBox', width=60),
+                                F('ID_MAINDEP', 'DEPARTMANTS', 'NAMEDEP', 'mainDepTxtBox', 'Головний підрозділ',
+                                  show_as='NAMEMAINDEP'),
                                 V('TABNDIRECTOR', 10, 'Таб. № керівника', 'tabnDirectorTxtBox', width=60),
                                 V('TABNBUHGALTER', 10, 'Таб. № бухгалтера', 'tabnBuhgalterTxtBox', width=60)],
                 order='DEPARTMANTS.CODEDEP', rows=[dict(ID_DEPARTMANTS=1, CODEDEP='1', NAMEDEP='Адміністрація')]))
@@ -998,7 +1049,8 @@ def wc_tables():
     ts.append(T('SPETSSTAZH', [V('CODESPETSSTAZH', 10, 'Код', 'codespetsstazhTxtBox', width=60),
                                V('NSPETSSTAZH', 200, 'Спецстаж', 'nspetsstazhTxtBox', width=250),
                                V('ABOUTSPETSSTAZH', 255, 'Опис', 'aboutspetsstazhTxtBox', vis=0),
-                               FLAG('ISUSE', 'Використовується', 'isUseChBox')]))
+                               FLAG('ISUSE', 'Використовується', 'isUseChBox')],
+                rows=[dict(ID_SPETSSTAZH=1, CODESPETSSTAZH='0', NSPETSSTAZH='Без спеціального стажу', ISUSE='1')]))
     ts.append(T('TEMA', [V('NTEMA', 10, 'Номер', 'ntemaTxtBox', width=60),
                          V('NAMETEMA', 200, 'Тема', 'nametemaTxtBox', width=250),
                          V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)]))
@@ -1010,7 +1062,10 @@ def wc_tables():
     ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', 'codetypeworksotrudnikTxtBox', width=60),
                                       V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', 'nametypeworksotrudnikTxtBox',
                                         width=250)],
-                rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи')]))
+                # Code 1 is the main place of work (061 personification); the quick hire (067) takes code 0.
+                rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи'),
+                      dict(ID_TYPEWORKSOTRUDNIK=2, CODETYPEWORKSOTRUDNIK='0',
+                           NAMETYPEWORKSOTRUDNIK='Не основне місце роботи')]))
     ts.append(T('RANK', [V('NRANK', 10, 'Номер', 'nrankTxtBox', width=60),
                          V('NAMERANK', 200, 'Ранг', 'namerankTxtBox', width=250),
                          F('ID_KATEGORY', 'KATEGORY', 'NAMEKATEGORY', 'kategoryCBox', 'Категорія'),
@@ -1031,7 +1086,7 @@ def wc_tables():
             ('TYPE_ORDERDOC', 'N_TYPE_ORDERDOC', 'Код', 'NAME_TYPE_ORDERDOC', 'Вид наказу')]:
         ts.append(T(name, [V(ncol, 10, ncap, ncol.lower() + 'TxtBox', width=60),
                            V(namecol, 200, namecap, namecol.lower() + 'TxtBox', notnull=1, width=250)],
-                    order='%s.%s' % (name, ncol)))
+                    order='%s.%s' % (name, ncol), rows=START_LISTS.get(name, ())))
     ts.append(T('TOVAR', [V('NTOVAR', 10, 'Код', 'ntovarTxtBox', width=60),
                           V('NAMETOVAR', 200, 'Товар', 'nametovarTxtBox', notnull=1, width=250),
                           V('UKTZED', 20, 'УКТЗЕД', 'uktzedTxtBox')], order='TOVAR.NTOVAR'))
@@ -1052,7 +1107,9 @@ def wc_tables():
                                       notnull=1, width=250),
                                     V('CODE', 10, 'Код', 'codeTxtBox', width=60)],
                 order='TYPEBALANCEDOC2.NTYPEBALANCEDOC2'))
-    ts.append(T('TYPESCHET', [V('NTYPESCHET', 100, 'Вид рахунку', 'ntypeschetTxtBox', notnull=1, width=200)],
+    # NTYPESCHET: 0 debit balance, 1 credit balance, 2 either side (029, 081 read it).
+    ts.append(T('TYPESCHET', [V('NTYPESCHET', 10, 'Тип', 'ntypeschetTxtBox', notnull=1, width=60),
+                              V('NAMETYPESCHET', 200, 'Вид рахунку', 'nametypeschetTxtBox', width=250)],
                 order='TYPESCHET.NTYPESCHET'))
     ts.append(T('SCHET', [V('NSCHET', 10, 'Рахунок', 'nschetTxtBox', notnull=1, width=60),
                           V('SUBSCHET', 10, 'Субрахунок', 'subschetTxtBox', width=60),
@@ -1061,7 +1118,7 @@ def wc_tables():
                           V('MO_D', 10, 'МО дебет', 'mo_dTxtBox', width=60),
                           V('MO_K', 10, 'МО кредит', 'mo_kTxtBox', width=60),
                           V('ABOUTSCHET', 255, 'Опис', 'aboutschetTxtBox', vis=0),
-                          F('ID_TYPESCHET', 'TYPESCHET', 'NTYPESCHET', 'nameTypeschetCBox', 'Вид рахунку'),
+                          F('ID_TYPESCHET', 'TYPESCHET', 'NAMETYPESCHET', 'nameTypeschetCBox', 'Вид рахунку'),
                           F('ID_SF', 'SOURCEFINANCE', 'NAMESOURCE', 'sfCBox', 'Джерело')],
                 order='SCHET.NSCHET'))
     ts.append(T('SOTRUDNIKMOL', [V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', width=60),
@@ -1091,13 +1148,16 @@ def wc_tables():
                 order='INDEXCOMSUMER.MONTHINDEX'))
     ts.append(T('HOLIDAYS', [I('YEARHOLIDAYS', 'Рік', 'yearholidaysTxtBox', notnull=1, width=60),
                              V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)], order='HOLIDAYS.YEARHOLIDAYS'))
-    ts.append(T('HOLIDAYSDET', [DT('DATEHOLIDAYS', 'Святковий день', 'dateholidaysDTxtBox', notnull=1)],
+    ts.append(T('HOLIDAYSDET', [DT('DATEHOLIDAYS', 'Святковий день', 'dateholidaysDTxtBox', notnull=1),
+                                V('ABOUT', 255, 'Опис', 'aboutTxtBox', width=250)],
                 master='HOLIDAYS', order='HOLIDAYSDET.DATEHOLIDAYS'))
     ts.append(T('TYPEEXPERIENCE', [V('NAMETYPEEXPERIENCE', 200, 'Вид стажу', 'nametypeexperienceTxtBox', notnull=1,
                                      width=250),
-                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Нарахування')],
+                                   F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Нарахування')],
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
-                rows=[dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
+                # The hire (070) asks for a kind of service length.
+                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж'),
+                      dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
                 master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE',
@@ -1140,9 +1200,10 @@ def wc_tables():
         V('BANKACCOUNT', 34, 'Рахунок', 'bankaccountTxtBox'),
         FLAG('PROFTAXCALC', 'Член профспілки', 'proftaxcalcCBox'),
         FLAG('OUTWORKTAXCALC', 'Внесок на безробіття'),
-        V('SEX', 1, 'Стать', 'sexCBox', width=40),
-        V('SOTRUDNIK_TYPE', 10, 'Вид працівника', 'sotrudniktypeCBox'),
-        V('NATIONALITY', 50, 'Громадянство', 'nationalityCBox', vis=0),
+        # The hire windows (067, 070) store the ids of STATEWM, TYPEWORKSOTRUDNIK and STATEYN here.
+        F('SEX', 'STATEWM', 'VALUESTATEWM', 'sexCBox', 'Стать', width=60),
+        F('SOTRUDNIK_TYPE', 'TYPEWORKSOTRUDNIK', 'NAMETYPEWORKSOTRUDNIK', 'sotrudniktypeCBox', 'Вид працівника'),
+        F('NATIONALITY', 'STATEYN', 'VALUESTATEYN', 'nationalityCBox', 'Укр. громадянство', width=60),
         I('CODESNU', 'Основне нарахування', vis=0),
         I('ID_SNU', vis=0),
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
@@ -1157,7 +1218,7 @@ def wc_tables():
     ts.append(T('ORDER_DOC_DET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'sotrudnikTxtBoxBtn', 'П.І.Б.', width=250)],
                 master='ORDER_DOC', order='ORDER_DOC_DET.ID_ORDER_DOC_DET'))
     ts.append(T('PERSON_INFO_SOTRUDNIK',
-                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
+                [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250), I('ID_TYPE_PERSON_INFO', vis=0),
                  V('PASPORT_SERIYA', 10, 'Серія паспорта', 'pasport_seriyaTxtBox', width=60),
                  V('PASPORT_NOMER', 20, 'Номер паспорта', 'pasport_nomerTxtBox'),
                  V('ADDRESS', 255, 'Адреса', 'addressTxtBox', width=250)]
@@ -1193,7 +1254,8 @@ def wc_tables():
                                  'Господарська операція', show_as='NAMEHOSPERATION'),
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 master='SOTRUDNIK', order='CONSTANTCH.BEGINDATE',
-                more=[('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
+                more=[('SNU', None, [V('NAMESNU', 200, 'Назва')]),
+                      ('TYPEGROUPSNU', 'TYPEGROUPSNU.ID_TYPEGROUPSNU = SNU.GROUPSNU', [V('NTYPEGROUPSNU', 10, 'Група')])]))
     ts.append(T('ONCECH', [F('ID_SNU', 'SNU', 'CODESNU', 'codeSnuCbox', 'Код'),
                            DT('REGISTRDATE', 'Дата', 'registrdateDTxtBox'),
                            D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox'),
@@ -1237,9 +1299,16 @@ def wc_tables():
                                I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
                                I('D', 'Днів', 'dTxtBox', width=40)],
                 master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
-    ts.append(T('INDEXSATIONWAGES', [DT('MONTHINDEX', 'Місяць'), DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
-                                     D('INDEXVALUE', 'Індекс'), D('SUMINDEX', 'Сума індексації')],
-                master='SOTRUDNIK', order='INDEXSATIONWAGES.MONTHINDEX'))
+    # The columns of the card's indexation window (148 IndexsationwagesAddEditForm), named after its boxes.
+    ts.append(T('INDEXSATIONWAGES', [DT('DATECALC', 'Дата розрахунку', 'datecalcDTxtBox'),
+                                     DT('DATEINDEX', 'Місяць', 'dateindexDTxtBox'),
+                                     D('INDEXSALDOSUM', 'Сума на початок', 'indexsaldosumTxtBox'),
+                                     D('INDEXSUMCURMONTH', 'Сума індексації', 'indexsumcurmonthTxtBox'),
+                                     D('INDEXSUMTOTAL', 'Підсумкова сума індексації', 'indexsumtotalTxtBox'),
+                                     DT('BASEMONTH', 'Базовий місяць', 'basemonthDTxtBox'),
+                                     D('UPPERZP', 'Сума підвищення ЗП', 'textBox1'),
+                                     D('CURZP', 'Сума ЗП', 'curzpTxtBox')],
+                master='SOTRUDNIK', order='INDEXSATIONWAGES.DATEINDEX'))
     ts.append(T('INDEXZP', [DT('FROMMONTH', 'З місяця', 'frommonthDTxtBox'), D('INDEXFORZP', 'Індекс', 'indexforzpTxtBox')],
                 master='INDEXCOMSUMER', order='INDEXZP.FROMMONTH'))
     # Documents.
@@ -1255,7 +1324,9 @@ def wc_tables():
     ts.append(T('CASHDOCDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                D('AMOUNT', 'Сума', 'amountTxtBox')],
                 master='CASHDOC', order='CASHDOCDET.ID_CASHDOCDET',
-                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60)])]))
+                # the bank export (ExportCashDocToDBF) reads the employee's code, account and name for reports
+                more=[('SOTRUDNIK', None, [V('TABNUMBER', 10, 'Таб. номер', width=60), V('IDCODE', 10, 'ІПН'),
+                                           V('BANKACCOUNT', 29, 'Рахунок'), V('REPFIO', 200, 'П.І.Б. для звітів', vis=0)])]))
     ts.append(T('PREPAYMENT', [DT('DATEPREPAYMENT', 'Дата', 'dateprepaymentDTxtBox', notnull=1)],
                 order='PREPAYMENT.DATEPREPAYMENT', doc=True))
     ts.append(T('PREPAYMENTDET', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
@@ -1297,7 +1368,7 @@ def wc_tables():
                             F('ID_SOTRUDNIKMOL', 'SOTRUDNIKMOL', 'FIO', 'sotrCBox', 'Матеріально відповідальний'),
                             I('ID_DOC', vis=0), F('ID_TYPEDOC', 'TYPEDOC', 'NAMETYPEDOC', cap='Вид документа')],
                 order='BALANCE.DATEBALANCE', doc=True))
-    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('SICKLIST', [F('ID_SOTRODNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                              V('SERIALSICKLIST', 10, 'Серія', 'serialsicklistTxtBox', width=60),
                              V('NUMBERSICKLIST', 20, 'Номер', 'numbersicklistTxtBox', width=80),
                              V('TYPESICKLIST', 10, 'Вид', vis=0),
@@ -1318,7 +1389,15 @@ def wc_tables():
                              I('COUNTDAYSMONTHSICKLIST', 'Днів у місяці', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
                              D('WH', 'Години', vis=0),
                              F('ID_SNURABODATEL', 'SNU', 'CODESNU', cap='Код (роботодавець)'),
-                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')],
+                             F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')]
+                # The sick-list window of the card (148 CreateSicklist2015Form) writes its six months of
+                # payment in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHSICKLIST%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHSICKLIST%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHSICKLIST%d' % i, 'Днів у місяці %d' % i, vis=0),
+                                                    V('TYPESICKLIST%d' % i, 10, 'Вид %d' % i, vis=0),
+                                                    D('WH%d' % i, 'Години %d' % i, vis=0),
+                                                    DT('BD%d' % i, 'З %d' % i, vis=0), DT('ED%d' % i, 'По %d' % i, vis=0))],
                 order='SICKLIST.BEGINDATESICKLIST', doc=True))
     ts.append(T('SICKLISTCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
                                  I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),
@@ -1326,7 +1405,7 @@ def wc_tables():
                                  D('SR', 'Середня', 'srTxtBox'), D('PSR', '% середньої', 'psrTxtBox'),
                                  D('GD', 'Годин/днів', 'gdTxtBox'), D('SUMITOG', 'Разом', 'sumitogTxtBox')],
                 master='SICKLIST', order='SICKLISTCALC.DATENAK'))
-    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('BUSINESSTRIP', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                  V('NNAKAZ', 20, 'Наказ', 'nnakazTxtBox', width=60),
                                  DT('DATENAKAZ', 'Дата наказу', 'datenakazDTxtBox'),
                                  DT('BEGINDATEBT', 'З', 'begindatebtDTxtBox', notnull=1),
@@ -1506,9 +1585,11 @@ def wc_tables():
                                    DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
                 master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
 
-    ts.append(T('SPECSTAZH', [V('CODESPECSTAZH', 10, 'Код', width=60),
+    # The quick hire (067 QRecruitmentForm) takes the id of the row with NSPETSSTAZH 0.
+    ts.append(T('SPECSTAZH', [V('NSPETSSTAZH', 10, 'Код', width=60),
                               V('NAMESPECSTAZH', 200, 'Спеціальний стаж', notnull=1, width=250)],
-                order='SPECSTAZH.CODESPECSTAZH'))
+                order='SPECSTAZH.NSPETSSTAZH',
+                rows=[dict(ID_SPECSTAZH=1, NSPETSSTAZH='0', NAMESPECSTAZH='Без спеціального стажу')]))
     # Recalculation of the income tax for a year (069, 097): a value per month 1..12 and the year total.
     recalc = [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('Y', 'Рік', width=50),
               DT('DATERECALCPN', 'Дата перерахунку'), I('DATEMONTH', 'Місяць', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
@@ -1520,18 +1601,21 @@ def wc_tables():
         recalc += [D('%s%d' % (base, m), '%s, %d' % (cap, m), vis=0) for m in range(1, 13)]
     recalc += [DT('DATEMONTH%d' % m, 'Місяць %d' % m, vis=0) for m in range(1, 13)]
     ts.append(T('RECALCPN', recalc, order='RECALCPN.DATERECALCPN'))
-    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250),
+    ts.append(T('ONLEAVE', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                             V('NUMBERPRIKAZ', 20, 'Наказ', 'numberprikazTxtBox'), DT('DATEPRIKAZ', 'Дата наказу', 'dateprikazDTxtBox'),
                             DT('BEGINDATEONLEAVE', 'З', 'begindateonleaveDTxtBox', notnull=1), DT('ENDDATEONLEAVE', 'По', 'enddateonleaveDTxtBox', notnull=1),
                             I('COUNTDAYSONLEAVE', 'Днів', 'countdaysonleaveTxtBox'), DT('BEGINPERIODONLEAVE', 'Період роботи з', 'beginperiodonleaveDTxtBox'),
                             DT('ENDPERIODONLEAVE', 'Період роботи по', 'endperiodonleaveDTxtBox'), D('SUMMEDIUM', 'Середня', 'summediumTxtBox'),
                             D('SUMONLEAVE', 'Сума', 'sumonleaveTxtBox'), D('SUMALLFORCALC', 'База розрахунку', vis=0),
-                            D('SUMMONTHONLEAVE', 'Сума за місяць', vis=0), DT('DATEMONTHONLEAVE', 'Місяць', vis=0),
-                            I('COUNTDAYSMONTHONLEAVE', 'Днів у місяці', vis=0), I('COUNTWORKDAYS', 'Робочих днів', vis=0),
+                            I('COUNTWORKDAYS', 'Робочих днів', vis=0),
                             I('COUNTWORKMONTH', 'Місяців', vis=0), I('COUNTCALENDARDAYFORWORK', 'Календарних днів', vis=0),
                             DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
                             F('ID_SNUCURRENTONLEAVE', 'SNU', 'CODESNU', cap='Код (поточний місяць)'),
-                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')],
+                            F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')]
+                # The vacation windows of the card (148) write the six months of the average in numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHONLEAVE%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHONLEAVE%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSMONTHONLEAVE%d' % i, 'Днів у місяці %d' % i, vis=0))],
                 order='ONLEAVE.BEGINDATEONLEAVE', doc=True))
     ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць'), I('COUNTWORKDAYS', 'Робочих днів'),
                                 I('COUNTCALENDARDAYS', 'Календарних днів'), D('SUMNAK', 'Нараховано'),
@@ -1545,7 +1629,8 @@ def wc_tables():
     for name in ['TYPEORDERDOC', 'TYPEORDERDOCFORONCE']:
         ts.append(T(name, [V('N' + name, 10, 'Код', 'n' + name.lower() + 'TxtBox', width=60),
                            V('NAME' + name, 200, 'Вид наказу', 'name' + name.lower() + 'TxtBox', notnull=1, width=250),
-                           F('ID_SNU', 'SNU', 'CODESNU', cap='Код нарахування')], order='%s.N%s' % (name, name)))
+                           F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Код нарахування')],
+                    order='%s.N%s' % (name, name), rows=START_LISTS.get(name, ())))
     ts.append(T('ORDERDOCFORCONST', [V('NORDERDOCFORCONST', 20, 'Номер', 'norderdocforconstTxtBox', notnull=1, width=60),
                                      DT('DATEORDERDOCFORCONST', 'Дата', 'dateorderdocforconstDTxtBox', notnull=1),
                                      F('ID_TYPEORDERDOC', 'TYPEORDERDOC', 'NAMETYPEORDERDOC', 'typeorderdocCBox', 'Вид наказу'),
@@ -1624,10 +1709,19 @@ def wc_tables():
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 view_of='ONCECH', doc=True, order='ONCECHLIST.REGISTRDATE',
                 more=[sotr, ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])]))
-    ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                                   F('ID_SNU', 'SNU', 'CODESNU', cap='Код'),
+    # The controls of ConstantchlistAddEditForm (034) by their names; its department box (ID_DEP) is left
+    # out (the list joins DEPARTMANTS for the employee's department already), and so are its number boxes
+    # of the calculation order and hours, which Mono's binding holds while they are empty.
+    ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),
+                                   F('ID_SNU', 'SNU', 'CODESNU', 'codesnuCBoxBtn', 'Код'),
                                    DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
-                                   D('SUMAVALUE', 'Сума', 'sumaTxtBox'), D('PROCENTVALUE', '%', 'procentTxtBox')],
+                                   D('SUMAVALUE', 'Сума', 'sumavalueTxtBox'), D('PROCENTVALUE', '%', 'procentvalueTxtBox'),
+                                   F('ID_SOURCE', 'SOURCEFINANCE', 'CODESOURCE', 'sourceCBoxBtn', 'Джерело'),
+                                   F('ID_KEKV', 'KEKV', 'CODEKEKV', 'kekvCBoxBtn', 'КЕКВ'),
+                                   F('ID_HOSOPERATION', 'HOSOPERATIONS', 'NAMEHOSOPERATIONS', 'hosoperationTxtBoxBtn',
+                                     'Господарська операція'),
+                                   F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'codegraphTxtBoxBtn', 'Графік'),
+                                   F('ID_REMITTEE', 'REMITTEE', 'FIOREMITTEE', 'remitteeTxtBoxBtn', 'Одержувач')],
                 view_of='CONSTANTCH', order='CONSTANTCHLIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('PRIVILEGELIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
                                   V('TYPEPRIVILEGE', 10, 'Вид пільги', 'typeprivilegeTxtBox'),
@@ -1653,7 +1747,8 @@ def wc_tables():
                                      F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
                                      DT('ENDWORKDATE', 'Звільнений'),
                                      V('RECINDICATION', 1, 'Стан', 'recindicationTxtBox', width=40)],
-                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp]))
+                view_of='SOTRUDNIK', order='SOTRUDNIKENDWORK.TABNUMBER', more=[emp],
+                view_where='ENDWORKDATE IS NOT NULL'))
     return ts
 
 
@@ -1685,6 +1780,14 @@ def write(path, title, tables):
     for t in tables:
         parts.append(ddl(t))
         parts.append('')
+    for t in tables:
+        # A document's lines go with the document: its list window deletes only the document's row
+        # (an employee is no document: the card's records are not touched here).
+        m = byname.get(t.master)
+        if m is not None and m.doc and m.name != 'SOTRUDNIK' and not (t.view_of or m.view_of):
+            parts.append('SET TERM ^ ;\nCREATE TRIGGER %s_AD FOR %s ACTIVE AFTER DELETE POSITION 0 AS\nBEGIN\n'
+                         '  DELETE FROM %s WHERE ID_%s = OLD.ID_%s;\nEND^\nSET TERM ; ^\n'
+                         % (t.name[:28], m.name, t.name, m.name, m.name))
     for t in tables:
         if t.procedures:
             parts.append(t.procedures)
