@@ -123,9 +123,12 @@ def ddl(t):
     if not t.noid:
         out.append('CREATE GENERATOR GEN_%s_ID;' % t.name)
         out.append('SET TERM ^ ;')
+        # A NULL that an insert passes in explicitly gets the RECINDICATION default too.
+        rec = ("\n  IF (NEW.RECINDICATION IS NULL) THEN NEW.RECINDICATION = '0';"
+               if any(c.name == 'RECINDICATION' for c in cols) else '')
         out.append('CREATE TRIGGER %s_BI FOR %s ACTIVE BEFORE INSERT POSITION 0 AS\nBEGIN\n'
-                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);\nEND^'
-                   % (t.name[:27], t.name, t.name, t.name, t.name))
+                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);%s\nEND^'
+                   % (t.name[:27], t.name, t.name, t.name, t.name, rec))
         out.append('SET TERM ; ^')
     return '\n'.join(out)
 
@@ -788,7 +791,9 @@ def wc_tables():
                     ('107', 'Аліменти'), ('108', 'Компенсація податку'),
                     # sick pay by the employer (71) and by the social insurance (72): the groups whose first
                     # code the card's sick-list window preselects
-                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС')])]))
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
+                    # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc)
+                    ('3', 'Разові премії та винагороди')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -848,7 +853,9 @@ def wc_tables():
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
-                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний')]))
+                # 2: the employees whose PIT Перерахунок ПДФО за рік recalculates (RecalcPnForm: ID_PENTAX 2)
+                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
+                      dict(ID_PENTAX=2, CODEPENTAX='2', NAMEPENTAX='З перерахунком ПДФО за рік')]))
     ts.append(T('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
                                F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску'),
                                DT('BDATE', 'Діє з', 'bdateDTxtBox', notnull=1), DT('EDATE', 'Діє по', 'edateDTxtBox', notnull=1),
@@ -994,9 +1001,22 @@ def wc_tables():
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
-                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]))
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]
+                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1),
+                   # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
+                   # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
+                   dict(ID_SNU=19, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
-                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
+                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE',
+                rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=19, ID_SNUDEP=1)]))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
                               V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
                 order='TYPEGRAPH.NTYPEGRAPH',
@@ -1010,7 +1030,7 @@ def wc_tables():
                 + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
                 order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH,
                 more=[('TYPEGRAPH', None, [V('NAMETYPEGRAPH', 200, 'Вид графіка', width=200)])]))
-    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codeDepTxtBox', width=60),
+    ts.append(T('DEPARTMANTS', [I('CODEDEP', 'Код', 'codeDepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
                                 V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
                                 F('ID_MAINDEP', 'DEPARTMANTS', 'NAMEDEP', 'mainDepTxtBox', 'Головний підрозділ',
@@ -1136,10 +1156,14 @@ def wc_tables():
                                    F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Нарахування')],
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
                 # The hire (070) asks for a kind of service length.
-                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж')]))
+                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж'),
+                      dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
-                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
+                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE',
+                rows=[dict(ID_EXPERIENCEVALUE=i + 1, ID_TYPEEXPERIENCE=2, BEGINEXPERIENCE=b, ENDEXPERIENCE=e,
+                           PROCENTEXPERIENCE=p) for i, (b, e, p) in enumerate([(0, 3, 0), (3, 10, 10), (10, 20, 20),
+                                                                               (20, 100, 30)])]))
     ts.append(T('CELLINFO', [V('NAMECELLINFO', 100, 'Комірка', 'namecellinfoTxtBox', notnull=1, width=200),
                              V('TYPECELL', 20, 'Тип', 'typeCellTxtBox'),
                              V('CELLINPUTTYPE', 20, 'Тип вводу', 'cellinputtypeTxtBox'),
@@ -1201,7 +1225,7 @@ def wc_tables():
                 + [V('PERSON_INFO_VALUE%d' % i, 255, 'Дані %d' % i, 'person_info_value%dTxtBox' % i)
                    for i in range(1, 12)],
                 order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
-    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                           DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                           I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                           D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox'),
@@ -1706,7 +1730,7 @@ def wc_tables():
                                   I('CONUTCHILDREN', 'Дітей', 'conutchildrenTxtBox')],
                 view_of='PRIVILEGE', order='PRIVILEGELIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('TABELHH', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                             DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                             I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                             D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],
