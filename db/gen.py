@@ -337,6 +337,14 @@ def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
 
 # The working-time schedule of the calculation month (the month of the set-up): 8 hours on
 # Monday to Friday.
+# The 1DF export names a report by its day of creation (DFMASTER.CREATEDATE); the add/edit form leaves it empty.
+CREATEDATE_OF_DFMASTER = '''SET TERM ^ ;
+CREATE TRIGGER DFMASTER_CREATEDATE FOR DFMASTER ACTIVE BEFORE INSERT POSITION 1 AS
+BEGIN
+  IF (NEW.CREATEDATE IS NULL) THEN NEW.CREATEDATE = CURRENT_DATE;
+END^
+SET TERM ; ^'''
+
 GRAPH_OF_MONTH = '''SET TERM ^ ;
 EXECUTE BLOCK AS
   DECLARE m DATE;
@@ -925,12 +933,12 @@ def wc_tables():
                            PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                           ESVCHERGE=1, ID_KEKV=1, ID_SOURCEFINANCE=1),
+                           ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=2, CODESNU='2100', NAMESNU='Премія', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
                            PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                           ESVCHERGE=1, ID_KEKV=1, ID_SOURCEFINANCE=1),
+                           ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=3, CODESNU='320', NAMESNU='Єдиний соціальний внесок', GROUPSNU=9,
                            ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=4, CODESNU='762', NAMESNU='Профспілкові внески', GROUPSNU=8,
@@ -998,6 +1006,9 @@ def wc_tables():
     ts.append(T('TARIFS', [V('NTARIFS', 10, 'Номер', 'ntarifsTxtBox', width=60),
                            V('NAMETARIFS', 200, 'Тариф', 'nametarifsTxtBox', width=250), D('K', 'Коефіцієнт', 'kTxtBox')]))
     # Lookups of the dictionaries menu: a number (N...) and a name (NAME...) on their add/edit forms.
+    # The 1DF report: income code 101 (wages) of SNU.TYPEDOHOD, whose tax is the deduction group 101 (PIT).
+    lookup_rows = {'TYPECODESNU': [dict(ID_TYPECODESNU=1, NTYPECODESNU='101', NAMETYPECODESNU='Заробітна плата')],
+                   'TYPEDFREPORT': [dict(ID_TYPEDFREPORT=1, NTYPEDFREPORT='1', NAMETYPEDFREPORT='Звітний')]}
     for name, ncol, ncap, namecol, namecap in [
             ('TYPECODESNU', 'NTYPECODESNU', 'Код', 'NAMETYPECODESNU', 'Вид коду нарахування'),
             ('TYPEORG', 'NTYPEORG', 'Код', 'NAMETYPEORG', 'Вид організації'),
@@ -1011,7 +1022,7 @@ def wc_tables():
             ('TYPE_ORDERDOC', 'N_TYPE_ORDERDOC', 'Код', 'NAME_TYPE_ORDERDOC', 'Вид наказу')]:
         ts.append(T(name, [V(ncol, 10, ncap, ncol.lower() + 'TxtBox', width=60),
                            V(namecol, 200, namecap, namecol.lower() + 'TxtBox', notnull=1, width=250)],
-                    order='%s.%s' % (name, ncol)))
+                    order='%s.%s' % (name, ncol), rows=lookup_rows.get(name, ())))
     ts.append(T('TOVAR', [V('NTOVAR', 10, 'Код', 'ntovarTxtBox', width=60),
                           V('NAMETOVAR', 200, 'Товар', 'nametovarTxtBox', notnull=1, width=250),
                           V('UKTZED', 20, 'УКТЗЕД', 'uktzedTxtBox')], order='TOVAR.NTOVAR'))
@@ -1341,23 +1352,28 @@ def wc_tables():
                                 DT('DATEPERSONIFDOC', 'Дата', 'datepersonifdocDTxtBox', notnull=1),
                                 V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
                 order='PERSONIFDOC.DATEPERSONIFDOC', doc=True))
-    person = [I('ID_SOTRUDNIK', vis=0), V('NUMIDENT', 10, 'ІПН'), V('LN', 100, 'Прізвище'), V('NM', 100, "Ім'я"),
+    person = [I('ID_SOTRUDNIK', vis=0), I('ROWNUM', 'N', width=40), V('NUMIDENT', 10, 'ІПН'),
+              V('FLN', 100, 'Прізвище'), V('NM', 100, "Ім'я"),
               V('FTN', 100, 'По батькові'), V('UKR_GROMAD', 1, 'Громадянин України', width=40),
               V('PERIOD_M', 2, 'Місяць', width=40), V('PERIOD_Y', 4, 'Рік', width=50)]
-    ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', width=40), DT('START_DT', 'Початок'),
-                                   DT('END_DT', 'Кінець')],
+    # START_DT, END_DT, STOP_DT: the day of the month, as the personification writes them.
+    ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', width=40), I('START_DT', 'Початок', width=50),
+                                   I('END_DT', 'Кінець', width=50), V('PID_ZV', 150, 'Підстава звільнення')],
                 master='PERSONIFDOC', order='PFF05.ID_PFF05'))
-    ts.append(T('PFF06', person + [V('FLN', 100, 'П.І.Б.', vis=0), V('ZO', 2, 'Код категорії', width=40),
+    ts.append(T('PFF06', person + [V('ZO', 2, 'Код категорії', width=40),
                                    V('PAY_TP', 2, 'Тип нарахування', width=40), V('PAY_MNTH', 2, 'За місяць', width=40),
-                                   V('PAY_YEAR', 4, 'За рік', width=50), V('KD_PTV', 10, 'Днів тимчасової непрацездатності'),
+                                   V('PAY_YEAR', 4, 'За рік', width=50), I('KD_PTV', 'Днів тимчасової непрацездатності'),
+                                   I('KD_NZP', 'Днів без збереження ЗП'), I('KD_NP', 'Днів лікарняних'),
                                    V('EXP', 1, 'Стаж', width=40), V('OTK', 1, 'Трудова книжка', width=40),
-                                   V('ST', 10, 'Спецстаж'), V('WRM', 10, 'Робочий час'),
+                                   V('ST', 10, 'Спецстаж'), V('WRM', 10, 'Робочий час'), V('NRW', 10, 'Неповний робочий час'),
                                    D('SUM_TOTAL', 'Нараховано'), D('SUM_MAX', 'Понад максимум'),
-                                   D('SUM_INS', 'База ЄСВ'), D('SUM_FZP_ESV', 'ЄСВ')],
+                                   D('SUM_INS', 'База ЄСВ'), D('SUM_FZP_ESV', 'ЄСВ'), D('SUM_DIF', 'Різниця')],
                 master='PERSONIFDOC', order='PFF06.ID_PFF06'))
-    ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави'), DT('DT_NAK', 'Дата наказу'),
+    ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави'), I('START_DT', 'Початок', width=50),
+                                   I('STOP_DT', 'Кінець', width=50), DT('DT_NAK', 'Дата наказу'),
                                    V('NUM_NAK', 20, 'Номер наказу'), I('DAYS', 'Днів'), I('HH', 'Годин'),
-                                   I('MM', 'Хвилин'), V('NORMA', 10, 'Норма'), V('NORMZ', 10, 'Норма зміни')],
+                                   I('MM', 'Хвилин'), V('NORMA', 10, 'Норма'), V('NORMZ', 10, 'Норма зміни'),
+                                   V('SEAZON', 1, 'Сезонна робота', width=40)],
                 master='PERSONIFDOC', order='PFF07.ID_PFF07'))
     ts.append(T('BALANCESALDO', [DT('DATESALDO', 'Дата', 'datesaldoDTxtBox', notnull=1),
                                  F('ID_SCHET', 'SCHET', 'NSCHET', 'fullnschetCBox', 'Рахунок'),
@@ -1543,6 +1559,7 @@ def wc_tables():
     ts.append(T('DFMASTER', [F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', 'typedfreportCBox', cap='Вид звіту'),
                              I('DFYEAR', 'Рік', 'dfyearTxtBox', width=50), I('DFKVARTAL', 'Квартал', 'dfkvartalTxtBox', width=50),
                              I('DFPORCIYA', 'Порція', 'dfporciyaTxtBox', width=50), DT('EDITDATE', 'Дата', 'editdateDTxtBox'),
+                             DT('CREATEDATE', 'Створено', vis=0),
                              V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', width=250), V('OKPOORG', 10, 'ЄДРПОУ', 'okpoorgTxtBox'),
                              V('NTYPEORG', 10, 'Вид організації', 'ntypeorgTxtBox', vis=0), V('ADRESS', 255, 'Адреса', 'adressTxtBox', vis=0),
                              V('NAMENALOG', 200, 'Податкова', 'namenalogTxtBox', vis=0), V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox', vis=0),
@@ -1553,12 +1570,16 @@ def wc_tables():
                              I('SOTRSHTAT', 'Штатних', 'sotrshtatTxtBox', vis=0), I('SOTROUT', 'Позаштатних', 'sotroutTxtBox', vis=0),
                              D('FOND_ATO_M', 'Фонд АТО (м)', 'fond_ato_mTxtBox', vis=0), D('FOND_ATO_P', 'Фонд АТО (п)', 'fond_ato_pTxtBox', vis=0),
                              D('ATO_TAX_M', 'Податок АТО (м)', 'ato_tax_mTxtBox', vis=0), D('ATO_TAX_P', 'Податок АТО (п)', 'ato_tax_pTxtBox', vis=0)],
-                order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True))
-    ts.append(T('DFDET', [I('NP', 'N', width=40), V('TIN', 10, 'ІПН'), D('S_NAR', 'Нараховано'), D('S_DOX', 'Виплачено'),
-                          D('S_TAXN', 'Податок нарахований'), D('S_TAXP', 'Податок перерахований'),
-                          V('OZN_DOX', 10, 'Ознака доходу'), DT('D_PRIYN', 'Прийнятий'), DT('D_ZVILN', 'Звільнений'),
-                          V('OZN_PILG', 10, 'Ознака пільги'), V('OZNAKA', 10, 'Ознака')],
-                master='DFMASTER', order='DFDET.NP'))
+                order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True, extra=CREATEDATE_OF_DFMASTER))
+    # ID_TYPEDOHOD holds the income code itself (TYPECODESNU.NTYPECODESNU), as the 1DF report writes it.
+    ts.append(T('DFDET', [I('NROW', 'N', width=40), V('INN', 10, 'ІПН'), V('FIOSOTR', 200, 'П.І.Б.', width=250),
+                          I('ID_SOTRUDNIK', vis=0), D('SUMDOHOD', 'Нараховано'), D('SUMDOHODPAY', 'Виплачено'),
+                          D('SUMNALOG', 'Податок нарахований'), D('SUMNALOGPAY', 'Податок перерахований'),
+                          I('ID_TYPEDOHOD', vis=0), DT('BEGINDATEWORK', 'Прийнятий'), DT('ENDDATEWORK', 'Звільнений'),
+                          I('ID_TYPEPILGA', 'Ознака пільги', width=60), V('TYPEREC', 1, 'Ознака', width=40)],
+                master='DFMASTER', order='DFDET.NROW',
+                more=[('TYPECODESNU', 'TYPECODESNU.NTYPECODESNU = CAST(DFDET.ID_TYPEDOHOD AS VARCHAR(10))',
+                       [V('NTYPECODESNU', 10, 'Ознака доходу', width=60)])]))
     ts.append(T('PAYMENTDOC', [V('NPAYMENTDOC', 20, 'Номер', notnull=1, width=60),
                                DT('DATEPAYMENTDOC', 'Дата', notnull=1), V('ABOUT', 255, 'Зміст', width=250)],
                 order='PAYMENTDOC.DATEPAYMENTDOC', doc=True))

@@ -63,6 +63,7 @@ isql() { isql-fb -q -bail -user "$USER_" -password "$PASS" "$@"; }
 # The WC database lies in a folder of its own: the exports keep their DBF templates (_etalon_dbf)
 # and write their files (_export) beside it.
 install -d -o firebird -g firebird "$(dirname "${WC[2]}")" "$(dirname "${ADM[2]}")"
+install -d "$(dirname "${WC[2]}")/_export"
 if [ -d "$ROOT/db/_etalon_dbf" ]; then
     install -d "$(dirname "${WC[2]}")/_etalon_dbf"
     cp "$ROOT"/db/_etalon_dbf/* "$(dirname "${WC[2]}")/_etalon_dbf/"
