@@ -74,7 +74,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>Runs the calculation of a new employee in a new department, then check(wc, idDep, id, month).</summary>
-        private static void WithCalculatedEmployee(Action<ManagerConnectionSystem, int, int, DateTime> check)
+        internal static void WithCalculatedEmployee(Action<ManagerConnectionSystem, int, int, DateTime> check)
         {
             TestSettings.EnsureConfigBesideExecutable();
             ArrayList error = new ArrayList();

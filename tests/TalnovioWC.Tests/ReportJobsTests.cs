@@ -1,0 +1,241 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Talnovio.DataModels;
+using Talnovio.ManagerAutorisation;
+using Talnovio.ManagerConnection;
+using Talnovio.ManagerCoordination;
+using Talnovio.OneTableViewBaseForms;
+using Xunit;
+
+namespace TalnovioWC.Tests
+{
+    /// <summary>
+    /// The reports and statutory exports (issue 24) on the calculation of an employee on a salary
+    /// of 20000 (NfzpReportTests.WithCalculatedEmployee): the payroll sheet No. 1 (149), the
+    /// personification's table 6 (061), the certificate for the declaration (079), the 1DF report
+    /// (072) and its export (080), and the DBF templates the exports copy.
+    /// </summary>
+    public class ReportJobsTests
+    {
+        private class SheetNo1 : Talnovio.WC.Reports.FormP50.ReportFormP50
+        {
+            public SheetNo1(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "FormP50.rst", null, "REPORTDATASET", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+            public IEnumerable<string> Accruals { get { return listNach.Select(c => c.codeSnu); } }
+            public IEnumerable<string> Deductions { get { return listUderj.Select(c => c.codeSnu); } }
+        }
+
+        private static FilterModel filter(params string[] pairs)
+        {
+            FilterModel fm = new Talnovio.WC.Reports.FormP50.ReportFormP50FilterModel();
+            for (int i = 0; i + 1 < pairs.Length; i += 2)
+            {
+                ColumValueFilterInfo c = new ColumValueFilterInfo(pairs[i], "VARCHAR", 300);
+                c.Value = pairs[i + 1];
+                fm.Add(c);
+            }
+            return fm;
+        }
+
+        /// <summary>The program's coordination of the WC base, signed in as ADMIN, as MainForm builds it.</summary>
+        private static IOpenSelect openSelect(ManagerConnectionSystem wc, Form owner, out IManagerCoordinationSystem mcs, out AutorisationSystem autorisationSys)
+        {
+            ArrayList error = new ArrayList();
+            ManagerConnectionSystem adm = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnectionForDataBase(ref adm, "ADM");
+            autorisationSys = new AutorisationSystem();
+            Assert.True(autorisationSys.Autorisation(adm.getNewOpenConnection(ref error), "ADMIN", "admin", ref error));
+            IManagerCoordinationSystem preload = new ManagerCoordinationSystem(ref adm);
+            string[] preloadTables = CommonListWindowForTables.getPreloadTables(ref autorisationSys, ref preload, "WC");
+            mcs = new ManagerCoordinationSystem(ref wc, ref autorisationSys, preloadTables);
+            return new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+        }
+
+        private static object sql(ManagerConnectionSystem wc, string text, params object[] values)
+        {
+            ArrayList error = new ArrayList();
+            using (FbConnection c = wc.getNewConnection(ref error))
+            {
+                c.Open();
+                using (FbTransaction tr = c.BeginTransaction())
+                {
+                    FbCommand cmd = new FbCommand(text, c, tr);
+                    for (int i = 0; i < values.Length; i++)
+                        cmd.Parameters.AddWithValue("@P" + i, values[i]);
+                    object result = cmd.ExecuteScalar();
+                    tr.Commit();
+                    return result;
+                }
+            }
+        }
+
+        private static DataTable rows(ManagerConnectionSystem wc, string text, params object[] values)
+        {
+            ArrayList error = new ArrayList();
+            using (FbConnection c = wc.getNewConnection(ref error))
+            {
+                FbDataAdapter a = new FbDataAdapter(text, c);
+                for (int i = 0; i < values.Length; i++)
+                    a.SelectCommand.Parameters.AddWithValue("@P" + i, values[i]);
+                DataTable t = new DataTable();
+                a.Fill(t);
+                return t;
+            }
+        }
+
+        /// <summary>Runs a private handler of a window (its OK button) as the click does.</summary>
+        private static void click(Form window, string handler)
+        {
+            window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(window, new object[] { null, EventArgs.Empty });
+        }
+
+        private static void setDate(Form window, string box, DateTime date)
+        {
+            DateTextBox.DateTextBox b = (DateTextBox.DateTextBox)window.GetType()
+                .GetField(box, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+            b.TextValue = date.ToShortDateString();
+        }
+
+        [Fact]
+        public void PayrollSheetNo1HasTheAccrualAndDeductionColumns()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                using (Form owner = new Form())
+                {
+                    FilterModel fm = filter("REPDATE", month.ToShortDateString(), "ISONEDEPARTMANT", "YES",
+                        "ID_DEPARTMANTS", idDep.ToString(), "USESOURCEFINANCE", "NO", "ISONEKATEGORY", "NO",
+                        "USESEX", "NO", "USESNU", "NO", "ISFIOORDER", "", "USETBLALWS", "NO", "SHOWNULLS", "YES");
+                    SheetNo1 sheet = new SheetNo1(wc, fm, owner);
+                    DataSet ds = sheet.Fill();
+                    Assert.Contains("2010", sheet.Accruals);
+                    Assert.Contains("681", sheet.Deductions);
+                    DataRow row = ds.Tables["FORMP50"].Select("ID_SOTRUDNIK = " + id).Single();
+                    Assert.Equal(20000.0, Convert.ToDouble(row["SUMSNU2010"]));
+                    Assert.Equal(3600.0, Convert.ToDouble(row["SUMSNU681"]));
+                }
+            });
+        }
+
+        /// <summary>
+        /// The personification document's "Сформувати список" (CreateDataFromPFForm) for the month
+        /// calculated: table 6 holds the salary (SNU.ESVCHERGE) with its ESV, merged into one row
+        /// (numbered from 5000) by the sums of the month (KD_PTV summed as a number).
+        /// </summary>
+        [Fact]
+        public void PersonificationFillsTable6OfTheCalculatedMonth()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "update SOTRUDNIK set FIO = 'Тест Персоніфікація Перша', REPFIO = 'Тест Персоніфікація Перша', IDCODE = '9990000001' where ID_SOTRUDNIK = @P0", id);
+                int idDoc = (int)sql(wc, "insert into PERSONIFDOC (NPERSONIFDOC, DATEPERSONIFDOC, MODEL_ID, USER_ID) values ('T24', @P0, 0, 1) returning ID_PERSONIFDOC", month);
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        IOpenSelect os = openSelect(wc, owner, out mcs, out aSys);
+                        DataModel doc = os.getEmptyDataModelForTable("PERSONIFDOC");
+                        os.fillDependedDataModelsForDataModelSelectId(ref doc, new List<string> { "PFF05", "PFF06", "PFF07" }, idDoc.ToString());
+                        DataModel pff05 = doc.getDependedModel("PFF05"), pff06 = doc.getDependedModel("PFF06"), pff07 = doc.getDependedModel("PFF07");
+                        using (Form create = new Talnovio.WC.Personifdoc.CreateDataFromPFForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDoc.ToString(), ref pff05, ref pff06, ref pff07))
+                            click(create, "okBtn_Click");
+                    }
+                    DataRow row = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(20000.0, Convert.ToDouble(row["SUM_TOTAL"]));
+                    Assert.Equal(4400.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
+                    Assert.Equal("Тест", row["FLN"]);
+                    Assert.True(Convert.ToInt32(row["ROWNUM"]) >= 5000);
+                }
+                finally
+                {
+                    foreach (string t in new[] { "PFF05", "PFF06", "PFF07", "PERSONIFDOC" })
+                        sql(wc, "delete from " + t + " where ID_PERSONIFDOC = @P0", idDoc);
+                }
+            });
+        }
+
+        /// <summary>
+        /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
+        /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
+        /// month) give the employee's income and income tax; the 1DF export (080) names the report
+        /// by its day of creation.
+        /// </summary>
+        [Fact]
+        public void DeclarationCertificateAnd1DfAfterMonthClose()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "update SOTRUDNIK set FIO = 'Тест Декларація Друга', REPFIO = 'Тест Декларація Друга', IDCODE = '9990000002' where ID_SOTRUDNIK = @P0", id);
+                sql(wc, "execute procedure add_data_jc_to_jn");
+                int idDf = (int)sql(wc, "insert into DFMASTER (DFYEAR, DFKVARTAL, DFPORCIYA, ID_TYPEDFREPORT, MODEL_ID, USER_ID) values (@P0, @P1, 1, 1, 0, 1) returning ID_DFMASTER",
+                    month.Year, (month.Month + 2) / 3);
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        FilterModel fm = filter("BEGDATE", month.ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
+                            "ID_SOTRUDNIK", id.ToString(), "ID_DEPARTMANTS", "", "NAMEODRG", "за місцем вимоги", "COUNTMONTHSBEFORE", "0");
+                        DataRow cert = new Talnovio.WC.Report.SpravkaForDeclaraciya2.WageTotalReport(wc, fm, "declaraciya2.rst", null, "REPORTDATASET", null, owner)
+                            .getFilledDataSet().Tables["REPTABLE1"].Rows.Cast<DataRow>().Single();
+                        Assert.Equal(id, cert["ID_SOTRUDNIK"]);
+                        Assert.Equal(20000.0, cert["DOHOD"]);
+                        Assert.Equal(3600.0, cert["PN"]);
+
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        IOpenSelect os = openSelect(wc, owner, out mcs, out aSys);
+                        DataModel df = os.getEmptyDataModelForTable("DFMASTER");
+                        os.fillDependedDataModelsForDataModelSelectId(ref df, new List<string> { "DFDET" }, idDf.ToString());
+                        DataModel det = df.getDependedModel("DFDET");
+                        using (Form create = new Talnovio.WC.Report.DF.CreateDataFrom1DFForm(df.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDf.ToString(), ref det, true))
+                        {
+                            setDate(create, "datePFDTxtBox", new DateTime(month.Year, month.Month, 1).AddMonths(3 - (month.Month - 1) % 3));
+                            click(create, "okBtn_Click");
+                        }
+                    }
+                    DataRow line = rows(wc, "select d.*, t.NTYPECODESNU from DFDET d left join TYPECODESNU t on t.NTYPECODESNU = cast(d.ID_TYPEDOHOD as varchar(10)) where d.ID_DFMASTER = @P0 and d.INN = '9990000002'", idDf)
+                        .Rows.Cast<DataRow>().Single();
+                    Assert.Equal(20000.0, Convert.ToDouble(line["SUMDOHOD"]));
+                    Assert.Equal(3600.0, Convert.ToDouble(line["SUMNALOG"]));
+                    Assert.Equal("101", line["NTYPECODESNU"]);
+                    Assert.Equal(DateTime.Today, (DateTime)sql(wc, "select CREATEDATE from DFMASTER where ID_DFMASTER = @P0", idDf));
+                }
+                finally
+                {
+                    sql(wc, "delete from DFDET where ID_DFMASTER = @P0", idDf);
+                    sql(wc, "delete from DFMASTER where ID_DFMASTER = @P0", idDf);
+                }
+            });
+        }
+
+        /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
+        [Theory]
+        [InlineData("DARRCCMM", "NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA")]
+        [InlineData("E04T05I", "PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,START_DT,END_DT,ZO,PID_ZV,NRM_DT,DOG_CPH")]
+        [InlineData("E04T06I", "PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,ZO,PAY_TP,PAY_MNTH,PAY_YEAR,SUM_TOTAL,SUM_MAX,SUM_INS,OTK,ST,EXP,KD_NP,KD_NZP,KD_PTV,NRM,SUM_DIFF,SUM_NARAH,NRC")]
+        [InlineData("E04T07I", "PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,C_PID,START_DT,STOP_DT,DAYS,HH,MM,NORMA,NUM_NAK,DT_NAK,SEAZON")]
+        public void ExportTemplateHoldsTheFieldsTheExportWrites(string table, string fields)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "db", "_etalon_dbf")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            byte[] dbf = File.ReadAllBytes(Path.Combine(dir, "db", "_etalon_dbf", table + ".dbf"));
+            List<string> names = new List<string>();
+            for (int at = 32; dbf[at] != 0x0D; at += 32)
+                names.Add(Encoding.ASCII.GetString(dbf, at, 11).TrimEnd('\0'));
+            Assert.Equal(fields.Split(','), names);
+        }
+    }
+}
