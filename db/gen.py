@@ -986,7 +986,9 @@ def wc_tables():
                        ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
-                       ('780', 'Профспілкові внески за заявою', 8)])]
+                       ('780', 'Профспілкові внески за заявою', 8),
+                       # The payment the calculation window closes the month's pay with (its Код НУ 767).
+                       ('767', 'Виплата заробітної плати через банк', 12)])]
                 # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
                 # CreateWithoutVacationForm).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
