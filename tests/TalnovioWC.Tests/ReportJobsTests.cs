@@ -220,6 +220,52 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>
+        /// Звіт. повідомлення про прийняття працівника на роботу (039): the notice's list takes the
+        /// employee hired in the period from the hiring record that the hire window writes.
+        /// </summary>
+        [Fact]
+        public void HireNoticeListsTheEmployeeHiredInThePeriod()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            ManagerConnectionSystem wc = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            DateTime hired = DateTime.Today;
+            int id = (int)sql(wc, "insert into SOTRUDNIK (TABNUMBER, FIO, IDCODE, BEGWORKDATE, ID_DEPARTMANTS, MODEL_ID, USER_ID) values ('9993', 'Тест Прийняття Третя', '9990000003', @P0, 1, 0, 1) returning ID_SOTRUDNIK", hired);
+            int idDoc = (int)sql(wc, "insert into DOC_030010 (N_DOC, D_DOC, MODEL_ID, USER_ID) values ('T24', @P0, 0, 1) returning ID_DOC_030010", hired);
+            try
+            {
+                Talnovio.WC.QRecruitment.QRecruitmentForm.addDataFromPerson_info(id.ToString(), hired.ToShortDateString(), "24-к",
+                    hired.ToShortDateString(), "Адміністрація", "Директор", "QRECRUITMENT", wc);
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    IOpenSelect os = openSelect(wc, owner, out mcs, out aSys);
+                    DataModel doc = os.getEmptyDataModelForTable("DOC_030010");
+                    os.fillDependedDataModelsForDataModelSelectId(ref doc, new List<string> { "DOC_030010_DET" }, idDoc.ToString());
+                    DataModel det = doc.getDependedModel("DOC_030010_DET");
+                    using (Form create = new Talnovio.WC.Doc_030010.CreateDataForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDoc.ToString(), ref det))
+                    {
+                        setDate(create, "beginDateDTxtBox", hired.AddDays(1 - hired.Day));
+                        setDate(create, "endDateDTxtBox", hired);
+                        click(create, "okBtn_Click");
+                    }
+                }
+                DataRow line = rows(wc, "select * from DOC_030010_DET where ID_DOC_030010 = @P0 and INN_EMPLOYEE = '9990000003'", idDoc).Rows.Cast<DataRow>().Single();
+                Assert.Equal("Прийняття", line["I_EMPLOYEE"]);
+                Assert.Equal("24-к", line["N_NAKAZ"]);
+                Assert.Equal(hired, line["D_BEGIN_WORK"]);
+            }
+            finally
+            {
+                sql(wc, "delete from DOC_030010_DET where ID_DOC_030010 = @P0", idDoc);
+                sql(wc, "delete from DOC_030010 where ID_DOC_030010 = @P0", idDoc);
+                sql(wc, "delete from PERSON_INFO_SOTRUDNIK where ID_SOTRUDNIK = @P0", id);
+                sql(wc, "delete from SOTRUDNIK where ID_SOTRUDNIK = @P0", id);
+            }
+        }
+
         /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
         [Theory]
         [InlineData("DARRCCMM", "NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA")]
