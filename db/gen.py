@@ -1015,21 +1015,21 @@ def wc_tables():
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
                                                    (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]
-                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
+                + [dict(ID_SNU=20, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1),
                    # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
                    # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
-                   dict(ID_SNU=19, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                   dict(ID_SNU=21, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE',
-                rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=19, ID_SNUDEP=1)]))
+                rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=21, ID_SNUDEP=1)]))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
                               V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
                 order='TYPEGRAPH.NTYPEGRAPH',
@@ -1170,7 +1170,7 @@ def wc_tables():
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
                 # The hire (070) asks for a kind of service length.
                 rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж'),
-                      dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
+                      dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=21)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
                 master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE',
