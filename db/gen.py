@@ -786,9 +786,10 @@ def wc_tables():
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
                     ('107', 'Аліменти'), ('108', 'Компенсація податку'),
-                    # sick pay by the employer (71) and by the social insurance (72): the groups whose first
-                    # code the card's sick-list window preselects
-                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС')])]))
+                    # sick pay by the employer (71) and by the social insurance (72), business trips (12): the
+                    # groups whose first code the card's sick-list and trip windows preselect
+                    ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
+                    ('12', 'Оплата відряджень')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
                 rows=[dict(ID_TYPEOPERATIONDIV=1, NTYPEOPERATIONDIV='2', NAMETYPEOPERATIONDIV='Робочі години за графіком'),
@@ -986,15 +987,16 @@ def wc_tables():
                    for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
                                               (17033, '2311', 'Відпускні за наступні місяці'),
                                               (17004, '2320', 'Компенсація за невикористану відпустку')]]
-                # Sick pay: the codes of the groups (TYPEGROUPSNU 71, 72) that the card's sick-list window
-                # preselects (148 CreateSicklist2015Form).
+                # Sick pay and trip pay: the codes of the groups (TYPEGROUPSNU 71, 72, 12) that the card's
+                # sick-list and trip windows preselect (148 CreateSicklist2015Form, CreateBusinessTripForm).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
-                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]))
+                                                   (16901, '6901', 'Лікарняні за рахунок ФСС', 25),
+                                                   (12120, '2120', 'Оплата за час відрядження', 26)]]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
@@ -1390,13 +1392,21 @@ def wc_tables():
                                  D('SUMMEDIUM', 'Середня', 'summediumTxtBox'), D('SUMBT', 'Сума', 'sumbtTxtBox'),
                                  D('SUMMEDIUM2', 'Середня (2)', vis=0), D('SUMMEDIUMCALC', 'Середня розрахована', vis=0),
                                  D('SUMZPCALC', 'Заробіток періоду', vis=0), I('COUNTDAYSZPCALC', 'Днів періоду', vis=0),
-                                 I('MONTHZPCALC', 'Місяців періоду', vis=0), V('INFOCALCL', 255, 'Розрахунок', vis=0),
+                                 DT('MONTHZPCALC', 'Місяць періоду', vis=0), V('INFOCALCL', 255, 'Розрахунок', vis=0),
                                  DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0), DT('BPERIOD', 'Період з', vis=0),
                                  DT('EPERIOD', 'Період по', vis=0), I('COUNTDAYS', 'Днів', vis=0),
                                  I('COUNTDAYSNAK', 'Днів нараховано', vis=0), I('COUNTDAYSVACATION', 'Днів відпустки', vis=0),
                                  DT('DATEMONTHBT', 'Місяць', vis=0), D('SUMITOGNAK', 'Разом нараховано', vis=0),
                                  D('SUMMONTHBT', 'Сума за місяць', vis=0),
-                                 F('ID_SNU', 'SNU', 'CODESNU', cap='Код')],
+                                 F('ID_SNU', 'SNU', 'CODESNU', cap='Код')]
+                # The card's trip window (148 CreateBusinessTripForm) writes its six months of payment in
+                # numbered sets.
+                + [c for i in range(1, 7) for c in (DT('DATEMONTHBT%d' % i, 'Місяць %d' % i, vis=0),
+                                                    D('SUMMONTHBT%d' % i, 'Сума за місяць %d' % i, vis=0),
+                                                    I('COUNTDAYSBT%d' % i, 'Днів %d' % i, vis=0),
+                                                    I('COUNTDAYSVACATION%d' % i, 'Св. днів %d' % i, vis=0),
+                                                    DT('BPERIOD%d' % i, 'З %d' % i, vis=0),
+                                                    DT('EPERIOD%d' % i, 'По %d' % i, vis=0))],
                 order='BUSINESSTRIP.BEGINDATEBT', doc=True))
     ts.append(T('BUSINESSTRIPCALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'),
                                      I('COUNTWORKDAYS', 'Днів', 'countworkdaysTxtBox'),

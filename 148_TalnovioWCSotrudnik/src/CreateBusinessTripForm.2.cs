@@ -229,10 +229,9 @@ namespace Talnovio.WC.Sotrudnik
 
                     try
                     {
-                        // The whole model is saved after each added row, so rows already added are
-                        // part of every later save.
-                        curBTCalcDM.UpdateData(UpdateType.INSERT);
-                        curBTCalcDM.ApplyChanges();
+                        // The detail model is saved after each added row, one insert per month.
+                        curBTCalcDMDetail.UpdateData(UpdateType.INSERT);
+                        curBTCalcDMDetail.ApplyChanges();
                     }
                     catch
                     {

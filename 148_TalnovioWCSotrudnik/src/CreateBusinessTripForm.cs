@@ -749,7 +749,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             // distinct collapses duplicate schedule rows, and the reader uses only the first row
             // that remains.
-            StringBuilder sql = new StringBuilder("select distinct(g.*) from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
+            StringBuilder sql = new StringBuilder("select distinct g.* from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
             return sql;
         }
 

@@ -41,6 +41,7 @@ namespace Talnovio.WC.Sotrudnik
             this.repplaceSourceForJNBtn = new System.Windows.Forms.Button();
             this.createSicklistPBtn = new System.Windows.Forms.Button();
             this.createVacationWBtn = new System.Windows.Forms.Button();
+            this.createBusinessTripBtn = new System.Windows.Forms.Button();
             this.btnJournalNakInfo = new System.Windows.Forms.Button();
             this.createPayDocBtn = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
@@ -216,6 +217,7 @@ namespace Talnovio.WC.Sotrudnik
             this.allTabPage.Controls.Add(this.repplaceSourceForJNBtn);
             this.allTabPage.Controls.Add(this.createSicklistPBtn);
             this.allTabPage.Controls.Add(this.createVacationWBtn);
+            this.allTabPage.Controls.Add(this.createBusinessTripBtn);
             this.allTabPage.Controls.Add(this.btnJournalNakInfo);
             this.allTabPage.Controls.Add(this.createPayDocBtn);
             this.allTabPage.Controls.Add(this.label1);
@@ -369,6 +371,16 @@ namespace Talnovio.WC.Sotrudnik
             this.createVacationWBtn.Text = "Нарахувати Комп. відп-ки";
             this.createVacationWBtn.UseVisualStyleBackColor = true;
             this.createVacationWBtn.Click += new System.EventHandler(this.createVacationWBtn_Click);
+            // 
+            // createBusinessTripBtn
+            // 
+            this.createBusinessTripBtn.Location = new System.Drawing.Point(729, 282);
+            this.createBusinessTripBtn.Name = "createBusinessTripBtn";
+            this.createBusinessTripBtn.Size = new System.Drawing.Size(197, 31);
+            this.createBusinessTripBtn.TabIndex = 130;
+            this.createBusinessTripBtn.Text = "Нарахувати відрядження";
+            this.createBusinessTripBtn.UseVisualStyleBackColor = true;
+            this.createBusinessTripBtn.Click += new System.EventHandler(this.createBusinessTripBtn_Click);
             // 
             // btnJournalNakInfo
             // 
@@ -1327,6 +1339,7 @@ namespace Talnovio.WC.Sotrudnik
         private System.Windows.Forms.Button createPayDocBtn;
         private System.Windows.Forms.Button btnJournalNakInfo;
         private System.Windows.Forms.Button createVacationWBtn;
+        private System.Windows.Forms.Button createBusinessTripBtn;
         private System.Windows.Forms.Button createSicklistPBtn;
         private System.Windows.Forms.TabPage indexsationPage;
         private System.Windows.Forms.Button repplaceSourceForJNBtn;

@@ -1502,6 +1502,18 @@ namespace Talnovio.WC.Sotrudnik
             oncechDM.reLoadData();
         }
 
+        private void createBusinessTripBtn_Click(object sender, EventArgs e)
+        {
+            dataModel.DependedModels.Clear();
+            dataModel.DependedModels.Add(tabelDM.TableName, tabelDM);
+
+            CreateBusinessTripForm kform = new CreateBusinessTripForm(dataModel, dataModel.getSqlTxts().getCurrentFilterModel(),
+                managerCoordinationSystem, dataModel.getAutorisationSystem(),
+                dataModel.getSelectedRow()["ID_" + dataModel.TableName].ToString());
+            kform.ShowDialog();
+            oncechDM.reLoadData();
+        }
+
         private void createSicklistPBtn_Click(object sender, EventArgs e)
         {
             cm.Items.Clear();
