@@ -404,5 +404,58 @@ namespace TalnovioWC.Tests
                 Assert.Equal(4761.90 * 0.22, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and ID_TYPENFZP = 7", s.Ids[0]), 2);
             }
         }
+
+        /// <summary>
+        /// Trip pay as the card's button "Нарахувати відрядження" adds it: the trip window preselects the
+        /// first code of group 12 (2120), its save writes the trip with its month set and earnings rows,
+        /// the one-off accrual and the timesheet marks, as okBtn_Click does it between its messages;
+        /// Розрахунок ЗП puts the trip pay in the journal, taxed with the salary.
+        /// </summary>
+        [Fact]
+        public void TripPayOfTheCardReachesTheCalculation()
+        {
+            using (Session s = new Session())
+            {
+                DateTime month = Convert.ToDateTime(s.Scalar("select DCURDATECALCZP from CURDATECALCZP"));
+                DateTime begin = month.AddDays(6), end = month.AddDays(8);
+                DataModel card = s.Open.getEmptyDataModelForTable("SOTRUDNIK");
+                try
+                {
+                    using (var form = new Talnovio.WC.Sotrudnik.CreateBusinessTripForm(card,
+                        card.getSqlTxts().createEmptyFilterModel(), s.Mcs, s.Aut, s.Ids[0].ToString()))
+                    {
+                        form.Show();
+                        Assert.Equal("2120", ((TextBox)Field(form, "nu1TxtBox")).Text);
+                        ((DateTextBox.DateTextBox)Field(form, "dataBeginDTxtBox")).TextValue = begin.ToShortDateString();
+                        ((DateTextBox.DateTextBox)Field(form, "datebeginWorkDTxtBox")).TextValue = end.AddDays(1).ToShortDateString();
+                        ((DateTextBox.DateTextBox)Field(form, "monthForViborDTxtBox")).TextValue = month.AddMonths(-2).ToShortDateString();
+                        Call(form, "getDataFromJournalnakBtn_Click", form, EventArgs.Empty);
+                        ((DateTextBox.DateTextBox)Field(form, "MonthPerfectZPDTxtBox")).TextValue = month.AddMonths(-1).ToShortDateString();
+                        ((TextBox)Field(form, "CountWorkDaysPerfectZPTxtBox")).Text = "21";
+                        ((TextBox)Field(form, "SumPerfectZPTxtBox")).Text = "21000";
+                        object[] id = { null };
+                        Assert.True((bool)form.GetType().GetMethod("insertDataToBT", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, id));
+                        Assert.True((bool)Call(form, "insertDataToOncech"));
+                        int tabel = Convert.ToInt32(s.Scalar("select ID_TABEL from TABEL where ID_SOTRUDNIK = @P0", s.Ids[0]));
+                        Call(form, "updateTabelFromIdTabel", tabel, month, begin, end);
+                        form.Close();
+                        Assert.Equal(3000, s.Sum("select SUMMONTHBT1 from BUSINESSTRIP where ID_BUSINESSTRIP = @P0", id[0]));
+                        Assert.Equal(2, Convert.ToInt32(s.Scalar("select count(*) from BUSINESSTRIPCALC where ID_BUSINESSTRIP = @P0", id[0])));
+                    }
+                    Assert.Equal(3000, s.Sum("select sum(o.SUMAVALUE) from ONCECH o join SNU n on n.ID_SNU = o.ID_SNU where o.ID_SOTRUDNIK = @P0 and n.CODESNU = '2120'", s.Ids[0]));
+                    Assert.Equal("ККК", s.Scalar("select D7 || D8 || D9 from TABEL where ID_SOTRUDNIK = @P0", s.Ids[0]));
+                    DataSetForWageCalc set = s.Mcs.getSingletonDataSetForWageCalc(ref s.Open);
+                    List<DataSetForWageCalc.ErrorInfo> errors;
+                    set.addSotrudnikForCondition(s.Ids[0], out errors);
+                    new WageCalc(ref set, s.Ids[0]).calcZP(s.Ids[0].ToString());
+                    Assert.Equal(3000, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2120'", s.Ids[0]), 2);
+                    Assert.Equal((20000 + 3000) * 0.18, s.Sum("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '681'", s.Ids[0]), 2);
+                }
+                finally
+                {
+                    s.Exec("delete from BUSINESSTRIPCALC where ID_BUSINESSTRIP in (select ID_BUSINESSTRIP from BUSINESSTRIP where ID_SOTRUDNIK = @P0)", s.Ids[0]);
+                }
+            }
+        }
     }
 }
