@@ -123,9 +123,12 @@ def ddl(t):
     if not t.noid:
         out.append('CREATE GENERATOR GEN_%s_ID;' % t.name)
         out.append('SET TERM ^ ;')
+        # A NULL that an insert passes in explicitly gets the RECINDICATION default too.
+        rec = ("\n  IF (NEW.RECINDICATION IS NULL) THEN NEW.RECINDICATION = '0';"
+               if any(c.name == 'RECINDICATION' for c in cols) else '')
         out.append('CREATE TRIGGER %s_BI FOR %s ACTIVE BEFORE INSERT POSITION 0 AS\nBEGIN\n'
-                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);\nEND^'
-                   % (t.name[:27], t.name, t.name, t.name, t.name))
+                   '  IF (NEW.ID_%s IS NULL) THEN NEW.ID_%s = GEN_ID(GEN_%s_ID, 1);%s\nEND^'
+                   % (t.name[:27], t.name, t.name, t.name, t.name, rec))
         out.append('SET TERM ; ^')
     return '\n'.join(out)
 
@@ -339,6 +342,14 @@ def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
 
 # The working-time schedule of the calculation month (the month of the set-up): 8 hours on
 # Monday to Friday.
+# The 1DF export names a report by its day of creation (DFMASTER.CREATEDATE); the add/edit form leaves it empty.
+CREATEDATE_OF_DFMASTER = '''SET TERM ^ ;
+CREATE TRIGGER DFMASTER_CREATEDATE FOR DFMASTER ACTIVE BEFORE INSERT POSITION 1 AS
+BEGIN
+  IF (NEW.CREATEDATE IS NULL) THEN NEW.CREATEDATE = CURRENT_DATE;
+END^
+SET TERM ; ^'''
+
 GRAPH_OF_MONTH = '''SET TERM ^ ;
 EXECUTE BLOCK AS
   DECLARE m DATE;
@@ -707,6 +718,9 @@ START_LISTS = {
                            NMO='5', BSD='661', BSK='311')],
     'TYPE_ORDERDOC': [dict(ID_TYPE_ORDERDOC=i + 1, N_TYPE_ORDERDOC=str(i + 1), NAME_TYPE_ORDERDOC=n) for i, n in enumerate(
         ['Прийняття на роботу', 'Звільнення', 'Надання відпустки', 'Направлення у відрядження'])],
+    # The 1DF report: income code 101 (wages) of SNU.TYPEDOHOD, whose tax is the deduction group 101 (PIT).
+    'TYPECODESNU': [dict(ID_TYPECODESNU=1, NTYPECODESNU='101', NAMETYPECODESNU='Заробітна плата')],
+    'TYPEDFREPORT': [dict(ID_TYPEDFREPORT=1, NTYPEDFREPORT='1', NAMETYPEDFREPORT='Звітний')],
 }
 
 
@@ -786,9 +800,12 @@ def wc_tables():
                     ('501', 'Загальнообов\'язкове державне соціальне страхування'),
                     ('502', 'Страхування у зв\'язку з тимчасовою втратою працездатності'),
                     ('107', 'Аліменти'), ('108', 'Компенсація податку'),
-                    # sick pay by the employer (71) and by the social insurance (72), business trips (12): the
-                    # groups whose first code the card's sick-list and trip windows preselect
+                    # sick pay by the employer (71) and by the social insurance (72): the groups whose first
+                    # code the card's sick-list window preselects
                     ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
+                    # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc)
+                    ('3', 'Разові премії та винагороди'),
+                    # business trips: the group whose first code the card's trip window preselects
                     ('12', 'Оплата відряджень')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),
                                      V('NAMETYPEOPERATIONDIV', 200, 'Дільник', 'nametypeoperationdivTxtBox', width=250)],
@@ -849,7 +866,9 @@ def wc_tables():
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
-                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний')]))
+                # 2: the employees whose PIT Перерахунок ПДФО за рік recalculates (RecalcPnForm: ID_PENTAX 2)
+                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
+                      dict(ID_PENTAX=2, CODEPENTAX='2', NAMEPENTAX='З перерахунком ПДФО за рік')]))
     ts.append(T('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
                                F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску'),
                                DT('BDATE', 'Діє з', 'bdateDTxtBox', notnull=1), DT('EDATE', 'Діє по', 'edateDTxtBox', notnull=1),
@@ -957,12 +976,12 @@ def wc_tables():
                            PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                           ID_KEKV=1, ID_SOURCEFINANCE=1),
+                           ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=2, CODESNU='2100', NAMESNU='Премія', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
                            PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                            ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                            BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                           ID_KEKV=1, ID_SOURCEFINANCE=1),
+                           ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=3, CODESNU='320', NAMESNU='Єдиний соціальний внесок', GROUPSNU=9,
                            ID_KEKV=1, ID_SOURCEFINANCE=1),
                       dict(ID_SNU=4, CODESNU='762', NAMESNU='Профспілкові внески', GROUPSNU=8,
@@ -976,7 +995,9 @@ def wc_tables():
                        ('305', 'ЄСВ за договорами ЦПХ', 9), ('310', 'ЄСВ з виплат військовослужбовцям', 9),
                        ('315', 'Єдиний соціальний внесок, код 315', 9), ('381', 'Військовий збір', 10),
                        ('769', 'Аліменти', 22), ('869', 'Поштовий збір за переказ аліментів', 22),
-                       ('780', 'Профспілкові внески за заявою', 8)])]
+                       ('780', 'Профспілкові внески за заявою', 8),
+                       # The payment the calculation window closes the month's pay with (its Код НУ 767).
+                       ('767', 'Виплата заробітної плати через банк', 12)])]
                 # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
                 # CreateWithoutVacationForm).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
@@ -996,9 +1017,22 @@ def wc_tables():
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
                                                    (16901, '6901', 'Лікарняні за рахунок ФСС', 25),
-                                                   (12120, '2120', 'Оплата за час відрядження', 26)]]))
+                                                   (12120, '2120', 'Оплата за час відрядження', 27)]]
+                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1),
+                   # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
+                   # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
+                   dict(ID_SNU=19, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                        PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
+                        ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
+                        BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
+                        ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
-                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE'))
+                master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE',
+                rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=19, ID_SNUDEP=1)]))
     ts.append(T('TYPEGRAPH', [V('NTYPEGRAPH', 10, 'Номер', 'ntypegraphTxtBox', width=60),
                               V('NAMETYPEGRAPH', 200, 'Вид графіка', 'nametypegraphTxtBox', notnull=1, width=250)],
                 order='TYPEGRAPH.NTYPEGRAPH',
@@ -1012,7 +1046,7 @@ def wc_tables():
                 + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
                 order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH,
                 more=[('TYPEGRAPH', None, [V('NAMETYPEGRAPH', 200, 'Вид графіка', width=200)])]))
-    ts.append(T('DEPARTMANTS', [V('CODEDEP', 10, 'Код', 'codeDepTxtBox', width=60),
+    ts.append(T('DEPARTMANTS', [I('CODEDEP', 'Код', 'codeDepTxtBox', width=60),
                                 V('NAMEDEP', 200, 'Підрозділ', 'nameDepTxtBox', notnull=1, width=250),
                                 V('SMALLNAMEDEP', 50, 'Коротка назва', 'smallnameDepTxtBox'),
                                 F('ID_MAINDEP', 'DEPARTMANTS', 'NAMEDEP', 'mainDepTxtBox', 'Головний підрозділ',
@@ -1138,10 +1172,14 @@ def wc_tables():
                                    F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Нарахування')],
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
                 # The hire (070) asks for a kind of service length.
-                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж')]))
+                rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж'),
+                      dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=19)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
                                     D('PROCENTEXPERIENCE', 'Відсоток')],
-                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE'))
+                master='TYPEEXPERIENCE', order='EXPERIENCEVALUE.BEGINEXPERIENCE',
+                rows=[dict(ID_EXPERIENCEVALUE=i + 1, ID_TYPEEXPERIENCE=2, BEGINEXPERIENCE=b, ENDEXPERIENCE=e,
+                           PROCENTEXPERIENCE=p) for i, (b, e, p) in enumerate([(0, 3, 0), (3, 10, 10), (10, 20, 20),
+                                                                               (20, 100, 30)])]))
     ts.append(T('CELLINFO', [V('NAMECELLINFO', 100, 'Комірка', 'namecellinfoTxtBox', notnull=1, width=200),
                              V('TYPECELL', 20, 'Тип', 'typeCellTxtBox'),
                              V('CELLINPUTTYPE', 20, 'Тип вводу', 'cellinputtypeTxtBox'),
@@ -1182,7 +1220,6 @@ def wc_tables():
         F('SEX', 'STATEWM', 'VALUESTATEWM', 'sexCBox', 'Стать', width=60),
         F('SOTRUDNIK_TYPE', 'TYPEWORKSOTRUDNIK', 'NAMETYPEWORKSOTRUDNIK', 'sotrudniktypeCBox', 'Вид працівника'),
         F('NATIONALITY', 'STATEYN', 'VALUESTATEYN', 'nationalityCBox', 'Укр. громадянство', width=60),
-        I('CODESNU', 'Основне нарахування', vis=0),
         I('ID_SNU', vis=0),
         D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
         D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox'),
@@ -1203,7 +1240,7 @@ def wc_tables():
                 + [V('PERSON_INFO_VALUE%d' % i, 255, 'Дані %d' % i, 'person_info_value%dTxtBox' % i)
                    for i in range(1, 12)],
                 order='PERSON_INFO_SOTRUDNIK.ID_SOTRUDNIK'))
-    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+    ts.append(T('TABEL', [F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                           DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                           I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                           D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox'),
@@ -1431,23 +1468,28 @@ def wc_tables():
                                 DT('DATEPERSONIFDOC', 'Дата', 'datepersonifdocDTxtBox', notnull=1),
                                 V('ABOUT', 255, 'Зміст', 'aboutTxtBox', width=250)],
                 order='PERSONIFDOC.DATEPERSONIFDOC', doc=True))
-    person = [I('ID_SOTRUDNIK', vis=0), V('NUMIDENT', 10, 'ІПН'), V('LN', 100, 'Прізвище'), V('NM', 100, "Ім'я"),
+    person = [I('ID_SOTRUDNIK', vis=0), I('ROWNUM', 'N', width=40), V('NUMIDENT', 10, 'ІПН'),
+              V('FLN', 100, 'Прізвище'), V('NM', 100, "Ім'я"),
               V('FTN', 100, 'По батькові'), V('UKR_GROMAD', 1, 'Громадянин України', width=40),
               V('PERIOD_M', 2, 'Місяць', width=40), V('PERIOD_Y', 4, 'Рік', width=50)]
-    ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', width=40), DT('START_DT', 'Початок'),
-                                   DT('END_DT', 'Кінець')],
+    # START_DT, END_DT, STOP_DT: the day of the month, as the personification writes them.
+    ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', width=40), I('START_DT', 'Початок', width=50),
+                                   I('END_DT', 'Кінець', width=50), V('PID_ZV', 150, 'Підстава звільнення')],
                 master='PERSONIFDOC', order='PFF05.ID_PFF05'))
-    ts.append(T('PFF06', person + [V('FLN', 100, 'П.І.Б.', vis=0), V('ZO', 2, 'Код категорії', width=40),
+    ts.append(T('PFF06', person + [V('ZO', 2, 'Код категорії', width=40),
                                    V('PAY_TP', 2, 'Тип нарахування', width=40), V('PAY_MNTH', 2, 'За місяць', width=40),
-                                   V('PAY_YEAR', 4, 'За рік', width=50), V('KD_PTV', 10, 'Днів тимчасової непрацездатності'),
+                                   V('PAY_YEAR', 4, 'За рік', width=50), I('KD_PTV', 'Днів тимчасової непрацездатності'),
+                                   I('KD_NZP', 'Днів без збереження ЗП'), I('KD_NP', 'Днів лікарняних'),
                                    V('EXP', 1, 'Стаж', width=40), V('OTK', 1, 'Трудова книжка', width=40),
-                                   V('ST', 10, 'Спецстаж'), V('WRM', 10, 'Робочий час'),
+                                   V('ST', 10, 'Спецстаж'), V('WRM', 10, 'Робочий час'), V('NRW', 10, 'Неповний робочий час'),
                                    D('SUM_TOTAL', 'Нараховано'), D('SUM_MAX', 'Понад максимум'),
-                                   D('SUM_INS', 'База ЄСВ'), D('SUM_FZP_ESV', 'ЄСВ')],
+                                   D('SUM_INS', 'База ЄСВ'), D('SUM_FZP_ESV', 'ЄСВ'), D('SUM_DIF', 'Різниця')],
                 master='PERSONIFDOC', order='PFF06.ID_PFF06'))
-    ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави'), DT('DT_NAK', 'Дата наказу'),
+    ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави'), I('START_DT', 'Початок', width=50),
+                                   I('STOP_DT', 'Кінець', width=50), DT('DT_NAK', 'Дата наказу'),
                                    V('NUM_NAK', 20, 'Номер наказу'), I('DAYS', 'Днів'), I('HH', 'Годин'),
-                                   I('MM', 'Хвилин'), V('NORMA', 10, 'Норма'), V('NORMZ', 10, 'Норма зміни')],
+                                   I('MM', 'Хвилин'), V('NORMA', 10, 'Норма'), V('NORMZ', 10, 'Норма зміни'),
+                                   V('SEAZON', 1, 'Сезонна робота', width=40)],
                 master='PERSONIFDOC', order='PFF07.ID_PFF07'))
     ts.append(T('BALANCESALDO', [DT('DATESALDO', 'Дата', 'datesaldoDTxtBox', notnull=1),
                                  F('ID_SCHET', 'SCHET', 'NSCHET', 'fullnschetCBox', 'Рахунок'),
@@ -1639,6 +1681,7 @@ def wc_tables():
     ts.append(T('DFMASTER', [F('ID_TYPEDFREPORT', 'TYPEDFREPORT', 'NAMETYPEDFREPORT', 'typedfreportCBox', cap='Вид звіту'),
                              I('DFYEAR', 'Рік', 'dfyearTxtBox', width=50), I('DFKVARTAL', 'Квартал', 'dfkvartalTxtBox', width=50),
                              I('DFPORCIYA', 'Порція', 'dfporciyaTxtBox', width=50), DT('EDITDATE', 'Дата', 'editdateDTxtBox'),
+                             DT('CREATEDATE', 'Створено', vis=0),
                              V('NAMEORG', 200, 'Організація', 'nameorgTxtBox', width=250), V('OKPOORG', 10, 'ЄДРПОУ', 'okpoorgTxtBox'),
                              V('NTYPEORG', 10, 'Вид організації', 'ntypeorgTxtBox', vis=0), V('ADRESS', 255, 'Адреса', 'adressTxtBox', vis=0),
                              V('NAMENALOG', 200, 'Податкова', 'namenalogTxtBox', vis=0), V('OKPONALOG', 10, 'Код податкової', 'okponalogTxtBox', vis=0),
@@ -1649,12 +1692,16 @@ def wc_tables():
                              I('SOTRSHTAT', 'Штатних', 'sotrshtatTxtBox', vis=0), I('SOTROUT', 'Позаштатних', 'sotroutTxtBox', vis=0),
                              D('FOND_ATO_M', 'Фонд АТО (м)', 'fond_ato_mTxtBox', vis=0), D('FOND_ATO_P', 'Фонд АТО (п)', 'fond_ato_pTxtBox', vis=0),
                              D('ATO_TAX_M', 'Податок АТО (м)', 'ato_tax_mTxtBox', vis=0), D('ATO_TAX_P', 'Податок АТО (п)', 'ato_tax_pTxtBox', vis=0)],
-                order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True))
-    ts.append(T('DFDET', [I('NP', 'N', width=40), V('TIN', 10, 'ІПН'), D('S_NAR', 'Нараховано'), D('S_DOX', 'Виплачено'),
-                          D('S_TAXN', 'Податок нарахований'), D('S_TAXP', 'Податок перерахований'),
-                          V('OZN_DOX', 10, 'Ознака доходу'), DT('D_PRIYN', 'Прийнятий'), DT('D_ZVILN', 'Звільнений'),
-                          V('OZN_PILG', 10, 'Ознака пільги'), V('OZNAKA', 10, 'Ознака')],
-                master='DFMASTER', order='DFDET.NP'))
+                order='DFMASTER.DFYEAR, DFMASTER.DFKVARTAL', doc=True, extra=CREATEDATE_OF_DFMASTER))
+    # ID_TYPEDOHOD holds the income code itself (TYPECODESNU.NTYPECODESNU), as the 1DF report writes it.
+    ts.append(T('DFDET', [I('NROW', 'N', width=40), V('INN', 10, 'ІПН'), V('FIOSOTR', 200, 'П.І.Б.', width=250),
+                          I('ID_SOTRUDNIK', vis=0), D('SUMDOHOD', 'Нараховано'), D('SUMDOHODPAY', 'Виплачено'),
+                          D('SUMNALOG', 'Податок нарахований'), D('SUMNALOGPAY', 'Податок перерахований'),
+                          I('ID_TYPEDOHOD', vis=0), DT('BEGINDATEWORK', 'Прийнятий'), DT('ENDDATEWORK', 'Звільнений'),
+                          I('ID_TYPEPILGA', 'Ознака пільги', width=60), V('TYPEREC', 1, 'Ознака', width=40)],
+                master='DFMASTER', order='DFDET.NROW',
+                more=[('TYPECODESNU', 'TYPECODESNU.NTYPECODESNU = CAST(DFDET.ID_TYPEDOHOD AS VARCHAR(10))',
+                       [V('NTYPECODESNU', 10, 'Ознака доходу', width=60)])]))
     ts.append(T('PAYMENTDOC', [V('NPAYMENTDOC', 20, 'Номер', notnull=1, width=60),
                                DT('DATEPAYMENTDOC', 'Дата', notnull=1), V('ABOUT', 255, 'Зміст', width=250)],
                 order='PAYMENTDOC.DATEPAYMENTDOC', doc=True))
@@ -1716,7 +1763,7 @@ def wc_tables():
                                   I('CONUTCHILDREN', 'Дітей', 'conutchildrenTxtBox')],
                 view_of='PRIVILEGE', order='PRIVILEGELIST.BEGINDATE', more=[sotr, sotrdep]))
     ts.append(T('TABELHH', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBox', 'П.І.Б.', width=250),
-                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', cap='Графік'),
+                            F('ID_GRAPH', 'TYPEGRAPH', 'NAMETYPEGRAPH', 'graphTxtBox', 'Графік'),
                             DT('DATEGRAPH', 'Місяць', 'dategraphDTxtBox', notnull=1),
                             I('WORKDAYS', 'Дні', 'workdaysTxtBox'), D('WORKHOURS', 'Години', 'workhoursTxtBox'),
                             D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],
