@@ -515,7 +515,7 @@ namespace Talnovio.WC.Sotrudnik
             pvis.Add("ID_SOTRUDNIK", new ParamValueInfo("INTEGER", 0, id_sotr));
             ArrayList conns = new ArrayList();
             FbConnection conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref conns);
-            StringBuilder sb = new StringBuilder("select distinct(g.*) from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
+            StringBuilder sb = new StringBuilder("select distinct g.* from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
             try
             {
                 FbDataReader fdr;
