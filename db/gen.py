@@ -1015,7 +1015,7 @@ def wc_tables():
                         ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
                                                    (16901, '6901', 'Лікарняні за рахунок ФСС', 25)]]
-                + [dict(ID_SNU=18, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
+                + [dict(ID_SNU=20, CODESNU='2110', NAMESNU='Разова премія', GROUPSNU=26, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
