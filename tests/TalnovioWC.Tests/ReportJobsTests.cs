@@ -21,7 +21,8 @@ namespace TalnovioWC.Tests
     /// The reports and statutory exports (issue 24) on the calculation of an employee on a salary
     /// of 20000 (NfzpReportTests.WithCalculatedEmployee): the payroll sheet No. 1 (149), the
     /// personification's table 6 (061), the certificate for the declaration (079), the 1DF report
-    /// (072) and its export (080), and the DBF templates the exports copy.
+    /// (072) and its export (080), the register of posted payments (093), the report of the yearly
+    /// PIT recalculation (097), and the DBF templates the exports copy.
     /// </summary>
     public class ReportJobsTests
     {
@@ -264,6 +265,114 @@ namespace TalnovioWC.Tests
                 sql(wc, "delete from PERSON_INFO_SOTRUDNIK where ID_SOTRUDNIK = @P0", id);
                 sql(wc, "delete from SOTRUDNIK where ID_SOTRUDNIK = @P0", id);
             }
+        }
+
+        private class PaidRegister : Talnovio.WC.Reports.PaydSums.ReportSPaydSums
+        {
+            public PaidRegister(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "PaydSums.rst", null, "REPDS", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
+        private class PitRecalculationList : Talnovio.WC.Reports.RecalcPn.RecalcPnList
+        {
+            public PitRecalculationList(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "RecalcPn.rst", null, "REPDS", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
+        /// <summary>
+        /// Реестр проведенных выплат по Платежам (093) on the payment documents that the card's
+        /// Створити виплату (CreateCashDocForm) saves: the one posted with "Провести выплату"
+        /// (CASHDOC.RECINDICATION 1) is listed with its sum, the one saved without posting is not.
+        /// </summary>
+        [Fact]
+        public void PaidRegisterListsOnlyThePostedPayment()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                DateTime payDay = month.AddDays(13);
+                int idSnu = (int)sql(wc, "select ID_SNU from SNU where CODESNU = 767");
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        openSelect(wc, owner, out mcs, out aSys);
+                        BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic;
+                        foreach (bool post in new[] { true, false })
+                            using (Form pay = new Talnovio.WC.Sotrudnik.CreateCashDocForm(null, filter(), mcs, aSys, id.ToString()))
+                            {
+                                ((CheckBox)pay.GetType().GetField("isHoldingPay", f).GetValue(pay)).Checked = post;
+                                object[] args = { post ? 16100.0 : 500.0, payDay, payDay, post ? "T9901" : "T9902", idSnu, "Зарплата", 1, null, "" };
+                                Assert.True((bool)pay.GetType().GetMethod("insertDataToCashDoc", f).Invoke(pay, args));
+                            }
+                        FilterModel fm = filter("ISCREATEOPERATION", "NO", "BEGPERIOD", month.ToShortDateString(),
+                            "ENDPERIOD", month.AddMonths(1).AddDays(-1).ToShortDateString(), "ISCASHDOC", "YES",
+                            "ISPREDPERIODCALC", "NO", "CALCDATE", month.ToShortDateString(), "ISONLYNOTPAYD", "NO",
+                            "ISONEDEPARTMANT", "NO", "ID_DEPARTMANTS", "-1", "ISDEPARTMANTSLIST", "NO", "CODEDEPLIST", "EMPTY",
+                            "ISCASHLIST", "NO", "CODECASHLIST", "", "ISBANKLIST", "NO", "CODEBANKLIST", "");
+                        DataSet ds = new PaidRegister(wc, fm, owner).Fill();
+                        DataRow line = ds.Tables["REPTABLE1"].Select("NCASHDOC = 'T9901'").Single();
+                        Assert.Equal(16100.0, Convert.ToDouble(line["SUMVAL"]));
+                        Assert.Equal(payDay, line["PLDATE"]);
+                        Assert.Empty(ds.Tables["REPTABLE1"].Select("NCASHDOC = 'T9902'"));
+                    }
+                }
+                finally
+                {
+                    sql(wc, "delete from CASHDOCDET where ID_SOTRUDNIK = @P0", id);
+                    sql(wc, "delete from CASHDOC where NCASHDOC in ('T9901', 'T9902')");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Звіт перерахунку ПДФО (097) after Перерахунок ПДФО за рік (RecalcPnForm) of the closed
+        /// month of an employee of pension-tax type 2: the year's income, the tax withheld and the
+        /// tax recalculated (18 % of 20000) with no difference.
+        /// </summary>
+        [Fact]
+        public void PitRecalculationReportGivesTheRecalculatedYear()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "update SOTRUDNIK set ID_PENTAX = 2 where ID_SOTRUDNIK = @P0", id);
+                // the month close's steps: the journal to JOURNALNAK (add_data_jc_to_jn), then CLEAR_DATA_JC
+                sql(wc, "execute procedure add_data_jc_to_jn");
+                sql(wc, "delete from JOURNALCALCZP where ID_SOTRUDNIK = @P0", id);
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        openSelect(wc, owner, out mcs, out aSys);
+                        CreateReportWindowParam param = new CreateReportWindowParam();
+                        param.autorisationSys = aSys;
+                        param.managerCoordination = mcs;
+                        param.reportName = Talnovio.WC.RecalcPN.RecalcPnForm.REPORTNAME;
+                        using (Form form = (Form)mcs.createReportWindow(param))
+                        {
+                            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                            ((TextBox)form.GetType().GetField("yearTxtBox", f).GetValue(form)).Text = month.Year.ToString();
+                            form.GetType().GetMethod("calcSotruniksFromDep", f).Invoke(form, new object[] { "", "", "" });
+                        }
+                        PitRecalculationList list = new PitRecalculationList(wc, filter("ISONESOTRUDNIK", "YES", "ID_SOTRUDNIK", id.ToString()), owner);
+                        list.Year = month.Year.ToString();
+                        DataRow row = list.Fill().Tables["REPTABLE"].Rows.Cast<DataRow>().Single();
+                        Assert.Equal(20000.0, Convert.ToDouble(row["SUMZP"]));
+                        Assert.Equal(3600.0, Convert.ToDouble(row["SUMPN"]));
+                        Assert.Equal(3600.0, Convert.ToDouble(row["SUMNEWPN"]));
+                        Assert.Equal(0.0, Convert.ToDouble(row["SUMRAZNICA"]));
+                    }
+                }
+                finally
+                {
+                    sql(wc, "delete from RECALCPN where ID_SOTRUDNIK = @P0", id);
+                }
+            });
         }
 
         /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
