@@ -62,20 +62,7 @@ namespace TalnovioWC.Tests
 
             public object Scalar(string sql, params object[] p)
             {
-                ArrayList error = new ArrayList();
-                using (FbConnection c = Wc.getNewConnection(ref error))
-                {
-                    c.Open();
-                    using (FbTransaction tr = c.BeginTransaction())
-                    {
-                        FbCommand cmd = new FbCommand(sql, c, tr);
-                        for (int i = 0; i < p.Length; i++)
-                            cmd.Parameters.AddWithValue("@P" + i, p[i]);
-                        object r = cmd.ExecuteScalar();
-                        tr.Commit();
-                        return r;
-                    }
-                }
+                return ReportJobsTests.sql(Wc, sql, p);
             }
 
             public void Exec(string sql, params object[] p) { Scalar(sql, p); }

@@ -61,7 +61,8 @@ namespace TalnovioWC.Tests
             return new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
         }
 
-        private static object sql(ManagerConnectionSystem wc, string text, params object[] values)
+        // One statement with parameters @P0.. in a transaction of its own; the other job tests use it too.
+        internal static object sql(ManagerConnectionSystem wc, string text, params object[] values)
         {
             ArrayList error = new ArrayList();
             using (FbConnection c = wc.getNewConnection(ref error))

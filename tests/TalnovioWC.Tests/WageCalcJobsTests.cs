@@ -52,19 +52,7 @@ namespace TalnovioWC.Tests
                 wc = new ManagerConnectionSystem();
                 ManagerConnectionSystem.ConfigManagerConnection(ref wc);
             }
-            using (FbConnection c = wc.getNewConnection(ref error))
-            {
-                c.Open();
-                using (FbTransaction tr = c.BeginTransaction())
-                {
-                    FbCommand cmd = new FbCommand(text, c, tr);
-                    for (int i = 0; i < args.Length; i++)
-                        cmd.Parameters.AddWithValue("@P" + i, args[i]);
-                    object result = cmd.ExecuteScalar();
-                    tr.Commit();
-                    return result;
-                }
-            }
+            return ReportJobsTests.sql(wc, text, args);
         }
 
         private DateTime curMonth()
