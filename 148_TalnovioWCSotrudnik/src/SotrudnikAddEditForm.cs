@@ -416,7 +416,8 @@ namespace Talnovio.WC.Sotrudnik
                     // RECINDICATION is compared as text. "0" or empty (a new row) opens the editor
                     // with the last flag true. Any other value shows the warning and opens the
                     // form with false. prepaymentDM must have a selected row at this point.
-                    if ("0".Contains(prepaymentDM.getSelectedRow()["RECINDICATION"].ToString()))
+                    string advanceState = prepaymentDM.getSelectedRow()["RECINDICATION"].ToString();
+                    if (advanceState == "0" || advanceState.Length == 0)
                     {
                         forPD = new Talnovio.WC.Prepayment.PrepaymentdetAddEditForm(prepaymentDM, numRow, 
                         (Talnovio.ManagerCoordination.ManagerCoordinationSystem)managerCoordinationSystem, false, true);
