@@ -268,10 +268,12 @@ namespace Talnovio.WC.Reports._DFExportToDbf
             string pathF = pathToFileDBF;
             string File = "\\DARRCCMM";
             string Table = pathF + File;
-            OleDbCommand icmd = new OleDbCommand();// вставка
+            // OLE DB objects are made only for driver 0: where OLE DB is missing (Mono) they throw
+            // as they are made. For another driver the spare command is an ODBC one, never run.
+            IDbCommand icmd = typeUseDriver == 0 ? new OleDbCommand() : (IDbCommand)new OdbcCommand();// вставка
             // Data Source is the folder, not the file. The table name DARRCCMM resolves to
             // DARRCCMM.dbf inside pathToFileDBF.
-            OleDbConnection pConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathF);
+            OleDbConnection pConnection = typeUseDriver == 0 ? new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathF) : null;
 
 
             OdbcCommand amdo = new OdbcCommand();// вставка

@@ -295,26 +295,30 @@ namespace Talnovio.WC.Reports.PffExportToDbf
             String strFileName = "E04T07H";
 
             String strPath = strDirectory + "\\" + strFileName;
-            OleDbCommand SelCommand = new OleDbCommand();
-
-            // With the dBASE IV extended property the data source is a folder. Each .dbf file in
-            // it is a table named after the file without its extension, so the select below reads
-            // E04T07H.dbf.
-            OleDbConnection thisConnection = new OleDbConnection
-            ("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source="
-             + strDirectory);
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+            OleDbConnection thisConnection = null;
             DataSet myDataSet1 = new DataSet();
             DataSet myDataSet = new DataSet();
             CultureInfo ci = new CultureInfo("uk-UA");
             myDataSet.Locale = ci;
             String codepage = ci.TextInfo.ANSICodePage.ToString();
 
-            MyCommand.SelectCommand = new OleDbCommand
-            ("select * from " + strFileName, thisConnection);
-
             try
             {
+                // The OLE DB objects are made here: where OLE DB is missing (Mono) they throw as
+                // they are made, and the catch below reports it.
+                OleDbCommand SelCommand = new OleDbCommand();
+
+                // With the dBASE IV extended property the data source is a folder. Each .dbf file in
+                // it is a table named after the file without its extension, so the select below reads
+                // E04T07H.dbf.
+                thisConnection = new OleDbConnection
+                ("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source="
+                 + strDirectory);
+                OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+
+                MyCommand.SelectCommand = new OleDbCommand
+                ("select * from " + strFileName, thisConnection);
+
                 MyCommand.Fill(myDataSet, strFileName);
             }
             catch (Exception e)
@@ -323,7 +327,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
                 // goes on to the next table and still shows its completion message.
                 infoActionsLblVar.Text = "импорт из " + strFileName + ".dbf не произошел. " + e.Message;
                 System.Windows.Forms.MessageBox.Show(infoActionsLblVar.Text);
-                thisConnection.Close();
+                thisConnection?.Close();
                 return;
             }
 
@@ -489,28 +493,31 @@ namespace Talnovio.WC.Reports.PffExportToDbf
             String strFileName = "E04T05H";
 
             string strPath = strDirectory + "\\" + strFileName;
-            OleDbConnection conn = new OleDbConnection
-            ("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source="
-             + strDirectory);
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+            OleDbConnection conn = null;
             DataSet myDataSet1 = new DataSet();
 
             DataSet myDataSet = new DataSet();
             CultureInfo ci = new CultureInfo("uk-UA");
             String codepage = ci.TextInfo.ANSICodePage.ToString();
 
-            MyCommand.SelectCommand = new OleDbCommand
-            ("select * from " + strFileName, conn);
-
             try
             {
+                // Made here for the same reason as in cmde04t07cOleDbExport.
+                conn = new OleDbConnection
+                ("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source="
+                 + strDirectory);
+                OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+
+                MyCommand.SelectCommand = new OleDbCommand
+                ("select * from " + strFileName, conn);
+
                 MyCommand.Fill(myDataSet, strFileName);
             }
             catch (Exception e)
             {
                 infoActionsLblVar.Text = "импорт из " + strFileName + ".dbf не произошел. " + e.Message;
                 System.Windows.Forms.MessageBox.Show(infoActionsLblVar.Text);
-                conn.Close();
+                conn?.Close();
                 return;
             }
 

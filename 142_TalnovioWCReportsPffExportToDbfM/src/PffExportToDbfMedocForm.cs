@@ -274,10 +274,12 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             // and 1 the ODBC dBASE driver. Any other value writes nothing to this table.
             int useTypeDriver = getTypeUseDriver();
 
-            OleDbCommand oleDbCmd = new OleDbCommand();
+            // OLE DB objects are made only for driver 0: where OLE DB is missing (Mono) they throw
+            // as they are made.
+            OleDbCommand oleDbCmd = useTypeDriver == 0 ? new OleDbCommand() : null;
             // Both drivers take the folder as the database and each .dbf file in it as a table.
             // Table E04T07I is therefore the file E04T07I.dbf in pathOut.
-            OleDbConnection oledbConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut);
+            OleDbConnection oledbConn = useTypeDriver == 0 ? new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut) : null;
 
             OdbcCommand odbcCmd = new OdbcCommand();
             OdbcConnection odbcConn = new OdbcConnection("DRIVER={Microsoft Access dBASE Driver (*.dbf, *.ndx, *.mdx)};Dbq=" + pathOut + ";");
@@ -445,8 +447,8 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             string table = "E04T06I";
             string pathOutTable = pathOut + table;
 
-            OleDbCommand oleDbCmd = new OleDbCommand();
-            OleDbConnection oledbConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut);
+            OleDbCommand oleDbCmd = useTypeDriver == 0 ? new OleDbCommand() : null;
+            OleDbConnection oledbConn = useTypeDriver == 0 ? new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut) : null;
 
             OdbcCommand odbcCmd = new OdbcCommand();
             OdbcConnection odbcConn = new OdbcConnection("DRIVER={Microsoft Access dBASE Driver (*.dbf, *.ndx, *.mdx)};Dbq=" + pathOut + ";");
@@ -760,10 +762,10 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             string table = "E04T05I";
             string pathOutTable = pathOut + table;
 
-            OleDbConnection oledbConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut);
+            OleDbConnection oledbConn = useTypeDriver == 0 ? new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=dBASE IV;User ID=;Password=;Data Source=" + pathOut) : null;
             OdbcConnection odbcConn = new OdbcConnection("DRIVER={Microsoft Access dBASE Driver (*.dbf, *.ndx, *.mdx)};Dbq=" + pathOut + ";");
 
-            OleDbDataAdapter myDataAdapter = new OleDbDataAdapter();
+            OleDbDataAdapter myDataAdapter = useTypeDriver == 0 ? new OleDbDataAdapter() : null;
             OdbcDataAdapter myDataAdapterODBC = new OdbcDataAdapter();
 
             DataSet dsImport = new DataSet();
