@@ -101,6 +101,23 @@ namespace TalnovioWC.Tests
                 .Invoke(window, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Presses a DBF export's button, with its templates removed from the export folder first:
+        /// the export copies them again, computes its rows and stops where the configured ODBC dBASE
+        /// driver (config.xml type_driver_for_dbf 1), which this system lacks, is opened.
+        /// </summary>
+        private static void exportStopsAtTheDbaseDriver(Form export, params string[] templates)
+        {
+            string folder = (string)export.GetType().GetField("pathToFileDBF", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
+            foreach (string t in templates)
+                File.Delete(Path.Combine(folder, t + ".dbf"));
+            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => click(export, "btnExport_Click"));
+            Assert.IsType<System.Data.Odbc.OdbcException>(e.InnerException);
+            Assert.Contains("dBASE Driver", e.InnerException.Message);
+            foreach (string t in templates)
+                Assert.True(File.Exists(Path.Combine(folder, t + ".dbf")), t);
+        }
+
         private static void setDate(Form window, string box, DateTime date)
         {
             DateTextBox.DateTextBox b = (DateTextBox.DateTextBox)window.GetType()
@@ -132,10 +149,11 @@ namespace TalnovioWC.Tests
         /// <summary>
         /// The personification document's "Сформувати список" (CreateDataFromPFForm) for the month
         /// calculated: table 6 holds the salary (SNU.ESVCHERGE) with its ESV, merged into one row
-        /// (numbered from 5000) by the sums of the month (KD_PTV summed as a number).
+        /// (numbered from 5000) by the sums of the month (KD_PTV summed as a number); its M.E.Doc
+        /// export then reaches the dBASE driver.
         /// </summary>
         [Fact]
-        public void PersonificationFillsTable6OfTheCalculatedMonth()
+        public void PersonificationFillsTable6AndItsMeDocExportReachesTheDbaseDriver()
         {
             NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
             {
@@ -153,12 +171,16 @@ namespace TalnovioWC.Tests
                         DataModel pff05 = doc.getDependedModel("PFF05"), pff06 = doc.getDependedModel("PFF06"), pff07 = doc.getDependedModel("PFF07");
                         using (Form create = new Talnovio.WC.Personifdoc.CreateDataFromPFForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDoc.ToString(), ref pff05, ref pff06, ref pff07))
                             click(create, "okBtn_Click");
+                        DataRow row = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().Single();
+                        Assert.Equal(20000.0, Convert.ToDouble(row["SUM_TOTAL"]));
+                        Assert.Equal(4400.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
+                        Assert.Equal("Тест", row["FLN"]);
+                        Assert.True(Convert.ToInt32(row["ROWNUM"]) >= 5000);
+
+                        // The document's "экспорт в dbf M.E.Doc" (142).
+                        using (Form export = new Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm(doc.getSqlTxts().createEmptyFilterModel(), mcs, aSys, idDoc.ToString(), "T24"))
+                            exportStopsAtTheDbaseDriver(export, "E04T05I", "E04T06I", "E04T07I");
                     }
-                    DataRow row = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().Single();
-                    Assert.Equal(20000.0, Convert.ToDouble(row["SUM_TOTAL"]));
-                    Assert.Equal(4400.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
-                    Assert.Equal("Тест", row["FLN"]);
-                    Assert.True(Convert.ToInt32(row["ROWNUM"]) >= 5000);
                 }
                 finally
                 {
@@ -171,8 +193,8 @@ namespace TalnovioWC.Tests
         /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
         /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
-        /// month) give the employee's income and income tax; the 1DF export (080) names the report
-        /// by its day of creation.
+        /// month) give the employee's income and income tax; the report has its day of creation, and
+        /// its DBF export (080) reaches the dBASE driver.
         /// </summary>
         [Fact]
         public void DeclarationCertificateAnd1DfAfterMonthClose()
@@ -206,6 +228,9 @@ namespace TalnovioWC.Tests
                             setDate(create, "datePFDTxtBox", new DateTime(month.Year, month.Month, 1).AddMonths(3 - (month.Month - 1) % 3));
                             click(create, "okBtn_Click");
                         }
+                        // The 1DF document's DBF export (080), as DFAddEditForm opens it.
+                        using (Form export = new Talnovio.WC.Reports._DFExportToDbf.FormForReport1DfExportToDbf(df.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDf.ToString(), "1DF"))
+                            exportStopsAtTheDbaseDriver(export, "DARRCCMM");
                     }
                     DataRow line = rows(wc, "select d.*, t.NTYPECODESNU from DFDET d left join TYPECODESNU t on t.NTYPECODESNU = cast(d.ID_TYPEDOHOD as varchar(10)) where d.ID_DFMASTER = @P0 and d.INN = '9990000002'", idDf)
                         .Rows.Cast<DataRow>().Single();
