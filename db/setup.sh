@@ -60,14 +60,16 @@ fi
 
 isql() { isql-fb -q -bail -user "$USER_" -password "$PASS" "$@"; }
 
-# The WC database lies in a folder of its own: the exports keep their DBF templates (_etalon_dbf)
-# and write their files (_export) beside it.
+# The WC database lies in a folder of its own: the exports keep their DBF templates (_etalon_dbf,
+# and _import_dbf for the personification's DBF export of part 095) and write their files (_export) beside it.
 install -d -o firebird -g firebird "$(dirname "${WC[2]}")" "$(dirname "${ADM[2]}")"
 install -d "$(dirname "${WC[2]}")/_export"
-if [ -d "$ROOT/db/_etalon_dbf" ]; then
-    install -d "$(dirname "${WC[2]}")/_etalon_dbf"
-    cp "$ROOT"/db/_etalon_dbf/* "$(dirname "${WC[2]}")/_etalon_dbf/"
-fi
+for templates in _etalon_dbf _import_dbf; do
+    if [ -d "$ROOT/db/$templates" ]; then
+        install -d "$(dirname "${WC[2]}")/$templates"
+        cp "$ROOT"/db/$templates/* "$(dirname "${WC[2]}")/$templates/"
+    fi
+done
 
 # 3. The databases.
 create() { # host port path script extra-sql

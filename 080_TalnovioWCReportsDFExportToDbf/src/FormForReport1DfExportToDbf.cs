@@ -499,6 +499,10 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                 }
 
             }
+            catch (Exception ex)
+            {
+                infoActionsLblVar.Text = "экспорт в " + File + ".dbf не произошел. " + ex.Message;
+            }
             finally
             {
                 if (typeUseDriver == 0)

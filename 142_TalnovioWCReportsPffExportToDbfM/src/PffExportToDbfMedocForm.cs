@@ -411,6 +411,10 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
                         }
                     }
                 }
+                catch (Exception ex)
+                {
+                    infoActionsLblVar.Text = "экспорт в " + table + ".dbf не произошел. " + ex.Message;
+                }
                 finally
                 {
                     odbcConn.Close();
@@ -657,6 +661,10 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
                             return;
                         }
                     }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("экспорт в " + table + ".dbf не произошел. " + ex.Message);
                 }
                 finally
                 {
@@ -940,7 +948,15 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
             }
             else if (useTypeDriver == 1)
             {
-                myDataAdapterODBC.Fill(tmpDsImport, table);
+                try
+                {
+                    myDataAdapterODBC.Fill(tmpDsImport, table);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("экспорт в " + table + ".dbf не произошел. " + ex.Message);
+                    return;
+                }
             }
 
             if (useTypeDriver == 0)

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.DataModels;
@@ -102,20 +103,38 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Presses a DBF export's button, with its templates removed from the export folder first:
-        /// the export copies them again, computes its rows and stops where the configured ODBC dBASE
-        /// driver (config.xml type_driver_for_dbf 1), which this system lacks, is opened.
+        /// Presses a DBF export's button and answers its message boxes; returns the texts they
+        /// showed (Mono's message box keeps its text in msgbox_text).
         /// </summary>
-        private static void exportStopsAtTheDbaseDriver(Form export, params string[] templates)
+        private static List<string> pressAndAnswer(Form export)
         {
-            string folder = (string)export.GetType().GetField("pathToFileDBF", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
-            foreach (string t in templates)
-                File.Delete(Path.Combine(folder, t + ".dbf"));
-            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => click(export, "btnExport_Click"));
-            Assert.IsType<System.Data.Odbc.OdbcException>(e.InnerException);
-            Assert.Contains("dBASE Driver", e.InnerException.Message);
-            foreach (string t in templates)
-                Assert.True(File.Exists(Path.Combine(folder, t + ".dbf")), t);
+            List<string> shown = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            bool done = false;
+            Thread answer = new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(100);
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                    if (box != null)
+                    {
+                        answered.Add(box);
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.BeginInvoke(new MethodInvoker(box.Close));
+                    }
+                }
+            });
+            answer.Start();
+            click(export, "btnExport_Click");
+            done = true;
+            answer.Join();
+            return shown;
+        }
+
+        private static T field<T>(Form window, string name)
+        {
+            return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
         }
 
         private static void setDate(Form window, string box, DateTime date)
@@ -177,9 +196,19 @@ namespace TalnovioWC.Tests
                         Assert.Equal("Тест", row["FLN"]);
                         Assert.True(Convert.ToInt32(row["ROWNUM"]) >= 5000);
 
-                        // The document's "экспорт в dbf M.E.Doc" (142).
+                        // The document's "экспорт в dbf M.E.Doc" (142): it copies its templates again and
+                        // reports each table that the configured ODBC dBASE driver (type_driver_for_dbf 1),
+                        // which this system lacks, could not write.
                         using (Form export = new Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm(doc.getSqlTxts().createEmptyFilterModel(), mcs, aSys, idDoc.ToString(), "T24"))
-                            exportStopsAtTheDbaseDriver(export, "E04T05I", "E04T06I", "E04T07I");
+                        {
+                            string[] templates = new[] { "E04T05I", "E04T06I", "E04T07I" }.Select(t => Path.Combine(field<string>(export, "pathToFileDBF"), t + ".dbf")).ToArray();
+                            Array.ForEach(templates, File.Delete);
+                            List<string> shown = pressAndAnswer(export);
+                            Assert.All(templates, t => Assert.True(File.Exists(t), t));
+                            Assert.Contains(shown, m => m.StartsWith("экспорт в E04T05I.dbf не произошел.") && m.Contains("dBASE Driver"));
+                            Assert.Contains(shown, m => m.StartsWith("экспорт в E04T06I.dbf не произошел."));
+                            Assert.Equal("Выгрузка данных окончена.", shown.Last());
+                        }
                     }
                 }
                 finally
@@ -228,9 +257,18 @@ namespace TalnovioWC.Tests
                             setDate(create, "datePFDTxtBox", new DateTime(month.Year, month.Month, 1).AddMonths(3 - (month.Month - 1) % 3));
                             click(create, "okBtn_Click");
                         }
-                        // The 1DF document's DBF export (080), as DFAddEditForm opens it.
+                        // The 1DF document's DBF export (080), as DFAddEditForm opens it, with a DPA code:
+                        // the copied template, renamed, and the dBASE driver's failure in its message.
                         using (Form export = new Talnovio.WC.Reports._DFExportToDbf.FormForReport1DfExportToDbf(df.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDf.ToString(), "1DF"))
-                            exportStopsAtTheDbaseDriver(export, "DARRCCMM");
+                        {
+                            field<TextBox>(export, "txtBoxDPACode").Text = "2650";
+                            string file = Path.Combine(field<string>(export, "pathToFileDBF"), "DA265001." + (month.Month + 2) / 3);
+                            File.Delete(file);
+                            string shown = pressAndAnswer(export).Single();
+                            Assert.True(File.Exists(file), file);
+                            Assert.StartsWith("Выгрузка данных окончена.экспорт в \\DARRCCMM.dbf не произошел.", shown);
+                            Assert.Contains("dBASE Driver", shown);
+                        }
                     }
                     DataRow line = rows(wc, "select d.*, t.NTYPECODESNU from DFDET d left join TYPECODESNU t on t.NTYPECODESNU = cast(d.ID_TYPEDOHOD as varchar(10)) where d.ID_DFMASTER = @P0 and d.INN = '9990000002'", idDf)
                         .Rows.Cast<DataRow>().Single();
