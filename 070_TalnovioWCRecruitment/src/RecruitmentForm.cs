@@ -350,8 +350,13 @@ namespace Talnovio.WC.Recruitment
                     // Only the first GRAPH row is copied, so the graph for one type and month is
                     // expected to be a single row.
                     dr["D" + i.ToString()] = graphDR[0]["D" + i.ToString()];
+                    double hours;
+                    if (double.TryParse(graphDR[0]["D" + i.ToString()].ToString(), out hours) && hours > 0)
+                    {
+                        WorkDays++;
+                        WorkHours += hours;
+                    }
                 }
-                // WorkDays and WorkHours are never counted here, and both are always written as 0.
                 dr["WORKDAYS"] = WorkDays;
                 dr["WORKHOURS"] = WorkHours;
                 dr["CALC"] = 1;
