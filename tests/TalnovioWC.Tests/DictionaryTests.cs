@@ -191,7 +191,7 @@ namespace TalnovioWC.Tests
             FormGlobalFunctions.applyUserUpdate(dm, DialogResult.OK, row);
         }
 
-        private static Form listWindow(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)
+        internal static Form listWindow(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)
         {
             ArrayList errors = null;
             CreatedWindowParam param = new CreatedWindowParam();

@@ -132,11 +132,6 @@ namespace TalnovioWC.Tests
             return shown;
         }
 
-        private static T field<T>(Form window, string name)
-        {
-            return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
         private static void setDate(Form window, string box, DateTime date)
         {
             DateTextBox.DateTextBox b = (DateTextBox.DateTextBox)window.GetType()
@@ -201,7 +196,7 @@ namespace TalnovioWC.Tests
                         // which this system lacks, could not write.
                         using (Form export = new Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm(doc.getSqlTxts().createEmptyFilterModel(), mcs, aSys, idDoc.ToString(), "T24"))
                         {
-                            string[] templates = new[] { "E04T05I", "E04T06I", "E04T07I" }.Select(t => Path.Combine(field<string>(export, "pathToFileDBF"), t + ".dbf")).ToArray();
+                            string[] templates = new[] { "E04T05I", "E04T06I", "E04T07I" }.Select(t => Path.Combine(EmployeeJobsTests.get<string>(export, "pathToFileDBF"), t + ".dbf")).ToArray();
                             Array.ForEach(templates, File.Delete);
                             List<string> shown = pressAndAnswer(export);
                             Assert.All(templates, t => Assert.True(File.Exists(t), t));
@@ -261,8 +256,8 @@ namespace TalnovioWC.Tests
                         // the copied template, renamed, and the dBASE driver's failure in its message.
                         using (Form export = new Talnovio.WC.Reports._DFExportToDbf.FormForReport1DfExportToDbf(df.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDf.ToString(), "1DF"))
                         {
-                            field<TextBox>(export, "txtBoxDPACode").Text = "2650";
-                            string file = Path.Combine(field<string>(export, "pathToFileDBF"), "DA265001." + (month.Month + 2) / 3);
+                            EmployeeJobsTests.get<TextBox>(export, "txtBoxDPACode").Text = "2650";
+                            string file = Path.Combine(EmployeeJobsTests.get<string>(export, "pathToFileDBF"), "DA265001." + (month.Month + 2) / 3);
                             File.Delete(file);
                             string shown = pressAndAnswer(export).Single();
                             Assert.True(File.Exists(file), file);
