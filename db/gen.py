@@ -1645,9 +1645,9 @@ def wc_tables():
                                                     D('SUMMONTHONLEAVE%d' % i, 'Сума за місяць %d' % i, vis=0),
                                                     I('COUNTDAYSMONTHONLEAVE%d' % i, 'Днів у місяці %d' % i, vis=0))],
                 order='ONLEAVE.BEGINDATEONLEAVE', doc=True))
-    ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць'), I('COUNTWORKDAYS', 'Робочих днів'),
-                                I('COUNTCALENDARDAYS', 'Календарних днів'), D('SUMNAK', 'Нараховано'),
-                                D('INDEXATION', 'Індексація'), D('SUMITOG', 'Разом')],
+    ts.append(T('ONLEAVECALC', [DT('DATENAK', 'Місяць', 'datenakDTxtBox'), I('COUNTWORKDAYS', 'Робочих днів', 'countworkdaysTxtBox'),
+                                I('COUNTCALENDARDAYS', 'Календарних днів', 'countcalendardaysTxtBox'), D('SUMNAK', 'Нараховано', 'sumnakTxtBox'),
+                                D('INDEXATION', 'Індексація', 'indexationTxtBox'), D('SUMITOG', 'Разом', 'sumitogTxtBox')],
                 master='ONLEAVE', order='ONLEAVECALC.DATENAK'))
     ts.append(T('TARIFSDET', [DT('BEGINDATE', 'Діє з', 'begindateDTxtBox'), DT('ENDDATE', 'Діє по', 'enddateDTxtBox'),
                               D('OKLAD', 'Оклад', 'okladTxtBox'), D('OKLADT', 'Оклад (тариф)', 'okladtTxtBox')],

@@ -239,7 +239,8 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// The add windows of the sick, vacation and trip journals: the employee picked in the П.І.Б.
-        /// field (fillForeignFields, as its selection window does) is saved with the document.
+        /// field (fillForeignFields, as its selection window does) is saved with the document, and
+        /// Insert in the document's grid of earnings months opens the window of a row.
         /// </summary>
         [Theory]
         [InlineData("SICKLIST", "ID_SOTRODNIK")]
@@ -265,6 +266,8 @@ namespace TalnovioWC.Tests
                     DataRow employee = s.Open.getDataModelForTable("SOTRUDNIK").findFirstRow("ID_SOTRUDNIK", s.Ids[1].ToString(), "INTEGER");
                     ((IFillingSelected)form).fillForeignFields(employeeColumn, ref employee);
                     Assert.Equal("Коваленко Олена Петрівна", ((TextBoxWithButton.TextBoxWithButton)fio[0]).TextValue);
+                    DataModel months = ((forOneTableViewBaseForm)form).getCurWorkingDataModel();
+                    ((Form)Call(form, "createAddEditForm", months, months.InsertEmptyRow())).Dispose();
                 }
                 dm.getRow(row)["BEGINDATE" + (table == "SICKLIST" ? "SICKLIST" : table == "ONLEAVE" ? "ONLEAVE" : "BT")] = DateTime.Today;
                 FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row);
