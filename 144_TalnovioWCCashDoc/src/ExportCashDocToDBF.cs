@@ -174,10 +174,10 @@ namespace Talnovio.WC.CashDoc
                 masterTableDataModel = openSelectFunctions.getDataModelWithDependedModelsForTable("CASHDOC", tNames, idMasterTableValue);
                 DataModel dtlTableDataModel = masterTableDataModel.getDependedModel("CASHDOCDET");
 
-                ncashdoc = masterTableDataModel.getSelectedRow()["NCASHDOC"].ToString();
+                ncashdoc = masterTableDataModel.findFirstRow(masterTableDataModel.TableIdFieldName, idMasterTableValue)["NCASHDOC"].ToString();
                 // DATECASHDOC must be a non-null DateTime, or the cast throws. The short date
                 // format follows the current culture.
-                datecashdoc = ((DateTime)masterTableDataModel.getSelectedRow()["DATECASHDOC"]).ToShortDateString();
+                datecashdoc = ((DateTime)masterTableDataModel.findFirstRow(masterTableDataModel.TableIdFieldName, idMasterTableValue)["DATECASHDOC"]).ToShortDateString();
                 infoActionsLbl.Text = "Выполняется загрузка dbf";
                 infoActionsLbl.Refresh();
 

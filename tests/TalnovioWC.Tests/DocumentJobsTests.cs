@@ -144,14 +144,14 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// Платіжний документ > Експорт для банку, each format: the template shipped for it is copied
-        /// into the export folder, filled with the two lines and moved to its dated name, as
-        /// btnExport_Click does it before its message.
+        /// into the export folder, filled with the two lines and moved to its dated name by
+        /// btnExport_Click; format 4 writes the number of the exported document, not of an earlier one.
         /// </summary>
         [Theory]
         [InlineData(1, "zarpl", "NAME", "Шевченко Тарас Iванович", "AMOUNT", 1500.50)]
         [InlineData(2, "privat_z", "FAM", "Шевченко Тарас Iванович", "RLSUM", 1500.50)]
         [InlineData(3, "zarplata", "FAM", "Шевченко", "RLSUM", 1500.50)]
-        [InlineData(4, "UUU", "NK_B", "Шевченко Тарас Iванович", "SUMMA", 150050)]
+        [InlineData(4, "UUU", "NDOC", "9923", "SUMMA", 150050)]
         [InlineData(5, "ZARPL2", "CARD_ACCT", "4149499912345670", "AMOUNT", 1500.50)]
         [InlineData(6, "aval", "FIO", "Шевченко Тарас Iванович", "SUMA", 1500.50)]
         [InlineData(7, "NPL_ZP", "SBK_FIO", "Шевченко Тарас Iванович", "SBK_SUM", 1500.50)]
@@ -160,6 +160,7 @@ namespace TalnovioWC.Tests
         {
             using (Session s = new Session())
             {
+                string idEarlier = s.Scalar("insert into CASHDOC (NCASHDOC, DATECASHDOC, ID_TYPECASHDOC, MODEL_ID, USER_ID) values ('9922', '2020-01-01', 1, 0, 1) returning ID_CASHDOC").ToString();
                 string idDoc = s.Scalar("insert into CASHDOC (NCASHDOC, DATECASHDOC, ID_TYPECASHDOC, MODEL_ID, USER_ID) values ('9923', current_date, 1, 0, 1) returning ID_CASHDOC").ToString();
                 try
                 {
@@ -171,13 +172,7 @@ namespace TalnovioWC.Tests
                         string folder = ((TextBox)Field(form, "txtBoxDPAFileName")).Text;
                         foreach (string f in Directory.GetFiles(folder, "*" + name + ".dbf"))
                             File.Delete(f);
-                        Call(form, "copyEtalon");
-                        DataModel master = s.Open.getDataModelWithDependedModelsForTable("CASHDOC", new List<string> { "CASHDOCDET" }, idDoc);
-                        DataModel det = master.getDependedModel("CASHDOCDET");
-                        form.GetType().GetField("ncashdoc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "9923");
-                        form.GetType().GetField("datecashdoc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, DateTime.Today.ToShortDateString());
-                        Call(form, "cmdDarrccmmDbExport", new Label(), det);
-                        Call(form, "renameDataBase", folder);
+                        ReportJobsTests.pressAndAnswer(form);
 
                         string[] written = Directory.GetFiles(folder, "*_" + name + ".dbf");
                         Assert.Single(written);
@@ -190,7 +185,7 @@ namespace TalnovioWC.Tests
                 }
                 finally
                 {
-                    s.Exec("delete from CASHDOC where ID_CASHDOC = @P0", idDoc);
+                    s.Exec("delete from CASHDOC where ID_CASHDOC in (@P0, @P1)", idDoc, idEarlier);
                 }
             }
         }
