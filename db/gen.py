@@ -342,7 +342,7 @@ def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
 
 # The working-time schedule of the calculation month (the month of the set-up): 8 hours on
 # Monday to Friday.
-# The 1DF export names a report by its day of creation (DFMASTER.CREATEDATE); the add/edit form leaves it empty.
+# The 1DF export names a report by its day of creation (DFMASTER.CREATEDATE); the add/edit form sets it too.
 CREATEDATE_OF_DFMASTER = '''SET TERM ^ ;
 CREATE TRIGGER DFMASTER_CREATEDATE FOR DFMASTER ACTIVE BEFORE INSERT POSITION 1 AS
 BEGIN

@@ -85,6 +85,10 @@ namespace Talnovio.WC.Report.DF
 
             // The master fields bind through dataModel; detailDataModel is still null here.
             setFillingAddEditingProperies(activeRow);
+            // A new report takes its day of creation as the table's trigger gives it, so the list's
+            // row names it in the 1DF exports before the list is read again.
+            if (dataModel.getRow(activeRow)["CREATEDATE"] == DBNull.Value)
+                dataModel.getRow(activeRow)["CREATEDATE"] = DateTime.Today;
 
             // Detail rows are the DFDET rows whose ID_DFMASTER equals idMasterTable.
             this.detailDataModel = new DataModel("ID_DFMASTER", idMasterTable, "DFDET", sqlTxtsDetail,

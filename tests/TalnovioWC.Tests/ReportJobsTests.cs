@@ -106,7 +106,7 @@ namespace TalnovioWC.Tests
         /// Presses a DBF export's button and answers its message boxes; returns the texts they
         /// showed (Mono's message box keeps its text in msgbox_text).
         /// </summary>
-        private static List<string> pressAndAnswer(Form export)
+        internal static List<string> pressAndAnswer(Form export)
         {
             List<string> shown = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -278,6 +278,57 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from DFMASTER where ID_DFMASTER = @P0", idDf);
                 }
             });
+        }
+
+        /// <summary>
+        /// "!" > Експорт звіту 1ДФ в dbf > "…": a report added in the list it opens (Insert: the list's
+        /// add window, then its insert) and picked there at once is named with its day of creation.
+        /// </summary>
+        [Fact]
+        public void OneDfExportPicksAReportJustAddedInItsList()
+        {
+            ManagerConnectionSystem wc = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            string id = null;
+            try
+            {
+                using (Form owner = new Form())
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    openSelect(wc, owner, out mcs, out aSys);
+                    // As MainForm joins it: a window closing describes its model to the events manager.
+                    mcs.setManagerEventsDb(new SendQueryParam { managerEventsDb = new ManagerEventsDbSystem(ref wc) });
+                    Form export = (Form)Talnovio.WC.Reports._DFExportToDbf.FormForReport1DfExportToDbf.createWindow(new CreateReportWindowParam
+                        { reportName = "REPORT_1DF_EXPORT", managerCoordination = mcs, autorisationSys = aSys });
+                    timer.Tick += delegate
+                    {
+                        forOneTableViewBaseForm list = Application.OpenForms.OfType<Talnovio.WC.Report.DF.DFForm>().FirstOrDefault();
+                        if (list == null) return;
+                        timer.Stop();
+                        DataModel dm = list.getCurWorkingDataModel();
+                        int row = dm.InsertEmptyRow();
+                        ((Form)typeof(forOneTableViewBaseForm).GetMethod("createAddEditForm", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(list, new object[] { dm, row })).Dispose();
+                        dm.getRow(row)["DFYEAR"] = 2026;
+                        dm.getRow(row)["DFKVARTAL"] = 3;
+                        FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row);
+                        id = dm.getRow(row)["ID_DFMASTER"].ToString();
+                        dm.setIndexForSelectedRow(row);
+                        list.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    click(export, "btnPersonicDoc_Click");
+                    Assert.Equal(" за 3 кв. 2026 от " + DateTime.Today.ToShortDateString(), EmployeeJobsTests.get<TextBox>(export, "txtBoxPersonicDoc").Text);
+                    export.Dispose();
+                }
+            }
+            finally
+            {
+                if (id != null)
+                    sql(wc, "delete from DFMASTER where ID_DFMASTER = @P0", id);
+            }
         }
 
         /// <summary>
