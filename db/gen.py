@@ -866,8 +866,10 @@ def wc_tables():
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
+                # 0: the kind the quick hire (067) gives its hired workers (TYPEESV 1), taxed as kind 1;
                 # 2: the employees whose PIT Перерахунок ПДФО за рік recalculates (RecalcPnForm: ID_PENTAX 2)
-                rows=[dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
+                rows=[dict(ID_PENTAX=0, CODEPENTAX='1', NAMEPENTAX='Загальний, швидке створення картки'),
+                      dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
                       dict(ID_PENTAX=2, CODEPENTAX='2', NAMEPENTAX='З перерахунком ПДФО за рік')]))
     ts.append(T('PENSIONTAX', [D('BAR', 'Межа доходу', 'barTxtBox'),
                                F('ID_PENTAX', 'PENTAX', 'NAMEPENTAX', 'namepentaxCBox', 'Вид внеску'),
@@ -899,11 +901,13 @@ def wc_tables():
                                     'Вид страхування')],
                    # ESV charged by the employer (type 6; type 8 for persons with disabilities) on the
                    # general (501) and temporary-disability (502) bases, as calcChFromEsv asks for them;
-                   # type 19 on the general base: the advance's ESV.
-                   rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=1,
+                   # type 19 on the general base: the advance's ESV. Kind of assurance 2 (the quick hire's
+                   # employee outside the union) pays the general rates; the calculation books it as type 8.
+                   rows=[dict(ID_STAVKANFZP=i + 1, ID_TYPENFZP=typ, ID_TYPEGROUPSNU=grp, ID_TYPEASSURANCE=ta,
                               BDATE='2016-01-01', EDATE='2099-12-31', STAVKA=rate)
-                         for i, (typ, grp, rate) in enumerate([(6, 20, 0.22), (6, 21, 0.22), (8, 20, 0.0841),
-                                                               (8, 21, 0.0841), (19, 20, 0.22)])]))
+                         for i, (typ, grp, rate, ta) in enumerate([(6, 20, 0.22, 1), (6, 21, 0.22, 1), (8, 20, 0.0841, 1),
+                                                                   (8, 21, 0.0841, 1), (19, 20, 0.22, 1), (6, 20, 0.22, 2),
+                                                                   (6, 21, 0.22, 2), (19, 20, 0.22, 2)])]))
     ts.append(T('TYPEALIMTAX', [V('NTYPEALIMTAX', 10, 'Код', 'ntypealimtaxTxtBox', width=60),
                                 V('NAMETYPEALIMTAX', 200, 'Вид утримання', 'nametypealimtaxTxtBox', width=250)],
                 rows=[dict(ID_TYPEALIMTAX=1, NTYPEALIMTAX='1', NAMETYPEALIMTAX='Аліменти')]))

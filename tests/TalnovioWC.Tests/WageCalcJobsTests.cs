@@ -80,10 +80,10 @@ namespace TalnovioWC.Tests
                 sql("delete from " + t + " where ID_SOTRUDNIK = @P0", id);
         }
 
-        /// <summary>As CalcZPForm.calcSotruniksFromDep does it for each employee.</summary>
-        private void calculate(IManagerCoordinationSystem mcs, Form owner, int id)
+        /// <summary>As CalcZPForm.calcSotruniksFromDep does it for each employee; the employee tests use it too.</summary>
+        internal static void calculate(IManagerCoordinationSystem mcs, AutorisationSystem aut, Form owner, int id)
         {
-            IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+            IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, aut);
             DataSetForWageCalc ds = mcs.getSingletonDataSetForWageCalc(ref openSelect);
             List<DataSetForWageCalc.ErrorInfo> errors;
             ds.addSotrudnikForCondition(id, out errors);
@@ -126,8 +126,8 @@ namespace TalnovioWC.Tests
                 IManagerCoordinationSystem mcs = start();
                 using (Form owner = new Form())
                 {
-                    calculate(mcs, owner, id);
-                    calculate(mcs, owner, id);
+                    calculate(mcs, autorisationSys, owner, id);
+                    calculate(mcs, autorisationSys, owner, id);
                 }
                 Assert.Equal(1, Convert.ToInt32(sql("select count(*) from SALDO where ID_SOTRUDNIK = @P0 and ONDATESALDO = @P1", id, month.AddMonths(1))));
                 Assert.Equal(16100.0, Convert.ToDouble(sql("select sum(SUMKRE) from SALDO where ID_SOTRUDNIK = @P0", id)));
@@ -154,7 +154,7 @@ namespace TalnovioWC.Tests
             try
             {
                 using (Form owner = new Form())
-                    calculate(start(), owner, id);
+                    calculate(start(), autorisationSys, owner, id);
                 // The month close: the journal goes to the accumulated journal, the month moves on.
                 sql("insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, WORKDAYS, WORKHOURS, ID_SOURS, MODEL_ID, USER_ID) select ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, WORKDAYS, WORKHOURS, ID_SOURS, 0, 1 from JOURNALCALCZP where ID_SOTRUDNIK = @P0", id);
                 Assert.Equal(3000.0, Convert.ToDouble(sql("select S from JOURNALNAK where ID_SOTRUDNIK = @P0 and CODESNU = @P1", id, premiumCode)));
@@ -286,7 +286,7 @@ namespace TalnovioWC.Tests
                 }
                 Assert.Equal(month.AddDays(-1), Convert.ToDateTime(sql("select ENDDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and ID_SNU = @P1 and PROCENTVALUE = 10", id, idSnu)));
                 using (Form owner = new Form())
-                    calculate(start(), owner, id);
+                    calculate(start(), autorisationSys, owner, id);
                 Assert.Equal(4000.0, Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
             }
             finally
