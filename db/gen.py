@@ -1026,14 +1026,14 @@ def wc_tables():
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                        ID_KEKV=1, ID_SOURCEFINANCE=1),
+                        ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                    # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
                    # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
                    dict(ID_SNU=21, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                        ID_KEKV=1, ID_SOURCEFINANCE=1)]))
+                        ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1)]))
     ts.append(T('SNUDEPENDENCE', [F('ID_SNUDEP', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Залежне від')],
                 master='SNU', order='SNUDEPENDENCE.ID_SNUDEPENDENCE',
                 rows=[dict(ID_SNUDEPENDENCE=1, ID_SNU=21, ID_SNUDEP=1)]))

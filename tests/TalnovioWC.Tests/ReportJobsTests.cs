@@ -162,9 +162,9 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// The personification document's "Сформувати список" (CreateDataFromPFForm) for the month
-        /// calculated: table 6 holds the salary (SNU.ESVCHERGE) with its ESV, merged into one row
-        /// (numbered from 5000) by the sums of the month (KD_PTV summed as a number); its M.E.Doc
-        /// export then reaches the dBASE driver.
+        /// calculated: table 6 holds the salary and the one-off premium (SNU.ESVCHERGE) with their ESV,
+        /// the salary merged into one row (numbered from 5000) by the sums of the month (KD_PTV summed
+        /// as a number); its M.E.Doc export then reaches the dBASE driver.
         /// </summary>
         [Fact]
         public void PersonificationFillsTable6AndItsMeDocExportReachesTheDbaseDriver()
@@ -185,11 +185,11 @@ namespace TalnovioWC.Tests
                         DataModel pff05 = doc.getDependedModel("PFF05"), pff06 = doc.getDependedModel("PFF06"), pff07 = doc.getDependedModel("PFF07");
                         using (Form create = new Talnovio.WC.Personifdoc.CreateDataFromPFForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDoc.ToString(), ref pff05, ref pff06, ref pff07))
                             click(create, "okBtn_Click");
-                        DataRow row = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().Single();
-                        Assert.Equal(20000.0, Convert.ToDouble(row["SUM_TOTAL"]));
-                        Assert.Equal(4400.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
+                        DataRow[] lines = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().ToArray();
+                        Assert.Equal(25000.0, lines.Sum(r => Convert.ToDouble(r["SUM_TOTAL"])));
+                        Assert.Equal(5500.0, lines.Sum(r => Convert.ToDouble(r["SUM_FZP_ESV"])));
+                        DataRow row = lines.Single(r => Convert.ToInt32(r["ROWNUM"]) >= 5000);
                         Assert.Equal("Тест", row["FLN"]);
-                        Assert.True(Convert.ToInt32(row["ROWNUM"]) >= 5000);
 
                         // The document's "экспорт в dbf M.E.Doc" (142): it copies its templates again and
                         // reports each table that the configured ODBC dBASE driver (type_driver_for_dbf 1),
@@ -211,14 +211,14 @@ namespace TalnovioWC.Tests
                     foreach (string t in new[] { "PFF05", "PFF06", "PFF07", "PERSONIFDOC" })
                         sql(wc, "delete from " + t + " where ID_PERSONIFDOC = @P0", idDoc);
                 }
-            });
+            }, 5000);
         }
 
         /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
         /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
-        /// month) give the employee's income and income tax; the report has its day of creation, and
-        /// its DBF export (080) reaches the dBASE driver.
+        /// month) give the employee's income (salary and one-off premium, one income code) and income
+        /// tax; the report has its day of creation, and its DBF export (080) reaches the dBASE driver.
         /// </summary>
         [Fact]
         public void DeclarationCertificateAnd1DfAfterMonthClose()
@@ -238,8 +238,8 @@ namespace TalnovioWC.Tests
                         DataRow cert = new Talnovio.WC.Report.SpravkaForDeclaraciya2.WageTotalReport(wc, fm, "declaraciya2.rst", null, "REPORTDATASET", null, owner)
                             .getFilledDataSet().Tables["REPTABLE1"].Rows.Cast<DataRow>().Single();
                         Assert.Equal(id, cert["ID_SOTRUDNIK"]);
-                        Assert.Equal(20000.0, cert["DOHOD"]);
-                        Assert.Equal(3600.0, cert["PN"]);
+                        Assert.Equal(25000.0, cert["DOHOD"]);
+                        Assert.Equal(4500.0, cert["PN"]);
 
                         IManagerCoordinationSystem mcs;
                         AutorisationSystem aSys;
@@ -267,8 +267,8 @@ namespace TalnovioWC.Tests
                     }
                     DataRow line = rows(wc, "select d.*, t.NTYPECODESNU from DFDET d left join TYPECODESNU t on t.NTYPECODESNU = cast(d.ID_TYPEDOHOD as varchar(10)) where d.ID_DFMASTER = @P0 and d.INN = '9990000002'", idDf)
                         .Rows.Cast<DataRow>().Single();
-                    Assert.Equal(20000.0, Convert.ToDouble(line["SUMDOHOD"]));
-                    Assert.Equal(3600.0, Convert.ToDouble(line["SUMNALOG"]));
+                    Assert.Equal(25000.0, Convert.ToDouble(line["SUMDOHOD"]));
+                    Assert.Equal(4500.0, Convert.ToDouble(line["SUMNALOG"]));
                     Assert.Equal("101", line["NTYPECODESNU"]);
                     Assert.Equal(DateTime.Today, (DateTime)sql(wc, "select CREATEDATE from DFMASTER where ID_DFMASTER = @P0", idDf));
                 }
@@ -277,7 +277,7 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from DFDET where ID_DFMASTER = @P0", idDf);
                     sql(wc, "delete from DFMASTER where ID_DFMASTER = @P0", idDf);
                 }
-            });
+            }, 5000);
         }
 
         /// <summary>
