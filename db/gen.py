@@ -803,8 +803,9 @@ def wc_tables():
                     # sick pay by the employer (71) and by the social insurance (72): the groups whose first
                     # code the card's sick-list window preselects
                     ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
-                    # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc)
-                    ('3', 'Разові премії та винагороди'),
+                    # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc);
+                    # 17, as 3, 13 and 20 are vacation pay to the personification (061) and the payroll report (094)
+                    ('17', 'Разові премії та винагороди'),
                     # business trips: the group whose first code the card's trip window preselects
                     ('12', 'Оплата відряджень')])]))
     ts.append(T('TYPEOPERATIONDIV', [V('NTYPEOPERATIONDIV', 10, 'Код', 'ntypeoperationdivTxtBox', notnull=1, width=60),

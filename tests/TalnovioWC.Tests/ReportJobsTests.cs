@@ -186,9 +186,10 @@ namespace TalnovioWC.Tests
                         using (Form create = new Talnovio.WC.Personifdoc.CreateDataFromPFForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDoc.ToString(), ref pff05, ref pff06, ref pff07))
                             click(create, "okBtn_Click");
                         DataRow[] lines = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().ToArray();
-                        Assert.Equal(25000.0, lines.Sum(r => Convert.ToDouble(r["SUM_TOTAL"])));
-                        Assert.Equal(5500.0, lines.Sum(r => Convert.ToDouble(r["SUM_FZP_ESV"])));
-                        DataRow row = lines.Single(r => Convert.ToInt32(r["ROWNUM"]) >= 5000);
+                        // The one-off premium is pay of the salary's row, not vacation pay (PAY_TP 10).
+                        DataRow row = Assert.Single(lines);
+                        Assert.Equal(25000.0, Convert.ToDouble(row["SUM_TOTAL"]));
+                        Assert.Equal(5500.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
                         Assert.Equal("Тест", row["FLN"]);
 
                         // The document's "экспорт в dbf M.E.Doc" (142): it copies its templates again and
