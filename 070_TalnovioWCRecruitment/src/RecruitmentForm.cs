@@ -474,6 +474,9 @@ namespace Talnovio.WC.Recruitment
             dr["ID_SOTRUDNIK"] = dmExperience.IdMainTable;
             dr["ID_TYPEEXPERIENCE"] = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref nametypeexperienceTxtBox, "ID_TYPEEXPERIENCE");
             dr["BEGINDATEEXPERIENCE"] = beginDateExperience.ToShortDateString();
+            dr["Y"] = 0;
+            dr["M"] = 0;
+            dr["D"] = 0;
             dr["USER_ID"] = 1;
             dr["MODEL_ID"] = 1;
             dmExperience.UpdateData(UpdateType.INSERT);
