@@ -371,10 +371,9 @@ namespace Talnovio.WC.PersentRecount
                 percent = 0;
                 oldpersent = 0;
                 havePercent = 0;
-                // If no rate gets closed this stays default(DateTime), so a new rate and
-                // CHANGINGDATE start the day after DateTime.MinValue. With several closed rates,
-                // the last one processed sets the start.
-                endDateCHNews = default(DateTime);
+                // If no rate gets closed, a new rate and CHANGINGDATE start at the recalc date.
+                // With several closed rates, the last one processed sets the start.
+                endDateCHNews = curdate.Date.AddDays(-1);
 
                 CH = dSPercentRecount.Tables["CONSTANTCH"];
 
