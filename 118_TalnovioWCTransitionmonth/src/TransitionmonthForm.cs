@@ -174,8 +174,10 @@ namespace Talnovio.WC.Transitionmonth
             infoLbl.Refresh();
             this.Refresh();
             MessageBox.Show("Перехід на новий розрахунковий місяць виконано! Перезапуск програми!!!");
-            // A new instance starts and this process ends (under Mono Restart leaves it running).
-            Application.Restart();
+            // A new instance starts and this process ends. Mono's Application.Restart first closes and
+            // disposes every window (Application.Exit), which throws while this dialog is open over the
+            // main window and its list windows, and then starts nothing.
+            System.Diagnostics.Process.Start(Application.ExecutablePath);
             Environment.Exit(0);
         }
 
