@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.CodeDom.Compiler;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
@@ -12,7 +15,10 @@ using Talnovio.ManagerCoordination;
 using Talnovio.OneTableViewBaseForms;
 using Talnovio.WC.PersentRecount;
 using Talnovio.WC.RecalcPN;
+using Talnovio.WC.Recruitment;
 using Talnovio.WC.Tabelhh;
+using Talnovio.WC.Transitionmonth;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace TalnovioWC.Tests
@@ -215,6 +221,95 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The month close ends as it says: this process ends and the program starts again. The close
+        /// runs in a process of its own (a program that calls monthCloseProcess), since it ends the
+        /// process it runs in; the program it starts again is that one, which then only says so.
+        /// </summary>
+        [Fact]
+        public void MonthCloseEndsTheProcessAndStartsTheProgramAgain()
+        {
+            DateTime month = curMonth();
+            object docFrom = sql("select BCURDATEDOC from CURDATEDOC"), docTo = sql("select ECURDATEDOC from CURDATEDOC");
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            CompilerParameters program = new CompilerParameters(new[] { "System.dll", typeof(WageCalcJobsTests).Assembly.Location }, Path.Combine(dir, "MonthClose.exe"));
+            program.GenerateExecutable = true;
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(program,
+                "static class P { static void Main() { TalnovioWC.Tests.WageCalcJobsTests.monthCloseProcess(); } }").Errors);
+            ProcessStartInfo start = new ProcessStartInfo(program.OutputAssembly);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = start.RedirectStandardError = true;
+            start.WorkingDirectory = dir;
+            string note = Path.Combine(Path.GetTempPath(), "monthclose-" + Guid.NewGuid());
+            start.EnvironmentVariables["MONTHCLOSE_NOTE"] = note;
+            Process close = Process.Start(start);
+            close.BeginOutputReadLine();
+            close.BeginErrorReadLine();
+            try
+            {
+                Assert.True(close.WaitForExit(120000), "the process of the close window did not end");
+                Assert.Equal(0, close.ExitCode);
+                for (int i = 0; i < 300 && File.ReadAllText(note) != "started again"; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal("started again", File.ReadAllText(note));
+                Assert.Equal(new DateTime(2099, 1, 1), curMonth());
+            }
+            finally
+            {
+                if (!close.HasExited)
+                    close.Kill();
+                sql("update CURDATECALCZP set DCURDATECALCZP = @P0", month);
+                sql("update CURDATEDOC set BCURDATEDOC = @P0, ECURDATEDOC = @P1", docFrom, docTo);
+                sql("delete from TABEL where DATEGRAPH = '2099-01-01'");
+                File.Delete(note);
+            }
+        }
+
+        /// <summary>
+        /// The process of MonthCloseEndsTheProcessAndStartsTheProgramAgain: the main window with a
+        /// directory list open in it (an owned MDI child, as MainForm opens them) and the close window
+        /// over them as MainForm.openSelectedReportWindow shows it, where the close to 01.2099 runs and
+        /// its message is answered. Started again by the close, it only notes that.
+        /// </summary>
+        public static void monthCloseProcess()
+        {
+            string note = Environment.GetEnvironmentVariable("MONTHCLOSE_NOTE");
+            if (File.Exists(note))
+            {
+                File.WriteAllText(note, "started again");
+                return;
+            }
+            File.WriteAllText(note, "closing");
+            AutorisationSystem aut;
+            IManagerCoordinationSystem mcs = RegistryWindowsTests.startAsMainForm(out aut);
+            Form main = new Form();
+            main.IsMdiContainer = true;
+            main.Shown += delegate
+            {
+                new DefaultIOpenSelectRelease(main, mcs, aut).openSelectedWindowAsChildToEdit("GRAPH");
+                CreateReportWindowParam param = new CreateReportWindowParam();
+                param.autorisationSys = aut;
+                param.managerCoordination = mcs;
+                param.reportName = TransitionmonthForm.REPORTNAME;
+                Form close = (Form)mcs.createReportWindow(param);
+                close.Shown += delegate
+                {
+                    Timer answer = new Timer();
+                    answer.Tick += delegate
+                    {
+                        foreach (Form form in new ArrayList(Application.OpenForms))
+                            if (form.Modal && form != close)
+                                form.DialogResult = DialogResult.OK;
+                    };
+                    answer.Start();
+                    typeof(TransitionmonthForm).GetMethod("closeCurPeriodCalcZP", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(close, new object[] { new DateTime(2099, 1, 1) });
+                };
+                close.ShowDialog();
+            };
+            Application.Run(main);
+        }
+
+        /// <summary>
         /// Перерахунок ПДФО за рік (RecalcPnForm.calcSotruniksFromDep for all departments) takes the
         /// employee of pension-tax type 2 and leaves the one of type 1.
         /// </summary>
@@ -292,6 +387,60 @@ namespace TalnovioWC.Tests
             finally
             {
                 removeEmployee(id);
+            }
+        }
+
+        /// <summary>
+        /// Перерахунок вислуги років for an employee hired with the toolbar's Прийом співробітника
+        /// (RecruitmentForm.applyAction, its service 4 years before the month) who has no allowance
+        /// yet: the recount reads the hire's service record and gives the first 10 % from the
+        /// recount date; the month's calculation then accrues it.
+        /// </summary>
+        [Fact]
+        public void SeniorityRecountGivesAHiredEmployeeTheFirstAllowance()
+        {
+            DateTime month = curMonth();
+            object idType = sql("select ID_TYPEEXPERIENCE from TYPEEXPERIENCE where NAMETYPEEXPERIENCE = 'Вислуга років'");
+            IManagerCoordinationSystem mcs = start();
+            CreateReportWindowParam param = new CreateReportWindowParam();
+            param.autorisationSys = autorisationSys;
+            param.managerCoordination = mcs;
+            param.reportName = RecruitmentForm.REPORTNAME;
+            int id = 0;
+            try
+            {
+                using (Form hire = (Form)mcs.createReportWindow(param))
+                {
+                    hire.Show();
+                    foreach (FieldInfo box in typeof(RecruitmentForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                        if (box.FieldType == typeof(ComboBox))
+                            ((ComboBox)box.GetValue(hire)).SelectedIndex = box.Name.StartsWith("nu") && box.Name != "nu1CBox" ? -1 : 0;
+                    EmployeeJobsTests.get<ComboBox>(hire, "nametypeexperienceTxtBox").SelectedValue = idType;
+                    EmployeeJobsTests.get<ComboBox>(hire, "nu1CBox").SelectedValue = 1;
+                    EmployeeJobsTests.get<TextBox>(hire, "summa1TxtBox").Text = "20000";
+                    EmployeeJobsTests.get<TextBox>(hire, "fioTxtBox").Text = "Тест 9987";
+                    EmployeeJobsTests.get<TextBox>(hire, "tabnumberTxtBox").Text = "9987";
+                    EmployeeJobsTests.get<DateTextBox.DateTextBox>(hire, "begworkdateDTxtBox").TextValue = month.ToShortDateString();
+                    EmployeeJobsTests.get<DateTextBox.DateTextBox>(hire, "begindateexperienceDTxtBox").TextValue = month.AddYears(-4).ToShortDateString();
+                    typeof(RecruitmentForm).GetMethod("applyAction", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hire, null);
+                }
+                id = (int)sql("select ID_SOTRUDNIK from SOTRUDNIK where TABNUMBER = '9987'");
+                using (Form owner = new Form())
+                {
+                    IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, mcs, autorisationSys);
+                    DataRow row = new DataSetForPercentRecount(ref openSelect).recalc(month.AddDays(13), idType.ToString(), "all").Tables["RESULTTABLE"].Select("TABNUMBER = 9987")[0];
+                    Assert.Equal(10, Convert.ToInt32(row["NEWPERCENT"]));
+                    Assert.Equal(month.AddDays(13), Convert.ToDateTime(row["CHANGINGDATE"]));
+                }
+                Assert.Equal(month.AddDays(13), Convert.ToDateTime(sql("select BEGINDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and PROCENTVALUE = 10", id)));
+                using (Form owner = new Form())
+                    calculate(start(), owner, id);
+                Assert.Equal(2000.0, Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
+            }
+            finally
+            {
+                if (id != 0)
+                    removeEmployee(id);
             }
         }
     }
