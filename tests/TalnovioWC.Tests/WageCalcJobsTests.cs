@@ -434,7 +434,7 @@ namespace TalnovioWC.Tests
                 }
                 Assert.Equal(month.AddDays(13), Convert.ToDateTime(sql("select BEGINDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and PROCENTVALUE = 10", id)));
                 using (Form owner = new Form())
-                    calculate(start(), owner, id);
+                    calculate(start(), autorisationSys, owner, id);
                 Assert.Equal(2000.0, Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
             }
             finally
