@@ -174,10 +174,11 @@ namespace Talnovio.WC.CashDoc
                 masterTableDataModel = openSelectFunctions.getDataModelWithDependedModelsForTable("CASHDOC", tNames, idMasterTableValue);
                 DataModel dtlTableDataModel = masterTableDataModel.getDependedModel("CASHDOCDET");
 
-                ncashdoc = masterTableDataModel.findFirstRow(masterTableDataModel.TableIdFieldName, idMasterTableValue)["NCASHDOC"].ToString();
+                DataRow docRow = masterTableDataModel.findFirstRow(masterTableDataModel.TableIdFieldName, idMasterTableValue);
+                ncashdoc = docRow["NCASHDOC"].ToString();
                 // DATECASHDOC must be a non-null DateTime, or the cast throws. The short date
                 // format follows the current culture.
-                datecashdoc = ((DateTime)masterTableDataModel.findFirstRow(masterTableDataModel.TableIdFieldName, idMasterTableValue)["DATECASHDOC"]).ToShortDateString();
+                datecashdoc = ((DateTime)docRow["DATECASHDOC"]).ToShortDateString();
                 infoActionsLbl.Text = "Выполняется загрузка dbf";
                 infoActionsLbl.Refresh();
 
