@@ -343,6 +343,7 @@ namespace Talnovio.WC.Report.DF
             // 
             // typedfreportCBox
             // 
+            this.typedfreportCBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.typedfreportCBox.Location = new System.Drawing.Point(164, 38);
             this.typedfreportCBox.Name = "typedfreportCBox";
             this.typedfreportCBox.Size = new System.Drawing.Size(150, 24);

@@ -283,7 +283,8 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// "!" > Експорт звіту 1ДФ в dbf > "…": a report added in the list it opens (Insert: the list's
-        /// add window, then its insert) and picked there at once is named with its day of creation.
+        /// add window, where "Тип отчета" is shown and "Звітний" chosen, then its insert) and picked
+        /// there at once is named with its type and its day of creation.
         /// </summary>
         [Fact]
         public void OneDfExportPicksAReportJustAddedInItsList()
@@ -291,6 +292,7 @@ namespace TalnovioWC.Tests
             ManagerConnectionSystem wc = new ManagerConnectionSystem();
             ManagerConnectionSystem.ConfigManagerConnection(ref wc);
             string id = null;
+            bool drawn = false;
             try
             {
                 using (Form owner = new Form())
@@ -310,8 +312,17 @@ namespace TalnovioWC.Tests
                         timer.Stop();
                         DataModel dm = list.getCurWorkingDataModel();
                         int row = dm.InsertEmptyRow();
-                        ((Form)typeof(forOneTableViewBaseForm).GetMethod("createAddEditForm", BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Invoke(list, new object[] { dm, row })).Dispose();
+                        using (Form add = (Form)typeof(forOneTableViewBaseForm).GetMethod("createAddEditForm", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(list, new object[] { dm, row }))
+                        {
+                            add.Show();
+                            ExtendedComboBox.ExtendedComboBox type = EmployeeJobsTests.get<ExtendedComboBox.ExtendedComboBox>(add, "typedfreportCBox");
+                            drawn = type.Visible && type.Height > 0;
+                            type.getComboBox().SelectedIndex = type.getComboBox().FindStringExact("Звітний");
+                            // Leaving the box writes its bindings to the row.
+                            foreach (Binding b in type.DataBindings)
+                                b.WriteValue();
+                        }
                         dm.getRow(row)["DFYEAR"] = 2026;
                         dm.getRow(row)["DFKVARTAL"] = 3;
                         FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row);
@@ -321,7 +332,9 @@ namespace TalnovioWC.Tests
                     };
                     timer.Start();
                     click(export, "btnPersonicDoc_Click");
-                    Assert.Equal(" за 3 кв. 2026 от " + DateTime.Today.ToShortDateString(), EmployeeJobsTests.get<TextBox>(export, "txtBoxPersonicDoc").Text);
+                    Assert.True(drawn, "Тип отчета is not drawn");
+                    Assert.Equal("Звітний за 3 кв. 2026 от " + DateTime.Today.ToShortDateString(), EmployeeJobsTests.get<TextBox>(export, "txtBoxPersonicDoc").Text);
+                    Assert.Equal("Звітний", sql(wc, "select t.NAMETYPEDFREPORT from DFMASTER d join TYPEDFREPORT t on t.ID_TYPEDFREPORT = d.ID_TYPEDFREPORT where d.ID_DFMASTER = @P0", id));
                     export.Dispose();
                 }
             }
