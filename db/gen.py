@@ -1198,7 +1198,7 @@ def wc_tables():
     # ID_GRAPH of an employee, a constant accrual and a timesheet names the kind of schedule
     # (TYPEGRAPH); GRAPH holds its norms per month (ID_TYPEGRAPH, DATAGRAPH), as WageCalc reads them.
     ts.append(T('SOTRUDNIK', [
-        V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', notnull=1, width=60),
+        I('TABNUMBER', 'Таб. номер', 'tabnumberTxtBox', notnull=1, width=60),
         V('FIO', 200, 'П.І.Б.', 'fioTxtBox', notnull=1, width=250),
         V('REPFIO', 200, 'П.І.Б. у родовому', 'repfioTxtBox', vis=0),
         V('IDCODE', 10, 'ІПН', 'idcodeTxtBox'),
@@ -1774,13 +1774,13 @@ def wc_tables():
                             D('NIGHTHOURS', 'Нічні', 'nighthoursTxtBox'), D('HOLIDAYHOURS', 'Святкові', 'holidayhoursTxtBox')],
                 view_of='TABEL', order='TABELHH.DATEGRAPH', more=[sotr, sotrdep]))
     emp = ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])
-    ts.append(T('SOTRFOREDITAVANS', [V('TABNUMBER', 10, 'Таб. номер', width=60),
+    ts.append(T('SOTRFOREDITAVANS', [I('TABNUMBER', 'Таб. номер', width=60),
                                      V('FIO', 200, 'П.І.Б.', 'fioTxtBox', width=250),
                                      F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
                                      D('AVANCEPROC', 'Аванс, %', 'avanceprocTxtBox'),
                                      D('AVANCESUM', 'Аванс, сума', 'avancesumTxtBox')],
                 view_of='SOTRUDNIK', order='SOTRFOREDITAVANS.TABNUMBER', more=[emp]))
-    ts.append(T('SOTRUDNIKENDWORK', [V('TABNUMBER', 10, 'Таб. номер', 'tabnumberTxtBox', width=60),
+    ts.append(T('SOTRUDNIKENDWORK', [I('TABNUMBER', 'Таб. номер', 'tabnumberTxtBox', width=60),
                                      V('FIO', 200, 'П.І.Б.', 'fioTxtBox', width=250),
                                      F('ID_DEPARTMANTS', 'DEPARTMANTS', 'NAMEDEP', cap='Підрозділ'),
                                      DT('ENDWORKDATE', 'Звільнений'),
