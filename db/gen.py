@@ -341,7 +341,7 @@ def rate(name, extra=(), rows=(), date_comp=('bdateDTxtBox', 'edateDTxtBox')):
 
 
 # The working-time schedule of the calculation month (the month of the set-up): 8 hours on
-# Monday to Friday.
+# Monday to Friday, the day off "В" on the weekend (the codes that the norm window counts).
 # The 1DF export names a report by its day of creation (DFMASTER.CREATEDATE); the add/edit form sets it too.
 CREATEDATE_OF_DFMASTER = '''SET TERM ^ ;
 CREATE TRIGGER DFMASTER_CREATEDATE FOR DFMASTER ACTIVE BEFORE INSERT POSITION 1 AS
@@ -370,7 +370,7 @@ BEGIN
       h = 8;
       days = days + 1;
     END
-    EXECUTE STATEMENT ('UPDATE GRAPH SET D' || n || ' = ' || h || ' WHERE ID_GRAPH = 1');
+    EXECUTE STATEMENT ('UPDATE GRAPH SET D' || n || ' = ? WHERE ID_GRAPH = 1') (IIF(h = 0, 'В', CAST(h AS VARCHAR(5))));
     d = d + 1;
     n = n + 1;
   END
@@ -1048,7 +1048,7 @@ def wc_tables():
                           I('AMOUNTWORKDAYS', 'Робочих днів', 'amountworkdaysTxtBox', width=60),
                           D('AMOUNTWORKHOURS', 'Робочих годин', 'amountworkhoursTxtBox', width=60),
                           I('AMOUNTCALENDARDAYS', 'Календарних днів', 'amountcalendardaysTxtBox', width=60)]
-                + [D('D%d' % d, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
+                + [V('D%d' % d, 5, str(d), 'd%dTxtBox' % d, width=30) for d in range(1, 32)],
                 order='GRAPH.DATAGRAPH', extra=GRAPH_OF_MONTH,
                 more=[('TYPEGRAPH', None, [V('NAMETYPEGRAPH', 200, 'Вид графіка', width=200)])]))
     ts.append(T('DEPARTMANTS', [I('CODEDEP', 'Код', 'codeDepTxtBox', width=60),

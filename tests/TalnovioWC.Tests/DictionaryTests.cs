@@ -155,6 +155,26 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>Довідники > Норми робочого часу: January 2027 typed as 8 on working days and "В" on
+        /// the weekend is counted by the norm window and saved with 21 work days, 168 hours and 31
+        /// calendar days.</summary>
+        [Fact]
+        public void NormWithDaysOffIsSavedWithItsTotals()
+        {
+            withRows(new[] { "insert into GRAPH (ID_GRAPH, ID_TYPEGRAPH, DATAGRAPH, MODEL_ID, USER_ID) values (9901, 1, '2027-01-01', 0, 1)" },
+                new[] { "delete from GRAPH where ID_GRAPH = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "GRAPH");
+                int row = rowOf(dm, "ID_GRAPH", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Graph.GraphAddEditForm(dm, row, mcs), form =>
+                {
+                    for (int d = 1; d <= 31; d++)
+                        form.Controls.Find("d" + d + "TxtBox", true)[0].Text = new DateTime(2027, 1, d).DayOfWeek == DayOfWeek.Saturday || new DateTime(2027, 1, d).DayOfWeek == DayOfWeek.Sunday ? "В" : "8";
+                });
+                Assert.Equal("21 168 31", scalar("select AMOUNTWORKDAYS || ' ' || cast(AMOUNTWORKHOURS as integer) || ' ' || AMOUNTCALENDARDAYS from GRAPH where ID_GRAPH = 9901"));
+            });
+        }
+
         /// <summary>The Табель № box and its filter button of the advance and one-off lists.</summary>
         [Theory]
         [InlineData("SOTRFOREDITAVANS")]
