@@ -784,11 +784,13 @@ def wc_tables():
                                  V('NAMETYPEGROUPSNU', 200, 'Група нарахувань', 'nametypegroupsnuTxtBox', width=250)],
                 order='TYPEGROUPSNU.NTYPEGROUPSNU',
                 # The codes the calculation tests (WageCalc, DataSetForWageCalc.getTypeHosoperationFromTypeGroupCodesnu):
-                # 0..50 accruals (8: of the previous month, 25: vacation pay), 101.. deductions, 111/112
-                # payments, 121.. employer's contributions; each names a column of SOURCEFINANCE.
+                # 0..50 accruals (8: of the previous month, 3: vacation pay, which the personification (061),
+                # the payroll report (094) and the recalculation read as such; 25 would be the minimum-wage
+                # top-up, CalcMinZP), 101.. deductions, 111/112 payments, 121.. employer's contributions; each
+                # names a column of SOURCEFINANCE.
                 rows=[dict(ID_TYPEGROUPSNU=i + 1, NTYPEGROUPSNU=n, NAMETYPEGROUPSNU=name) for i, (n, name) in enumerate([
                     ('1', 'Основна заробітна плата'), ('8', 'Нарахування за попередній місяць'),
-                    ('25', 'Відпускні'), ('101', 'Податок на доходи фізичних осіб'), ('102', 'Пенсійний внесок'),
+                    ('3', 'Відпускні'), ('101', 'Податок на доходи фізичних осіб'), ('102', 'Пенсійний внесок'),
                     ('103', 'Внесок на випадок безробіття'), ('104', 'Внесок на соціальне страхування'),
                     ('105', 'Профспілкові внески'), ('106', 'Єдиний соціальний внесок (утримання)'),
                     ('109', 'Військовий збір'), ('111', 'Виплата через касу'), ('112', 'Виплата через банк'),
@@ -1009,7 +1011,7 @@ def wc_tables():
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                        ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name in [(17003, '2310', 'Відпускні за поточний місяць'),
                                               (17033, '2311', 'Відпускні за наступні місяці'),
                                               (17004, '2320', 'Компенсація за невикористану відпустку')]]
@@ -1019,7 +1021,7 @@ def wc_tables():
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
-                        ID_KEKV=1, ID_SOURCEFINANCE=1)
+                        ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1)
                    for id_snu, code, name, grp in [(16902, '6902', 'Лікарняні за рахунок роботодавця', 24),
                                                    (16901, '6901', 'Лікарняні за рахунок ФСС', 25),
                                                    (12120, '2120', 'Оплата за час відрядження', 27)]]
@@ -1029,8 +1031,9 @@ def wc_tables():
                         BISINES_TRIP='0', INDEXATION='0', MINWAGES='0', SOCPRIVILEGE='1', RASPODILSOURCE='0',
                         ESVCHERGE=1, TYPEDOHOD='1', ID_KEKV=1, ID_SOURCEFINANCE=1),
                    # the seniority allowance, a percent of the salary (SNUDEPENDENCE) that Перерахунок вислуги
-                   # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2)
-                   dict(ID_SNU=21, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=2,
+                   # років sets by the bands of its kind of service length (TYPEEXPERIENCE 2); its base, the 2010
+                   # amount, is already for the days worked, so worked days are divided by worked days (DIVIDE 4)
+                   dict(ID_SNU=21, CODESNU='2200', NAMESNU='Надбавка за вислугу років', GROUPSNU=1, MULTIPLY=2, DIVIDE=4,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='1', HOSPITALCALC='1', HELPCALC='0',
                         BISINES_TRIP='1', INDEXATION='1', MINWAGES='1', SOCPRIVILEGE='1', RASPODILSOURCE='0',

@@ -74,8 +74,9 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>Runs the calculation of a new employee in a new department, with a one-off premium
-        /// (code 2110) of the month when premium is not 0, then check(wc, idDep, id, month).</summary>
-        internal static void WithCalculatedEmployee(Action<ManagerConnectionSystem, int, int, DateTime> check, double premium = 0)
+        /// (code 2110), vacation pay (2310) and sick pay (6902) of the month when they are not 0, then
+        /// check(wc, idDep, id, month).</summary>
+        internal static void WithCalculatedEmployee(Action<ManagerConnectionSystem, int, int, DateTime> check, double premium = 0, double vacation = 0, double sick = 0)
         {
             TestSettings.EnsureConfigBesideExecutable();
             ArrayList error = new ArrayList();
@@ -100,11 +101,14 @@ namespace TalnovioWC.Tests
                     FbCommand ch = new FbCommand("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@ID, 1, '2020-01-01', '2099-12-31', 20000, 0, 1, 1, 1, 0, 1)", c, tr);
                     ch.Parameters.AddWithValue("@ID", id);
                     ch.ExecuteNonQuery();
-                    if (premium != 0)
+                    foreach (double[] one in new[] { new[] { 2110, premium }, new[] { 2310, vacation }, new[] { 6902, sick } })
                     {
-                        FbCommand once = new FbCommand("insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) select @ID, s.ID_SNU, c.DCURDATECALCZP, @S, 0, 0, 0, 1, 1, 0, 1 from SNU s, CURDATECALCZP c where s.CODESNU = 2110", c, tr);
+                        if (one[1] == 0)
+                            continue;
+                        FbCommand once = new FbCommand("insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) select @ID, s.ID_SNU, c.DCURDATECALCZP, @S, 0, 0, 0, 1, 1, 0, 1 from SNU s, CURDATECALCZP c where s.CODESNU = @C", c, tr);
                         once.Parameters.AddWithValue("@ID", id);
-                        once.Parameters.AddWithValue("@S", premium);
+                        once.Parameters.AddWithValue("@S", one[1]);
+                        once.Parameters.AddWithValue("@C", (int)one[0]);
                         once.ExecuteNonQuery();
                     }
                     FbCommand tb = new FbCommand("insert into TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS, MODEL_ID, USER_ID) select @ID, 1, c.DCURDATECALCZP, g.AMOUNTWORKDAYS, g.AMOUNTWORKHOURS, 0, 0, 0, 1 from CURDATECALCZP c join GRAPH g on g.ID_TYPEGRAPH = 1 and g.DATAGRAPH = c.DCURDATECALCZP", c, tr);

@@ -164,7 +164,8 @@ namespace TalnovioWC.Tests
         /// The personification document's "Сформувати список" (CreateDataFromPFForm) for the month
         /// calculated: table 6 holds the salary and the one-off premium (SNU.ESVCHERGE) with their ESV,
         /// the salary merged into one row (numbered from 5000) by the sums of the month (KD_PTV summed
-        /// as a number); its M.E.Doc export then reaches the dBASE driver.
+        /// as a number), the vacation pay in a row of its own (PAY_TP 10) and the sick pay in one of
+        /// ZO 29, their ESV adding up to that of the month; its M.E.Doc export then reaches the dBASE driver.
         /// </summary>
         [Fact]
         public void PersonificationFillsTable6AndItsMeDocExportReachesTheDbaseDriver()
@@ -187,9 +188,12 @@ namespace TalnovioWC.Tests
                             click(create, "okBtn_Click");
                         DataRow[] lines = rows(wc, "select * from PFF06 where ID_PERSONIFDOC = @P0 and NUMIDENT = '9990000001'", idDoc).Rows.Cast<DataRow>().ToArray();
                         // The one-off premium is pay of the salary's row, not vacation pay (PAY_TP 10).
-                        DataRow row = Assert.Single(lines);
+                        DataRow row = lines.Single(l => l["PAY_TP"].ToString() == "0" && l["ZO"].ToString() == "1");
                         Assert.Equal(25000.0, Convert.ToDouble(row["SUM_TOTAL"]));
-                        Assert.Equal(5500.0, Convert.ToDouble(row["SUM_FZP_ESV"]));
+                        Assert.Equal(3000.0, Convert.ToDouble(lines.Single(l => l["PAY_TP"].ToString() == "10")["SUM_TOTAL"]));
+                        Assert.Equal(2000.0, Convert.ToDouble(lines.Single(l => l["ZO"].ToString() == "29")["SUM_TOTAL"]));
+                        Assert.Equal(3, lines.Length);
+                        Assert.Equal(0.22 * 30000, lines.Sum(l => Convert.ToDouble(l["SUM_FZP_ESV"])), 2);
                         Assert.Equal("Тест", row["FLN"]);
 
                         // The document's "экспорт в dbf M.E.Doc" (142): it copies its templates again and
@@ -212,14 +216,15 @@ namespace TalnovioWC.Tests
                     foreach (string t in new[] { "PFF05", "PFF06", "PFF07", "PERSONIFDOC" })
                         sql(wc, "delete from " + t + " where ID_PERSONIFDOC = @P0", idDoc);
                 }
-            }, 5000);
+            }, 5000, 3000, 2000);
         }
 
         /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
         /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
-        /// month) give the employee's income (salary and one-off premium, one income code) and income
-        /// tax; the report has its day of creation, and its DBF export (080) reaches the dBASE driver.
+        /// month) give the employee's income (salary, one-off premium, vacation and sick pay, one income
+        /// code) and income tax; the report has its day of creation, and its DBF export (080) reaches
+        /// the dBASE driver.
         /// </summary>
         [Fact]
         public void DeclarationCertificateAnd1DfAfterMonthClose()
@@ -239,8 +244,8 @@ namespace TalnovioWC.Tests
                         DataRow cert = new Talnovio.WC.Report.SpravkaForDeclaraciya2.WageTotalReport(wc, fm, "declaraciya2.rst", null, "REPORTDATASET", null, owner)
                             .getFilledDataSet().Tables["REPTABLE1"].Rows.Cast<DataRow>().Single();
                         Assert.Equal(id, cert["ID_SOTRUDNIK"]);
-                        Assert.Equal(25000.0, cert["DOHOD"]);
-                        Assert.Equal(4500.0, cert["PN"]);
+                        Assert.Equal(30000.0, cert["DOHOD"]);
+                        Assert.Equal(5400.0, cert["PN"]);
 
                         IManagerCoordinationSystem mcs;
                         AutorisationSystem aSys;
@@ -268,8 +273,8 @@ namespace TalnovioWC.Tests
                     }
                     DataRow line = rows(wc, "select d.*, t.NTYPECODESNU from DFDET d left join TYPECODESNU t on t.NTYPECODESNU = cast(d.ID_TYPEDOHOD as varchar(10)) where d.ID_DFMASTER = @P0 and d.INN = '9990000002'", idDf)
                         .Rows.Cast<DataRow>().Single();
-                    Assert.Equal(25000.0, Convert.ToDouble(line["SUMDOHOD"]));
-                    Assert.Equal(4500.0, Convert.ToDouble(line["SUMNALOG"]));
+                    Assert.Equal(30000.0, Convert.ToDouble(line["SUMDOHOD"]));
+                    Assert.Equal(5400.0, Convert.ToDouble(line["SUMNALOG"]));
                     Assert.Equal("101", line["NTYPECODESNU"]);
                     Assert.Equal(DateTime.Today, (DateTime)sql(wc, "select CREATEDATE from DFMASTER where ID_DFMASTER = @P0", idDf));
                 }
@@ -278,7 +283,7 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from DFDET where ID_DFMASTER = @P0", idDf);
                     sql(wc, "delete from DFMASTER where ID_DFMASTER = @P0", idDf);
                 }
-            }, 5000);
+            }, 5000, 3000, 2000);
         }
 
         /// <summary>

@@ -146,10 +146,12 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// A closed month recalculated (ReCalcZPForm.CalcZPforIdSotrudnik): a one-off premium of the
-        /// one-off group (2110) stays as accrued, one of the main-wage group (2100) is reversed.
+        /// one-off group (2110) and vacation pay (2310, group 3) stay as accrued, one of the main-wage
+        /// group (2100) is reversed.
         /// </summary>
         [Theory]
         [InlineData("2110", 0.0)]
+        [InlineData("2310", 0.0)]
         [InlineData("2100", -3000.0)]
         public void RecalculationOfAClosedMonthReversesOnlyWhatIsNotOneOff(string premiumCode, double correction)
         {
@@ -392,9 +394,10 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// Перерахунок вислуги років for an employee hired with the toolbar's Прийом співробітника
-        /// (RecruitmentForm.applyAction, its service 4 years before the month) who has no allowance
-        /// yet: the recount reads the hire's service record and gives the first 10 % from the
-        /// recount date; the month's calculation then accrues it.
+        /// (RecruitmentForm.applyAction, on the month's 8th, its service 4 years before the month) who
+        /// has no allowance yet: the recount reads the hire's service record and gives the first 10 %
+        /// from the recount date; the month's calculation then accrues it, 10 % of the salary for the
+        /// days worked.
         /// </summary>
         [Fact]
         public void SeniorityRecountGivesAHiredEmployeeTheFirstAllowance()
@@ -420,7 +423,7 @@ namespace TalnovioWC.Tests
                     EmployeeJobsTests.get<TextBox>(hire, "summa1TxtBox").Text = "20000";
                     EmployeeJobsTests.get<TextBox>(hire, "fioTxtBox").Text = "Тест 9987";
                     EmployeeJobsTests.get<TextBox>(hire, "tabnumberTxtBox").Text = "9987";
-                    EmployeeJobsTests.get<DateTextBox.DateTextBox>(hire, "begworkdateDTxtBox").TextValue = month.ToShortDateString();
+                    EmployeeJobsTests.get<DateTextBox.DateTextBox>(hire, "begworkdateDTxtBox").TextValue = month.AddDays(7).ToShortDateString();
                     EmployeeJobsTests.get<DateTextBox.DateTextBox>(hire, "begindateexperienceDTxtBox").TextValue = month.AddYears(-4).ToShortDateString();
                     typeof(RecruitmentForm).GetMethod("applyAction", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hire, null);
                 }
@@ -435,7 +438,9 @@ namespace TalnovioWC.Tests
                 Assert.Equal(month.AddDays(13), Convert.ToDateTime(sql("select BEGINDATE from CONSTANTCH where ID_SOTRUDNIK = @P0 and PROCENTVALUE = 10", id)));
                 using (Form owner = new Form())
                     calculate(start(), autorisationSys, owner, id);
-                Assert.Equal(2000.0, Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
+                double salary = Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2010'", id));
+                Assert.True(salary < 20000.0);
+                Assert.Equal(Math.Round(0.1 * salary, 2), Convert.ToDouble(sql("select sum(S) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
             }
             finally
             {
