@@ -571,9 +571,10 @@ namespace Talnovio.WC.Sotrudnik
                                 procent = "100";
                             }
                             // Each accrual appends one line to both labels, keeping the code lines
-                            // and sum lines in step.
+                            // and sum lines in step. A percent-only accrual (the seniority allowance
+                            // that Перерахунок вислуги років writes) has no sum and shows 0,00.
                             lblCodeValue.Text += dr["CODESNU"].ToString() + "\n";
-                            lblSumValue.Text += ((double)drCC[ii]["SUMAVALUE"]).ToString("0,00") + "(" +
+                            lblSumValue.Text += ((drCC[ii]["SUMAVALUE"] as double?) ?? 0).ToString("0,00") + "(" +
                                 procent + "%)\n";
                         }
                     }
