@@ -387,6 +387,7 @@ SET GENERATOR GEN_GRAPH_ID TO 1;'''
 JOURNAL_COLS = ('ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_HOZOPER, '
                 'ID_REMITTEE, ID_SOURS, ID_SOURCE, ID_KEKV, ID_TYPENFZP, NDS, POSTTAX, PUNCTUAL, AUTOREC, ID_DOC, '
                 'ID_TYPEDOC, REGISTRDATE, SUMAVALUE, RECINDICATION, MODEL_ID, USER_ID')
+DAYS = ', '.join('D%d' % i for i in range(1, 32))
 MONTH_CLOSE = '''SET TERM ^ ;
 CREATE PROCEDURE ADD_DATA_JC_TO_JN AS
 BEGIN
@@ -411,8 +412,8 @@ END^
 CREATE PROCEDURE CREATE_TABEL_FROM_DATE (DATETABEL DATE) AS
 BEGIN
   INSERT INTO TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS,
-                     VACATIONDAYS, ADMVACATIONDAYS, HOSPITALDAYS, MODEL_ID, USER_ID)
-    SELECT S.ID_SOTRUDNIK, S.ID_GRAPH, :DATETABEL, G.AMOUNTWORKDAYS, G.AMOUNTWORKHOURS, 0, 0, 0, 0, 0, 0, 1
+                     VACATIONDAYS, ADMVACATIONDAYS, HOSPITALDAYS, MODEL_ID, USER_ID, %(d)s)
+    SELECT S.ID_SOTRUDNIK, S.ID_GRAPH, :DATETABEL, G.AMOUNTWORKDAYS, G.AMOUNTWORKHOURS, 0, 0, 0, 0, 0, 0, 1, %(gd)s
     FROM SOTRUDNIK S JOIN GRAPH G ON G.ID_TYPEGRAPH = S.ID_GRAPH AND G.DATAGRAPH = :DATETABEL
     WHERE COALESCE(S.RECINDICATION, '0') <> '1'
       AND NOT EXISTS (SELECT 1 FROM TABEL T WHERE T.ID_SOTRUDNIK = S.ID_SOTRUDNIK AND T.DATEGRAPH = :DATETABEL);
@@ -421,7 +422,7 @@ CREATE PROCEDURE SET_CURDATECALCZP (DATETABEL DATE) AS
 BEGIN
   UPDATE CURDATECALCZP SET DCURDATECALCZP = :DATETABEL;
 END^
-SET TERM ; ^''' % {'c': JOURNAL_COLS}
+SET TERM ; ^''' % {'c': JOURNAL_COLS, 'd': DAYS, 'gd': 'G.' + DAYS.replace(', ', ', G.')}
 
 
 # Selectable procedures that the reports call inside their selects (database.md section 5), on
@@ -966,7 +967,7 @@ def wc_tables():
                         F('MULTIPLY', 'TYPEOPERATIONMULT', 'NAMETYPEOPERATIONMULT', 'multiCBox', 'Множник'),
                         F('DIVIDE', 'TYPEOPERATIONDIV', 'NAMETYPEOPERATIONDIV', 'divCBox', 'Дільник')]
                 + [FLAG(n, c, comp) for n, c, comp in snu_flags]
-                + [V('PUNCTUALDATE', 8, 'Пунктуальність', 'punctualdateCBox'),
+                + [V('PUNCTUALDATE', 8, 'Пунктуальність', 'punctualdateCBox', display=YESNO),
                    V('TYPEDOHOD', 10, 'Ознака доходу', 'typedohodCBox'),
                    D('ESVCHERGE', 'ЄСВ, %', 'esvchergeTxtBox'), D('PROFCHERGE', 'Профспілка, %', 'profchergeTxtBox'),
                    D('PENSIONCHERGE', 'Пенсійний, %', 'pensionchergeTxtBox'),

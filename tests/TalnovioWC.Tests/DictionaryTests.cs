@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.DataModels;
 using Talnovio.ManagerAutorisation;
+using Talnovio.ManagerConnection;
 using Talnovio.OneTableViewBaseForms;
 using Xunit;
 
@@ -172,6 +173,41 @@ namespace TalnovioWC.Tests
                         form.Controls.Find("d" + d + "TxtBox", true)[0].Text = new DateTime(2027, 1, d).DayOfWeek == DayOfWeek.Saturday || new DateTime(2027, 1, d).DayOfWeek == DayOfWeek.Sunday ? "В" : "8";
                 });
                 Assert.Equal("21 168 31", scalar("select AMOUNTWORKDAYS || ' ' || cast(AMOUNTWORKHOURS as integer) || ' ' || AMOUNTCALENDARDAYS from GRAPH where ID_GRAPH = 9901"));
+            });
+        }
+
+        /// <summary>Довідники > Види Нарахувань та Утримань: "Так" picked in "Точно по датах" of the
+        /// premium (2100) is saved as PUNCTUALDATE 1, the mark the calculation reads.</summary>
+        [Fact]
+        public void AccrualCodeMarkedExactByDatesIsSaved()
+        {
+            withRows(new string[0], new[] { "update SNU set PUNCTUALDATE = null where ID_SNU = 2" }, (mcs, aut) =>
+            {
+                // The events manager that MainForm_Load gives the coordinator; the window's closing
+                // describes its model to it.
+                SendQueryParam events = new SendQueryParam();
+                ManagerConnectionSystem connection = mcs.getManagerConnectionSystem();
+                events.managerEventsDb = new ManagerEventsDbSystem(ref connection);
+                mcs.setManagerEventsDb(events);
+                using (Form list = listWindow(mcs, aut, "SNU"))
+                {
+                    DataModel dm = ((IforOneTableViewBaseForm)list).getLeadingDataModel();
+                    int row = rowOf(dm, "ID_SNU", 2);
+                    dm.setIndexForSelectedRow(row);
+                    // As SnuForm.createAddForm opens it and editRow shows it; "Так" picked, then OK.
+                    using (Form form = new Talnovio.WC.Snu.SnuAddEditForm(dm, row, mcs, "2", false))
+                    {
+                        form.Shown += delegate
+                        {
+                            ((ComboBox)form.Controls.Find("punctualdateCBox", true)[0]).SelectedValue = "1";
+                            form.ValidateChildren();
+                            form.DialogResult = DialogResult.OK;
+                        };
+                        form.ShowDialog();
+                    }
+                    FormGlobalFunctions.applyUserUpdate(dm, DialogResult.OK, row);
+                }
+                Assert.Equal("1", scalar("select PUNCTUALDATE from SNU where ID_SNU = 2"));
             });
         }
 

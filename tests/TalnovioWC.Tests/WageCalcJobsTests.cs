@@ -193,14 +193,19 @@ namespace TalnovioWC.Tests
         /// <summary>
         /// The month close (TransitionmonthForm): an employee inserted with RECINDICATION null, as the
         /// card inserts it, counts as working (so its graph is checked for a norm), and
-        /// CREATE_TABEL_FROM_DATE gives it the new month's timesheet on its graph.
+        /// CREATE_TABEL_FROM_DATE gives it the new month's timesheet on its graph, with the norm's
+        /// day codes: a standing premium of a code marked "Точно по датах" is then paid for its work
+        /// days of that timesheet (day 1 of 21: 2100 / 21).
         /// </summary>
         [Fact]
         public void MonthCloseCreatesTimesheetsOfCardEmployees()
         {
-            DateTime next = new DateTime(2099, 1, 1);
+            DateTime next = new DateTime(2099, 1, 1), month = curMonth();
             int id = addEmployee("9983", 20000, 1);
-            sql("insert into GRAPH (ID_TYPEGRAPH, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, MODEL_ID, USER_ID) values (1, @P0, 21, 168, 0, 1)", next);
+            object punctual = sql("select PUNCTUALDATE from SNU where CODESNU = 2100");
+            sql("update SNU set PUNCTUALDATE = '1' where CODESNU = 2100");
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 2, @P1, '2099-12-31', 2100, 0, 1, 1, 0, 1)", id, next);
+            sql("insert into GRAPH (ID_TYPEGRAPH, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, D1, D2, MODEL_ID, USER_ID) values (1, @P0, 21, 168, '8', 'В', 0, 1)", next);
             try
             {
                 Assert.Equal("0", sql("select RECINDICATION from SOTRUDNIK where ID_SOTRUDNIK = @P0", id));
@@ -213,9 +218,17 @@ namespace TalnovioWC.Tests
                 tr.Commit();
                 conn.Close();
                 Assert.Equal(21, Convert.ToInt32(sql("select WORKDAYS from TABEL where ID_SOTRUDNIK = @P0 and ID_GRAPH = 1 and DATEGRAPH = @P1", id, next)));
+                Assert.Equal("8", sql("select D1 from TABEL where ID_SOTRUDNIK = @P0 and DATEGRAPH = @P1", id, next));
+                Assert.Equal("В", sql("select D2 from TABEL where ID_SOTRUDNIK = @P0 and DATEGRAPH = @P1", id, next));
+                sql("update CURDATECALCZP set DCURDATECALCZP = @P0", next);
+                using (Form owner = new Form())
+                    calculate(start(), autorisationSys, owner, id);
+                Assert.Equal(100.0, Convert.ToDouble(sql("select S from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = 2100", id)));
             }
             finally
             {
+                sql("update CURDATECALCZP set DCURDATECALCZP = @P0", month);
+                sql("update SNU set PUNCTUALDATE = @P0 where CODESNU = 2100", punctual);
                 sql("delete from TABEL where DATEGRAPH = @P0", next);
                 sql("delete from GRAPH where DATAGRAPH = @P0", next);
                 removeEmployee(id);
