@@ -129,6 +129,20 @@ namespace Talnovio.WC.Sotrudnik
         {
             selectValue("TYPEGRAPH", "ID_GRAPH");
         }
+
+        /// <summary>
+        /// The vacation, sick-list, trip and unpaid-leave windows read the row back from the
+        /// database after OK, so OK writes it (the card's Табель tab then finds it saved).
+        /// </summary>
+        public override void doBeforeCloseAction()
+        {
+            base.doBeforeCloseAction();
+            if (this.DialogResult == DialogResult.OK)
+            {
+                dataModel.setIndexForSelectedRow(activeRow);
+                dataModel.UpdateData(UpdateType.UPDATE);
+            }
+        }
         #endregion
 
         protected override void Dispose(bool disposing)
