@@ -594,9 +594,9 @@ namespace Talnovio.WC.Sotrudnik
             {
                 if (curDM.getDataSource().Tables["TABEL"].Rows.Count > 0)
                 {
-                    // Takes the ID from the first row of the TABEL table once the dialog returns
+                    // Takes the ID from the new (last) row of the TABEL table once the dialog returns
                     // OK. 0 means none was found.
-                    int.TryParse(curDM.getDataSource().Tables["TABEL"].Rows[0]["ID_TABEL"].ToString(), out id_tabel);
+                    int.TryParse(curDM.getDataSource().Tables["TABEL"].Rows[curDM.getDataSource().Tables["TABEL"].Rows.Count - 1]["ID_TABEL"].ToString(), out id_tabel);
                 }
             }
 

@@ -1498,7 +1498,7 @@ namespace Talnovio.WC.Sotrudnik
                 {
                     if (dmTabel.getDataSource().Tables["TABEL"].Rows.Count > 0)
                     {
-                        int.TryParse(dmTabel.getDataSource().Tables["TABEL"].Rows[0]["ID_TABEL"].ToString(), out id_tabel);
+                        int.TryParse(dmTabel.getDataSource().Tables["TABEL"].Rows[dmTabel.getDataSource().Tables["TABEL"].Rows.Count - 1]["ID_TABEL"].ToString(), out id_tabel);
                     }
                 }
             }

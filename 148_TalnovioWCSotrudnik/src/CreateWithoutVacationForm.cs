@@ -1310,7 +1310,7 @@ namespace Talnovio.WC.Sotrudnik
             
             dResult = createNewTabelFromSotrudnik(ref  tabelDM);
             if (dResult == DialogResult.OK && tabelDM.getDataSource().Tables["TABEL"].Rows.Count > 0)
-                int.TryParse(tabelDM.getDataSource().Tables["TABEL"].Rows[0]["ID_TABEL"].ToString(), out newTabelID);
+                int.TryParse(tabelDM.getDataSource().Tables["TABEL"].Rows[tabelDM.getDataSource().Tables["TABEL"].Rows.Count - 1]["ID_TABEL"].ToString(), out newTabelID);
             
             return newTabelID;
         }
