@@ -968,7 +968,7 @@ def wc_tables():
                         F('DIVIDE', 'TYPEOPERATIONDIV', 'NAMETYPEOPERATIONDIV', 'divCBox', 'Дільник')]
                 + [FLAG(n, c, comp) for n, c, comp in snu_flags]
                 + [V('PUNCTUALDATE', 8, 'Пунктуальність', 'punctualdateCBox', display=YESNO),
-                   V('TYPEDOHOD', 10, 'Ознака доходу', 'typedohodCBox'),
+                   F('TYPEDOHOD', 'TYPECODESNU', 'NTYPECODESNU', 'typedohodCBox', 'Ознака доходу'),
                    D('ESVCHERGE', 'ЄСВ, %', 'esvchergeTxtBox'), D('PROFCHERGE', 'Профспілка, %', 'profchergeTxtBox'),
                    D('PENSIONCHERGE', 'Пенсійний, %', 'pensionchergeTxtBox'),
                    D('SOCIALCHERGE', 'Соціальний, %', 'socialchergeTxtBox'),

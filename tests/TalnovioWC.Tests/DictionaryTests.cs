@@ -177,11 +177,13 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>Довідники > Види Нарахувань та Утримань: "Так" picked in "Точно по датах" of the
-        /// premium (2100) is saved as PUNCTUALDATE 1, the mark the calculation reads.</summary>
+        /// premium (2100) is saved as PUNCTUALDATE 1, the mark the calculation reads; "101" picked in
+        /// "Код доходу" is saved as TYPEDOHOD, the ID of that income code, which 1ДФ joins.</summary>
         [Fact]
         public void AccrualCodeMarkedExactByDatesIsSaved()
         {
-            withRows(new string[0], new[] { "update SNU set PUNCTUALDATE = null where ID_SNU = 2" }, (mcs, aut) =>
+            withRows(new[] { "update SNU set TYPEDOHOD = null where ID_SNU = 2" },
+                new[] { "update SNU set PUNCTUALDATE = null, TYPEDOHOD = 1 where ID_SNU = 2" }, (mcs, aut) =>
             {
                 // The events manager that MainForm_Load gives the coordinator; the window's closing
                 // describes its model to it.
@@ -200,6 +202,8 @@ namespace TalnovioWC.Tests
                         form.Shown += delegate
                         {
                             ((ComboBox)form.Controls.Find("punctualdateCBox", true)[0]).SelectedValue = "1";
+                            ComboBox income = (ComboBox)form.Controls.Find("typedohodCBox", true)[0];
+                            income.SelectedIndex = income.FindStringExact("101");
                             form.ValidateChildren();
                             form.DialogResult = DialogResult.OK;
                         };
@@ -208,6 +212,7 @@ namespace TalnovioWC.Tests
                     FormGlobalFunctions.applyUserUpdate(dm, DialogResult.OK, row);
                 }
                 Assert.Equal("1", scalar("select PUNCTUALDATE from SNU where ID_SNU = 2"));
+                Assert.Equal("101", scalar("select t.NTYPECODESNU from SNU s join TYPECODESNU t on t.ID_TYPECODESNU = s.TYPEDOHOD where s.ID_SNU = 2"));
             });
         }
 
