@@ -118,6 +118,62 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>A line of a 1DF report opens in its window with its values, and a sum changed there is saved.</summary>
+        [Fact]
+        public void OneDfLineWindowShowsAndSavesItsLine()
+        {
+            withRows(new[] { "insert into DFMASTER (ID_DFMASTER, DFYEAR, DFKVARTAL, DFPORCIYA, ID_TYPEDFREPORT, MODEL_ID, USER_ID) values (9901, 2099, 4, 1, 1, 0, 1)",
+                             "insert into DFDET (ID_DFDET, ID_DFMASTER, NROW, INN, FIOSOTR, SUMDOHOD, SUMNALOG, ID_TYPEDOHOD, MODEL_ID, USER_ID) values (9901, 9901, 1, '9990000045', 'Тест Рядок', 13000, 2340, 101, 0, 1)" },
+                new[] { "delete from DFDET where ID_DFMASTER = 9901", "delete from DFMASTER where ID_DFMASTER = 9901" }, (mcs, aut) =>
+            {
+                // The report's lines, as DFAddEditForm builds them.
+                ArrayList errors = null;
+                DataModel dm = new DataModel("ID_DFMASTER", "9901", "DFDET", new Talnovio.WC.Report.DF.DFDetSqlTxts(mcs.getManagerConnectionSystem(), "DFDET"),
+                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
+                dm.loadData();
+                int row = rowOf(dm, "ID_DFDET", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Report.DF.DFDetAddEditForm(dm, row, mcs), form =>
+                {
+                    Assert.Equal("9990000045", form.Controls.Find("innTxtBox", true)[0].Text);
+                    Assert.Equal("Тест Рядок", form.Controls.Find("fiosotrTxtBox", true)[0].Text);
+                    Assert.Equal("2340", form.Controls.Find("sumnalogTxtBox", true)[0].Text);
+                    Assert.Equal("101", form.Controls.Find("id_typedohodTxtBox", true)[0].Text);
+                    form.Controls.Find("sumdohodTxtBox", true)[0].Text = "13500";
+                });
+                Assert.Equal(13500.0, Convert.ToDouble(scalar("select SUMDOHOD from DFDET where ID_DFDET = 9901")));
+            });
+        }
+
+        /// <summary>A line of the personification's table 6 opens in its window with its values, and a day count changed there is saved.</summary>
+        [Fact]
+        public void PersonificationTable6LineWindowShowsAndSavesItsLine()
+        {
+            withRows(new[] { "insert into PERSONIFDOC (ID_PERSONIFDOC, NPERSONIFDOC, DATEPERSONIFDOC, MODEL_ID, USER_ID) values (9901, 'T45', '2099-12-01', 0, 1)",
+                             "insert into PFF06 (ID_PFF06, ID_PERSONIFDOC, ROWNUM, NUMIDENT, FLN, KD_PTV, SUM_TOTAL, MODEL_ID, USER_ID) values (9901, 9901, 5000, '9990000045', 'Тест', 31, 13000, 0, 1)" },
+                new[] { "delete from PFF06 where ID_PERSONIFDOC = 9901", "delete from PERSONIFDOC where ID_PERSONIFDOC = 9901" }, (mcs, aut) =>
+            {
+                // The document's table 6, as PersonifdocAddEditForm builds it.
+                ArrayList errors = null;
+                DataModel dm = new DataModel("ID_PERSONIFDOC", "9901", "PFF06", new Talnovio.WC.Personifdoc.Pff06SqlTxts(mcs.getManagerConnectionSystem(), "PFF06"),
+                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
+                dm.loadData();
+                int row = rowOf(dm, "ID_PFF06", 9901);
+                saveThroughForm(dm, row, new Talnovio.WC.Pff06.Pff06AddEditForm(dm, row, mcs), form =>
+                {
+                    Assert.Equal("9990000045", form.Controls.Find("numidentTxtBox", true)[0].Text);
+                    Assert.Equal("Тест", form.Controls.Find("flnTxtBox", true)[0].Text);
+                    Assert.Equal("13000", form.Controls.Find("sum_totalTxtBox", true)[0].Text);
+                    Assert.Equal("31", form.Controls.Find("kd_ptvTxtBox", true)[0].Text);
+                    Control days = form.Controls.Find("kd_ptvTxtBox", true)[0];
+                    days.Text = "30";
+                    // Leaving the box writes its binding to the row (the boxes before it, empty here, stop ValidateChildren).
+                    foreach (Binding b in days.DataBindings)
+                        b.WriteValue();
+                });
+                Assert.Equal(30, Convert.ToInt32(scalar("select KD_PTV from PFF06 where ID_PFF06 = 9901")));
+            });
+        }
+
         [Fact]
         public void ConstantAccrualListShowsAndSavesItsEmployeeAndSum()
         {
