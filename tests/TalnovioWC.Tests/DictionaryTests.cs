@@ -106,11 +106,7 @@ namespace TalnovioWC.Tests
                 new[] { "delete from HOLIDAYSDET where ID_HOLIDAYS = 9901", "delete from HOLIDAYS where ID_HOLIDAYS = 9901" }, (mcs, aut) =>
             {
                 // The day list of one year, as HoliidaysAddEditForm builds it.
-                ArrayList errors = null;
-                DataModel dm = new DataModel("ID_HOLIDAYS", "9901", "HOLIDAYSDET",
-                    new Talnovio.WC.Holiidays.HoliidaysDetailSqlTxts(mcs.getManagerConnectionSystem(), "HOLIDAYSDET"),
-                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
-                dm.loadData();
+                DataModel dm = model(mcs, aut, "ID_HOLIDAYS", "9901", "HOLIDAYSDET", new Talnovio.WC.Holiidays.HoliidaysDetailSqlTxts(mcs.getManagerConnectionSystem(), "HOLIDAYSDET"));
                 int row = rowOf(dm, "ID_HOLIDAYSDET", 9901);
                 saveThroughForm(dm, row, new Talnovio.WC.Holiidays.HoliidaysDetailAddEditForm(dm, row, mcs),
                     form => form.Controls.Find("aboutTxtBox", true)[0].Text = "Новий рік");
@@ -127,10 +123,7 @@ namespace TalnovioWC.Tests
                 new[] { "delete from DFDET where ID_DFMASTER = 9901", "delete from DFMASTER where ID_DFMASTER = 9901" }, (mcs, aut) =>
             {
                 // The report's lines, as DFAddEditForm builds them.
-                ArrayList errors = null;
-                DataModel dm = new DataModel("ID_DFMASTER", "9901", "DFDET", new Talnovio.WC.Report.DF.DFDetSqlTxts(mcs.getManagerConnectionSystem(), "DFDET"),
-                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
-                dm.loadData();
+                DataModel dm = model(mcs, aut, "ID_DFMASTER", "9901", "DFDET", new Talnovio.WC.Report.DF.DFDetSqlTxts(mcs.getManagerConnectionSystem(), "DFDET"));
                 int row = rowOf(dm, "ID_DFDET", 9901);
                 saveThroughForm(dm, row, new Talnovio.WC.Report.DF.DFDetAddEditForm(dm, row, mcs), form =>
                 {
@@ -153,10 +146,7 @@ namespace TalnovioWC.Tests
                 new[] { "delete from PFF06 where ID_PERSONIFDOC = 9901", "delete from PERSONIFDOC where ID_PERSONIFDOC = 9901" }, (mcs, aut) =>
             {
                 // The document's table 6, as PersonifdocAddEditForm builds it.
-                ArrayList errors = null;
-                DataModel dm = new DataModel("ID_PERSONIFDOC", "9901", "PFF06", new Talnovio.WC.Personifdoc.Pff06SqlTxts(mcs.getManagerConnectionSystem(), "PFF06"),
-                    mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
-                dm.loadData();
+                DataModel dm = model(mcs, aut, "ID_PERSONIFDOC", "9901", "PFF06", new Talnovio.WC.Personifdoc.Pff06SqlTxts(mcs.getManagerConnectionSystem(), "PFF06"));
                 int row = rowOf(dm, "ID_PFF06", 9901);
                 saveThroughForm(dm, row, new Talnovio.WC.Pff06.Pff06AddEditForm(dm, row, mcs), form =>
                 {
@@ -328,6 +318,15 @@ namespace TalnovioWC.Tests
                 if (line.Cells["TABNUMBER"].Value != null && line.Cells["TABNUMBER"].Value.ToString() == tabnumber)
                     return line;
             return null;
+        }
+
+        /// <summary>The detail rows of one master row, as the master's window builds them.</summary>
+        private static DataModel model(IManagerCoordinationSystem mcs, AutorisationSystem aut, string masterKey, string id, string table, SqlTxts sqlTxts)
+        {
+            ArrayList errors = null;
+            DataModel dm = new DataModel(masterKey, id, table, sqlTxts, mcs.getManagerConnectionSystem().getNewConnection(ref errors), ref aut);
+            dm.loadData();
+            return dm;
         }
 
         private static DataModel model(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)
