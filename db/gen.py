@@ -1483,16 +1483,17 @@ def wc_tables():
               V('PERIOD_M', 2, 'Місяць', 'period_mTxtBox', width=40), V('PERIOD_Y', 4, 'Рік', 'period_yTxtBox', width=50)]
     # START_DT, END_DT, STOP_DT: the day of the month, as the personification writes them.
     ts.append(T('PFF05', person + [V('ZO', 2, 'Код категорії', 'zoTxtBox', width=40), I('START_DT', 'Початок', 'start_dtTxtBox', width=50),
-                                   I('END_DT', 'Кінець', 'end_dtTxtBox', width=50), V('PID_ZV', 150, 'Підстава звільнення', 'pid_zvTxtBox')],
+                                   I('END_DT', 'Кінець', 'end_dtTxtBox', width=50), DT('NRM_DT', 'Дата НД', 'nrm_dtDTxtBox'),
+                                   V('PID_ZV', 150, 'Підстава звільнення', 'pid_zvTxtBox')],
                 master='PERSONIFDOC', order='PFF05.ID_PFF05'))
     ts.append(T('PFF06', person + [V('ZO', 2, 'Код категорії', 'zoTxtBox', width=40),
                                    V('PAY_TP', 2, 'Тип нарахування', 'pay_tpTxtBox', width=40), V('PAY_MNTH', 2, 'За місяць', 'pay_mnthTxtBox', width=40),
-                                   V('PAY_YEAR', 4, 'За рік', 'pay_yearTxtBox', width=50), I('KD_PTV', 'Днів тимчасової непрацездатності', 'kd_ptvTxtBox'),
+                                   V('PAY_YEAR', 4, 'За рік', 'pay_yearTxtBox', width=50), I('KD_PTV', 'Днів трудових відносин', 'kd_ptvTxtBox'),
                                    I('KD_NZP', 'Днів без збереження ЗП', 'kd_nzpTxtBox'), I('KD_NP', 'Днів лікарняних', 'kd_npTxtBox'),
-                                   V('EXP', 1, 'Стаж', 'expTxtBox', width=40), V('OTK', 1, 'Трудова книжка', 'otkTxtBox', width=40),
-                                   V('ST', 10, 'Спецстаж', 'stTxtBox'), V('WRM', 10, 'Робочий час', 'wrmTxtBox'), V('NRW', 10, 'Неповний робочий час', 'nrwTextBox'),
-                                   D('SUM_TOTAL', 'Нараховано', 'sum_totalTxtBox'), D('SUM_MAX', 'Понад максимум', 'sum_maxTxtBox'),
-                                   D('SUM_INS', 'База ЄСВ', 'sum_insTxtBox'), D('SUM_FZP_ESV', 'ЄСВ', 'sum_fzp_esv_TextBox'), D('SUM_DIF', 'Різниця', 'sum_dif_TextBox')],
+                                   V('EXP', 1, 'Спецстаж', 'expTxtBox', width=40), V('OTK', 1, 'Трудова книжка', 'otkTxtBox', width=40),
+                                   V('ST', 10, 'Стать', 'stTxtBox'), V('WRM', 10, 'Робочий час', 'wrmTxtBox'), V('NRW', 10, 'Неповний робочий час', 'nrwTextBox'),
+                                   D('SUM_TOTAL', 'Нараховано', 'sum_totalTxtBox'), D('SUM_MAX', 'Облікова сума', 'sum_maxTxtBox'),
+                                   D('SUM_INS', 'Сума ЄСВ', 'sum_insTxtBox'), D('SUM_FZP_ESV', 'ЄСВ', 'sum_fzp_esv_TextBox'), D('SUM_DIF', 'Різниця', 'sum_dif_TextBox')],
                 master='PERSONIFDOC', order='PFF06.ID_PFF06'))
     ts.append(T('PFF07', person + [V('C_PID', 10, 'Код підстави', 'c_pidTxtBox'), I('START_DT', 'Початок', 'start_dtTxtBox', width=50),
                                    I('STOP_DT', 'Кінець', 'stop_dtTxtBox', width=50), DT('DT_NAK', 'Дата наказу', 'dt_nakDTxtBox'),

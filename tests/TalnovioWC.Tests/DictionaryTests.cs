@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.DataModels;
@@ -162,6 +164,87 @@ namespace TalnovioWC.Tests
                 });
                 Assert.Equal(30, Convert.ToInt32(scalar("select KD_PTV from PFF06 where ID_PFF06 = 9901")));
             });
+        }
+
+        /// <summary>
+        /// The personification document's one grid, its current cell moved on table 6 to the last sum
+        /// column and on, shows the lines of tables 5 and 7 when their tabs are picked.
+        /// </summary>
+        [Fact]
+        public void PersonificationTabsShowTheirLinesAfterTable6sSumColumns()
+        {
+            withRows(new[] { "insert into PERSONIFDOC (ID_PERSONIFDOC, NPERSONIFDOC, DATEPERSONIFDOC, MODEL_ID, USER_ID) values (9901, 'T48', '2099-12-01', 0, 1)",
+                             "insert into PFF05 (ID_PFF05, ID_PERSONIFDOC, ROWNUM, MODEL_ID, USER_ID) values (9901, 9901, 5, 0, 1)",
+                             "insert into PFF06 (ID_PFF06, ID_PERSONIFDOC, ROWNUM, MODEL_ID, USER_ID) values (9901, 9901, 6, 0, 1)",
+                             "insert into PFF07 (ID_PFF07, ID_PERSONIFDOC, ROWNUM, MODEL_ID, USER_ID) values (9901, 9901, 7, 0, 1)" },
+                new[] { "delete from PFF05 where ID_PERSONIFDOC = 9901", "delete from PFF06 where ID_PERSONIFDOC = 9901",
+                        "delete from PFF07 where ID_PERSONIFDOC = 9901", "delete from PERSONIFDOC where ID_PERSONIFDOC = 9901" }, (mcs, aut) =>
+            {
+                // The document, as PersonifdocForm.createAddForm opens it.
+                DataModel dm = model(mcs, aut, "PERSONIFDOC");
+                using (Talnovio.WC.Personifdoc.PersonifdocAddEditForm form = new Talnovio.WC.Personifdoc.PersonifdocAddEditForm(dm, rowOf(dm, "ID_PERSONIFDOC", 9901), mcs, "9901", false))
+                {
+                    form.Show();
+                    TabControl tabs = EmployeeJobsTests.get<TabControl>(form, "tabControl");
+                    DataGridView grid = form.firstDbGrid;
+                    tabs.SelectedIndex = 1;
+                    // → through the sum columns and on, as the window cannot be widened.
+                    for (int i = 0; i < grid.ColumnCount; i++)
+                        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Right) });
+                    foreach (int table in new[] { 5, 7 })
+                    {
+                        tabs.SelectedIndex = table - 5;
+                        Application.DoEvents();
+                        Assert.Equal(table, Convert.ToInt32(grid.Rows[0].Cells["ROWNUM"].Value));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// The personification document's "Імпорт з PFZ" (ImportDataFromPFZForm) of an archive holding
+        /// tables 5 and 7, picked in its file dialog: "Імпорт" saves table 5's rows with their NRM_DT
+        /// and table 7's with their STOP_DT, as the files hold them.
+        /// </summary>
+        [Fact]
+        public void PersonificationImportsTables5And7FromPfz()
+        {
+            string pfz = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "T48.pfz"), person = "UKR_GROMAD,NUMIDENT,LN,NM,FTN,";
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("E04T05I.xml", pfzRows(person + "ZO,START_DT,END_DT,NRM_DT,PID_ZV", "1,9990000048,Test,A,B,1,3,0,2099-12-03,36", "1,9990000049,Test,C,D,1,1,15,2099-12-15,38"));
+                zip.AddEntry("E04T07I.xml", pfzRows(person + "C_PID,START_DT,STOP_DT,DAYS,HH,MM,NORMA,NUM_NAK,SEAZON", "1,9990000048,Test,A,B,SV,5,20,16,0,0,0,12,0", "1,9990000049,Test,C,D,SV,2,18,17,0,0,0,13,0"));
+                zip.Save(pfz);
+            }
+            withRows(new[] { "insert into PERSONIFDOC (ID_PERSONIFDOC, NPERSONIFDOC, DATEPERSONIFDOC, MODEL_ID, USER_ID) values (9901, 'T48', '2099-12-01', 0, 1)" },
+                new[] { "delete from PFF05 where ID_PERSONIFDOC = 9901", "delete from PFF07 where ID_PERSONIFDOC = 9901", "delete from PERSONIFDOC where ID_PERSONIFDOC = 9901" }, (mcs, aut) =>
+            {
+                // The document's three tables, as PersonifdocAddEditForm builds them and hands them to the import.
+                DataModel pff05 = model(mcs, aut, "ID_PERSONIFDOC", "9901", "PFF05", new Talnovio.WC.Personifdoc.Pff05SqlTxts(mcs.getManagerConnectionSystem(), "PFF05")),
+                    pff06 = model(mcs, aut, "ID_PERSONIFDOC", "9901", "PFF06", new Talnovio.WC.Personifdoc.Pff06SqlTxts(mcs.getManagerConnectionSystem(), "PFF06")),
+                    pff07 = model(mcs, aut, "ID_PERSONIFDOC", "9901", "PFF07", new Talnovio.WC.Personifdoc.Pff07SqlTxts(mcs.getManagerConnectionSystem(), "PFF07"));
+                using (Form import = new Talnovio.WC.Personifdoc.ImportDataFromPFZForm(model(mcs, aut, "PERSONIFDOC").getSqlTxts().getCurrentFilterModel(), mcs, aut, "9901", new DateTime(2099, 12, 1), ref pff05, ref pff06, ref pff07))
+                {
+                    // "…": the path typed into the name box of its file dialog, then Open (Mono's dialog); then "Імпорт".
+                    FileDialog dialog = EmployeeJobsTests.get<FileDialog>(import, "openFileDialog");
+                    EmployeeJobsTests.get<Form>(dialog, "form").Shown += delegate
+                    {
+                        EmployeeJobsTests.get<ComboBox>(dialog, "fileNameComboBox").Text = pfz;
+                        EmployeeJobsTests.get<Button>(dialog, "openSaveButton").PerformClick();
+                    };
+                    foreach (string handler in new[] { "fileNameBtn_Click", "importBtn_Click" })
+                        import.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(import, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("2099-12-03,2099-12-15", scalar("select list(NRM_DT) from (select NRM_DT from PFF05 where ID_PERSONIFDOC = 9901 order by ID_PFF05)"));
+                Assert.Equal("20,18", scalar("select list(STOP_DT) from (select STOP_DT from PFF07 where ID_PERSONIFDOC = 9901 order by ID_PFF07)"));
+            });
+            System.IO.File.Delete(pfz);
+        }
+
+        /// <summary>One table file of a PFZ archive: a ROW per row, its fields named in the order of the values.</summary>
+        private static string pfzRows(string fields, params string[] rows)
+        {
+            return "<ROWS>" + string.Concat(rows.Select(r => "<ROW>" + string.Concat(fields.Split(',').Zip(r.Split(','), (f, v) => "<" + f + ">" + v + "</" + f + ">")) + "</ROW>")) + "</ROWS>";
         }
 
         [Fact]

@@ -335,7 +335,7 @@ namespace Talnovio.WC.Personifdoc
                 dRow["FTN"] = xmlRow["FTN"];
                 dRow["C_PID"] = xmlRow["C_PID"];
                 dRow["START_DT"] = xmlRow["START_DT"];
-                dRow["START_DT"] = xmlRow["START_DT"];
+                dRow["STOP_DT"] = xmlRow["STOP_DT"];
                 dRow["DAYS"] = xmlRow["DAYS"];
                 dRow["HH"] = xmlRow["HH"];
                 dRow["MM"] = xmlRow["MM"];

@@ -465,6 +465,10 @@ namespace Talnovio.WC.Personifdoc
 					detailDataModel = pff07DM;
 					break;
 			}
+			// The grid goes back to its first line's "N" before it is rebound: it keeps its horizontal
+			// scroll, and under Mono a scroll past the next table's columns ends the program.
+			if (firstDbGrid.RowCount > 0)
+				firstDbGrid.CurrentCell = firstDbGrid["ROWNUM", 0];
 			base.configDbGrid();
 		}
 
