@@ -26,6 +26,9 @@ namespace Talnovio.Archivator
 
         private ProgressBar.ProgressBar pb;
 
+        // Год, введённый пользователем; читается в потоке интерфейса перед запуском.
+        private string archiveYear;
+
 
 
         protected DataSourceForArchivator ds = null;
@@ -144,12 +147,30 @@ namespace Talnovio.Archivator
                 // BeginInvoke runs WorkFunction on a thread-pool thread, so this handler returns
                 // at once and the progress form can be shown.
                 ArchivatorForm.WorkFunctionDelegate workFunctionDelegate = new ArchivatorForm.WorkFunctionDelegate(WorkFunction);
+                archiveYear = yearTxtBox.Text;
                 //Запуск асинхронной операции
                 IAsyncResult asyncRes =
-                    workFunctionDelegate.BeginInvoke(null, null);
+                    workFunctionDelegate.BeginInvoke(new AsyncCallback(WorkFunctionCompleted), workFunctionDelegate);
                 //Показ формы прогресса 
                 pb.ShowProgressForm();
               
+            }
+        }
+
+        private void WorkFunctionCompleted(IAsyncResult ar)
+        {
+            try
+            {
+                ((WorkFunctionDelegate)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                // Closes the progress form, which no step reached after the failure.
+                pb.ShowProgress(this, new ShowProgressArgs(1, 1));
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
             }
         }
 
@@ -185,7 +206,7 @@ namespace Talnovio.Archivator
             archivConstData.NameArchivDir = "ArchivData";
             // The year is taken as typed, with no check, and becomes a folder name in the
             // existence check below.
-            archivConstData.YearDB = yearTxtBox.Text;
+            archivConstData.YearDB = archiveYear;
             archivConstData.PathToDB = cibd.path.ToString();
             // GetPathToDBDir is joined with no separator, so its result must end in a backslash.
             // For example, "C:\Data\" gives "C:\Data\ArchivData\" followed by the generated folder
@@ -270,7 +291,7 @@ namespace Talnovio.Archivator
         //Для заполнения источника данных необходимой для отчета информацией
         private void fillDataSource()
         {
-            ds.ARCHIVEYEAR = yearTxtBox.Text;
+            ds.ARCHIVEYEAR = archiveYear;
         }
 
         private void ArchivatorForm_Shown(object sender, EventArgs e)
