@@ -47,7 +47,10 @@ namespace Talnovio.freeNumberJuridicalLetters
                 {
                     // int.Parse throws FormatException if the box text is not a whole number.
                     bool done = setFreeNJuridicalLettersCode(connect, int.Parse(nJuridallettersTxtBox.Text));
-                    MessageBox.Show(" № " + nJuridallettersTxtBox.Text + " освобожден!!!");
+                    if (done)
+                        MessageBox.Show(" № " + nJuridallettersTxtBox.Text + " освобожден!!!");
+                    else
+                        MessageBox.Show(" № " + nJuridallettersTxtBox.Text + " освободить НЕ УДАЛОСЬ!!!");
                 }
             }
             else
