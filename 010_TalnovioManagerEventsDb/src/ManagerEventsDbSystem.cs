@@ -243,8 +243,7 @@ namespace Talnovio.ManagerEventsDb
 
         private void ApplyChangesInDbToDataModel(ref FbDataReader dr, ref DbEventsDataModelLink curEvModelLink)
         {
-            // Only "I" and "U" are applied; any other action code, including deletes, leaves the
-            // model untouched.
+            // Only "I", "U" and "D" are applied; any other action code leaves the model untouched.
             string userAction = dr["USER_ACTION"].ToString();
             if (userAction == "I")
             {
@@ -253,6 +252,15 @@ namespace Talnovio.ManagerEventsDb
             else if (userAction == "U")
             {
                 applyUpdate(ref dr, ref curEvModelLink);
+            }
+            else if (userAction == "D")
+            {
+                string idFieldName = curEvModelLink.Model.TableIdFieldName;
+                DataRow foundRow = curEvModelLink.Model.findFirstRow(idFieldName, dr[idFieldName].ToString());
+                if (foundRow != null)
+                {
+                    foundRow.Delete();
+                }
             }
         }
 
@@ -358,10 +366,15 @@ namespace Talnovio.ManagerEventsDb
 
         public void Dispose()
         {
-            // Only clears the flag; the event connection and FbRemoteEvent opened in the
-            // constructor are not closed here.
+            // Closes and releases the event connection that the FbRemoteEvent of the constructor
+            // runs on, then clears the flag.
             if (canDispose)
             {
+                if (accEventOpenCon.State == ConnectionState.Open)
+                {
+                    accEventOpenCon.Close();
+                }
+                accEventOpenCon.Dispose();
                 canDispose = false;
             }
         }
