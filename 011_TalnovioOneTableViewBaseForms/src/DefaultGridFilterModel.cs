@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 using Talnovio.DataModels;
@@ -136,8 +137,8 @@ namespace Talnovio.OneTableViewBaseForms
 
             SqlOperations sqlop = setSqlOperation( fi );
 
-            // A column whose type name is not VARCHAR, DATE, INTEGER or DOUBLE gets only its name,
-            // as in "(COL)". Type names are compared in upper case.
+            // A column whose type name is not VARCHAR, DATE, INTEGER or DOUBLE gets a clause that
+            // matches every row. Type names are compared in upper case.
             if ( isStringTypeColumn( fi ) )
             {
                 addSqlOperationToStringTypeColumn( ref result, fi, sqlop );
@@ -150,23 +151,43 @@ namespace Talnovio.OneTableViewBaseForms
             {
                 addSqlOperationToIntOrDoubleTypeColumn( ref result, fi, sqlop );
             }
+            else
+            {
+                addMatchAllRows( ref result, fi );
+            }
             result.Append( ")" );
 
         }
 
         private void addSqlOperationToIntOrDoubleTypeColumn( ref StringBuilder result, ColumValueFilterInfo fi, SqlOperations sqlop )
         {
-            // LIKE is dropped for numeric columns, leaving just the column name in the clause.
-            // Numeric values are appended unquoted.
+            // LIKE, or a value that is not a number, is dropped for numeric columns, leaving a
+            // clause that matches every row. A number is read as typed (current culture, as the
+            // filter form checks it) and appended unquoted in the invariant form, e.g. "1,5" as 1.5.
+            decimal curValue;
             if ( sqlop == SqlOperations.ISNULL || sqlop == SqlOperations.ISNOTNULL )
             {
                 result.Append( " " + FilterModel.sqlOperationToString( sqlop ) + " " );
             }
-            else if ( sqlop != SqlOperations.LIKE )
+            else if ( sqlop != SqlOperations.LIKE && decimal.TryParse( fi.Value, NumberStyles.Float, CultureInfo.CurrentCulture, out curValue ) )
             {
                 result.Append( " " + FilterModel.sqlOperationToString( sqlop ) + " " );
-                result.Append( fi.Value );
+                result.Append( curValue.ToString( CultureInfo.InvariantCulture ) );
             }
+            else
+            {
+                addMatchAllRows( ref result, fi );
+            }
+        }
+
+        private static void addMatchAllRows( ref StringBuilder result, ColumValueFilterInfo fi )
+        {
+            result.Append( " IS NULL OR " + fi.ColumName + " IS NOT NULL " );
+        }
+
+        private static string quoteValue( string value )
+        {
+            return " '" + ( value ?? string.Empty ).Replace( "'", "''" ) + "' ";
         }
 
         private bool isIntOrDoubleTypeColumn( ColumValueFilterInfo fi )
@@ -186,15 +207,19 @@ namespace Talnovio.OneTableViewBaseForms
         {
             System.DateTime curDate;
 
-            // A LIKE on a date column is written with the BETWEEN keyword and one quoted value,
-            // and only when the value parses as a date. Otherwise only the column name stays
-            // inside the parentheses.
+            // A LIKE on a date column is written as a range covering that whole day when the
+            // value parses as a date. Otherwise the clause matches every row, as for a LIKE on a
+            // numeric column.
             if ( sqlop == SqlOperations.LIKE )
             {
                 if ( System.DateTime.TryParse( fi.Value, out curDate ) )
                 {
-                    result.Append( " " + FilterModel.sqlOperationToString( SqlOperations.BETWEEN ) + " " );
-                    result.Append( " '" + fi.Value + "' " );
+                    result.Append( " >= #" + curDate.Date.ToString( "MM/dd/yyyy", CultureInfo.InvariantCulture ) + "# AND " + fi.ColumName
+                                   + " < #" + curDate.Date.AddDays( 1 ).ToString( "MM/dd/yyyy", CultureInfo.InvariantCulture ) + "# " );
+                }
+                else
+                {
+                    addMatchAllRows( ref result, fi );
                 }
             }
             else if ( sqlop != SqlOperations.ISNULL && sqlop != SqlOperations.ISNOTNULL )
@@ -216,9 +241,9 @@ namespace Talnovio.OneTableViewBaseForms
 
             if ( sqlop != SqlOperations.ISNULL && sqlop != SqlOperations.ISNOTNULL )
             {
-                if ( sqlop == SqlOperations.LIKE ) result.Append( " '" + fi.Value + "' " );
+                if ( sqlop == SqlOperations.LIKE ) result.Append( quoteValue( fi.Value ) );
                 else if ( fi.Type.Name.ToUpper() == "VARCHAR" || fi.Type.Name.ToUpper() == "VARCHAR" )
-                    result.Append( " '" + fi.Value + "' " );
+                    result.Append( quoteValue( fi.Value ) );
                 else  result.Append( fi.Value );
             }
             else
@@ -230,9 +255,9 @@ namespace Talnovio.OneTableViewBaseForms
                 }
                 if ( sqlop == SqlOperations.ISNOTNULL )
                 {
-                    // For text columns, an IsNotNull check also adds a clause for values other
-                    // than a single space.
-                    result.Append( " or " + fi.ColumName + "<> ' ' " );
+                    // For text columns, an IsNotNull check also excludes values of a single
+                    // space.
+                    result.Append( " and " + fi.ColumName + "<> ' ' " );
                 }
 
             }

@@ -369,6 +369,39 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>Довідники > Тарифи, filter "равно": a name with an apostrophe and a coefficient typed
+        /// with the decimal comma leave the row of that value.</summary>
+        [Theory]
+        [InlineData("Тариф", "Тест зав'язь")]
+        [InlineData("Коефіцієнт", "1,5")]
+        public void GridFilterLeavesTheRowOfThatValue(string caption, string value)
+        {
+            withRows(new[] { "insert into TARIFS (ID_TARIFS, NTARIFS, NAMETARIFS, K, MODEL_ID, USER_ID) values (9901, '9901', 'Тест зав''язь', 1.5, 0, 1)",
+                             "insert into TARIFS (ID_TARIFS, NTARIFS, NAMETARIFS, K, MODEL_ID, USER_ID) values (9902, '9902', 'Тест', 2, 0, 1)" },
+                new[] { "delete from TARIFS where ID_TARIFS in (9901, 9902)" }, (mcs, aut) =>
+            {
+                using (Form window = listWindow(mcs, aut, "TARIFS"))
+                {
+                    forOneTableViewBaseForm list = (forOneTableViewBaseForm)window;
+                    // As filterRows, without its modal ShowDialog.
+                    MethodInfo create = typeof(forOneTableViewBaseForm).GetMethod("createFilterForm", BindingFlags.Instance | BindingFlags.NonPublic);
+                    using (Form filter = (Form)create.Invoke(list, new object[] { list.getCurWorkingDataModel(), list.firstDbGrid, mcs }))
+                    {
+                        filter.Show();
+                        ComboBox field = (ComboBox)filter.Controls.Find("fieldNameCBox", true)[0];
+                        field.SelectedIndex = field.Items.IndexOf(caption);
+                        ComboBox operation = (ComboBox)filter.Controls.Find("sqlOpCBox", true)[0];
+                        operation.SelectedIndex = operation.Items.IndexOf("равно");
+                        filter.Controls.Find("valueTxtBox", true)[0].Text = value;
+                        ((Button)filter.Controls.Find("addFilterBtn", true)[0]).PerformClick();
+                        ((Button)filter.Controls.Find("okBtn", true)[0]).PerformClick();
+                    }
+                    List<string> left = list.firstDbGrid.Rows.Cast<DataGridViewRow>().Where(l => !l.IsNewRow).Select(l => l.Cells["NTARIFS"].Value.ToString()).ToList();
+                    Assert.Equal(new[] { "9901" }, left);
+                }
+            });
+        }
+
         private static void saveThroughForm(DataModel dm, int row, forOneTableAddEditBaseForm form, Action<forOneTableAddEditBaseForm> fill)
         {
             // As forOneTableViewBaseForm.editRow: the form on the row, OK, then the model's update.
