@@ -811,13 +811,16 @@ namespace Talnovio.OneTableViewBaseForms
 
 		public void setActiveFirstComponent()
 		{
-			// Count must exceed 1 and index 1 must be registered, otherwise the indexer throws;
+			// Count must exceed 1, and the control with the lowest registered index gets focus;
 			// with no registered controls the first required-input control gets focus instead.
 			if (focusedComponets != null && focusedComponets.Count > 1)
 			{
-				if (focusedComponets[1] != null)
+				int first = Int32.MaxValue;
+				foreach (Int32 i in focusedComponets.Keys)
+					if (i < first) first = i;
+				if (focusedComponets[first] != null)
 				{
-					focusedComponets[1].Focus();
+					focusedComponets[first].Focus();
 				}
 			}
 			else
