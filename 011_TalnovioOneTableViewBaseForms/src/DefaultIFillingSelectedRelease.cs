@@ -159,7 +159,7 @@ namespace Talnovio.OneTableViewBaseForms
                         #endregion
                         // cancelFocus true leaves focus where it is; the validation handlers pass
                         // true so clearing does not move focus back.
-                        if (!cancelFocus) arrayLinks[i].component.Focus();
+                        if (!cancelFocus && arrayLinks[i].component != null) arrayLinks[i].component.Focus();
                     }
                 }
             }
