@@ -57,10 +57,9 @@ namespace Talnovio.OneTableViewBaseForms
             pageSizeParam = PageParam.A3;
             // This is read after createRepColumns has run in the constructor, because it walks
             // repColumns.
-            float widthGridColumns = getWidsFromGridColumns();
+            float widthGridColumns = (float)Unit.Convert((double)getWidsFromGridColumns(), Unit.Pixel, Unit.Centimeter);
             // The width is never smaller than 29.7, the long side of A4 in centimetres. Note that
-            // the sum is taken in pixels: for example, columns of 100+150 give 250, and that value
-            // is used as the width.
+            // the sum is taken in pixels and converted to centimetres before it is used as the width.
             wideStr = (widthGridColumns <= 29.7f) ? 29.7f : widthGridColumns;
             textBoxHeight = 0.5f;
             begPos = .75f;
@@ -114,9 +113,8 @@ namespace Talnovio.OneTableViewBaseForms
             // Создать заголовок страницы.
             // Установить он будет печататься на каждой странице
             page1.PaperKind = PaperKind.A3;
-            // wideStr is cast to int before converting from pixels, so any fractional part is
-            // dropped first. For example, 300.8 becomes 300 pixels.
-            int sizeWidth = (int)Unit.Convert((int)wideStr, Unit.Pixel, Unit.InternalUnit);
+            // wideStr is in centimetres and is converted to internal units for the page width.
+            int sizeWidth = (int)Unit.Convert((double)wideStr, Unit.Centimeter, Unit.InternalUnit);
             int sizeHeight = (int)Unit.Convert(29, Unit.Centimeter, Unit.InternalUnit);
             page1.CustomSize = new Vector(new Size(sizeWidth, sizeHeight));
             doc.Pages.Add(page1);
