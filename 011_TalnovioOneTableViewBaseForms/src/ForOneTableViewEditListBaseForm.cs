@@ -42,8 +42,8 @@ namespace Talnovio.OneTableViewBaseForms
         protected override void rowStateChangedAction(object sender, DataGridViewRowStateChangedEventArgs e)
             {
 
-            // Every change of a row's state triggers a save of the current row. Inserting and
-            // deleting rows are disabled below, so only edits reach this point.
+            // Every change of a row's state checks the current row, which is saved only if edited.
+            // Inserting and deleting rows are disabled below.
             cellInfoChanged();
 
             } // rowStateChangedAction
@@ -64,6 +64,10 @@ namespace Talnovio.OneTableViewBaseForms
                 return;
 
             DataRow curRow = curModel.getRow(curNumRow);
+
+            // Строка не изменялась - сохранять нечего.
+            if (curRow.RowState == DataRowState.Unchanged && !curRow.HasVersion(DataRowVersion.Proposed))
+                return;
 
             // The model is tagged with this form's hash code before the update, so the update can
             // be matched to this form instance.
