@@ -19,12 +19,12 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// This overload skips InitializeComponent, so the designer layout is not applied when the
-        /// form is built from a data model.
+        /// This overload builds the form from a data model and applies the designer layout.
         /// </summary>
         public ForStoredReportSimpleForm( DataModel dm, int activeRow, IManagerCoordinationSystem manCoordinationSys )
             : base( dm, activeRow, manCoordinationSys )
 		{
+			InitializeComponent();
 			
 		}
 
