@@ -247,10 +247,14 @@ namespace Talnovio.OneTableViewBaseForms
                         try
                         {
                             // Tries long first, then double, so both "12" and "1,5" (in a
-                            // comma-decimal culture) count as numbers. Overflow of long is not
-                            // caught here, and a value such as "1e400" raises OverflowException
-                            // from double.Parse.
+                            // comma-decimal culture) count as numbers. A value too large for long
+                            // still counts as a number; a value such as "1e400", too large for
+                            // double, is flagged like non-numeric input.
                             long digit = long.Parse(textbox.Text);
+                            validator.clearMessage((Control)sender);
+                        }
+                        catch (OverflowException)
+                        {
                             validator.clearMessage((Control)sender);
                         }
                         catch (FormatException)
@@ -259,6 +263,10 @@ namespace Talnovio.OneTableViewBaseForms
                             {
                                 double digit = double.Parse(textbox.Text);
                                 validator.clearMessage((Control)sender);
+                            }
+                            catch (OverflowException)
+                            {
+                                validator.showMessageIfError((Control)sender, "Введено нечисло");
                             }
                             catch (FormatException)
                             {
@@ -301,8 +309,8 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// Int32 only: a value such as "3000000000" raises OverflowException, which this handler
-        /// does not catch.
+        /// Int32 only: a value such as "3000000000" raises OverflowException and is flagged like
+        /// non-numeric input.
         /// </summary>
         public static void OnlyIntegerValidating(object sender, CancelEventArgs e)
         {
@@ -319,6 +327,10 @@ namespace Talnovio.OneTableViewBaseForms
                         {
                             int digitalValue = Int32.Parse(textbox.Text);
                             validator.clearMessage((Control)sender);
+                        }
+                        catch (OverflowException)
+                        {
+                            validator.showMessageIfError((Control)sender, "Введено нечисло");
                         }
                         catch (FormatException)
                         {

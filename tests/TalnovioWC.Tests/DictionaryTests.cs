@@ -267,6 +267,31 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>A sum too long for a whole number (20 digits) typed into the constant accrual's sum
+        /// box passes its check when the box is left.</summary>
+        [Fact]
+        public void LongSumTypedIntoTheAccrualPassesItsCheck()
+        {
+            withEmployees(new[] { "insert into CONSTANTCH (ID_CONSTANTCH, ID_SOTRUDNIK, ID_SNU, BEGINDATE, SUMAVALUE, MODEL_ID, USER_ID) values (9901, 9901, 1, '2099-01-01', 10000, 0, 1)" },
+                new[] { "delete from CONSTANTCH where ID_CONSTANTCH = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "CONSTANTCHLIST");
+                int row = rowOf(dm, "ID_CONSTANTCHLIST", 9901);
+                dm.setIndexForSelectedRow(row);
+                using (forOneTableAddEditBaseForm form = new Talnovio.WC.Constantchlist.ConstantchlistAddEditForm(dm, row, mcs))
+                {
+                    form.Show();
+                    Control sum = form.Controls.Find("sumavalueTxtBox", true)[0];
+                    sum.Text = "99999999999999999999";
+                    // As leaving the box.
+                    typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sum, new object[] { new System.ComponentModel.CancelEventArgs() });
+                    ErrorProvider hints = (ErrorProvider)typeof(MyValidation).GetField("curErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sum.Tag);
+                    Assert.Equal("", hints.GetError(sum));
+                }
+                dm.CancelChanges();
+            });
+        }
+
         [Fact]
         public void AdvanceTypedIntoTheListGridIsSaved()
         {
