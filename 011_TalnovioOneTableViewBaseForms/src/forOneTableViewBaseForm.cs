@@ -879,8 +879,8 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// Supplies cell text from the data table by row index. Any value that parses as a date is
-        /// shown as a short date, so date-like strings in text columns are reformatted too.
+        /// Supplies cell text from the data table by row index. Any date or text value that parses as
+        /// a date is shown as a short date, so date-like strings in text columns are reformatted too.
         /// </summary>
         void dataGridView_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
@@ -895,9 +895,10 @@ namespace Talnovio.OneTableViewBaseForms
                
                     if (e.RowIndex < dataModel.getDataSource().Tables[tableName].Rows.Count)
                     {
-                        String value = dataModel.getDataSource().Tables[tableName].Rows[e.RowIndex][colName].ToString();
+                        object rawValue = dataModel.getDataSource().Tables[tableName].Rows[e.RowIndex][colName];
+                        String value = rawValue.ToString();
                         DateTime date;
-                        if (DateTime.TryParse(value, out date))
+                        if ((rawValue is DateTime || rawValue is string) && DateTime.TryParse(value, out date))
                         {
                             e.Value = date.ToShortDateString();
                         }
