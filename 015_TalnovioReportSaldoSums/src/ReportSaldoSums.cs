@@ -166,7 +166,7 @@ namespace Talnovio.Report.SaldoSums
             // day.month.year. For example, a calculation date of 15.03.2024 gives 15.04.2024 and
             // then "01.04.2024". A calculation date of 10.12.2024 gives "01.01.2025", because
             // AddMonths rolls the year over.
-            if (addDate.Month < 9 ) tempDateForSaldo = "01.0"+addDate.Month.ToString()+"."+addDate.Year.ToString();
+            if (addDate.Month < 10 ) tempDateForSaldo = "01.0"+addDate.Month.ToString()+"."+addDate.Year.ToString();
             else                    tempDateForSaldo = "01." + addDate.Month.ToString() + "." + addDate.Year.ToString();
 
             dateForSaldo = tempDateForSaldo;
@@ -252,6 +252,12 @@ namespace Talnovio.Report.SaldoSums
                 // Errors are shown to the user and not rethrown, so the report is then built from
                 // whatever tables were filled before the failure.
                 MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                da.Dispose();
+                daResum.Dispose();
+                if (fbConn != null) fbConn.Dispose();
             }
         }
 
