@@ -965,6 +965,7 @@ namespace Talnovio.SqlFieldsInfoArray
         private void predBtn_Click(object sender, System.EventArgs e)
         {
             this.TablenameTxtBox.DataBindings[0].BindingManagerBase.Position -= 1;
+            if (dataModel.IndexSelectedRow > 0) dataModel.IndexSelectedRow -= 1;
         }
 
         private void nextBtn_Click(object sender, System.EventArgs e)
