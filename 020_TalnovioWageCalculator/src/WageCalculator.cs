@@ -144,13 +144,13 @@ namespace Talnovio.WageCalculator
         }
 
         /// <summary>
-        /// Compares day-of-month numbers only, not full dates. Example: a period from 15.03 to
-        /// 10.04, computed for April, passes only days 15 through 10, which is no day at all. The
-        /// month and year of the bounds are ignored.
+        /// Compares the full date of the day in the calculated month with the bounds. Example: a
+        /// period from 15.03 to 10.04, computed for April, passes days 1 through 10.
         /// </summary>
         protected bool calculateThisDayFromVidNach(DateTime begDate, DateTime endDate, int numDay)
         {
-            return ((begDate.Day <= numDay) && !(numDay > endDate.Day));
+            DateTime day = new DateTime(calcDate.Year, calcDate.Month, numDay);
+            return ((begDate.Date <= day) && !(day > endDate.Date));
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace Talnovio.WageCalculator
                     + " left join sotrudnik sotr on sotr.id_sotrudnik = @id_sotrudnik"
                     + " left join snudependence sndep on sndep.id_snu = a.id_snu"
                     + " left join snu sndeprash on sndeprash.id_snu = sndep.id_snudep"
-                    + " left join journalcalczp jcalc on jcalc.id_snu = sndeprash.id_snu and jcalc.autorec = 'P'"
+                    + " left join journalcalczp jcalc on jcalc.id_snu = sndeprash.id_snu and jcalc.autorec = 'P' and jcalc.id_sotrudnik = @id_sotrudnik"
                     + " where (exists (select b.id_snudependence from snudependence b where b.id_snu = a.id_snu"
                     + " and b.id_snudep is not null)) and upper(a.codesnu) = upper(@code) and"
                     + " cch.id_sotrudnik = @id_sotrudnik and "
@@ -441,7 +441,7 @@ namespace Talnovio.WageCalculator
                 {
                     // All four are closed on every path, including when the timesheet read or the
                     // parse throws.
-                    dr.Close();
+                    if (dr != null) { dr.Close(); }
                     con.Close();
                     drCal.Close();
                     con2.Close();
@@ -509,6 +509,7 @@ namespace Talnovio.WageCalculator
             }
             ArrayList add = new ArrayList();
             add = reCaclTaxBackMonth(dtr);
+            tax.AddRange(add);
             //-------
             er.taxSum = storeCalcTotalTax(tax);
             er.wageSum = resSum - er.taxSum;
@@ -743,6 +744,8 @@ namespace Talnovio.WageCalculator
                 for (int tw = 0; tw < calcTax.Count; tw++)
                 {
                     ResumCalcTaxForMonth tax = (ResumCalcTaxForMonth)calcTax[tw];
+                    paramOnceChIdRemittee.Value = DBNull.Value;
+                    paramOnceChAutoRecTax.Value = WageCalculatorSqlTxts.getAutoRecValue(WageCalculatorSqlTxts.TypeAutoRec.NALOG);
                     // Round-tripped through text with the current culture, which insTaxInfo parses
                     // back.
                     string dater = tax.dater.ToString();
@@ -826,8 +829,8 @@ namespace Talnovio.WageCalculator
                         insTaxInfo(insTax, paramOnceChDateR, paramOnceChIdSnu, paramOnceChS, paramOnceChIdHosoperation, paramOnceChIdKekv, paramOnceChIdSource, paramOnceChIdcodesnu, id_snu, id_hosoper, id_kekv, id_sours, code_tax, resSumTax, dater);
                     }
                     // Alimony rows are written per remittee even when the amount is below epsilon;
-                    // they are then stored as 0. From here on the autorec parameter stays set to
-                    // the alimony value for the rest of the loop.
+                    // they are then stored as 0. The autorec parameter then stays set to the
+                    // alimony value until the next month resets it.
                     if (tax.alimentiTax.Count > 0)
                     {
                         for (int i = 0; i < tax.alimentiTax.Count; i++)
