@@ -99,12 +99,12 @@ namespace Talnovio.WageCalculator
         /// </summary>
         public static string getSqlTxtForInsertIntoJornalCalcZp()
         {
-            // The insert lists the autorec column twice, once as autorec and once as AUTOREC.
-            // Callers must supply both @autorec and @AUTOREC. This text is passed as-is to the
+            // The insert lists the autorec column once, as autorec.
+            // Callers must supply @autorec. This text is passed as-is to the
             // Firebird command, so the column and parameter lists must stay the same length and in
             // the same order.
-            StringBuilder sbQuery = new StringBuilder(" insert into JOURNALCALCZP (ID_SOTRUDNIK, autorec, id_remittee, DATER, DATEU,ID_SNU, S,ID_HOZOPER, ID_KEKV, ID_SOURS, CODESNU, AUTOREC) ");
-            sbQuery.Append(" VALUES (@ID_SOTRUDNIK, @autorec, @id_remittee, @DATER, @DATEU,@ID_SNU, @S, @ID_HOZOPER, @ID_KEKV, @ID_SOURS, @CODESNU, @AUTOREC)");
+            StringBuilder sbQuery = new StringBuilder(" insert into JOURNALCALCZP (ID_SOTRUDNIK, autorec, id_remittee, DATER, DATEU,ID_SNU, S,ID_HOZOPER, ID_KEKV, ID_SOURS, CODESNU) ");
+            sbQuery.Append(" VALUES (@ID_SOTRUDNIK, @autorec, @id_remittee, @DATER, @DATEU,@ID_SNU, @S, @ID_HOZOPER, @ID_KEKV, @ID_SOURS, @CODESNU)");
             // Each call builds a new string. The result holds no state and can be cached by the
             // caller.
             return sbQuery.ToString();
@@ -116,12 +116,12 @@ namespace Talnovio.WageCalculator
         {
             // The D1 to D31 columns take one value per calendar day. All 31 parameters must be
             // supplied even for shorter months.
-            StringBuilder sbQuery = new StringBuilder(" insert into JOURNALCALCZP (ID_SOTRUDNIK, autorec, DATER, DATEU,ID_SNU, S,ID_HOZOPER, ID_KEKV, ID_SOURS, CODESNU, AUTOREC, ");
+            StringBuilder sbQuery = new StringBuilder(" insert into JOURNALCALCZP (ID_SOTRUDNIK, autorec, DATER, DATEU,ID_SNU, S,ID_HOZOPER, ID_KEKV, ID_SOURS, CODESNU, ");
             // Days 1 to 31 are listed in order, and the VALUES list below must mirror them one for
             // one.
             sbQuery.Append(" D1, D2, D3, D4, D5, D6, D7, D8, D9, D10, D11, D12, D13, D14, D15, D16, D17, D18, D19, D20, D21, D22, D23, D24, D25, D26, D27, D28, D29, D30, D31, ");
             sbQuery.Append(" WORKDAYS, WORKHOURS ) ");
-            sbQuery.Append(" VALUES (@ID_SOTRUDNIK, @autorec, @DATER, @DATEU,@ID_SNU, @S, @ID_HOZOPER, @ID_KEKV, @ID_SOURS, @CODESNU, @AUTOREC, ");
+            sbQuery.Append(" VALUES (@ID_SOTRUDNIK, @autorec, @DATER, @DATEU,@ID_SNU, @S, @ID_HOZOPER, @ID_KEKV, @ID_SOURS, @CODESNU, ");
             sbQuery.Append(" @D1, @D2, @D3, @D4, @D5, @D6, @D7, @D8, @D9, @D10, @D11, @D12, @D13, @D14, @D15, @D16, @D17, @D18, @D19, @D20, @D21, @D22, @D23, @D24, @D25, @D26, @D27, @D28, @D29, @D30, @D31, ");
             sbQuery.Append(" @WORKDAYS, @WORKHOURS ) ");
             return sbQuery.ToString();
