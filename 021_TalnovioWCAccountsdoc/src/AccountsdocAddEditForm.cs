@@ -38,6 +38,7 @@ namespace Talnovio.WC.Accountsdoc
         private Button cancelHoldDocBtn;
         private Button toHoldDocBtn;
         private System.ComponentModel.IContainer components = null;
+        private bool balanceDeleted;
 
 
         public AccountsdocAddEditForm()
@@ -104,6 +105,11 @@ namespace Talnovio.WC.Accountsdoc
         private void cancelHoldDocBtn_Click(object sender, EventArgs e)
         {
             deleteDataFromBalance(dataModel.getSelectedRow()["ID_ACCOUNTSDOC"].ToString());
+            if (!balanceDeleted)
+            {
+                MessageBox.Show("Не удалось удалить данные из баланса!");
+                return;
+            }
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             dataModel.ApplyChanges();
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
@@ -131,12 +137,14 @@ namespace Talnovio.WC.Accountsdoc
             FbConnection connection = new FbConnection();
             connection = this.managerCoordinationSystem.getManagerConnectionSystem().getNewConnection(ref errors);
             StringBuilder sqlText = createSqlTextForDeleteDataInBalanceFromPaymentdoc();
+            balanceDeleted = false;
             connection.Open();
             FbTransaction transaction = connection.BeginTransaction();
             // The delete is committed only when executeModifySql reports success.
             if (DataModel.executeModifySql(ref connection, ref transaction, sqlText.ToString(), ref paramsValues))
             {
                 transaction.Commit();
+                balanceDeleted = true;
             }
             connection.Close();
             // ClearPool after Close also drops the pooled connection, so each call uses a fresh
@@ -157,6 +165,11 @@ namespace Talnovio.WC.Accountsdoc
         /// </summary>
         private void toHoldDocBtn_Click(object sender, EventArgs e)
         {
+            if ("1".Equals(dataModel.getSelectedRow()["RECINDICATION"].ToString()))
+            {
+                MessageBox.Show("Документ уже проведен!");
+                return;
+            }
             ParamValues paramsValues = new ParamValues();
             ParamValueInfo parameterInfo_ID_DOC = new ParamValueInfo("INTEGER", 0, dataModel.getSelectedRow()["ID_ACCOUNTSDOC"].ToString());
             // Type code 105 tags BALANCE rows as coming from this document kind. The cancel path
@@ -195,15 +208,22 @@ namespace Talnovio.WC.Accountsdoc
             FbConnection connection = new FbConnection();
             connection = this.managerCoordinationSystem.getManagerConnectionSystem().getNewConnection(ref errors);
             StringBuilder sqlText = createSqlTextForAddDataToBalanceFromPaymentdoc();
+            bool posted = false;
             connection.Open();
             FbTransaction transaction = connection.BeginTransaction();
             // The insert is committed only when executeModifySql reports success.
             if (DataModel.executeModifySql(ref connection, ref transaction, sqlText.ToString(), ref paramsValues))
             {
                 transaction.Commit();
+                posted = true;
             }
             connection.Close();
             FbConnection.ClearPool(connection);
+            if (!posted)
+            {
+                MessageBox.Show("Не удалось провести документ!");
+                return;
+            }
             // Updates the bound row in memory. ApplyChanges is not called in this handler.
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
             MessageBox.Show("Документ проведен!");
