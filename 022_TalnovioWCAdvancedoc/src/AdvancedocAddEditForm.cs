@@ -31,6 +31,7 @@ namespace Talnovio.WC.Advancedoc {
         private TextBox about3TxtBox;
         private Button cancelHoldDocBtn;
         private Button toHoldDocBtn;
+        private bool balanceDeleteSucceeded;
 
         public AdvancedocAddEditForm() {
             this.InitializeComponent();
@@ -108,6 +109,11 @@ namespace Talnovio.WC.Advancedoc {
         {
             // Очищаем таблицу бухучета
             deleteDataFromBalance(detailDataModel.IdMainTable);                        
+            if (!balanceDeleteSucceeded)
+            {
+                MessageBox.Show("Не удалось удалить данные из баланса. Документ остается проведенным.");
+                return;
+            }
             // Делаем документ непроведенным
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             // Применяем изменения
@@ -139,7 +145,8 @@ namespace Talnovio.WC.Advancedoc {
             FbTransaction trans = connBd.BeginTransaction();
             // The delete is committed only when executeModifySql reports success. Otherwise
             // nothing is committed before the connection closes.
-            if (DataModel.executeModifySql(ref connBd, ref trans, sqlText.ToString(), ref parVal)) {
+            balanceDeleteSucceeded = DataModel.executeModifySql(ref connBd, ref trans, sqlText.ToString(), ref parVal);
+            if (balanceDeleteSucceeded) {
                 trans.Commit();
             }
             connBd.Close();
@@ -158,6 +165,11 @@ namespace Talnovio.WC.Advancedoc {
         /// </summary>
         private void toHoldDocBtn_Click(object sender, System.EventArgs e)
         {
+            if (this.dataModel.getSelectedRow()["RECINDICATION"].ToString() == "1")
+            {
+                MessageBox.Show("Документ уже проведен!");
+                return;
+            }
             DataRow[] detailRows = this.detailDataModel.getDataSource().Tables["ADVANCEDOCDET"].Select();
             for (int i = 0; i < detailRows.Length; i++)
             {
@@ -188,13 +200,20 @@ namespace Talnovio.WC.Advancedoc {
                 connBd.Open();
                 FbTransaction fbTransaction = connBd.BeginTransaction();
                 // Each line is inserted on its own connection and transaction. A failed line is
-                // not committed, and lines committed before it stay.
-                if (DataModel.executeModifySql(ref connBd, ref fbTransaction, sqlTextForAddDataToBalanceFromPaymentdoc.ToString(), ref parVal))
+                // not committed, and lines committed before it are then deleted.
+                bool lineInserted = DataModel.executeModifySql(ref connBd, ref fbTransaction, sqlTextForAddDataToBalanceFromPaymentdoc.ToString(), ref parVal);
+                if (lineInserted)
                 {
                     fbTransaction.Commit();
                 }
                 connBd.Close();
                 FbConnection.ClearPool(connBd);
+                if (!lineInserted)
+                {
+                    deleteDataFromBalance(this.detailDataModel.IdMainTable);
+                    MessageBox.Show("Ошибка при проведении документа. Документ не проведен.");
+                    return;
+                }
             }
             // Only the bound row's column is set here; the change is not applied to the database
             // in this method.

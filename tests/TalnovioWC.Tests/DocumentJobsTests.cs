@@ -99,6 +99,50 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// A document of the table with one line of 100, in its add/edit window as its list window
+        /// opens it; the document and its balance rows go afterwards.
+        /// </summary>
+        private static void withDocument(Session s, string table, int typeDoc, Action<Form, string> job)
+        {
+            string id = s.Scalar("insert into " + table + " (N" + table + ", DATE" + table + ", MODEL_ID, USER_ID) values ('9923', current_date, 0, 1) returning ID_" + table).ToString();
+            try
+            {
+                s.Exec("insert into " + table + "DET (ID_" + table + ", ID_KEKV, SUMVALUE, MODEL_ID, USER_ID) values (@P0, 1, 100, 0, 1)", id);
+                Form list = DictionaryTests.listWindow(s.Mcs, s.Aut, table);
+                DataModel dm = ((forOneTableViewBaseForm)list).getLeadingDataModel();
+                int row = 0;
+                while (dm.getRow(row)["ID_" + table].ToString() != id)
+                    row++;
+                dm.setIndexForSelectedRow(row);
+                using (Form form = (Form)Call(list, "createAddEditForm", dm, row))
+                {
+                    form.Show();
+                    job(form, id);
+                }
+            }
+            finally
+            {
+                s.Exec("delete from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = @P1", id, typeDoc);
+                s.Exec("delete from " + table + " where ID_" + table + " = @P0", id);
+            }
+        }
+
+        /// <summary>
+        /// "Провести документ" of an advance report pressed twice: its line goes to the balance once.
+        /// </summary>
+        [Fact]
+        public void AdvanceReportIsPostedOnce()
+        {
+            using (Session s = new Session())
+                withDocument(s, "ADVANCEDOC", 104, (form, id) =>
+                {
+                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
+                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
+                    Assert.Equal(100, s.Sum("select sum(SUMVALUE) from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = 104", id));
+                });
+        }
+
+        /// <summary>
         /// Аванс > Створити список, "за сумою в картці" for the department: each employee's line holds
         /// the card's sum, 18 % income tax, 1.5 % levy and the employer's ESV at the advance rate (22 %,
         /// NFZP type 19); deleting the advance deletes its lines.

@@ -106,7 +106,7 @@ namespace TalnovioWC.Tests
         /// Presses a DBF export's button and answers its message boxes; returns the texts they
         /// showed (Mono's message box keeps its text in msgbox_text).
         /// </summary>
-        internal static List<string> pressAndAnswer(Form export)
+        internal static List<string> pressAndAnswer(Form export, string handler = "btnExport_Click")
         {
             List<string> shown = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -126,7 +126,7 @@ namespace TalnovioWC.Tests
                 }
             });
             answer.Start();
-            click(export, "btnExport_Click");
+            click(export, handler);
             done = true;
             answer.Join();
             return shown;
