@@ -18,6 +18,7 @@ namespace Talnovio.WC.Advancedoc2
 {
     public partial class Advancedoc2AddEditForm : forMasterDetailTableViewAddEditBaseForm
     {
+        private bool balanceDeleted;
 
         public Advancedoc2AddEditForm()
         {
@@ -112,6 +113,11 @@ namespace Talnovio.WC.Advancedoc2
             // Removes every balance row with this document id and type 106, however many lines
             // were posted.
             deleteDataFromBalance(detailDataModel.IdMainTable);
+            if (!balanceDeleted)
+            {
+                System.Windows.Forms.MessageBox.Show("Данные из баланса не удалены! Документ остается проведенным.");
+                return;
+            }
 
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             dataModel.ApplyChanges();
@@ -145,7 +151,8 @@ namespace Talnovio.WC.Advancedoc2
             // открытие транзакции
             FbTransaction fbTransaction = fbConnection.BeginTransaction();
             // If executeModifySql returns false, nothing is committed and the balance rows stay.
-            if (DataModel.executeModifySql(ref fbConnection, ref fbTransaction, sqlBuilder.ToString(), ref paramValues))
+            balanceDeleted = DataModel.executeModifySql(ref fbConnection, ref fbTransaction, sqlBuilder.ToString(), ref paramValues);
+            if (balanceDeleted)
             {
                 fbTransaction.Commit();
             }
@@ -174,11 +181,16 @@ namespace Talnovio.WC.Advancedoc2
         /// <param name="e"></param>
         private void toHoldDocBtn_Click(object sender, EventArgs e)
         {
+            if (dataModel.getSelectedRow()["RECINDICATION"].ToString() == "1")
+            {
+                System.Windows.Forms.MessageBox.Show("Документ уже проведен!");
+                return;
+            }
             // получаем таблицу, которая связанна с DataGridView
             DataRow[] dataRow = detailDataModel.getDataSource().Tables["ADVANCEDOC2DET"].Select();
-            // One connection and one transaction per line. A failing line does not undo lines
-            // already committed. With no lines, nothing is written, but the success message still
-            // shows.
+            // One connection and one transaction per line. A failing line stops posting, and the
+            // lines already committed are removed from the balance. With no lines, nothing is
+            // written, but the success message still shows.
             for (int i = 0; i < dataRow.Length; i++)
             {
                 DataRow row = dataRow[i];
@@ -235,6 +247,14 @@ namespace Talnovio.WC.Advancedoc2
                 if (DataModel.executeModifySql(ref fbConnection, ref fbTransaction, sqlBuilder.ToString(), ref paramsValues))
                 {
                     fbTransaction.Commit();
+                }
+                else
+                {
+                    fbConnection.Close();
+                    FbConnection.ClearPool(fbConnection);
+                    deleteDataFromBalance(detailDataModel.IdMainTable);
+                    System.Windows.Forms.MessageBox.Show("Документ не проведен! Ошибка записи в баланс!");
+                    return;
                 }
                 fbConnection.Close();
                 FbConnection.ClearPool(fbConnection);
