@@ -177,7 +177,7 @@ namespace Talnovio.WC.Advancedoc2
                     fillInfoKekvdetIntoCBox();
 
                     kekvdetCBox.SelectedIndex = -1;
-                    this.ID_KEKV = kekvCBox.SelectedIndex;
+                    this.ID_KEKV = ID_KEKV_ParsedVal;
                 }
             }
             else
@@ -219,12 +219,11 @@ namespace Talnovio.WC.Advancedoc2
 
             string rnkd_ComboBox = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref kekvdetCBox, "NKEKVDET");
 
-            int.TryParse(rnkd_ComboBox, out int NKEKVDET_ParsedVal);
-
             #region
             DataModel.fillCurrentBindingRowFromValueForInteger(ref dataModel, ID_KEKVDET_ParsedVal, "ID_KEKVDET");
 
-            DataModel.fillCurrentBindingRowFromValueForInteger(ref dataModel, NKEKVDET_ParsedVal, "NKEKVDET");
+            System.Data.DataRowView drvCur = dataModel.getBindingDataSet().Current as System.Data.DataRowView;
+            if (drvCur != null) drvCur["NKEKVDET"] = rnkd_ComboBox;
             #endregion
         }
 
