@@ -132,6 +132,12 @@ namespace Talnovio.WC.Balancedoc
 
      private void toHoldDocBtn_Click(object sender, EventArgs e)
      {
+         if (this.dataModel.getSelectedRow()["RECINDICATION"].ToString() == "1")
+         {
+             MessageBox.Show("Документ уже проведен!");
+             return;
+         }
+         bool allAdded = true;
          DataRow[] rows_detail = this.detailDataModel.getDataSource().Tables["BALANCEDOCDET"].Select();
          for (int i = 0; i < rows_detail.Length; i++)
          {
@@ -168,8 +174,8 @@ namespace Talnovio.WC.Balancedoc
                  pvalues.Add("MODEL_ID", pvinfoModelId);
                  pvalues.Add("RECINDICATION",pvinfoRecIndication);
 
-             // Each line gets its own connection and transaction, so lines committed before a
-             // failing one stay in BALANCE.
+             // Each line gets its own connection and transaction. If one fails, the lines
+             // committed are deleted again below.
              ArrayList lstErrors = new ArrayList();
              FbConnection conn = new FbConnection();
              // получить новое соединение
@@ -185,13 +191,23 @@ namespace Talnovio.WC.Balancedoc
                  transaction.Commit();
 
              }
+             else
+             {
+                 allAdded = false;
+             }
              
              conn.Close();
              // ClearPool drops the pooled connections for this connection string, so the closed
              // connection is not kept open in the pool.
              FbConnection.ClearPool(conn);
          }
-         // Marks the bound header row as posted, after all lines have been tried.
+         if (!allAdded)
+         {
+             deleteDataFromBalance(this.detailDataModel.IdMainTable);
+             MessageBox.Show("Ошибка проведения документа!");
+             return;
+         }
+         // Marks the bound header row as posted, after all lines have been added.
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
          MessageBox.Show("Документ проведен!");
      }
@@ -213,12 +229,19 @@ namespace Talnovio.WC.Balancedoc
      private void cancelHoldDocBtn_Click(object sender, EventArgs e)
      {
          deleteDataFromBalance(this.detailDataModel.IdMainTable);
+         if (!balanceDeleteOk)
+         {
+             MessageBox.Show("Ошибка удаления данных из баланса!");
+             return;
+         }
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
          this.dataModel.ApplyChanges();
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
          this.dataModel.ApplyChanges();
          MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");
       }
+
+     private bool balanceDeleteOk;
 
      /// <summary>
      /// Deletes every BALANCE row with this document id and type "101", the same pair the posting
@@ -243,6 +266,7 @@ namespace Talnovio.WC.Balancedoc
          conn.Open();
          FbTransaction transaction = conn.BeginTransaction();
          bool resAdd = Talnovio.DataModels.DataModel.executeModifySql(ref conn, ref transaction, sqlDeleteText.ToString(), ref pvalues);
+         balanceDeleteOk = resAdd;
          if (resAdd)
          {
              transaction.Commit();
