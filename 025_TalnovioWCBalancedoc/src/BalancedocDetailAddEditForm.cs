@@ -67,7 +67,7 @@ namespace Talnovio.WC.Balancedoc
         {
             if (namekekvCBox.SelectedIndex >=0)
                 
-                if (namekekvCBox.SelectedIndex <0)
+                if (namekekvCBox.SelectedIndex >= 0)
                 {
                     kekvdetCBox.DataSource = null;
                     kekvdetCBox.Items.Clear();
