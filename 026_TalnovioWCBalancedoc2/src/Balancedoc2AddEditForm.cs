@@ -417,9 +417,17 @@ namespace Talnovio.WC.Balancedoc2
                 //выполнение запроса
                 if (DataModel.executeModifySql(ref connection, ref transaction, sql.ToString(), ref vals))
                 {
-                    // Commit happens only when executeModifySql reports success. The loop then
-                    // goes on to the next line either way.
+                    // Commit happens only when executeModifySql reports success. On failure the
+                    // rows already posted are removed and posting stops.
                     transaction.Commit();
+                }
+                else
+                {
+                    connection.Close();
+                    FirebirdSql.Data.FirebirdClient.FbConnection.ClearPool(connection);
+                    this.deleteDataFromBalance(this.detailDataModel.IdMainTable);
+                    MessageBox.Show("Ошибка при проведении документа!");
+                    return;
                 }
                 //закрытие соединения
                 connection.Close();
@@ -428,8 +436,9 @@ namespace Talnovio.WC.Balancedoc2
                 FirebirdSql.Data.FirebirdClient.FbConnection.ClearPool(connection);
             }
 
-            // The header is marked posted in the bound row only after every line has been handled.
+            // The header is marked posted and saved only after every line has been handled.
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+            this.dataModel.UpdateData(UpdateType.UPDATE);
             MessageBox.Show("Документ проведен!");
             // isCanEdit must change before setEnableForComponent, which reads it to lock the
             // controls.
@@ -459,9 +468,14 @@ namespace Talnovio.WC.Balancedoc2
         {
             //надо удалить все данные из учетного баланса
             this.deleteDataFromBalance(this.detailDataModel.IdMainTable);
+            if (!balanceDeleteOk)
+            {
+                MessageBox.Show("Ошибка удаления данных из баланса!");
+                return;
+            }
             // Balance rows are deleted first, then the header flag is reset to "0" and saved.
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
-            this.dataModel.ApplyChanges();
+            this.dataModel.UpdateData(UpdateType.UPDATE);
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             this.dataModel.ApplyChanges();
             MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");
@@ -469,6 +483,8 @@ namespace Talnovio.WC.Balancedoc2
             
             this.setEnableForComponent();
         }
+
+        private bool balanceDeleteOk;
 
         //удаляет все данные ассоциируемые с выбранным документом из учетного баланса
         private void deleteDataFromBalance(string id_balancedoc)
@@ -498,7 +514,8 @@ namespace Talnovio.WC.Balancedoc2
             FirebirdSql.Data.FirebirdClient.FbTransaction transaction = connection.BeginTransaction();
 
             //выполнение запроса
-            if (DataModel.executeModifySql(ref connection, ref transaction, sql.ToString(), ref vals))
+            balanceDeleteOk = DataModel.executeModifySql(ref connection, ref transaction, sql.ToString(), ref vals);
+            if (balanceDeleteOk)
             {
                 transaction.Commit();
             }
@@ -525,9 +542,10 @@ namespace Talnovio.WC.Balancedoc2
         //функция, устанавливающая доступность элементов управления формы в зависимости от isCanEdit
         private void setEnableForComponent()
         {              
-            // The header fields and Apply follow isCanEdit. Detail add and edit follow it through
-            // the two overrides above.
+            // The header fields, Apply and the post button follow isCanEdit. Detail add and edit
+            // follow it through the two overrides above.
             this.nbalancedoc2TxtBox.Enabled = this.isCanEdit;
+            this.toHoldDocBtn.Enabled = this.isCanEdit;
             this.datebalancedoc2DTxtBox.Enabled = this.isCanEdit;
             this.aboutTxtBox.Enabled = this.isCanEdit;
             this.tdocCBox.Enabled = this.isCanEdit;

@@ -143,6 +143,23 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// "Провести документ" of a document by postings (its Apply is then locked): the document is
+        /// stored as posted, and posting it again is locked too.
+        /// </summary>
+        [Fact]
+        public void PostedBalanceDocumentIsStoredAsPosted()
+        {
+            using (Session s = new Session())
+                withDocument(s, "BALANCEDOC2", 102, (form, id) =>
+                {
+                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
+                    Assert.False(((Button)Field(form, "toHoldDocBtn")).Enabled);
+                    Assert.Equal("1", s.Scalar("select RECINDICATION from BALANCEDOC2 where ID_BALANCEDOC2 = @P0", id));
+                    Assert.Equal(100, s.Sum("select sum(SUMVALUE) from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = 102", id));
+                });
+        }
+
+        /// <summary>
         /// Аванс > Створити список, "за сумою в картці" for the department: each employee's line holds
         /// the card's sum, 18 % income tax, 1.5 % levy and the employer's ESV at the advance rate (22 %,
         /// NFZP type 19); deleting the advance deletes its lines.
