@@ -386,12 +386,11 @@ namespace Talnovio.WC.Balancedoc2
             int.TryParse(ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref this.kekvdetCBox, "ID_KEKVDET"), out id);
 
             string tm = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref this.kekvdetCBox, "NKEKVDET");
-            int idtmp = 0;
-            int.TryParse(tm, out idtmp);
             
             DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, id, "ID_KEKVDET");
             
-            DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, idtmp, "NKEKVDET");
+            DataRowView drvCur = this.dataModel.getBindingDataSet().Current as DataRowView;
+            if (drvCur != null) drvCur["NKEKVDET"] = tm;
         }
 
     }
