@@ -146,7 +146,11 @@ namespace Talnovio.WC.CalcBalanceSaldo
             {
                 DateTime dateSaldo, startDate;
 
-                DateTime.TryParse(dateEndCalcDTxtBox.TextValue, out dateSaldo);
+                if (!DateTime.TryParse(dateEndCalcDTxtBox.TextValue, out dateSaldo))
+                {
+                    MessageBox.Show("Укажите дату расчета сальдо!");
+                    return;
+                }
                 // The period is one calendar month back. AddMonths clamps the day, so 01.04 gives
                 // 01.03 and 31.03 gives the last day of February.
                 startDate = dateSaldo.AddMonths(-1);
@@ -154,17 +158,25 @@ namespace Talnovio.WC.CalcBalanceSaldo
                 // Balances already stored for the target date are removed first, so a rerun
                 // replaces them and does not add a second set. The opening balances are read at
                 // startDate, so this delete does not touch them.
-                deleteSaldoFromEndDate(dateSaldo);
-                // Each pair in the list gets exactly one new row, including pairs whose result is
-                // zero.
-                List<SchetKekv> schets = getArraySchetForCurPeriodFromSaldoAndBalanceSaldo(startDate, dateSaldo);
-                foreach (var schet in schets)
+                try
                 {
-                    double endSaldoDt = 0, endSaldoKt = 0;
-                    // The debit and credit split comes back through the out parameters and is what
-                    // gets stored.
-                    double endSaldo = calcEndSaldo(startDate, dateSaldo, schet, out endSaldoDt, out endSaldoKt);
-                    addEndSaldoFromDB(dateSaldo, endSaldo, endSaldoDt, endSaldoKt, schet);
+                    deleteSaldoFromEndDate(dateSaldo);
+                    // Each pair in the list gets exactly one new row, including pairs whose result is
+                    // zero.
+                    List<SchetKekv> schets = getArraySchetForCurPeriodFromSaldoAndBalanceSaldo(startDate, dateSaldo);
+                    foreach (var schet in schets)
+                    {
+                        double endSaldoDt = 0, endSaldoKt = 0;
+                        // The debit and credit split comes back through the out parameters and is what
+                        // gets stored.
+                        double endSaldo = calcEndSaldo(startDate, dateSaldo, schet, out endSaldoDt, out endSaldoKt);
+                        addEndSaldoFromDB(dateSaldo, endSaldo, endSaldoDt, endSaldoKt, schet);
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show("Расчет сальдо не выполнен!");
+                    return;
                 }
                 MessageBox.Show("Расчет сальдо окончен!");
                 Close();
@@ -205,13 +217,18 @@ namespace Talnovio.WC.CalcBalanceSaldo
                 {
                     ftrn.Commit();
                 }
+                else
+                {
+                    throw new DataException();
+                }
             }
             catch
             {
-                // The failure is shown only as a message. doReportWork is not told and goes on to
-                // calculate and insert.
+                // The failure is shown as a message and passed on, so doReportWork stops before it
+                // calculates and inserts.
                 MessageBox.Show("При очистки сальдо на конечную дату возникла ошибка!");
                 ftrn.Rollback();
+                throw;
             }
             finally
             {
@@ -479,6 +496,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             catch
             {
                 MessageBox.Show("При выполнении выборки для получения оборота за период возникла ошибка!");
+                throw;
             }
             finally
             {
@@ -568,6 +586,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             catch
             {
                 MessageBox.Show("При выполнении выборки для получения оборота за период возникла ошибка!");
+                throw;
             }
             finally
             {
@@ -630,7 +649,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             try
             {
                 FbDataReader fr;
-                // If the query fails, both sides stay 0 and the message below is shown.
+                // If the query fails, the message below is shown and the error is passed on.
                 if (DataModel.configReaderForSelect(fcon, queryStringBuilder.ToString(), ref cpValues, out fr))
                 {
                     while (fr != null && fr.Read())
@@ -660,6 +679,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             catch
             {
                 MessageBox.Show("При выполнении выборки для получения сальдо на конечную дату возникла ошибка!");
+                throw;
             }
             finally
             {
