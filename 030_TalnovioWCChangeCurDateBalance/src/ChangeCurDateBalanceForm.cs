@@ -102,7 +102,11 @@ namespace Talnovio.WC.ChangeCurDateBalance
             if (!string.IsNullOrEmpty(this.datebalanceDTxtBox.TextValue))
             {
                 DateTime dateBalance;
-                DateTime.TryParse(this.datebalanceDTxtBox.TextValue, out dateBalance);
+                if (!DateTime.TryParse(this.datebalanceDTxtBox.TextValue, out dateBalance))
+                {
+                    MessageBox.Show("Укажите дату Баланса!");
+                    return;
+                }
                 if (updateCurDateBalance(dateBalance))
                 {
                     MessageBox.Show("Дата Баланса - " + dateBalance.ToShortDateString() + " !");
@@ -118,7 +122,7 @@ namespace Talnovio.WC.ChangeCurDateBalance
 
         private bool updateCurDateBalance(DateTime dateBalance)
         {
-            bool bRet = true;
+            bool bRet = false;
 
             ParamValues paramValues = new ParamValues();
 
