@@ -177,10 +177,15 @@ namespace Talnovio.WC.ChangeCurDateDoc
                 DateTime BDate;
                 DateTime EDate;
 
-                // Parsing uses the current culture. If the text does not parse, the date is
-                // DateTime.MinValue.
-                DateTime.TryParse(this.bcurdatedocDTxtBox.TextValue, out BDate);
-                DateTime.TryParse(this.ecurdatedocDTxtBox.TextValue, out EDate);
+                // Parsing uses the current culture. If either text does not parse, the user is
+                // asked for the period and nothing is written.
+                bool bParsed = DateTime.TryParse(this.bcurdatedocDTxtBox.TextValue, out BDate);
+                bool eParsed = DateTime.TryParse(this.ecurdatedocDTxtBox.TextValue, out EDate);
+                if (!bParsed || !eParsed)
+                {
+                    MessageBox.Show("Вкажіть період Документів!");
+                    return;
+                }
 
                 // The dialog closes only when the update reports success.
                 if (updateCurDateDoc(BDate, EDate))
@@ -197,12 +202,12 @@ namespace Talnovio.WC.ChangeCurDateDoc
         }
 
         /// <summary>
-        /// Writes both dates to every row of CURDATEDOC in one transaction. Returns false only when
-        /// an exception was caught.
+        /// Writes both dates to every row of CURDATEDOC in one transaction. Returns true only when
+        /// the transaction was committed.
         /// </summary>
         private bool updateCurDateDoc(DateTime bDate, DateTime eDate)
         {
-            bool result = true;
+            bool result = false;
 
             ParamValues aValues = new ParamValues();
 
