@@ -449,10 +449,10 @@ namespace Talnovio.WC.Doc_030010
         private string getDValue(string str1, string def_str)
         {
             DateTime dt;
-            DateTime.TryParse(str1, out dt);
+            if (!DateTime.TryParse(str1, out dt))
+                return def_str;
             // Gives ddMMyyyy, for example 5 March 2024 becomes "05032024". Parsing uses the
-            // current culture. A failed parse leaves DateTime.MinValue, and because the year is
-            // padded only to two digits the result is then "010101".
+            // current culture. A failed parse, such as an empty string, returns def_str.
             return getRulePeriodReport(dt.Day.ToString()) + getRulePeriodReport(dt.Month.ToString()) + getRulePeriodReport(dt.Year.ToString());
         }
         
