@@ -43,6 +43,8 @@ namespace Talnovio.WC.Mo5
 
         private Button btnCreateMo5Auto;
 
+        private bool mo5DetailDeleted;
+
         /// <summary>
         /// The insert row in detail data set.
         /// </summary>
@@ -205,11 +207,18 @@ namespace Talnovio.WC.Mo5
             string updText = " delete from MO5DET where ID_MO5 = @ID_MO5 ";
             fbConnection.Open();
             FbTransaction fbTransaction = fbConnection.BeginTransaction();
-            // The delete is committed only when executeModifySql returns true. Otherwise the lines
-            // stay, and the uncommitted transaction ends with the connection.
+            // The delete is committed only when executeModifySql returns true. Otherwise
+            // executeModifySql has already rolled the transaction back, the lines stay, and the
+            // user is told.
+            this.mo5DetailDeleted = false;
             if (DataModel.executeModifySql(ref fbConnection, ref fbTransaction, updText.ToString(), ref prms))
             {
                 fbTransaction.Commit();
+                this.mo5DetailDeleted = true;
+            }
+            else
+            {
+                MessageBox.Show("Не удалось удалить строки ордера.", "Ошибка.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             fbConnection.Close();
@@ -247,8 +256,11 @@ namespace Talnovio.WC.Mo5
                 // deleting afterwards would remove the freshly generated lines too. The grid is
                 // reconfigured last, so it shows the new rows.
                 this.deleteCurrentMO5Detail();
-                this.doTemplateAction();
-                this.configDbGrid();
+                if (this.mo5DetailDeleted)
+                {
+                    this.doTemplateAction();
+                    this.configDbGrid();
+                }
             }
         }
 
@@ -343,13 +355,16 @@ namespace Talnovio.WC.Mo5
         public void doReportWork()
         {
             // Clearing before binding keeps repeated prints from stacking duplicate filter
-            // entries. Clearing afterwards leaves the shared filter model empty once the report is
-            // done.
+            // entries. Afterwards the shared filter model is reset to the generation entry once
+            // the report is done.
             this.clearFilter();
             this.bindingComponentToFilterModel();
             this.report.setFilter(filterModel);
             this.report.createAndShowReport();
             this.clearFilter();
+            ColumValueFilterInfo cvfi = new ColumValueFilterInfo("ISCREATEOPERATION", "VARCHAR", 10);
+            cvfi.Value = "YES";
+            filterModel.Add(cvfi);
         }
 
         /// <summary>
