@@ -139,11 +139,11 @@ namespace Talnovio.WC.Mo5
             DataModel dm, int numRow)
         {
             // The id handed on as the master-table id is read from the row at numRow, through the
-            // model's id field name, and converted to a string. So the row must exist in the model
-            // and its id field must be non-null, or the lookup or ToString call throws before any
-            // window is built.
+            // model's id field name, and converted to a string; when numRow is -1 no row is read
+            // and null is handed on. Otherwise the row must exist in the model and its id field
+            // must be non-null, or the lookup or ToString call throws before any window is built.
             IforMasterDetailTableViewAddEditBaseForm result =
-                createAddForm(dm, numRow, dm.getRow(numRow)
+                createAddForm(dm, numRow, numRow == -1 ? null : dm.getRow(numRow)
                 [dm.TableIdFieldName].ToString());
 
             // The cast throws InvalidCastException if the object returned by createAddForm is not
