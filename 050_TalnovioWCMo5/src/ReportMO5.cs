@@ -154,6 +154,11 @@ namespace Talnovio.WC.Mo5
                 MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
                 tst();
             }
+            finally
+            {
+                connection.Close();
+                connection.Dispose();
+            }
 
         }
 
@@ -342,7 +347,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -364,7 +369,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -382,7 +387,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -407,7 +412,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -424,7 +429,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -442,7 +447,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -460,7 +465,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct kvk.id_kekv,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");
@@ -501,7 +506,7 @@ namespace Talnovio.WC.Mo5
             StringBuilder sb = new StringBuilder();
             sb.Append("select distinct sfin.id_sourcefinance,kvk.codekekv,jczp.id_snu, ");
             sb.Append("  jczp.ABOUTOPERATION as NAMEOP, ");
-            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum( distinct jczp.s) as Nachsum ");
+            sb.Append(" hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub,sum(jczp.s) as Nachsum ");
             sb.Append(" from MO5DET  jczp ");
             sb.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sb.Append(" left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jczp.ID_SOURCE ");

@@ -315,7 +315,7 @@ namespace TalnovioWC.Tests
             return aut;
         }
 
-        private static ManagerConnectionSystem wcConnection()
+        internal static ManagerConnectionSystem wcConnection()
         {
             TestSettings.EnsureConfigBesideExecutable();
             ManagerConnectionSystem wc = null;

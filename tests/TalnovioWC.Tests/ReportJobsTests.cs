@@ -36,6 +36,13 @@ namespace TalnovioWC.Tests
             public IEnumerable<string> Deductions { get { return listUderj.Select(c => c.codeSnu); } }
         }
 
+        private class Mo5Order : Talnovio.WC.Mo5.ReportMO5
+        {
+            public Mo5Order(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "MO5.rst", null, "REPORTDATASET", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
         private static FilterModel filter(params string[] pairs)
         {
             FilterModel fm = new Talnovio.WC.Reports.FormP50.ReportFormP50FilterModel();
@@ -502,6 +509,32 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from RECALCPN where ID_SOTRUDNIK = @P0", id);
                 }
             });
+        }
+
+        /// <summary>
+        /// The printed memorial order No. 5 (ReportMO5) of an order with two equal lines of one
+        /// accrual (1000 each): its per-source and grand totals give 2000.
+        /// </summary>
+        [Fact]
+        public void MemorialOrder5AddsUpEqualLines()
+        {
+            ManagerConnectionSystem wc = DatabaseTests.wcConnection();
+            int id = (int)sql(wc, "insert into MO5 (NMO5, DATEMO5, MODEL_ID, USER_ID) values ('T9905', current_date, 0, 1) returning ID_MO5");
+            try
+            {
+                for (int i = 1; i <= 2; i++)
+                    sql(wc, "insert into MO5DET (ID_MO5, NMO5DET, ID_SNU, ID_KEKV, ID_SOURCE, S, ABOUTOPERATION, MODEL_ID, USER_ID) select @P0, @P1, ID_SNU, 1, 1, 1000, 'Оклад', 0, 1 from SNU where CODESNU = 2010", id, i.ToString());
+                using (Form owner = new Form())
+                {
+                    DataSet ds = new Mo5Order(wc, filter("ISCREATEOPERATION", "NO", "ID_MO5", id.ToString(), "CALCDATE", DateTime.Today.ToShortDateString()), owner).Fill();
+                    Assert.Equal(2000.0, Convert.ToDouble(ds.Tables["NUCHSNU"].Rows.Cast<DataRow>().Single()["NACHSUM"]));
+                    Assert.Equal(2000.0, Convert.ToDouble(ds.Tables["TOTALSNU"].Rows.Cast<DataRow>().Single()["NACHSUM"]));
+                }
+            }
+            finally
+            {
+                sql(wc, "delete from MO5 where ID_MO5 = @P0", id);
+            }
         }
 
         /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
