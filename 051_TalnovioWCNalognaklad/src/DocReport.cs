@@ -123,7 +123,7 @@ namespace Talnovio.WC.Nalognaklad
     {
       FbConnection fbc = managerConnection.getNewConnection(ref errList);
       DataSet ds = DataSet;
-      StringBuilder sqlText = createSqlTextForSecondPart(fdm);
+      StringBuilder sqlText = createSqlTextForEndPart(fdm);
       ParamValues paramValues = new ParamValues();
       ArrayList curErrList = new ArrayList();
       FbDataReader drMain = null;
@@ -207,7 +207,7 @@ namespace Talnovio.WC.Nalognaklad
                       if (drMain[nameCol].ToString() != "")
                           SUMSL = double.Parse(drMain[nameCol].ToString());
                       DataRow tmpRow = ds.Tables[nameTable].NewRow();
-                      tmpRow["MONTHSL"] = MONTHSL;
+                      tmpRow["DATANO"] = MONTHSL;
                       tmpRow["WORKDAYS"] = WORKDAYS;
                       tmpRow["SUMSL"] = SUMSL;
 
@@ -266,7 +266,7 @@ namespace Talnovio.WC.Nalognaklad
     {
       FbConnection fbc = managerConnection.getNewConnection(ref errList);
       DataSet ds = DataSet;
-      StringBuilder sqlText = createSqlTextForSecondPart(fdm);
+      StringBuilder sqlText = createSqlTextForEndPart(fdm);
       ParamValues paramValues = new ParamValues();
       ArrayList curErrList = new ArrayList();
       FbDataReader drMain = null;
