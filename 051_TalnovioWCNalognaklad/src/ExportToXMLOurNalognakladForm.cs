@@ -91,7 +91,7 @@ namespace Talnovio.WC.Nalognaklad {
             ParamValues param = new ParamValues();
             // The key must match the @PERIODNALOGNAKLAD parameter in the query built by
             // createSqlTextForGetNalognakladFromMonth.
-            param.Add("PERIODNALOGNAKLAD", new ParamValueInfo("DATE", 0,"01.03.2012"));
+            param.Add("PERIODNALOGNAKLAD", new ParamValueInfo("DATE", 0, new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).ToString("dd.MM.yyyy")));
 
             ArrayList messageList = new ArrayList();
             FbConnection connection1 = new FbConnection();
@@ -140,7 +140,7 @@ namespace Talnovio.WC.Nalognaklad {
 
 
             //Формируем соновные данные для складывания в XML файл
-            DateTime perDate=new DateTime();
+            DateTime perDate=new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 
             string CHARCODE="J1201004";
             string EDRPOU = "00000000";
@@ -233,6 +233,11 @@ namespace Talnovio.WC.Nalognaklad {
             double summa = 0;
             double summaNDS = 0;
             double summaWithoutNDS = 0;
+            foreach (NalognakladFromMonth nn in nalogList) {
+                summa += nn.sumWithNds;
+                summaNDS += nn.sumNds;
+                summaWithoutNDS += nn.sumWithoutNds;
+            }
 
 
 
