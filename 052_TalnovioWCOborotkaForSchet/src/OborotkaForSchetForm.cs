@@ -206,7 +206,7 @@ namespace Talnovio.WC.OborotkaForSchet
         /// </summary>
         void fillDataToTableWithoutDays(ref System.Data.DataTable table, ref List<OborotSchet> oborotSchet, ref List<Day> days, int countKreditColums, int countDebitColums, double beginSaldo)
         {
-            int nColum = 2;
+            int nColum = countKreditColums == 0 ? 3 : 2;
             bool kreditExists = false;
             bool debitExists = false;
             int nKreditColum = 0;
@@ -258,7 +258,7 @@ namespace Talnovio.WC.OborotkaForSchet
             else
             {
                 if (!kreditExists)
-                    table.Rows[0][3] = "Усього Дебет";//debit
+                    table.Rows[0][2] = "Усього Дебет";//debit
                 if (!debitExists)
                 {
                     if (kreditExists)
@@ -525,7 +525,7 @@ namespace Talnovio.WC.OborotkaForSchet
         /// </summary>
         void fillDataToTable(ref System.Data.DataTable table, ref List<OborotSchet> oborotSchet, ref List<Day> days, int countKreditColums, int countDebitColums, double beginSaldo)
         {
-            int nColum = 2;
+            int nColum = countKreditColums == 0 ? 3 : 2;
 
             bool kreditExists = false;
             bool debitExists = false;
@@ -580,7 +580,7 @@ namespace Talnovio.WC.OborotkaForSchet
             else
             {
                 if (!kreditExists)
-                    table.Rows[0][3] = "Усього Дебет";//debit
+                    table.Rows[0][2] = "Усього Дебет";//debit
                 if (!debitExists)
                 {
                     if (kreditExists)
@@ -624,7 +624,7 @@ namespace Talnovio.WC.OborotkaForSchet
             double sumKreditOb = 0;
             double sumDebitOb = 0;
 
-            double sumSaldoOb = 0;
+            double sumSaldoOb = beginSaldo;
 
             for (int i = 1; i < table.Rows.Count - 1; i++)
             {
@@ -639,8 +639,8 @@ namespace Talnovio.WC.OborotkaForSchet
                 if (kreditOb != 0)
                     table.Rows[i][countKreditColums + 2] = kreditOb.ToString("0.00");
                 // sumSaldoOb accumulates first-group minus second-group turnover from row 1
-                // onward. It starts at 0, not at beginSaldo, so the per-day column shows the
-                // running turnover difference within the period.
+                // onward. It starts at beginSaldo, so the per-day column shows the running
+                // closing saldo for each day.
                 sumSaldoOb += kreditOb;
 
                 sumKreditOb += kreditOb;
