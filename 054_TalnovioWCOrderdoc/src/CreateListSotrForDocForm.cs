@@ -173,11 +173,12 @@ namespace Talnovio.WC.Order_doc
 
             foreach (DataRow Row in dsList.Tables["SOTRUDNIK"].Rows)
             {
-                // Each employee's ID_DEPARTMANTS has to be present in DEPARTMANTS, because dr[0]
-                // is read without checking the result length.
-                DataRow[] dr = dsList.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + Row["ID_DEPARTMANTS"].ToString());
+                // An employee without a department, or with one missing from DEPARTMANTS, is shown
+                // with an empty department part.
+                DataRow[] dr = Row["ID_DEPARTMANTS"] == DBNull.Value ? new DataRow[0] : dsList.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + Row["ID_DEPARTMANTS"].ToString());
+                string depText = dr.Length > 0 ? dr[0]["CODEDEP"].ToString() + "   " + dr[0]["NAMEDEP"] : string.Empty;
 
-                sotrudnikLbl.Text = "Отдел : " + dr[0]["CODEDEP"].ToString()+"   " + dr[0]["NAMEDEP"] + "    Таб.№ : " + Row["TABNUMBER"].ToString()+ "   " + Row["FIO"].ToString();
+                sotrudnikLbl.Text = "Отдел : " + depText + "    Таб.№ : " + Row["TABNUMBER"].ToString()+ "   " + Row["FIO"].ToString();
                 // Repainted by hand because the loop runs on the UI thread and the window gets no
                 // other chance to redraw.
                 sotrudnikLbl.Refresh();
