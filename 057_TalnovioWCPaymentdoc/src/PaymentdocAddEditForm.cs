@@ -32,6 +32,7 @@ namespace Talnovio.WC.Paymentdoc
         private TextBox about3TxtBox;
         private Button cancelHoldDocBtn;
         private Button toHoldDocBtn;
+        private bool balanceDeleteSucceeded;
 
         private System.ComponentModel.IContainer components = null;
         private void InitializeComponent()
@@ -408,6 +409,13 @@ namespace Talnovio.WC.Paymentdoc
                 {
                     _transaction.Commit();
                 }
+                else
+                {
+                    _connection.Close();
+                    FbConnection.ClearPool(_connection);
+                    MessageBox.Show("При выполнении возникла ошибка.");
+                    return;
+                }
                 _connection.Close();
                 // Clearing the pool means the connection is really released rather than kept for
                 // reuse.
@@ -507,6 +515,11 @@ namespace Talnovio.WC.Paymentdoc
         private void cancelHoldDocBtn_Click(object sender, EventArgs e)
         {
             this.deleteDataFromBalance(this.detailDataModel.IdMainTable);
+            if (!this.balanceDeleteSucceeded)
+            {
+                MessageBox.Show("При выполнении возникла ошибка.");
+                return;
+            }
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             this.dataModel.ApplyChanges();
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
@@ -537,7 +550,8 @@ namespace Talnovio.WC.Paymentdoc
             _connection.Open();
             FbTransaction _transaction =  _connection.BeginTransaction();
 
-            if (DataModel.executeModifySql(ref _connection, ref _transaction, sqlText.ToString(), ref _data))
+            this.balanceDeleteSucceeded = DataModel.executeModifySql(ref _connection, ref _transaction, sqlText.ToString(), ref _data);
+            if (this.balanceDeleteSucceeded)
             {
                 _transaction.Commit();
             }
