@@ -361,7 +361,12 @@ namespace Talnovio.WC.PersentRecount
                     exprows[0]["D"] = dayexp;
 
                 }
-                else if (exprows.Length == 0) continue;
+                else if (exprows.Length == 0)
+                {
+                    dSPercentRecount.Tables["CONSTANTCH"].Clear();
+                    dSPercentRecount.Tables["EXPERIENCE"].Clear();
+                    continue;
+                }
                 else throw new Exception("Two or more rows in EXPERIENCE for one ID");
 
                 // Experience is written per employee before the rate is worked out.
@@ -551,17 +556,17 @@ namespace Talnovio.WC.PersentRecount
             // incoming y is returned.
             if (curDate > startDate)
             {
-                while (test < curDate)
+                while (test <= curDate)
                 {
                     year++;
                     test = test.AddYears(1);
                 }
-                // The loop stops on the first anniversary at or past curDate, so one year is taken
+                // The loop stops on the first anniversary past curDate, so one year is taken
                 // back.
                 year--;
                 test = to.AddYears(year);
 
-                while (test < curDate)
+                while (test <= curDate)
                 {
                     month++;
                     test = test.AddMonths(1);
@@ -575,7 +580,7 @@ namespace Talnovio.WC.PersentRecount
                 test = to.AddYears(year);
                 test = test.AddMonths(month);
 
-                if (test < curDate)
+                if (test <= curDate)
                 {
                     while (test < curDate)
                     {

@@ -406,6 +406,36 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// Перерахунок вислуги років on the day the service reaches 10 years (9 years 6 months
+        /// stored six months before the month, recalculated on the month's 1st): the stored service
+        /// becomes 10 years and the 20 % step starts.
+        /// </summary>
+        [Fact]
+        public void SeniorityRecalculationOnTheAnniversaryCountsTheFullYear()
+        {
+            DateTime month = curMonth();
+            int id = addEmployee("9988", 20000, 1);
+            int idType = (int)sql("select ID_TYPEEXPERIENCE from TYPEEXPERIENCE where NAMETYPEEXPERIENCE = 'Вислуга років'");
+            int idSnu = (int)sql("select ID_SNU from SNU where CODESNU = 2200");
+            sql("insert into EXPERIENCE (ID_SOTRUDNIK, ID_TYPEEXPERIENCE, BEGINDATEEXPERIENCE, Y, M, D, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 9, 6, 0, 0, 1)", id, idType, month.AddMonths(-6));
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, @P1, '2020-01-01', '2099-12-31', 0, 10, 1, 1, 1, 0, 1)", id, idSnu);
+            try
+            {
+                using (Form owner = new Form())
+                {
+                    IOpenSelect openSelect = new DefaultIOpenSelectRelease(owner, start(), autorisationSys);
+                    DataSet result = new DataSetForPercentRecount(ref openSelect).recalc(month, idType.ToString(), "all");
+                    Assert.Equal(10, Convert.ToInt32(sql("select Y from EXPERIENCE where ID_SOTRUDNIK = @P0", id)));
+                    Assert.Equal(20, Convert.ToInt32(result.Tables["RESULTTABLE"].Select("TABNUMBER = 9988")[0]["NEWPERCENT"]));
+                }
+            }
+            finally
+            {
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
         /// Перерахунок вислуги років for an employee hired with the toolbar's Прийом співробітника
         /// (RecruitmentForm.applyAction, on the month's 8th, its service 4 years before the month) who
         /// has no allowance yet: the recount reads the hire's service record and gives the first 10 %
