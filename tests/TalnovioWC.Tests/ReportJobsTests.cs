@@ -227,6 +227,42 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The calendar days (KD_PTV) that the personification's "Сформувати список" gives a worker
+        /// of a 31-day month by the hires and dismissals of its table 5: hired on the 10th, 22 days;
+        /// dismissed on the 20th, 20 days.
+        /// </summary>
+        [Fact]
+        public void PersonificationCountsTheDaysOfAHireAndADismissal()
+        {
+            using (Form owner = new Form())
+            {
+                IManagerCoordinationSystem mcs;
+                AutorisationSystem aSys;
+                IOpenSelect os = openSelect(DatabaseTests.wcConnection(), owner, out mcs, out aSys);
+                DataModel doc = os.getEmptyDataModelForTable("PERSONIFDOC");
+                os.fillDependedDataModelsForDataModelSelectId(ref doc, new List<string> { "PFF05", "PFF06", "PFF07" }, "0");
+                DataModel pff05 = doc.getDependedModel("PFF05"), pff06 = doc.getDependedModel("PFF06"), pff07 = doc.getDependedModel("PFF07");
+                DataTable t5 = pff05.getDataSource().Tables["PFF05"];
+                t5.Constraints.Clear();
+                foreach (DataColumn c in t5.Columns)
+                    c.AllowDBNull = true;
+                DataRow hire = t5.NewRow(), dismissal = t5.NewRow();
+                hire["NUMIDENT"] = "1";
+                hire["START_DT"] = 10;
+                dismissal["NUMIDENT"] = "2";
+                dismissal["END_DT"] = 20;
+                t5.Rows.Add(hire);
+                t5.Rows.Add(dismissal);
+                using (Form create = new Talnovio.WC.Personifdoc.CreateDataFromPFForm(doc.getSqlTxts().getCurrentFilterModel(), mcs, aSys, "0", ref pff05, ref pff06, ref pff07))
+                {
+                    MethodInfo days = create.GetType().GetMethod("getKalendarDaysFaktForSotr", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assert.Equal(22, days.Invoke(create, new object[] { "1", new DateTime(2026, 1, 1) }));
+                    Assert.Equal(20, days.Invoke(create, new object[] { "2", new DateTime(2026, 1, 1) }));
+                }
+            }
+        }
+
+        /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
         /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
         /// month) give the employee's income (salary, one-off premium, vacation and sick pay, one income

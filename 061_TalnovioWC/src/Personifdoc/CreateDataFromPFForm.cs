@@ -139,8 +139,13 @@ namespace Talnovio.WC.Personifdoc
         private void normalizationPFF06_2017(DateTime dateFromData)
         {
             // The grouped rows are read before the delete so that the data survives it. If the
-            // read fails it returns an empty table, and the delete still runs.
-            DataRow[] prs = getPersonData(this.ID_DOC).Select();
+            // read fails it returns null, and nothing is deleted.
+            DataTable personData = getPersonData(this.ID_DOC);
+            if (personData == null)
+            {
+                return;
+            }
+            DataRow[] prs = personData.Select();
             // Merged rows are numbered from 5000, which keeps them apart from the 1-based numbers
             // given in createPFF06_2.
             int count = 5000;
@@ -166,9 +171,9 @@ namespace Talnovio.WC.Personifdoc
                 // summed kd_ptv column.
                 dr1["KD_PTV"] = getKalendarDaysFaktForSotr(dr["NUMIDENT"].ToString(), dateFromData).ToString();
                 int workDay, sickDay, mvDay, admDay;
-                // The tax number is passed as the timesheet employee id. Together with the report
-                // date, this decides which timesheet row is matched.
-                getDaysFromTbl(dr["NUMIDENT"].ToString(), dateFromData.ToShortDateString(), out workDay, out sickDay, out mvDay, out admDay);
+                // The employee id (MODEL_ID) is passed as the timesheet employee id. Together with
+                // the report date, this decides which timesheet row is matched.
+                getDaysFromTbl(dr["MODEL_ID"].ToString(), dateFromData.ToShortDateString(), out workDay, out sickDay, out mvDay, out admDay);
                 dr1["KD_NZP"] = admDay;
 
 
@@ -238,7 +243,7 @@ namespace Talnovio.WC.Personifdoc
             StringBuilder sb = new StringBuilder();
             sb.Append(" select p.ukr_gromad, p.st, p.numident, p.fln, p.nm, p.ftn, p.zo, p.pay_tp, p.exp, p.otk, p.wrm, ");
             sb.Append(" sum(p.sum_total) as sum_total, sum(p.sum_max) as sum_max, sum(p.sum_fzp_esv) as  sum_fzp_esv, ");
-            sb.Append(" sum(p.kd_ptv) as kd_ptv ");
+            sb.Append(" sum(p.kd_ptv) as kd_ptv, max(p.model_id) as model_id ");
             sb.Append(" from pff06 p ");
             sb.Append(" where p.id_personifdoc=@ID_PERSONIFDOC ");
             sb.Append(" and (p.pay_tp=0 and( (p.zo=1) or (p.zo=2)) ) ");
@@ -263,6 +268,7 @@ namespace Talnovio.WC.Personifdoc
             catch
             {
                 MessageBox.Show("При выполнении возникла ошибка.");
+                resDt = null;
             }
             finally
             {
@@ -1013,9 +1019,9 @@ namespace Talnovio.WC.Personifdoc
         }
 
         /// <summary>
-        /// Starts from the number of days in the month of dateFromData and subtracts every START_DT
-        /// and END_DT in that person's PFF05 rows. Example: 31 days, hired on the 10th gives 31 −
-        /// 10 = 21, even though the person worked 22 days.
+        /// Starts from the number of days in the month of dateFromData and removes the days before
+        /// each START_DT and after each END_DT in that person's PFF05 rows. Example: 31 days, hired
+        /// on the 10th gives 22.
         /// </summary>
         private int getKalendarDaysFaktForSotr(string inn, DateTime dateFromData)
         {
@@ -1034,9 +1040,12 @@ namespace Talnovio.WC.Personifdoc
                 start_form = end_form = 0;
                 int.TryParse(dr["START_DT"].ToString(), out start_form);
                 int.TryParse(dr["END_DT"].ToString(), out end_form);
-                // A dismissal removes its day number, not the days after it. Dismissed on the 20th
-                // of a 30-day month gives 10.
-                result = (result - start_form - end_form);
+                // A dismissal removes the days after it. Dismissed on the 20th of a 30-day month
+                // gives 20.
+                if (start_form > 0)
+                    result = result - (start_form - 1);
+                if (end_form > 0)
+                    result = result - (date.Day - end_form);
             }
             return result;
         }
