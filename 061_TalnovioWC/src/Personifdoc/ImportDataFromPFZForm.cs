@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Ionic.Zip;
@@ -71,6 +72,7 @@ namespace Talnovio.WC.Personifdoc
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                listFiles.Clear();
                 try
                 {
                     if ((myStream = openFileDialog.OpenFile()) != null)
@@ -104,18 +106,16 @@ namespace Talnovio.WC.Personifdoc
                                             string.Equals(Path.GetFileName(e1.FileName), table6Name, StringComparison.CurrentCultureIgnoreCase) ||
                                             string.Equals(Path.GetFileName(e1.FileName), table7Name, StringComparison.CurrentCultureIgnoreCase))
                                         {
-                                            // Slashes in the entry path become underscores so
-                                            // every file lands directly in the temp folder. This
-                                            // keeps the later table 5/6/7 reads by bare name
-                                            // working only for entries at the archive root.
-                                            string exportFilePath = partPath + pathImport + "\\" + Path.GetFileNameWithoutExtension(openFileDialog.FileName) + "\\" + e1.FileName.Replace('/', '_');
+                                            // Only the bare file name of the entry is kept so
+                                            // every file lands directly in the temp folder, where
+                                            // the later table 5/6/7 reads look for it.
+                                            string exportFilePath = partPath + pathImport + "\\" + Path.GetFileNameWithoutExtension(openFileDialog.FileName) + "\\" + Path.GetFileName(e1.FileName);
                                             using (Stream output = File.Open(exportFilePath, FileMode.Create, FileAccess.Write))
                                             {
                                                 e1.Extract(output);
                                             }
-                                            // listFiles is never cleared. Picking a second archive
-                                            // keeps the first archive's names and can mark tables
-                                            // that the new archive does not contain.
+                                            // listFiles is cleared each time an archive is picked,
+                                            // so it holds only the current archive's names.
                                             listFiles.Add(e1.FileName);
                                         }
                                     }
@@ -260,6 +260,13 @@ namespace Talnovio.WC.Personifdoc
             dataXML.ReadXml(fileName);
             foreach (DataRow xmlRow in dataXML.Tables["T1RXXXXG7S"].Select())
             {
+                // Single quotes are doubled so that a quote inside RowNum cannot break the filter
+                // expression passed to Select.
+                string rowNumFilter = xmlRow["RowNum"].ToString().Replace("'", "''");
+                // A row with no RowNum match in T1RXXXXG15S or T1RXXXXG16D is skipped.
+                if (dataXML.Tables["T1RXXXXG15S"].Select("RowNum = '" + rowNumFilter + "' ").Length == 0 ||
+                    dataXML.Tables["T1RXXXXG16D"].Select("RowNum = '" + rowNumFilter + "' ").Length == 0)
+                    continue;
                 int nRow = DMPFF07.InsertEmptyRow();
                 DataRow dRow = DMPFF07.getRow(nRow);
                 // The parent id comes from DMPFF05, not DMPFF07, so table 5's model sets the link
@@ -278,11 +285,8 @@ namespace Talnovio.WC.Personifdoc
                 dRow["HH"] = 0;
                 dRow["MM"] = 0;
                 dRow["NORMA"] = 0;
-                // Single quotes are doubled so that a quote inside RowNum cannot break the filter
-                // expression passed to Select.
-                string rowNumFilter = xmlRow["RowNum"].ToString().Replace("'", "''");
-                // Rows in the XML tables are matched by their RowNum value. If no row in
-                // T1RXXXXG15S has the same RowNum, indexing [0] throws and the import stops.
+                // Rows in the XML tables are matched by their RowNum value. Rows without a match
+                // were skipped above, so indexing [0] finds a row.
                 dRow["NUM_NAK"] = dataXML.Tables["T1RXXXXG15S"].Select("RowNum = '" + rowNumFilter + "' ")[0]["T1RXXXXG15S_Text"].ToString();                
                 string partDate = dataXML.Tables["T1RXXXXG16D"].Select("RowNum = '" + rowNumFilter + "' ")[0]["T1RXXXXG16D_Text"].ToString();
                 // Rebuilds an eight-digit value as "dd.MM.yyyy" before parsing, so "05032024"
@@ -385,29 +389,29 @@ namespace Talnovio.WC.Personifdoc
                 dRow["KD_NP"] = xmlRow["KD_NP"];
                 dRow["KD_NZP"] = xmlRow["KD_NZP"];
                 dRow["KD_PTV"] = xmlRow["KD_PTV"];
-                // The point is swapped for a comma so the number parses under a culture whose
-                // decimal separator is a comma. If parsing fails, tmpSum is 0: the row is stored
+                // A comma is swapped for a point and the number is parsed with the invariant
+                // culture. If parsing fails, tmpSum is 0: the row is stored
                 // with 0 and adds nothing to the total.
-                double.TryParse(xmlRow["SUM_TOTAL"].ToString().Replace('.', ','), out tmpSum);
+                double.TryParse(xmlRow["SUM_TOTAL"].ToString().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpSum);
                 sum_total += tmpSum;
                 dRow["SUM_TOTAL"] = tmpSum.ToString();
                 // tmpSum is reset so a failed parse of the next field gives 0 and not the previous
                 // value.
                 tmpSum = 0;
-                double.TryParse(xmlRow["SUM_MAX"].ToString().Replace('.', ','), out tmpSum);
+                double.TryParse(xmlRow["SUM_MAX"].ToString().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpSum);
                 sum_max += tmpSum;
                 dRow["SUM_MAX"] = tmpSum.ToString();
                 tmpSum = 0;
-                double.TryParse(xmlRow["SUM_DIFF"].ToString().Replace('.', ','), out tmpSum);
+                double.TryParse(xmlRow["SUM_DIFF"].ToString().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpSum);
                 sum_diff += tmpSum;
                 // SUM_DIFF from the file is stored in the SUM_DIF column.
                 dRow["SUM_DIF"] = tmpSum.ToString();
                 tmpSum = 0;
-                double.TryParse(xmlRow["SUM_INS"].ToString().Replace('.', ','), out tmpSum);
+                double.TryParse(xmlRow["SUM_INS"].ToString().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpSum);
                 sum_ins += tmpSum;
                 dRow["SUM_INS"] = tmpSum.ToString();
                 tmpSum = 0;
-                double.TryParse(xmlRow["SUM_NARAH"].ToString().Replace('.', ','), out tmpSum);
+                double.TryParse(xmlRow["SUM_NARAH"].ToString().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpSum);
                 sum_narah += tmpSum;
                 // SUM_NARAH from the file is stored in the SUM_FZP_ESV column.
                 dRow["SUM_FZP_ESV"] = tmpSum.ToString();
