@@ -194,7 +194,9 @@ namespace Talnovio.WC.Prepayment
         private double getStavkaEsvNfzp(ref DataSet dsSotrudnik,string typeSotr)
         {
             double retVal = 0;
-            DataRow[] rows = dsSotrudnik.Tables["STAVKANFZP"].Select("(ID_TYPENFZP = 19) and (ID_TYPEASSURANCE = " + typeSotr +
+            // An empty ID_TYPEASSURANCE becomes "0" so the Select expression stays valid.
+            string s_typeSotr = typeSotr.Length > 0 ? typeSotr : "0";
+            DataRow[] rows = dsSotrudnik.Tables["STAVKANFZP"].Select("(ID_TYPENFZP = 19) and (ID_TYPEASSURANCE = " + s_typeSotr +
                 " ) and (BDATE<='" + curdateZPdt.ToShortDateString() + "')  " +
                 "and (EDATE>='" + curdateZPdt.ToShortDateString() + "') ");
             DataRow row;
