@@ -37,6 +37,8 @@ namespace Talnovio.WC.Prepayment
             fioTxtBox.Enabled = isEditRec;
             
             sforpayTxtBox.Enabled = isEditRec;
+            wtaxTxtBox.Enabled = isEditRec;
+            proftaxTxtBox.Enabled = isEditRec;
 
             sumesvtaxsickTxtBox.Enabled = isEditRec;
             sumesvtaxgeTxtBox.Enabled = isEditRec;
