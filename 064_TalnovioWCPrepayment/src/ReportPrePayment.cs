@@ -112,6 +112,10 @@ namespace Talnovio.WC.Prepayment
                         System.Windows.Forms.MessageBox.Show(err.ToString(), "error в доступе к базе данных");
                         this.tst();
                     }
+                    finally
+                    {
+                        connection.Close();
+                    }
                 }
             }
         }
