@@ -222,9 +222,9 @@ namespace Talnovio.WC.Privilegelist
                 {
                     if ((start_dat > DateTime.MinValue) && (start_dat < DateTime.MaxValue))
                     {
-                        // Like the end date, this condition uses <=, so it keeps entries that
-                        // began on or before the given date.
-                        querySteps.Add("(BEGINDATE <= '" + start_dat.ToShortDateString() + "')");
+                        // Unlike the end date, this condition uses >=, so it keeps entries that
+                        // began on or after the given date.
+                        querySteps.Add("(BEGINDATE >= '" + start_dat.ToShortDateString() + "')");
                     }
                 }
             }
