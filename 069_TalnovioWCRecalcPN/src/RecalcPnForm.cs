@@ -32,6 +32,8 @@ namespace Talnovio.WC.RecalcPN
 
         public static string REPORTNAME = "REPORT_RECALCPN";
 
+        private bool sumPnFailed = false;
+
         private ReportCalcZPForm report;
 
         public RecalcPnForm()
@@ -212,7 +214,7 @@ namespace Talnovio.WC.RecalcPN
                     sotrudnikLbl.Visible = true;
                     progressBar.Visible = true;
                     progressBar.Minimum = 1;
-                    progressBar.Maximum = checkDS.Tables["SOTRUDNIK"].Rows.Count;
+                    progressBar.Maximum = Math.Max(checkDS.Tables["SOTRUDNIK"].Rows.Count, progressBar.Minimum);
                     progressBar.Value = 1;
                     progressBar.Step = 1;
                 }
@@ -253,7 +255,7 @@ namespace Talnovio.WC.RecalcPN
                 }
 
                 //Установка ProgressBar
-                progressBar.Maximum = sotrCount;
+                progressBar.Maximum = Math.Max(sotrCount, progressBar.Minimum);
                 progressBar.Value = 1;
                 progressBar.Step = 1;
                 // Reset so that the final message reports employees selected for calculation, not
@@ -316,7 +318,7 @@ namespace Talnovio.WC.RecalcPN
                 sotrudnikLbl.Visible = true;
                 progressBar.Visible = true;
                 progressBar.Minimum = 1;
-                progressBar.Maximum = sotrDS.Tables["SOTRUDNIK"].Rows.Count;
+                progressBar.Maximum = Math.Max(sotrDS.Tables["SOTRUDNIK"].Rows.Count, progressBar.Minimum);
                 progressBar.Value = 1;
                 progressBar.Step = 1;
             }
@@ -330,12 +332,14 @@ namespace Talnovio.WC.RecalcPN
                 string namedep = string.Empty;
                 if (string.IsNullOrEmpty(id_departmants))
                 {
-                    // Each employee's ID_DEPARTMANTS must exist in DEPARTMANTS; an empty result
-                    // makes depRows[0] throw and stops the whole run. The id is placed into the
-                    // filter text unquoted, so it must be numeric.
-                    DataRow[] depRows = sotrDS.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + curRow["ID_DEPARTMANTS"].ToString());
-                    codedep = depRows[0]["CODEDEP"].ToString();
-                    namedep = depRows[0]["NAMEDEP"].ToString();
+                    // An employee without a department, or with one missing from DEPARTMANTS, is
+                    // shown with an empty department part.
+                    DataRow[] depRows = curRow["ID_DEPARTMANTS"] == DBNull.Value ? new DataRow[0] : sotrDS.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + curRow["ID_DEPARTMANTS"].ToString());
+                    if (depRows.Length > 0)
+                    {
+                        codedep = depRows[0]["CODEDEP"].ToString();
+                        namedep = depRows[0]["NAMEDEP"].ToString();
+                    }
                 }
                 else
                 {
@@ -373,14 +377,18 @@ namespace Talnovio.WC.RecalcPN
                 // granted only where the month's wage is below the limit. The wage, ESV and
                 // tax-paid sums must be filled before recalcPnFromVariant2015 uses them.
                 // addInfoFromOncech runs last because it reads the differences computed here.
+                sumPnFailed = false;
                 createStructure(vedomost);
                 getSumZP(ref vedomost);
                 getSumEsv(ref vedomost);
                 getSumPn(ref vedomost);
                 getSumPilga(ref vedomost);
                 recalcPnFromVariant2015(ref vedomost, wageCalc);
-                saveDataRecalcPnScript(ref vedomost);
-                addInfoFromOncech(ref vedomost);
+                if (!sumPnFailed)
+                {
+                    saveDataRecalcPnScript(ref vedomost);
+                    addInfoFromOncech(ref vedomost);
+                }
                 progressBar.PerformStep();
                 progressBar.Refresh();
             }
@@ -1501,12 +1509,18 @@ namespace Talnovio.WC.RecalcPN
                         vedomost.sumPn = sumPnSotrudnik;
 
                     }
+                    else
+                    {
+                        MessageBox.Show("При выполнении выборки по накоплениям возникла ошибка!");
+                        sumPnFailed = true;
+                    }
 
                 }
             }
             catch
             {
                 MessageBox.Show("При выполнении выборки по накоплениям возникла ошибка!");
+                sumPnFailed = true;
             }
             finally
             {
@@ -1770,6 +1784,7 @@ namespace Talnovio.WC.RecalcPN
             txtBoxDepartmantsCodeList.Enabled = false;
             txtBoxDepartmantsCodeList.Text = "";
             txtBoxDepartmants.Text = "";
+            id_departmants = "";
         }
 
         private void selDepRbtn_CheckedChanged(object sender, EventArgs e)

@@ -136,8 +136,8 @@ namespace TalnovioWC.Tests
             using (Session s = new Session())
                 withDocument(s, "ADVANCEDOC", 104, (form, id) =>
                 {
-                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
-                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "toHoldDocBtn_Click"));
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "toHoldDocBtn_Click"));
                     Assert.Equal(100, s.Sum("select sum(SUMVALUE) from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = 104", id));
                 });
         }
@@ -152,7 +152,7 @@ namespace TalnovioWC.Tests
             using (Session s = new Session())
                 withDocument(s, "BALANCEDOC2", 102, (form, id) =>
                 {
-                    ReportJobsTests.pressAndAnswer(form, "toHoldDocBtn_Click");
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "toHoldDocBtn_Click"));
                     Assert.False(((Button)Field(form, "toHoldDocBtn")).Enabled);
                     Assert.Equal("1", s.Scalar("select RECINDICATION from BALANCEDOC2 where ID_BALANCEDOC2 = @P0", id));
                     Assert.Equal(100, s.Sum("select sum(SUMVALUE) from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = 102", id));

@@ -103,7 +103,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>Runs a private handler of a window (its OK button) as the click does.</summary>
-        private static void click(Form window, string handler)
+        internal static void click(Form window, string handler)
         {
             window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(window, new object[] { null, EventArgs.Empty });
@@ -113,7 +113,7 @@ namespace TalnovioWC.Tests
         /// Presses a DBF export's button and answers its message boxes; returns the texts they
         /// showed (Mono's message box keeps its text in msgbox_text).
         /// </summary>
-        internal static List<string> pressAndAnswer(Form export, string handler = "btnExport_Click")
+        internal static List<string> pressAndAnswer(Form export, Action press = null)
         {
             List<string> shown = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -133,9 +133,18 @@ namespace TalnovioWC.Tests
                 }
             });
             answer.Start();
-            click(export, handler);
-            done = true;
-            answer.Join();
+            try
+            {
+                if (press == null)
+                    click(export, "btnExport_Click");
+                else
+                    press();
+            }
+            finally
+            {
+                done = true;
+                answer.Join();
+            }
             return shown;
         }
 
@@ -573,7 +582,31 @@ namespace TalnovioWC.Tests
             }
         }
 
-        /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
+        /// <summary>
+        /// Перерахунок ПДФО за рік (RecalcPnForm) for a list of department codes that no department
+        /// has: the run ends with its closing message and no employee.
+        /// </summary>
+        [Fact]
+        public void PitRecalculationForACodeListOfNoDepartmentEnds()
+        {
+            using (Form owner = new Form())
+            {
+                IManagerCoordinationSystem mcs;
+                AutorisationSystem aSys;
+                openSelect(DatabaseTests.wcConnection(), owner, out mcs, out aSys);
+                using (Form form = (Form)mcs.createReportWindow(new CreateReportWindowParam { autorisationSys = aSys,
+                    managerCoordination = mcs, reportName = Talnovio.WC.RecalcPN.RecalcPnForm.REPORTNAME }))
+                {
+                    BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ((RadioButton)form.GetType().GetField("rbtnDepartmantsCodeList", f).GetValue(form)).Checked = true;
+                    ((Control)form.GetType().GetField("txtBoxDepartmantsCodeList", f).GetValue(form)).Text = "999999";
+                    List<string> shown = pressAndAnswer(form, ((ForOneTableViewFilterBaseForm)form).doReportWork);
+                    Assert.StartsWith("Расчет окончен. К-во сотрудников: 0.", shown.Single());
+                }
+            }
+        }
+
+
         [Theory]
         [InlineData("DARRCCMM", "NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA")]
         [InlineData("E04T05I", "PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,START_DT,END_DT,ZO,PID_ZV,NRM_DT,DOG_CPH")]
