@@ -207,12 +207,12 @@ namespace Talnovio.WC.Recruitment
                     Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // Any exception from validation or saving, including those from the add helpers,
-                // is reported as bad input with DialogResult set to Retry.
+                // is reported with its own message and DialogResult set to Retry.
                 DialogResult = DialogResult.Retry;
-                MessageBox.Show("Некорректно введены данные!!!");
+                MessageBox.Show("Некорректно введены данные!!!" + Environment.NewLine + ex.Message);
             }
         }
         /// <summary>
