@@ -202,7 +202,10 @@ namespace Talnovio.WC.Report.CalcZP
             int countSotrudnikInCalc = 0;
             if (!isDepListValue.Contains("YES"))
             {
-                id_departmants = this.id_departmants;
+                if ((this.selDepRbtn.Checked) && (this.txtBoxDepartmants.Text.Length > 0))
+                {
+                    id_departmants = this.id_departmants;
+                }
                 if (!string.IsNullOrEmpty(id_departmants))
                 {
                     DataModel dataM = this.getEmptyDataModelForTable("SOTRUDNIK");
