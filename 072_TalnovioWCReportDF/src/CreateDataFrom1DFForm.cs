@@ -61,9 +61,9 @@ namespace Talnovio.WC.Report.DF
             // here. So a missing setting can show that message twice.
             string curDateCalZp = getCurDateCalZP();
             DateTime dt = DateTime.Now;
-            // If parsing fails, TryParse sets dt to DateTime.MinValue rather than keeping
-            // DateTime.Now. The "0" returned for a missing setting ends up that way.
-            DateTime.TryParse(getCurDateCalZP(),out dt);
+            // If parsing fails, dt falls back to DateTime.Now. The "0" returned for a missing
+            // setting ends up that way.
+            if (!DateTime.TryParse(getCurDateCalZP(),out dt)) { dt = DateTime.Now; }
             datePFDTxtBox.TextValue = dt.ToShortDateString();
             // Only fills the quarter and year boxes; the returned date equals the input.
             dt = createCurKvartalYear(dt);
@@ -127,6 +127,12 @@ namespace Talnovio.WC.Report.DF
 
         private void okBtn_Click(object sender, EventArgs e)
         {
+            DateTime checkedDate;
+            if (!DateTime.TryParse(datePFDTxtBox.TextValue, out checkedDate))
+            {
+                MessageBox.Show("Некорректная дата");
+                return;
+            }
             // Existing rows must go before createDF. New rows are numbered from 1 again, so
             // keeping old rows would give duplicate NROW values.
             if (deleteOldDataChBox.Checked)
@@ -139,8 +145,7 @@ namespace Talnovio.WC.Report.DF
             int.TryParse(yearTxtBox.Text ,out year);
             string tableNameFronJournal = "JOURNALNAK";
             DateTime dateFromData = DateTime.Now;
-            // On a parse failure dateFromData becomes DateTime.MinValue. AddMonths(-3) on that
-            // throws ArgumentOutOfRangeException inside createDF.
+            // The text was checked at the start of this handler, so the parse succeeds here.
             DateTime.TryParse(datePFDTxtBox.TextValue, out dateFromData); 
 
             createDF(tableNameFronJournal, dateFromData);
@@ -402,7 +407,7 @@ namespace Talnovio.WC.Report.DF
         #region шаг
         /// <summary>
         /// An employee with no SOTRUDNIK row gets no detail rows, because getInfoForSotr returns
-        /// false. Query errors while reading the sums are swallowed without a message.
+        /// false. Query errors while reading the sums show a message.
         /// </summary>
         private void getDataForInsertToDF(string tableNameFromJournal,
                                                      DateTime dateFromData, string id_sotr, ref ParamValues paramValues, ref int count, int typeData)
@@ -477,7 +482,10 @@ namespace Talnovio.WC.Report.DF
                     }
                 }
                 }
-                catch{}
+                catch
+                {
+                    MessageBox.Show("При выполнении возникла ошибка.");
+                }
                 finally
                 {
                     connection.Close();
