@@ -90,6 +90,11 @@ namespace Talnovio.WC.Report.JournalNakInfo
             try
             {
                 currentConnection.Open();
+                // Tables from an earlier run are removed so that Fill does not append to them.
+                foreach (string tableName in new string[] { "REPTABLE1", "PROPS" })
+                {
+                    if (DataSet.Tables.Contains(tableName)) DataSet.Tables.Remove(tableName);
+                }
                 adapterTable1.Fill(this.DataSet, "REPTABLE1");
                 DataTable dt = DataSet.Tables["REPTABLE1"];
                 
@@ -113,6 +118,11 @@ namespace Talnovio.WC.Report.JournalNakInfo
             {
                 // Any database error is shown to the user and the report stays partly filled.
                 System.Windows.Forms.MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                currentConnection.Close();
+                currentConnection.Dispose();
             }
         }
 
@@ -162,7 +172,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 string sotrId, sotrfio, sotrInn;
                 calcForDater(ds, id_sotrudnik, dater, out SumNuch, out SumUder, out SumPodoh, out SumMatPom, out SumAlim, out Esv, out Kompnalog, out sotrId, out sotrfio, out sotrInn);
                 DataRow currentRow = dt.Rows[i];
-                currentRow["ID_SOTRUDNIK"] = sotrId;
+                if (!string.IsNullOrEmpty(sotrId))
+                {
+                    currentRow["ID_SOTRUDNIK"] = sotrId;
+                }
                 currentRow["FIO"] = sotrfio;
                 currentRow["SumNACH"] = SumNuch;
                 currentRow["SumUder"] = SumUder;
@@ -329,9 +342,9 @@ namespace Talnovio.WC.Report.JournalNakInfo
                     sb.Append(" from journalnak jnak left join sotrudnik sotr on jnak.id_sotrudnik=sotr.id_sotrudnik ");
                     sb.Append(" left join positions po on po.id_positions=sotr.id_positions ");
                     sb.Append(" where sotr.id_sotrudnik=@ID_SOTRUDNIK");
-                    // Tying this branch to rows dated exactly BEGDATE makes it produce a row only
-                    // when the employee has an entry on that date; otherwise no final row appears.
-                    sb.Append(" and  jnak.dater=cast(@BEGDATE as varchar(64)) ");
+                    // Tying this branch to rows inside the period makes it produce one row
+                    // whenever the employee has any entry in the period.
+                    sb.Append(" and  jnak.dater>=cast(@BEGDATE as varchar(64)) and jnak.dater<=cast(@ENDDATE as varchar(64)) ");
                 }else
                 {
                     sb.Append(" select distinct  jnak.dater,po.namepositions, ");
