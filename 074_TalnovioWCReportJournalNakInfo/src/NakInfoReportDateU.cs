@@ -163,6 +163,11 @@ namespace Talnovio.WC.Report.JournalNakInfo
             try
             {
                 cn.Open();
+                // Tables from an earlier run are removed so that Fill does not append to them.
+                foreach (string tableName in new string[] { "REPTABLE1", "PROPS" })
+                {
+                    if (DataSet.Tables.Contains(tableName)) DataSet.Tables.Remove(tableName);
+                }
                //основной запрос
                 adapter2.Fill(DataSet, "REPTABLE1");
                 DataTable dt = DataSet.Tables["REPTABLE1"];
@@ -189,6 +194,11 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 // Any database or data error is shown to the user and the report stays partly
                 // filled; it is not thrown further.
                 MessageBox.Show(err.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                cn.Close();
+                cn.Dispose();
             }
 
         }
@@ -230,7 +240,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
                    SumAlim, out EmId, out SumKompNal,out id_sotrudnik_tr,
                    out FIO_tr, out INN_tr);
                DataRow dr = dt.Rows[i];
-               dr["ID_SOTRUDNIK"] = id_sotrudnik_tr;
+               if (!string.IsNullOrEmpty(id_sotrudnik_tr))
+               {
+                   dr["ID_SOTRUDNIK"] = id_sotrudnik_tr;
+               }
                dr["FIO"] = FIO_tr;
                dr["SumNACH"] = SumNACH;
                dr["SumUder"] = SumUder;
@@ -285,7 +298,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
             DateTime bt = DateTime.Now;
             DateTime et=DateTime.Now;
             // When nothing matches, all sums stay 0 and the id, name and code stay empty. The row
-            // then gets an empty ID_SOTRUDNIK.
+            // then keeps its own ID_SOTRUDNIK.
             foreach(DataRow dr in drSelect )
             {
                 string NTYPEGROUPSNU = dr["NTYPEGROUPSNU"].ToString();
@@ -389,7 +402,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
             // Only ID_SOTRUDNIK is used here, even when the first query filters by department. A
             // non-numeric id becomes NULL, and the comparison then matches no rows.
             sqlText.Append("sotr.id_sotrudnik=" + toSqlNumber(FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", filterModel).ToString()));
-            sqlText.Append("and jnak.dateu>='"
+            sqlText.Append(" and jnak.dateu>='"
                + toSqlString(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) +
                     "' and jnak.dateu<='" +
                 toSqlString(FilterModel.getConstrainFromFilterModel("ENDDATE", filterModel).ToString()) + "' ");
@@ -404,8 +417,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 if (typesprav == "INPUT")
                 {
                     // The INPUT row uses ENDDATE as its date, but it is selected from the journal
-                    // row for BEGDATE. If the employee has no journal entry on BEGDATE, no extra
-                    // row is produced.
+                    // rows of the period. If the employee has no journal entry in the period, no
+                    // extra row is produced.
                     sqlText.Append(" select distinct  (cast ('" + toSqlString(FilterModel.getConstrainFromFilterModel("ENDDATE", filterModel).ToString()) +
                         "' as date)) as dater,po.namepositions, ");
                     sqlText.Append(" (cast (" + SUMNUCH + " as double precision)) as SumNACH, ");
@@ -420,7 +433,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
                     sqlText.Append(" from journalnak jnak left join sotrudnik sotr on jnak.id_sotrudnik=sotr.id_sotrudnik " +
                                    " left join positions po on po.id_positions=sotr.id_positions ");
                     sqlText.Append(" where sotr.id_sotrudnik=" + toSqlNumber(FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", filterModel).ToString()));
-                    sqlText.Append(" and  jnak.dateu='" + toSqlString(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) + "' ");
+                    sqlText.Append(" and  jnak.dateu>='" + toSqlString(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) + "' ");
+                    sqlText.Append(" and  jnak.dateu<='" + toSqlString(FilterModel.getConstrainFromFilterModel("ENDDATE", filterModel).ToString()) + "' ");
                 }
                 else
                 {
