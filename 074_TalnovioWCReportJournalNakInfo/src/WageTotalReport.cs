@@ -157,9 +157,9 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 
                 sqlText.Append(" where sotr.id_sotrudnik=" + toSqlLiteral(FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", filterModel).ToString()));
 
-                // Joining on the single BEGDATE pay date keeps the row count low; with no journal
-                // entry on that exact date the INPUT row does not appear.
-                sqlText.Append(" and  jnak.dater=" + toSqlLiteral(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) + " ");
+                // Joining on the journal entries of the period; distinct collapses them to one row,
+                // and with no journal entry in the period the INPUT row does not appear.
+                sqlText.Append(" and  jnak.dater>=" + toSqlLiteral(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) + " and jnak.dater<=" + toSqlLiteral(FilterModel.getConstrainFromFilterModel("ENDDATE", filterModel).ToString()) + " ");
                 }
                 else
                 {
@@ -244,6 +244,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
             try
             {
                 fbConnect.Open();
+                // Rows from an earlier run are removed so that Fill does not append to them.
+                if (DataSet.Tables.Contains("REPTABLE1")) DataSet.Tables["REPTABLE1"].Clear();
                 fbAdapter.Fill(DataSet, "REPTABLE1");
                
                 // COUNTMONTHSBEFORE adds that many manual rows for earlier months; a non-numeric
@@ -272,10 +274,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
                         // real pay dates.
                         dr["DATER"] = "01.01.1900";
                         dr["SumNACH"] = sumNach;
-                        dr["SumUder"] = sumUder;
-                        dr["SumUderAlim"] = sumAlim;
-                        dr["SumKompNaloga"] = sumOther;
-                        dr["SumMatPom"] = sumMatPom;
+                        if (DataSet.Tables["REPTABLE1"].Columns.Contains("SumUder")) dr["SumUder"] = sumUder;
+                        if (DataSet.Tables["REPTABLE1"].Columns.Contains("SumUderAlim")) dr["SumUderAlim"] = sumAlim;
+                        if (DataSet.Tables["REPTABLE1"].Columns.Contains("SumKompNaloga")) dr["SumKompNaloga"] = sumOther;
+                        if (DataSet.Tables["REPTABLE1"].Columns.Contains("SumMatPom")) dr["SumMatPom"] = sumMatPom;
                         // Each row goes in at index 0, so month N ends above month 1: with a count
                         // of 3 the order is 3, 2, 1, then the query rows.
                         DataSet.Tables["REPTABLE1"].Rows.InsertAt(dr, 0);
@@ -289,6 +291,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                fbConnect.Dispose();
             }
         }
 

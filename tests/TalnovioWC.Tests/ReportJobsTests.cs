@@ -298,6 +298,14 @@ namespace TalnovioWC.Tests
                         Assert.Equal(id, cert["ID_SOTRUDNIK"]);
                         Assert.Equal(30000.0, cert["DOHOD"]);
                         Assert.Equal(5400.0, cert["PN"]);
+                        // The income certificate (074) with amounts typed in, for a period that starts a
+                        // month before the employee's pay date: the typed-in row is still there.
+                        fm = filter("BEGDATE", month.AddMonths(-1).ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
+                            "ID_SOTRUDNIK", id.ToString(), "TYPEREP", "2", "SUMSTATE", "INPUT", "SUMNUCH", "100", "SUMUDER", "10",
+                            "SUMALIM", "0", "SUMOTHER", "0", "SUMMATPOM", "0", "COUNTMONTHSBEFORE", "0");
+                        DataTable wage = new Talnovio.WC.Report.JournalNakInfo.WageTotalReport(wc, fm, "wagetotal.rst", null, "REPDS", null, owner)
+                            .getFilledDataSet().Tables["REPTABLE1"];
+                        Assert.Equal(100.0, Convert.ToDouble(wage.Rows.Cast<DataRow>().Last()["SumNACH"]));
 
                         IManagerCoordinationSystem mcs;
                         AutorisationSystem aSys;
