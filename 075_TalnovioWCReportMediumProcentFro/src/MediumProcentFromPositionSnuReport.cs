@@ -122,6 +122,11 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
             {
                 MessageBox.Show(e.ToString(), "error в доступе к базе данных");
             }
+            finally
+            {
+                dataAdapter.Dispose();
+                newFirebirdConnection.Dispose();
+            }
         }
     }//MediumProcentFromPositionSnuReport.
 }//namespace.
