@@ -176,6 +176,11 @@ namespace Talnovio.WC.Report.ReCalcZP
             // The recalculation date is read once here. CalcZPforIdSotrudnik checks it for
             // emptiness and parses it for each employee.
             curTabelDate = dtxtRecalcDate.TextValue;
+            if (string.IsNullOrEmpty(curTabelDate))
+            {
+                MessageBox.Show("Не выделен табель для пересчета", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             int typeCalc = 0;
             int codeNuClosePay = 0;
             int typePay = 0;
@@ -246,7 +251,7 @@ namespace Talnovio.WC.Report.ReCalcZP
                     COUNT_SOTRUDNIK_FOR_RECALC = COUNT_SOTRUDNIK_FOR_RECALC + dsSotr.Tables["SOTRUDNIK"].Rows.Count;
                 }
 
-                progressBar.Maximum = COUNT_SOTRUDNIK_FOR_RECALC;
+                progressBar.Maximum = Math.Max(COUNT_SOTRUDNIK_FOR_RECALC, 1);
                 progressBar.Value = 1;
                 progressBar.Step = 1;
 
@@ -263,9 +268,9 @@ namespace Talnovio.WC.Report.ReCalcZP
             }
             else
             {
-                // depStr is null when no department was ever picked. calcSotruniksFromDep then
+                // depStr is empty unless a department is picked in single-department mode. calcSotruniksFromDep then
                 // takes every employee and sizes the progress bar itself.
-                depStr = id_departmants;
+                depStr = (selDepRbtn.Checked && (txtBoxDepartmants.Text.Length > 0)) ? id_departmants : String.Empty;
                 if (!string.IsNullOrEmpty(depStr))
                 {
                     DataModel dmSotr = getEmptyDataModelForTable("SOTRUDNIK");
@@ -284,7 +289,7 @@ namespace Talnovio.WC.Report.ReCalcZP
                     sotrudnikLbl.Visible = true;
                     progressBar.Visible = true;
                     progressBar.Minimum = 1;
-                    progressBar.Maximum = dsSotr.Tables["SOTRUDNIK"].Rows.Count;
+                    progressBar.Maximum = Math.Max(dsSotr.Tables["SOTRUDNIK"].Rows.Count, 1);
                     progressBar.Value = 1;
                     progressBar.Step = 1;
                 }
