@@ -147,6 +147,13 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya
 				// открытие соединения с поставщиком данных
 				cnn.Open();
 
+				// Tables from an earlier run are removed so that a second run neither fails on
+				// REPTABLE1 nor appends to PROPS.
+				foreach (string tableName in new string[] { "REPTABLE1", "PROPS" })
+				{
+					if (this.DataSet.Tables.Contains(tableName)) this.DataSet.Tables.Remove(tableName);
+				}
+
 				// создание таблицы с данными
 				DataTable dt = MakeTable();
 
@@ -187,6 +194,10 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya
 			{
 				MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
 			}
+			finally
+			{
+				cnn.Dispose();
+			}
 	    }
  
 		/// <summary>
@@ -207,7 +218,7 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya
 			Double SUMALIM = 0;
 			Double SUMOTHER = 0;
 
-			string ID_SOTRUDNIK = string.Empty;
+			string ID_SOTRUDNIK = id_sotrudnik;
 			string REPFIO = string.Empty;
 			string IDCODE = string.Empty;
 
@@ -326,7 +337,6 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya
 			DataColumn dcl = new DataColumn();
 			dcl.DataType = Type.GetType("System.Int32");
 			dcl.ColumnName = "ID_SOTRUDNIK";
-			// Assigning an empty string here in createData fails the Int32 conversion.
 			dcl.AutoIncrement = true;
 			dt.Columns.Add(dcl);
 
