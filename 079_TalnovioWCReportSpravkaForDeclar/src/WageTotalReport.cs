@@ -156,6 +156,12 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya2
             try
             {
                 connThere.Open();
+                // Tables from an earlier run are removed so that a second run neither fails on
+                // REPTABLE1 nor appends to PROPS.
+                foreach (string tableName in new string[] { "REPTABLE1", "PROPS" })
+                {
+                    if (this.DataSet.Tables.Contains(tableName)) this.DataSet.Tables.Remove(tableName);
+                }
                 DataTable dtTemp = MakeTable();
                                 
                 DataSet ds = new DataSet();
@@ -199,6 +205,10 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya2
                 // with tables that are partly filled or missing.
                 MessageBox.Show(exp.ToString(), "error в доступе к базе данных");
             }
+            finally
+            {
+                connThere.Dispose();
+            }
 
             
         }
@@ -219,7 +229,7 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya2
             double pn = 0;
             double dohodnalog = 0;
 
-            string id_sotrudnikTemp = string.Empty;
+            string id_sotrudnikTemp = id_sotrudnik;
             string fio = string.Empty;
             string inn = string.Empty;
             string type_esv = string.Empty;
@@ -363,8 +373,7 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya2
             column = new DataColumn();
             column.DataType = System.Type.GetType("System.Int32");
             column.ColumnName = "ID_SOTRUDNIK";
-            // AutoIncrement only applies when no value is given; createData always sets it, and an
-            // empty ID fails to convert to Int32 when assigned.
+            // AutoIncrement only applies when no value is given; createData always sets it.
             column.AutoIncrement = true;
             dt.Columns.Add(column);
             //2
