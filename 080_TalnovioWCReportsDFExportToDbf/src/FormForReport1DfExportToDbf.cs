@@ -131,14 +131,19 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                 // Rows[0] throws if no DFMASTER row matches id_report.
                 Porciya ="0" + tabelDm2.getDataSource().Tables[0].Rows[0]["DFPORCIYA"].ToString();
                 Kvartal = tabelDm2.getDataSource().Tables[0].Rows[0]["DFKVARTAL"].ToString();
+
+                resultFileName = "DA" + txtBoxDPACode.Text + Porciya + "." + Kvartal;
+                txtBoxDPAFileName.Text = resultFileName;
             }
             
         }
 
         private void pathBtn_Click(object sender, EventArgs e)
         {
-            folderBrowserDialog.ShowDialog();
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+                return;
             pathTxtBox.Text = folderBrowserDialog.SelectedPath.ToString();
+            pathToEtalon = pathTxtBox.Text;
         }
 
         private void btnExportPathChoose_Click(object sender, EventArgs e)
