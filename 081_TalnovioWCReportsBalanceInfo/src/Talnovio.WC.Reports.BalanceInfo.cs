@@ -105,6 +105,10 @@ namespace Talnovio.WC.Reports.BalanceInfo
                         MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
                         tst();
                     }
+                    finally
+                    {
+                        localConnection.Close();
+                    }
                 }
             }//if (fdm != null)
         }
@@ -264,8 +268,8 @@ namespace Talnovio.WC.Reports.BalanceInfo
                     //иначе берем их из запроса
                     qtsumValues = 0;
                     // Contains throws if ISCALCSLD is absent and the filter lookup returns null.
-                    // Any exception inside this try is swallowed by the empty catch below, so
-                    // REPTABLE1 then silently stops at the rows added so far.
+                    // Any exception inside this try is passed on to the caller by the catch
+                    // below.
                     if (isCalcSld.Contains("YES"))
                     {
                         newRowReport["ENDSALDODTSUM"] = 0;
@@ -306,12 +310,11 @@ namespace Talnovio.WC.Reports.BalanceInfo
                             }
                             else
                             {
-                                // When both opening balances are about zero, the closing sums are
-                                // copied from the opening columns instead of adding turnover. A
-                                // period with only turnover therefore closes at the opening
-                                // values.
-                                newRowReport["ENDSALDOKTSUM"] = newRowReport["BEGSALDOKTSUM"];
-                                newRowReport["ENDSALDODTSUM"] = newRowReport["BEGSALDODTSUM"];
+                                // When both opening balances are about zero, the closing balance is
+                                // the period's net turnover, placed on the side its sign points to.
+                                double netTurnover = dtBalanceSum - ktBalanceSum;
+                                newRowReport["ENDSALDODTSUM"] = netTurnover > 0 ? netTurnover : 0;
+                                newRowReport["ENDSALDOKTSUM"] = netTurnover < 0 ? -netTurnover : 0;
                             }
 
                         }
@@ -361,10 +364,11 @@ namespace Talnovio.WC.Reports.BalanceInfo
             }
             catch
             {
+                throw;
             }
             finally
             {
-                // Close runs even after the swallowed exception. The adapters were created on this
+                // Close runs even after an exception. The adapters were created on this
                 // connection and are used only inside the try.
                 localConnection.Close();
             }
