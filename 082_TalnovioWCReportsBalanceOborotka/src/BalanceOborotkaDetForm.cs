@@ -171,9 +171,9 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
 
             // Children of a row are the rows whose Colums4 holds its Colums0. Rows with Colums9
             // "True" are roll-ups and are totalled by recursing into them. "False" rows contribute
-            // their stored figures. The recursion ends only if no roll-up row names itself in
-            // Colums4.
-            DataRow[] rows = table.Select("(Colums4 = '" + name_schet + "')  ", "Colums0 ASC, Colums9 DESC");
+            // their stored figures. The row being totalled, identified by Colums10, is not taken
+            // as its own child.
+            DataRow[] rows = table.Select("(Colums4 = '" + name_schet + "') and (Colums10 <> '" + nRow + "')  ", "Colums0 ASC, Colums9 DESC");
             foreach (DataRow row in rows)
             {
                 double saldoBChild = 0, dtChild = 0, ktChild = 0, saldoEChild = 0;
@@ -563,10 +563,10 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
                             int.TryParse(reader["NSCHET"].ToString(), out curSchet.nFirstSchet);
                             // nSecondSchet is the first three characters of NAMESCHET read as a
                             // number, e.g. "3611" gives 361, while "36.1" fails to parse and gives
-                            // 0. A name shorter than three characters throws here, which ends the
-                            // reading in the catch below with only the rows read so far.
-                            int.TryParse(reader["NAMESCHET"].ToString()[0].ToString() + reader["NAMESCHET"].ToString()[1].ToString() +
-                                        reader["NAMESCHET"].ToString()[2].ToString(), out curSchet.nSecondSchet);
+                            // 0. A name shorter than three characters also gives 0.
+                            string nameSchetForSecond = reader["NAMESCHET"].ToString();
+                            int.TryParse(nameSchetForSecond.Length >= 3 ? nameSchetForSecond.Substring(0, 3) : string.Empty,
+                                        out curSchet.nSecondSchet);
                             // getNameMainSchet sets curSchet.mainSchet to the parent name. If no
                             // roll-up with that name exists yet, one is created together with its
                             // missing ancestors.
