@@ -38,7 +38,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             // setHeaderColumDGV reads and deletes row 0 of this copy, leaving ds as is.
             DataSet copyDS = ds.Copy();
 
-            DataView dv = ds.Tables[0].DefaultView;
+            DataView dv = copyDS.Tables[0].DefaultView;
             dv.Sort = "Colums0, Colums4 ASC";
 
             dgv.DataSource = dv;
