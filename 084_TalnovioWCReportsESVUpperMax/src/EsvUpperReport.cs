@@ -48,7 +48,7 @@ namespace Talnovio.WC.Reports.ESVUpperMax
         {
             // This bound only pre-selects candidate rows in SQL. The limit applied to each row is
             // STAVKA from MAXZP, checked in initDataSet against the row's dateu.
-            string maxValue = "13035";
+            string maxValue = "cast(@MAXVAL as double precision)";
             string calcDate = "@BEGDATE";
 
             StringBuilder stb = new StringBuilder();
@@ -161,6 +161,7 @@ namespace Talnovio.WC.Reports.ESVUpperMax
             FbDataAdapter dataAd = new FbDataAdapter(stb.ToString(), fbConnection);
             // The calc date is bound as a string in the short date format produced by the form.
             dataAd.SelectCommand.Parameters.Add(new FbParameter("@BEGDATE", FilterModel.getConstrainFromFilterModel("BEGDATE", fdm).ToString()));
+            dataAd.SelectCommand.Parameters.Add(new FbParameter("@MAXVAL", FilterModel.getConstrainFromFilterModel("MAXVAL", fdm).ToString()));
             try
             {
                 fbConnection.Open();
