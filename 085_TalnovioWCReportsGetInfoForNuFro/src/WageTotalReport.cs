@@ -223,6 +223,15 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
             // With no filter model, nothing is queried and the data set stays as it is.
             if (fdm == null) return;
 
+            // Rows from an earlier run are removed so that Fill does not append to them.
+            foreach (string tableName in new string[] { "DEPARTMANTS", "REPTABLE1", "DATEINFO" })
+            {
+                if (this.DataSet.Tables.Contains(tableName))
+                {
+                    this.DataSet.Tables[tableName].Clear();
+                }
+            }
+
             StringBuilder createSqlMSSForDep = createSqlTextForDep();
             
             ArrayList countDB3 = new ArrayList();
@@ -239,6 +248,10 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
             catch (Exception mes)
             {
                 MessageBox.Show(mes.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                connectFbDep.Dispose();
             }
 
             StringBuilder createSqlMSSB = createSqlText(fdm,typeSotr);
@@ -269,6 +282,10 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
             catch (Exception mes)
             {
                 MessageBox.Show(mes.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                connectFb.Dispose();
             }
         }
 
