@@ -69,8 +69,8 @@ namespace Talnovio.WC.Reports.KategorySotrSums
                     if (!this.DataSet.Relations.Contains("SNUKAT"))
                         this.DataSet.Relations.Add(relation);
                     // PROPS is loaded in full for use by the report layout.
-                    FbDataAdapter propsAdapter = new FbDataAdapter("select * from PROPS", cn);
-                    propsAdapter.Fill(this.DataSet, "PROPS");
+                    using (FbDataAdapter propsAdapter = new FbDataAdapter("select * from PROPS", cn))
+                        propsAdapter.Fill(this.DataSet, "PROPS");
 
                     createStructureTableForHeaderInfo(DataSet);
                     addDateInformation(DataSet, this.fdm);
@@ -81,6 +81,12 @@ namespace Talnovio.WC.Reports.KategorySotrSums
                     // After the message is shown, tst throws a new exception, so the failure still
                     // reaches the caller.
                     tst();
+                }
+                finally
+                {
+                    topSelect.Dispose();
+                    bottomSelect.Dispose();
+                    cn.Dispose();
                 }
             }
         }
