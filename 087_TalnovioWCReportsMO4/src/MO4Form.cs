@@ -432,12 +432,12 @@ namespace Talnovio.WC.Reports.MO4
                 // A debit posting is filed under its credit account and a credit posting under its
                 // debit account. This is the same key getOborotFromMO4 used when it created the
                 // column.
-                if (list.type_oborot == "D" && list.name_schet == curOborot.nameSchetK)
+                if (list.type_oborot == "D" && curOborot.type_oborot == "D" && list.name_schet == curOborot.nameSchetK)
                 {
                     result = i;
                     break;
                 }
-                if ( list.type_oborot == "K" && list.name_schet == curOborot.nameSchetD )
+                if ( list.type_oborot == "K" && curOborot.type_oborot == "K" && list.name_schet == curOborot.nameSchetD )
                 {
                     result = i;
                     break;
@@ -565,10 +565,10 @@ namespace Talnovio.WC.Reports.MO4
                             if (listSaldoMO[i].isFill == 0)
                             {
                                 listSaldoMO[i].isFill = 1;
-                                om.saldoBeginD = listSaldoMO[i].sumD;
+                                om.saldoBeginD += listSaldoMO[i].sumD;
                                 saldo_d += listSaldoMO[i].sumD;
 
-                                om.saldoBeginK = listSaldoMO[i].sumK;
+                                om.saldoBeginK += listSaldoMO[i].sumK;
                                 saldo_k += listSaldoMO[i].sumK;
 
                                 saldo_begin_all_d += listSaldoMO[i].sumD;
@@ -878,9 +878,9 @@ namespace Talnovio.WC.Reports.MO4
                 phrase.Append(" and sf.codesource=@NSF ");
             }
 
-            // UNION drops rows that are equal in every selected column, so identical postings
-            // collapse into one.
-            phrase.Append("  union ");
+            // UNION ALL keeps rows that are equal in every selected column, so identical postings
+            // stay separate.
+            phrase.Append("  union all ");
 
             phrase.Append("  select  cast ('K' as VARCHAR(1)) as TYPEOBOROT, b.datebalance,  sd.nameschet as NAMESCHETD, sk.nameschet as NAMESCHETK, ");
             phrase.Append("  sd.id_schet as ID_SCHETD, sk.id_schet as ID_SCHETK,  k.codekekv, kd.nkekvdet, k.id_kekv, kd.id_kekvdet, ");
