@@ -260,9 +260,13 @@ namespace Talnovio.WC.Reports.MO5_XLS
             sqlString.Append(" left join departmants d on d.id_departmants=s.id_departmants ");
             sqlString.Append(" where j.dater=@DATER  ");
 
-            // An empty source list adds no source filter, so the total sheet then counts every
-            // source in the journal for the date.
-            if (sourcesList.Count > 0)
+            // An empty source list means no chosen source is in the journal for the date, so the
+            // total sheet then counts none.
+            if (sourcesList.Count == 0)
+            {
+                sqlString.Append(" and (1=0) ");
+            }
+            else
             {
                 string id_source = "";
                 foreach (SourceFinance sf in sourcesList)
