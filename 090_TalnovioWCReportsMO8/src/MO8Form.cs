@@ -204,7 +204,7 @@ namespace Talnovio.WC.Reports.MO8
                     saldoBegK = 0;
                     // The loop does not stop at the first match. Every unused record with this key
                     // is marked used and added to the opening totals, and the row and saldoBeg
-                    // keep the amounts of the last one.
+                    // accumulate the amounts of all of them.
                     for (int i = 0; i < listSaldoMO.Count; i++)
                     {
                         if (listSaldoMO[i].name_kekv == ob.kekv &&
@@ -213,10 +213,10 @@ namespace Talnovio.WC.Reports.MO8
                             listSaldoMO[i].isFill == 0)
                         {
                             listSaldoMO[i].isFill = 1;
-                            ob.saldoBeginD = listSaldoMO[i].sumD;
-                            saldoBeg = listSaldoMO[i].sumD;
-                            ob.saldoBeginK = listSaldoMO[i].sumK;
-                            saldoBegK = listSaldoMO[i].sumK;
+                            ob.saldoBeginD += listSaldoMO[i].sumD;
+                            saldoBeg += listSaldoMO[i].sumD;
+                            ob.saldoBeginK += listSaldoMO[i].sumK;
+                            saldoBegK += listSaldoMO[i].sumK;
 
                             sumSaldoBegD += listSaldoMO[i].sumD;
                             sumSaldoBegK += listSaldoMO[i].sumK;
@@ -873,9 +873,9 @@ namespace Talnovio.WC.Reports.MO8
             sbSql.Append(" left join sourcefinance sf on sf.id_sourcefinance=h.id_sourcefinance left join sotrudnikmol sotr on sotr.id_sotrudnikmol=b.id_sotrudnikmol ");
             sbSql.Append(" left join departmants d on d.id_departmants=sotr.id_dep ");
             
-            // The period is half-open: entries dated on the end date itself are excluded. With the
+            // The period is closed: entries dated on the end date itself are included. With the
             // defaults set in the constructor, that end date is the last day of the month.
-            sbSql.Append(" where h.nmo =@NMO and sd.mo_d=@NMO  and b.datebalance>=@DATEB and b.datebalance<@DATEE ");
+            sbSql.Append(" where h.nmo =@NMO and sd.mo_d=@NMO  and b.datebalance>=@DATEB and b.datebalance<=@DATEE ");
             
             if (!string.IsNullOrEmpty(idSF))
             {
@@ -884,8 +884,8 @@ namespace Talnovio.WC.Reports.MO8
             // The second branch yields credit entries. A UNION takes its column names from the
             // first branch, so here b.sumvalue is read as SUMVALUEK, the document text as
             // ABOUTDOCK, and SUMVALUED is null. Each row is therefore debit-only or credit-only.
-            // UNION, unlike UNION ALL, also merges rows equal in every selected column.
-            sbSql.Append(" union ");
+            // UNION ALL keeps rows even when they are equal in every selected column.
+            sbSql.Append(" union all ");
 
             //кредиторы
             sbSql.Append(" select b.datebalance, sk.nameschet, k.codekekv, kd.nkekvdet, d.namedep, ");
@@ -897,16 +897,17 @@ namespace Talnovio.WC.Reports.MO8
             sbSql.Append(" left join sourcefinance sf on sf.id_sourcefinance=h.id_sourcefinance ");
             sbSql.Append(" left join sotrudnikmol sotr on sotr.id_sotrudnikmol=b.id_sotrudnikmol left join departmants d on d.id_departmants=sotr.id_dep  ");
             
-            sbSql.Append(" where h.nmo =@NMO and sk.mo_d=@NMO  and b.datebalance>=@DATEB and b.datebalance<@DATEE ");
+            sbSql.Append(" where h.nmo =@NMO and sk.mo_d=@NMO  and b.datebalance>=@DATEB and b.datebalance<=@DATEE ");
             
             if (!string.IsNullOrEmpty(idSF))
             {
                 sbSql.Append(" and sf.codesource=@NSF ");
             }
             
-            // Sorts by account name, kekv code, kekv detail, full name and date (select positions
-            // 2, 3, 4, 6, 1). getSaldoFromMO8 relies on this order to find its groups.
-            sbSql.Append(" order by 2, 3, 4, 6, 1 ");
+            // Sorts by account name, account id, kekv code, full name, employee id, kekv detail and
+            // date (select positions 2, 12, 3, 6, 7, 4, 1). getSaldoFromMO8 relies on this order
+            // to find its groups.
+            sbSql.Append(" order by 2, 12, 3, 6, 7, 4, 1 ");
 
             return sbSql;
         }
