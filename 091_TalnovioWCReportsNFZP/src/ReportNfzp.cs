@@ -160,6 +160,10 @@ namespace Talnovio.WC.Reports.NFZP
                         MessageBox.Show(er.ToString(),"error в доступе к базе данных");
                         tst();
                     }
+                    finally
+                    {
+                        newConnection.Dispose();
+                    }
                 }
             }
 
@@ -236,10 +240,8 @@ namespace Talnovio.WC.Reports.NFZP
             string date_toDB = toSqlString(date);
             StringBuilder sb = new StringBuilder();
             
-            // The distinct in the journalnak sum stops one accrual from being counted once per
-            // joined journalcalczp row. For example, three jczp rows joined to one 500 entry give
-            // 500, not 1500. Two separate journalnak entries of equal amount are also counted
-            // once.
+            // jnak holds one journalnak total per employee, so sum(distinct jnak.s) takes that
+            // total once per group.
             sb.Append("select sotr.id_sotrudnik,sotr.tabnumber,sotr.fio, (coalesce(sum( jczp.s ),0) + coalesce( sum( distinct jnak.s ),0) ) as Nachsum , ");
             sb.Append(" ( coalesce((select sum( jczp.s )");
             sb.Append(" from journalcalczp  jczp ");
@@ -253,7 +255,7 @@ namespace Talnovio.WC.Reports.NFZP
             sb.Append(" where jczp2.id_typenfzp is null and jczp2.codesnu < 2000 and jczp2.id_sotrudnik = sotr.id_sotrudnik),0)   + coalesce((select sum( jn2.s ) from journalnak  jn2  where jn2.id_typenfzp is null and jn2.codesnu < 2000 and jn2.id_sotrudnik = sotr.id_sotrudnik and jn2.dateu='" + date_toDB + "'),0) ) as UDER ");
 
             sb.Append(" from journalcalczp  jczp ");
-            sb.Append(" left join journalnak jnak on jnak.id_sotrudnik=jczp.id_sotrudnik and jnak.dateu= '" + date_toDB + "' and jnak.id_typenfzp is null and jnak.codesnu > 2000");
+            sb.Append(" left join (select jn.id_sotrudnik, sum(jn.s) as s from journalnak jn where jn.dateu= '" + date_toDB + "' and jn.id_typenfzp is null and jn.codesnu > 2000 group by jn.id_sotrudnik) jnak on jnak.id_sotrudnik=jczp.id_sotrudnik");
             // The active-employee and start-date conditions sit in the join. A journal row whose
             // employee fails them keeps null employee columns instead of being dropped at this
             // point.
