@@ -98,8 +98,8 @@ namespace Talnovio.WC.Reports.NFZP2
                         sqlTextInvUderJournalNak30 = createSqlTextForGetInvUder(fdm, "300");
                     }
                     #region Инициализация переменных
-                    // All adapters share one connection, which is opened once below and not closed
-                    // in this method.
+                    // All adapters share one connection, which is opened once below and closed
+                    // once loading ends.
                     FbDataAdapter daHasSFin = new FbDataAdapter(sqlTextHeaderJournalNak.ToString(), conn);
                     FbDataAdapter daSFin = new FbDataAdapter(sqlTextSFinJournalNak.ToString(), conn);
                     FbDataAdapter daDep = new FbDataAdapter(sqlTextDepJournalNak.ToString(), conn);
@@ -176,6 +176,10 @@ namespace Talnovio.WC.Reports.NFZP2
                         // with the full exception text shown to the user.
                         System.Windows.Forms.MessageBox.Show(e.ToString(), "error в доступе к базе данных");
                         tst();
+                    }
+                    finally
+                    {
+                        conn.Dispose();
                     }
                     #endregion
                 }
@@ -763,8 +767,8 @@ namespace Talnovio.WC.Reports.NFZP2
             if (calcDate != null)
                 calcDate = calcDate.Replace("'", "''");
             StringBuilder sqlText = new StringBuilder();
-            // sum(distinct jnak.s) collapses equal amounts from journalnak, so two equal accruals
-            // count once.
+            // jnak holds one journalnak total per employee, so sum(distinct jnak.s) takes that
+            // total once per group.
             sqlText.Append("select sotr.id_sotrudnik,sotr.tabnumber,sotr.fio, (coalesce(sum( jczp.s ),0) + coalesce( sum( distinct jnak.s ),0) ) as Nachsum , ");
             // NFZP adds journalcalczp rows with any id_typenfzp to journalnak rows dated calcDate.
             sqlText.Append(" ( coalesce((select sum( jczp.s )" + " from journalcalczp  jczp "
@@ -775,8 +779,8 @@ namespace Talnovio.WC.Reports.NFZP2
                     + " where jczp2.id_typenfzp is null and jczp2.codesnu < 2000 and jczp2.id_sotrudnik = sotr.id_sotrudnik),0)   + coalesce((select sum( jn2.s ) from journalnak  jn2  where jn2.id_typenfzp is null and jn2.codesnu < 2000 and jn2.id_sotrudnik = sotr.id_sotrudnik and jn2.dateu='" + calcDate + "'),0) ) as UDER ");
             sqlText.Append("from ");
             createMainTableName(ref filterModel, ref sqlText, "jczp");
-            sqlText.Append(" left join journalnak jnak on jnak.id_sotrudnik=jczp.id_sotrudnik and jnak.dateu= '" + calcDate + "' and jnak.id_typenfzp is null and jnak.codesnu > 2000");
-            sqlText.Append(" left join sotrudnik sotr on jczp.id_sotrudnik=sotr.id_sotrudnik and sotr.ENDWORKDATE is null or (sotr.ENDWORKDATE>='" + calcDate + "') and sotr.BEGWORKDATE <'" + calcDate + "'");
+            sqlText.Append(" left join (select jn.id_sotrudnik, sum(jn.s) as s from journalnak jn where jn.dateu= '" + calcDate + "' and jn.id_typenfzp is null and jn.codesnu > 2000 group by jn.id_sotrudnik) jnak on jnak.id_sotrudnik=jczp.id_sotrudnik");
+            sqlText.Append(" left join sotrudnik sotr on jczp.id_sotrudnik=sotr.id_sotrudnik and (sotr.ENDWORKDATE is null or sotr.ENDWORKDATE>='" + calcDate + "') and sotr.BEGWORKDATE <'" + calcDate + "'");
             sqlText.Append(" left join snu s on s.id_snu=jczp.id_snu ");
             sqlText.Append(" left join departmants dep on dep.id_departmants = sotr.id_departmants ");
             sqlText.Append(" left join TYPEWORKSOTRUDNIK tw on tw.ID_TYPEWORKSOTRUDNIK = sotr.SOTRUDNIK_TYPE ");

@@ -221,6 +221,45 @@ namespace TalnovioWC.Tests
             });
         }
         /// <summary>
+        /// The below-minimum list (MINZP) of both reports for an employee of a secondary job with
+        /// two equal accruals of 150 in the month's JOURNALNAK: 20000 + 150 + 150 is below 30000.
+        /// </summary>
+        [Fact]
+        public void MinimumWageListSumsEachJournalAccrualOnce()
+        {
+            WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                ReportJobsTests.sql(wc, "update SOTRUDNIK set SOTRUDNIK_TYPE = 2 where ID_SOTRUDNIK = @P0", id);
+                for (int i = 0; i < 2; i++)
+                    ReportJobsTests.sql(wc, "insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, MODEL_ID, USER_ID) select @P0, ID_SNU, CODESNU, @P1, @P1, 150, 0, 1 from SNU where CODESNU = 2110", id, month);
+                foreach (bool second in new[] { false, true })
+                {
+                    using (Form owner = new Form())
+                    {
+                        FilterModel fm = second ? (FilterModel)new Talnovio.WC.Reports.NFZP2.ReportNfzpFilterModel() : new Talnovio.WC.Reports.NFZP.ReportNfzpFilterModel();
+                        FillFilter(fm, idDep, month.ToShortDateString(), "MINZP", "30000");
+                        DataSet ds;
+                        if (second)
+                        {
+                            Report092 report = new Report092(wc, null, owner);
+                            report.setFilter(fm);
+                            ds = report.Fill();
+                        }
+                        else
+                        {
+                            Report091 report = new Report091(wc, null, owner);
+                            report.setFilter(fm);
+                            ds = report.Fill();
+                        }
+                        DataRow[] rows = ds.Tables["MINZP"].Select("id_sotrudnik = " + id);
+                        Assert.Single(rows);
+                        Assert.Equal(20300.0, D(rows[0], "NACHSUM"));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
         /// GET_TYPEDOHOD_SUM_FROM_SOTR_JN (072, form 1DF): the quarter's income of one employee by
         /// income type from JOURNALNAK, with the income tax of the deduction group of that number.
         /// </summary>
