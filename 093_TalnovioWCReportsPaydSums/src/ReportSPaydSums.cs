@@ -77,6 +77,10 @@ namespace Talnovio.WC.Reports.PaydSums
                         MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
                         tst();
                     }
+                    finally
+                    {
+                        connect.Dispose();
+                    }
 
                 }
             }
