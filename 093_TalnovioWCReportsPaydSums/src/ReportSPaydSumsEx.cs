@@ -129,6 +129,10 @@ namespace Talnovio.WC.Reports.PaydSums
                         MessageBox.Show(exc.ToString(), "error в доступе к базе данных");
                         tst();
                     }
+                    finally
+                    {
+                        fbconnection.Dispose();
+                    }
                 }
                 
             }
