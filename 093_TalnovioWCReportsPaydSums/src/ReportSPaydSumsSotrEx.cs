@@ -78,6 +78,10 @@ namespace Talnovio.WC.Reports.PaydSums
                         MessageBox.Show(Ex.ToString(), "error в доступе к базе данных");
                         tst();
                     }
+                    finally
+                    {
+                        conn.Dispose();
+                    }
                     #endregion
                 }
             }
