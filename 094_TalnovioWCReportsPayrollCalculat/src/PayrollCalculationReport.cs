@@ -77,9 +77,10 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                 // what drops unselected sources within each department.
                 foreach (SourceFinance source in lst_source)
                 {
-                    // Ids are compared as numbers, so "05" in the filter matches source 5. Source
-                    // ids from the journal go through int.Parse, so they must be numeric.
-                    if (lstSourcesF.Contains(int.Parse(source.id)) || lstSourcesF.Count == 0)
+                    // Ids are compared as numbers, so "05" in the filter matches source 5. A source
+                    // without a numeric id is skipped, since its rows cannot be selected by source.
+                    int sourceIdF = 0;
+                    if (int.TryParse(source.id, out sourceIdF) && (lstSourcesF.Count == 0 || lstSourcesF.Contains(sourceIdF)))
                     {
                         //Получаем список usendnfp, которые содержатся в журнале. 
                         List<NU> lst_nu = getDistinctNUInJournal(datecalc, journal, dep.id, source.id);
@@ -399,14 +400,16 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     if (code_snu > 0 && code_snu < 2000)
                     {
                         //Удержание
-                        newRow["BEDEBITED_" + dr["ID_SNU"].ToString()] = sum_val;
+                        string column = "BEDEBITED_" + dr["ID_SNU"].ToString();
+                        newRow[column] = (newRow[column] is double ? (double)newRow[column] : 0) + sum_val;
                         be_debited = be_debited + sum_val;
                     }
                     if (code_snu > 2000 && code_snu < 9999)
                     {
 
                         //начисление
-                        newRow["BECREDITED_" + dr["ID_SNU"].ToString()] = sum_val;
+                        string column = "BECREDITED_" + dr["ID_SNU"].ToString();
+                        newRow[column] = (newRow[column] is double ? (double)newRow[column] : 0) + sum_val;
                         be_crediited = be_crediited + sum_val;
 
                         //Получаем рабочие дни и рабочие часы
