@@ -139,6 +139,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
             this.folderBrowserDialog.ShowDialog();
 
             pathTxtBox.Text = this.folderBrowserDialog.SelectedPath.ToString();
+            this.pathToEtalon = pathTxtBox.Text;
         }
 
         private void btnExportPathChoose_Click(object sender, EventArgs e)
@@ -265,11 +266,14 @@ namespace Talnovio.WC.Reports.PffExportToDbf
             Scripting.IFileSystem3 fs = new Scripting.FileSystemObjectClass();
 
             // FileSystemObject treats a destination ending with a backslash as a folder, and the
-            // file keeps its name. Passing true overwrites an existing copy, so every run starts
-            // from the template files.
-            fs.CopyFile(PPath, pathToFileDBF + "\\", true);
-            fs.CopyFile(MPath, pathToFileDBF + "\\", true);
-            fs.CopyFile(ZPath, pathToFileDBF + "\\", true);
+            // file keeps its name. A template is copied only when the table is missing, so
+            // existing tables in the export folder are kept.
+            if (!fs.FileExists(pathToFileDBF + "\\E04T05H.dbf"))
+                fs.CopyFile(PPath, pathToFileDBF + "\\", true);
+            if (!fs.FileExists(pathToFileDBF + "\\E04T06H.dbf"))
+                fs.CopyFile(MPath, pathToFileDBF + "\\", true);
+            if (!fs.FileExists(pathToFileDBF + "\\E04T07H.dbf"))
+                fs.CopyFile(ZPath, pathToFileDBF + "\\", true);
         }
 
         /// <summary>
@@ -364,7 +368,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
 
                 rowE04P["NUM_NAK"] = rowE04t07h["NUM_NAK"];
                 rowE04P["DT_NAK"] = rowE04t07h["DT_NAK"];
-                rowE04P["SEAZON"] = rowE04t07h["NUM_NAK"];
+                rowE04P["SEAZON"] = rowE04t07h["SEAZON"];
 
                 tabelDm.UpdateData(0);
                 tabelDm.ApplyChanges();
@@ -458,10 +462,11 @@ namespace Talnovio.WC.Reports.PffExportToDbf
                 rowE04P["SUM_MAX"] = getValueOrSetDef(rowE04t06h,"SUM_MAX", string.Empty);
                 rowE04P["SUM_DIF"] = "0";
                 rowE04P["SUM_INS"] = getValueOrSetDef(rowE04t06h,"SUM_INS", string.Empty);
-                // This is a direct cast, unlike the getValueOrSetDef calls above. A missing, null
-                // or non-double SUM_TOTAL throws here, and nothing in this method catches it. With
-                // SUM_TOTAL 1000.0 the stored value is 363.0.
-                rowE04P["SUM_FZP_ESV"] = (double)rowE04t06h["SUM_TOTAL"] * 0.363;
+                // This reads the column directly, unlike the getValueOrSetDef calls above. A missing
+                // SUM_TOTAL throws here, and nothing in this method catches it; a null one leaves the
+                // field null. With SUM_TOTAL 1000.0 the stored value is 363.0.
+                object sumTotal = rowE04t06h["SUM_TOTAL"];
+                rowE04P["SUM_FZP_ESV"] = (sumTotal == DBNull.Value) ? (object)DBNull.Value : Convert.ToDouble(sumTotal) * 0.363;
 
                 rowE04P["KD_NP"] = getValueOrSetDef(rowE04t06h,"KD_NP", string.Empty);
                 rowE04P["KD_NZP"] = getValueOrSetDef(rowE04t06h,"KD_NZP", string.Empty);

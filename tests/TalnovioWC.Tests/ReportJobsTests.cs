@@ -272,6 +272,43 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The personification document's "Импорт из DBF" (095) keeps a table already in the folder of
+        /// ready files and copies there only the templates that are missing.
+        /// </summary>
+        [Fact]
+        public void PersonificationDbfImportKeepsTheReadyTables()
+        {
+            TestSettings.EnsureConfigBesideExecutable();
+            ManagerConnectionSystem wc = new ManagerConnectionSystem();
+            ManagerConnectionSystem.ConfigManagerConnection(ref wc);
+            int idDoc = (int)sql(wc, "insert into PERSONIFDOC (NPERSONIFDOC, DATEPERSONIFDOC, MODEL_ID, USER_ID) values ('T51', '2099-12-01', 0, 1) returning ID_PERSONIFDOC");
+            string[] tables = new string[0];
+            try
+            {
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    DataModel doc = openSelect(wc, owner, out mcs, out aSys).getEmptyDataModelForTable("PERSONIFDOC");
+                    using (Form import = new Talnovio.WC.Reports.PffExportToDbf.PffExportForm(doc.getSqlTxts().createEmptyFilterModel(), mcs, aSys, idDoc.ToString(), "T51"))
+                    {
+                        tables = new[] { "E04T05H", "E04T06H", "E04T07H" }.Select(t => Path.Combine(EmployeeJobsTests.get<string>(import, "pathToFileDBF"), t + ".dbf")).ToArray();
+                        Array.ForEach(tables, File.Delete);
+                        File.WriteAllText(tables[0], "ready");
+                        pressAndAnswer(import);
+                        Assert.Equal("ready", File.ReadAllText(tables[0]));
+                        Assert.True(File.Exists(tables[1]));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(tables, File.Delete);
+                sql(wc, "delete from PERSONIFDOC where ID_PERSONIFDOC = @P0", idDoc);
+            }
+        }
+
+        /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
         /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
         /// month) give the employee's income (salary, one-off premium, vacation and sick pay, one income
