@@ -38,7 +38,9 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
 
         StringBuilder createSqlText(FilterModel filterModel)
         {
-            String value = "@MAXVAL";
+            // The threshold is cast because the database cannot tell the type of a parameter that
+            // is subtracted in the select list ("Data type unknown").
+            String value = "cast(@MAXVAL as double precision)";
             String begDate = "@BEGDATE";
             StringBuilder sb = new StringBuilder();
 
@@ -136,11 +138,12 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
 
         /// <summary>
         /// Same selection as createSqlText but grouped by date and category, so the threshold
-        /// applies to each category total rather than to each employee.
+        /// applies to each category total rather than to each employee. The journalnak branch is
+        /// also grouped by employee, because its correlated sums are per employee.
         /// </summary>
         StringBuilder createSqlTextForTotalSums(FilterModel filterModel)
         {
-            String value = "@MAXVAL";
+            String value = "cast(@MAXVAL as double precision)";
             String begDate = "@BEGDATE";
             StringBuilder sb = new StringBuilder();
 
@@ -198,7 +201,7 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
             sb.Append(" where ");
             sb.Append(" jczp1.dateu<>" + begDate + " ");
             sb.Append(" ) and sn.codesnu > 2000  and sn.pntaxcalc =1");
-            sb.Append(" group by jczp2.dateu,kat.namekategory ");
+            sb.Append(" group by jczp2.dateu,kat.namekategory,sotr.id_sotrudnik ");
             sb.Append(" having ((select ");
             sb.Append(" sum(abs(jczp1.s)) ");
             sb.Append(" from ");
@@ -260,6 +263,8 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
                 // Any failure here is shown in a message box and swallowed, so tables filled
                 // before the error stay in the DataSet.
                 con.Open();
+                if (this.DataSet.Tables.Contains("REPTABLE1")) this.DataSet.Tables["REPTABLE1"].Clear();
+                if (this.DataSet.Tables.Contains("ITOGO")) this.DataSet.Tables["ITOGO"].Clear();
                 da.Fill(this.DataSet, "REPTABLE1");
                 daItogo.Fill(this.DataSet, "ITOGO");
                 // DATEINFO has to exist before addDateInformation adds a row to it.
@@ -270,6 +275,12 @@ namespace Talnovio.WC.Reports.PnTaxUpperMax
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
+            }
+            finally
+            {
+                da.Dispose();
+                daItogo.Dispose();
+                if (con != null) con.Close();
             }
 
         }

@@ -110,8 +110,8 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Presses a DBF export's button and answers its message boxes; returns the texts they
-        /// showed (Mono's message box keeps its text in msgbox_text).
+        /// Presses a DBF export's button (or runs press) and answers its message boxes; returns the
+        /// texts they showed (Mono's message box keeps its text in msgbox_text).
         /// </summary>
         internal static List<string> pressAndAnswer(Form export, Action press = null)
         {
@@ -651,7 +651,27 @@ namespace TalnovioWC.Tests
             }
         }
 
+        /// <summary>
+        /// The report of income over the PIT threshold (096) for the month calculated, with a threshold
+        /// of 10000: the employee's 20000 and the totals by category, with no database error.
+        /// </summary>
+        [Fact]
+        public void PitThresholdReportGivesTheEmployeeAndTheTotals()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                using (Form owner = new Form())
+                {
+                    var report = new Talnovio.WC.Reports.PnTaxUpperMax.PnTaxUpperReport(wc, filter("MAXVAL", "10000", "BEGDATE", month.ToShortDateString()), "pntaxupper.rst", null, "REPDS", null, owner);
+                    DataSet ds = null;
+                    Assert.Empty(pressAndAnswer(null, () => ds = report.getFilledDataSet()));
+                    Assert.Equal(20000.0, Convert.ToDouble(ds.Tables["REPTABLE1"].Select("ID_SOTRUDNIK = " + id).Single()["SUM_S"]));
+                    Assert.NotEmpty(ds.Tables["ITOGO"].Rows);
+                }
+            });
+        }
 
+        /// <summary>The shipped DBF templates (db/_etalon_dbf) hold the fields that the 1DF and M.E.Doc exports insert.</summary>
         [Theory]
         [InlineData("DARRCCMM", "NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA")]
         [InlineData("E04T05I", "PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,START_DT,END_DT,ZO,PID_ZV,NRM_DT,DOG_CPH")]
