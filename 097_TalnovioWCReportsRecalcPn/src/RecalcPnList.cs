@@ -47,12 +47,12 @@ namespace Talnovio.WC.Reports.RecalcPn
                     // relation below is built.
                     fda.Fill(this.DataSet, "REPTABLE");
                     fdaDepartmants.Fill(this.DataSet, "DEPARTMANTS");
-                    // Creating the relation requires each ID_SOTRUDNIK to be unique in
+                    // The relation expects each ID_SOTRUDNIK to be unique in
                     // DEPARTMANTS, which the distinct department query gives as long as one
                     // employee maps to one department.
                     System.Data.DataRelation dr = new System.Data.DataRelation("NACH",
                                                                this.DataSet.Tables["DEPARTMANTS"].Columns["ID_SOTRUDNIK"],
-                                                               this.DataSet.Tables["REPTABLE"].Columns["ID_SOTRUDNIK"]);
+                                                               this.DataSet.Tables["REPTABLE"].Columns["ID_SOTRUDNIK"], false);
                     // The relation links DEPARTMANTS (parent) to REPTABLE (child) by ID_SOTRUDNIK.
                     // The name check stops a second fill of the same DataSet from adding a
                     // duplicate relation and throwing.
@@ -65,6 +65,10 @@ namespace Talnovio.WC.Reports.RecalcPn
                     // After the message box this always throws, so a database error does not end
                     // in a report with empty tables.
                     this.tst();
+                }
+                finally
+                {
+                    feConnection.Dispose();
                 }
             }
         }

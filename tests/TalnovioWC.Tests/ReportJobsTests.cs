@@ -592,6 +592,14 @@ namespace TalnovioWC.Tests
                         Assert.Equal(3600.0, Convert.ToDouble(row["SUMPN"]));
                         Assert.Equal(3600.0, Convert.ToDouble(row["SUMNEWPN"]));
                         Assert.Equal(0.0, Convert.ToDouble(row["SUMRAZNICA"]));
+
+                        // An employee of no department is listed too, without an error.
+                        sql(wc, "update SOTRUDNIK set ID_DEPARTMANTS = null where ID_SOTRUDNIK = @P0", id);
+                        PitRecalculationList noDep = new PitRecalculationList(wc, filter("ISONESOTRUDNIK", "YES", "ID_SOTRUDNIK", id.ToString()), owner);
+                        noDep.Year = month.Year.ToString();
+                        DataSet ds = null;
+                        Assert.Empty(pressAndAnswer(null, () => ds = noDep.Fill()));
+                        Assert.Single(ds.Tables["REPTABLE"].Rows);
                     }
                 }
                 finally
