@@ -156,7 +156,7 @@ namespace Talnovio.WC.Reports.RecalcPn
             filterInfo.Value = isOneSotrValue;
             filterModel.Add(filterInfo);
             filterInfo = new ColumValueFilterInfo("ID_SOTRUDNIK", "VARCHAR", 100);
-            filterInfo.Value = id_sotrudnik;
+            filterInfo.Value = id_sotrValue;
             filterModel.Add(filterInfo);
 
             filterInfo = new ColumValueFilterInfo("ISSOTRUDNIKLIST", "VARCHAR", 10);
