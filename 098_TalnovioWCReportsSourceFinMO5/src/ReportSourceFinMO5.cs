@@ -176,6 +176,10 @@ namespace Talnovio.WC.Reports.SourceFinMO5
                     // error after the user has seen the real one.
                     tst();
                 }
+                finally
+                {
+                    conn.Dispose();
+                }
             }
         }
 
