@@ -200,6 +200,10 @@ namespace Talnovio.WC.Reports.SourceFinMO5
                     // Firebird error caused by filter text placed in the SQL.
                     MessageBox.Show(Exc.ToString(), "error в доступе к базе данных");
                     tst();
+                }
+                finally
+                {
+                    SqlConnection.Dispose();
                 }               
              }
          }
@@ -523,8 +527,8 @@ namespace Talnovio.WC.Reports.SourceFinMO5
 
             if ((!string.IsNullOrEmpty(isUseShotHozopName)) && (isUseShotHozopName.Contains("YES")))//используем сокращенное название операции и не уточняем по СНУ
             {
-                result.Append(" group by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
-                result.Append(" order by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" group by dep.id_departmants,dep.codedep,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" order by dep.id_departmants,dep.codedep,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
             }
             else
             {
@@ -566,8 +570,8 @@ namespace Talnovio.WC.Reports.SourceFinMO5
 
             if ((!string.IsNullOrEmpty(isUseShotHozopName)) && (isUseShotHozopName.Contains("YES")))//используем сокращенное название операции и не уточняем по СНУ
             {
-                result.Append(" group by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
-                result.Append(" order by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" group by dep.id_departmants,dep.codedep,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" order by dep.id_departmants,dep.codedep,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
             }
             else
             {
@@ -608,8 +612,8 @@ namespace Talnovio.WC.Reports.SourceFinMO5
 
             if ((!string.IsNullOrEmpty(isUseShotHozopName)) && (isUseShotHozopName.Contains("YES")))//используем сокращенное название операции и не уточняем по СНУ
             {
-                result.Append(" group by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
-                result.Append(" order by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" group by dep.id_departmants,dep.codedep,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" order by dep.id_departmants,dep.codedep,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
             }
             else
             {
@@ -652,8 +656,8 @@ namespace Talnovio.WC.Reports.SourceFinMO5
 
             if ((!string.IsNullOrEmpty(isUseShotHozopName)) && (isUseShotHozopName.Contains("YES")))//используем сокращенное название операции и не уточняем по СНУ
             {
-                result.Append(" group by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
-                result.Append(" order by dep.id_departmants,dep.codedep,sfin.id_sourcefinance,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" group by dep.id_departmants,dep.codedep,kvk.id_kekv,kvk.codekekv,hop.namehosoperations,hop.ID_HOSOPERATIONS,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
+                result.Append(" order by dep.id_departmants,dep.codedep,hop.bsd,hop.bsdsub,hop.bsk,hop.bsksub ");
             }
             else
             {
