@@ -260,7 +260,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             isOneSotrVa.Value = isOneSotr;
 
             ColumValueFilterInfo id_sotrVa = new ColumValueFilterInfo("ID_SOTRUDNIK", "VARCHAR", 100);
-            id_sotrVa.Value = id_sotrudnik;
+            id_sotrVa.Value = id_sotr;
 
             ColumValueFilterInfo isSotrListVa = new ColumValueFilterInfo("ISSOTRUDNIKLIST", "VARCHAR", 10);
             isSotrListVa.Value = isSotrList;
@@ -490,7 +490,8 @@ namespace Talnovio.WC.Reports.WageCalcLists
             // The year box gets the year before the calculation date: a date in year N gives N-1.
             string curdate = this.getCurDateCalZP();
             DateTime datetmp  = DateTime.Now;
-            DateTime.TryParse(this.getCurDateCalZP(), out datetmp);
+            if (!DateTime.TryParse(curdate, out datetmp))
+                datetmp = DateTime.Now;
             this.yearTxtBox.Text = datetmp.AddYears(-1).Year.ToString();
 
             yearLbl.Visible = false;
