@@ -192,6 +192,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
           MessageBox.Show("В журналах расчетов есть свдения о зп. сотрудников, которые были удалены из таблицы Сотрудники. Обратитьсь к разработчику. Далее свдения об ошибке для разработчика :  " + ex.ToString(), "error в доступе к базе данных");
           tst();
         }
+        finally
+        {
+          fbcon.Close();
+        }
 
       }
     }
@@ -517,10 +521,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
       // and category clauses, which always start with "and", are written only inside this branch.
       if (dep.Contains("YES") || sotr.Contains("YES"))
       {
-        sqlText.Append(" where ");
-        // typeWhere 0 appends the employee and department clauses without a leading "and", so they
-        // can follow the bare WHERE directly.
-        addConstrainToWhereExpression(ref filterModel, ref sqlText, 0);
+        sqlText.Append(" where 1=1 ");
+        // typeWhere 1 makes every appended clause start with "and", so they can follow the
+        // always-true WHERE condition.
+        addConstrainToWhereExpression(ref filterModel, ref sqlText, 1);
       }
       string IsFIOOrder = FilterModel.getConstrainFromFilterModel("ISFIOORDER", filterModel);
       if (string.IsNullOrEmpty(IsFIOOrder))
