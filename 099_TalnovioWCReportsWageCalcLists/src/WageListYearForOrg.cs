@@ -319,6 +319,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
                     MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
                     tst();
                 }
+                finally
+                {
+                    cn.Close();
+                }
             }
         }
 
