@@ -242,10 +242,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
 
                             // The department rows are summed from the per-employee rows after
                             // those were recomputed from the journal, so the NUCH and UDR loops
-                            // must run before these. Only the pay item is matched here, not the
-                            // department, so each department row gets the total of that item over
-                            // every employee in NUCH.
-                            DataRow[] nuchnucharray = this.DataSet.Tables["NUCH"].Select("ID_SNU=" + nuchrow["id_snu"].ToString());
+                            // must run before these. The pay item and the department are matched
+                            // here, so each department row gets the total of that item over its
+                            // own employees in NUCH.
+                            DataRow[] nuchnucharray = filterRowsByDepartmant(this.DataSet.Tables["NUCH"].Select("ID_SNU=" + nuchrow["id_snu"].ToString()), nuchrow["ID_DEPARTMANTS"]);
                             for (int i = 1; i <= 12; i++)
                             {
                                 double s = 0;
@@ -273,8 +273,8 @@ namespace Talnovio.WC.Reports.WageCalcLists
                             }
 
                             // Same order rule as for accruals: UDR must already hold the journal
-                            // totals. The match is by pay item only, not by department.
-                            DataRow[] udrnucharray = this.DataSet.Tables["UDR"].Select("ID_SNU=" + udrrow["id_snu"].ToString());
+                            // totals. The match is by pay item and by department.
+                            DataRow[] udrnucharray = filterRowsByDepartmant(this.DataSet.Tables["UDR"].Select("ID_SNU=" + udrrow["id_snu"].ToString()), udrrow["ID_DEPARTMANTS"]);
                             for (int i = 1; i <= 12; i++)
                             {
                                 double s = 0;
@@ -368,7 +368,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
                                 return;
                             }
 
-                            DataRow[] nuchnucharray = this.DataSet.Tables["NUCH"].Select("ID_SNU=" + nuchrow["id_snu"].ToString());
+                            DataRow[] nuchnucharray = filterRowsByDepartmant(this.DataSet.Tables["NUCH"].Select("ID_SNU=" + nuchrow["id_snu"].ToString()), nuchrow["ID_DEPARTMANTS"]);
                             for (int i = 1; i <= 12; i++)
                             {
                                 double s = 0;
@@ -395,7 +395,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
                                 return;
                             }
 
-                            DataRow[] udrnucharray = this.DataSet.Tables["UDR"].Select("ID_SNU=" + udrrow["id_snu"].ToString());
+                            DataRow[] udrnucharray = filterRowsByDepartmant(this.DataSet.Tables["UDR"].Select("ID_SNU=" + udrrow["id_snu"].ToString()), udrrow["ID_DEPARTMANTS"]);
                             for (int i = 1; i <= 12; i++)
                             {
                                 double s = 0;
@@ -433,7 +433,19 @@ namespace Talnovio.WC.Reports.WageCalcLists
                     MessageBox.Show(ex.ToString(), "error в доступе к базе данных");
                     tst();
                 }
+                finally
+                {
+                    curConnection.Close();
+                }
             }
+        }
+
+        // оставляем только строки сотрудников указанного подразделения
+        private DataRow[] filterRowsByDepartmant(DataRow[] rows, object idDepartmant)
+        {
+            DataTable sotrs = this.DataSet.Tables["SOTRS"];
+            return rows.Where(r => sotrs.Select("ID_SOTRUDNIK=" + r["ID_SOTRUDNIK"].ToString())
+                .Any(s => s["ID_DEPARTMANTS"].ToString() == idDepartmant.ToString())).ToArray();
         }
 
         private int makeProgressBarStepAndCaption(int progressCounter, Object sender, ProgressBar.ShowProgressArgs e, string id_sotr_str, string caption)
@@ -830,11 +842,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
             // throws here.
             if ( isonedepartmant.Contains("YES") || isonesotrudnik.Contains("YES") )
             {
-                // Type 0 lets the first single-value condition start right after WHERE. If only
-                // one of the two flags is on, a following condition still begins with "and", so
-                // the ordering in addConstrainToWhereExpression matters.
-                sqlText.Append(" where ");
-                addConstrainToWhereExpression(ref filterModel, ref sqlText, 0);
+                // typeWhere 1 makes every appended clause start with "and", so they can follow
+                // the always-true WHERE condition.
+                sqlText.Append(" where 1=1 ");
+                addConstrainToWhereExpression(ref filterModel, ref sqlText, 1);
             }
 
 
@@ -871,8 +882,8 @@ namespace Talnovio.WC.Reports.WageCalcLists
 
             if (isonedepartmant.Contains("YES") || isonesotrudnik.Contains("YES"))
             {
-                sqlText.Append(" where ");
-                addConstrainToWhereExpression(ref filterModel, ref sqlText, 0);
+                sqlText.Append(" where 1=1 ");
+                addConstrainToWhereExpression(ref filterModel, ref sqlText, 1);
             }
 
 
