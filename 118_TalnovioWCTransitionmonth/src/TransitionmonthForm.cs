@@ -122,7 +122,8 @@ namespace Talnovio.WC.Transitionmonth
             this.Refresh();
             // Each step below opens its own connection and commits its own transaction. If a later
             // step fails, the earlier ones stay committed. If executeModifySql returns false, that
-            // step is not committed and the sequence still goes on.
+            // step is not committed and the sequence still goes on, except for the journal copy,
+            // whose failure stops the sequence.
             progressBar.PerformStep();
 
             infoLbl.Text = "Копирование данных из Журнала расчетов в Журнал наколений";
@@ -130,7 +131,15 @@ namespace Talnovio.WC.Transitionmonth
             this.Refresh();
             // The calculation journal is copied into the accumulated journal before it is cleared,
             // so this step must stay ahead of clearDataJc or the month's records are lost.
-            addDataJcToJn();
+            try
+            {
+                addDataJcToJn();
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show("При выполнении возникла ошибка.");
+                return;
+            }
             progressBar.PerformStep();
 
             infoLbl.Text = "Очистка Журнала расчетов";
@@ -192,8 +201,11 @@ namespace Talnovio.WC.Transitionmonth
             List<string> graph = new List<string>();
             List<string> graphInUse = getIdGraphInUse(curdatecalc);
             List<string> graphInNorma = getIdGraphInNorma(curdatecalc);
-            foreach (string idGraph in graphInUse)
+            foreach (string graphInUseEntry in graphInUse)
             {
+                string[] inUse = graphInUseEntry.Split(new char[] { '$' }, 2);
+                string idGraph = inUse[0];
+                string nameInUse = inUse.Length >= 2 ? inUse[1] : string.Empty;
                 bool isInNorma = false;
                 string idgraphnorma = string.Empty;
                 string namegraph = string.Empty;
@@ -215,6 +227,7 @@ namespace Talnovio.WC.Transitionmonth
                 }
                 if (!isInNorma)
                 {
+                    namegraph = nameInUse;
                     // A name already in the result is not added again, so each graph name is
                     // listed once.
                     bool isInlist = true;
@@ -283,10 +296,11 @@ namespace Talnovio.WC.Transitionmonth
             conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref connections);
             // UNION removes duplicates between the two selects. The second select takes graphs
             // from constant charges whose period covers the next-month date.
-            string sql = @" select distinct s.id_graph from sotrudnik s where s.recindication <>'1' and s.id_graph is not null " +
+            string sql = @" select distinct s.id_graph, tg.nametypegraph from sotrudnik s left join typegraph tg on tg.id_typegraph=s.id_graph where s.recindication <>'1' and s.id_graph is not null " +
             @" union " +
-            @" select distinct c.id_graph from constantch c " +
+            @" select distinct c.id_graph, tgc.nametypegraph from constantch c " +
             @" left join sotrudnik ss on ss.id_sotrudnik=c.id_sotrudnik and ss.recindication<>'1' " +
+            @" left join typegraph tgc on tgc.id_typegraph=c.id_graph " +
             @" where c.id_graph is not null and c.begindate<=@BEGINDATE and c.enddate>=@ENDDATE";
             FbDataReader dr;
             ParamValues paramvalues = new ParamValues();
@@ -301,7 +315,7 @@ namespace Talnovio.WC.Transitionmonth
                     if (dr != null)
                         while (dr.Read())
                         {
-                            graph.Add(dr["ID_GRAPH"].ToString());
+                            graph.Add(dr["ID_GRAPH"].ToString() + "$" + dr["NAMETYPEGRAPH"].ToString());
                         }
                 }
             }
@@ -535,6 +549,12 @@ namespace Talnovio.WC.Transitionmonth
             if (DataModel.executeModifySql(ref conn, ref tr, sql.ToString(), ref paramvalues))
             {
                 tr.Commit();
+            }
+            else
+            {
+                conn.Close();
+                FbConnection.ClearPool(conn);
+                throw new InvalidOperationException("add_data_jc_to_jn");
             }
             conn.Close();
             FbConnection.ClearPool(conn);
