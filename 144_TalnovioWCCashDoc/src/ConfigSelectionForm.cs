@@ -147,12 +147,12 @@ namespace Talnovio.WC.CashDoc
             if (!string.IsNullOrEmpty(idSNU_))
             {
                 sqlText_.Append(@" and mtbl.id_snu=" + idSNU_);
-                if (!string.IsNullOrEmpty(id_sourcefinance))
+                if (!string.IsNullOrEmpty(id_sourcefinance) && chBoxSourceFinance.Checked)
                 {
                     sqlText_.Append(" and mtbl.ID_SOURCE=" + id_sourcefinance);
                 }
             }
-            if (isPodr)
+            if (isPodr && !string.IsNullOrEmpty(id_departmants))
             {
                 sqlText_.Append(" and dep.id_departmants=" + id_departmants);
             }
@@ -181,12 +181,12 @@ namespace Talnovio.WC.CashDoc
             if (!string.IsNullOrEmpty(idSNU_))
             {
                 sqlText_.Append(@" and mtbl.id_snu= " + idSNU_);
-                if (!string.IsNullOrEmpty(id_sourcefinance))
+                if (!string.IsNullOrEmpty(id_sourcefinance) && chBoxSourceFinance.Checked)
                 {
-                    sqlText_.Append(" and mtbl.ID_SOURCE=" + id_sourcefinance);
+                    sqlText_.Append(" and mtbl.id_sours=" + id_sourcefinance);
                 }
             }
-            if (isPodr)
+            if (isPodr && !string.IsNullOrEmpty(id_departmants))
             {
                 sqlText_.Append(" and dep.id_departmants=" + id_departmants);
             }
@@ -220,7 +220,7 @@ namespace Talnovio.WC.CashDoc
             sqlText_.Append(@" select distinct sotr.id_sotrudnik,sotr.repfio as fio, ");
             if (!rbtnClearSheet.Checked)
             {
-                if (!string.IsNullOrEmpty(id_sourcefinance))
+                if (!string.IsNullOrEmpty(id_sourcefinance) && chBoxSourceFinance.Checked)
                     sqlText_.Append(" (select sumsaldo from getsimplesaldo_ex(sotr.id_sotrudnik, '" + saldoDate_ + "'," + id_sourcefinance + ")) as AMOUNT ");
                 else
                     sqlText_.Append(" (select sumsaldo from getsimplesaldo(sotr.id_sotrudnik, '" + saldoDate_ + "')) as AMOUNT ");
@@ -244,7 +244,7 @@ namespace Talnovio.WC.CashDoc
             {
                 sqlText_.Append(@" and sotr.ID_PENTAX = 2");
             }
-            if (isPodr)
+            if (isPodr && !string.IsNullOrEmpty(id_departmants))
             {
                 sqlText_.Append(" and dep.id_departmants=" + id_departmants);
             }
@@ -255,7 +255,7 @@ namespace Talnovio.WC.CashDoc
                 }
             if(!rbtnClearSheet.Checked)
                 sqlText_.Append(" and (select sumsaldo from getsimplesaldo(sotr.id_sotrudnik, '"+saldoDate_+"')) >0.001 ");
-            if (!string.IsNullOrEmpty(id_sourcefinance))
+            if (!string.IsNullOrEmpty(id_sourcefinance) && chBoxSourceFinance.Checked)
             {
                 sqlText_.Append(" and mtbl.ID_SOURCEFINANCE=" + id_sourcefinance);
             }
@@ -318,7 +318,7 @@ namespace Talnovio.WC.CashDoc
                 sqlText_.Append(@" and sotr.ID_PENTAX = 2");
             }
             #endregion
-            if (rbtnPodr.Checked)
+            if (rbtnPodr.Checked && !string.IsNullOrEmpty(id_departmants))
             {
                 sqlText_.Append(" and dep.id_departmants=" + id_departmants);
             }
