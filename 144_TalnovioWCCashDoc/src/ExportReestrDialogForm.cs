@@ -100,7 +100,7 @@ namespace Talnovio.WC.CashDoc
             DateTime.TryParse(bDate, out dT);
             // The two-digit year is taken from the last two characters of a four-digit year. For
             // example 2024 gives "24".
-            info4TxtBox.Text = dT.Year.ToString()[2].ToString() + dT.Year.ToString()[3].ToString();
+            info4TxtBox.Text = (dT.Year % 100).ToString("00");
             info5TxtBox.Text = dT.Month.ToString("00");
             info6TxtBox.Text = dT.Day.ToString("00");
             info7TxtBox.Text = _edrpouOrg;
@@ -188,7 +188,17 @@ namespace Talnovio.WC.CashDoc
 
         private bool createFiles(out string filename)
             {
-            List<PaymentToSotrudnik> paymentToSotrudnikList = getPaymentToSotrudnikList();
+            List<PaymentToSotrudnik> paymentToSotrudnikList;
+            try
+                {
+                paymentToSotrudnikList = getPaymentToSotrudnikList();
+                }
+            catch
+                {
+                MessageBox.Show("Виникла помилка при читанні даних документа! \n Експорт не виконано.", "Увага!!!");
+                filename = string.Empty;
+                return false;
+                }
 
             DateTime bDate;
             DateTime.TryParse(beginDatecashdocDTxtBox.TextValue, out bDate);
@@ -593,9 +603,8 @@ namespace Talnovio.WC.CashDoc
                         {
                         while (myReader.Read())
                             {
-                            // A row that fails to map is skipped without notice, so the register
-                            // can hold fewer recipients than the document has, and the total
-                            // counts only the rows that were written.
+                            // A row that fails to map stops reading with an error, so the register
+                            // is never saved with fewer recipients than the document has.
                             try
                                 {
                                 PaymentToSotrudnik pts = new PaymentToSotrudnik();
@@ -645,13 +654,20 @@ namespace Talnovio.WC.CashDoc
                                 }
                             catch
                                 {
+                                throw;
                                 }
                             }
+                        }
+                    else
+                        {
+                        // A query that fails gives no reader; it stops the export as a row error does.
+                        throw new DataException("cashdocdet");
                         }
                     }
                 }
             catch
                 {
+                throw;
                 }
             finally
                 {
@@ -717,10 +733,16 @@ namespace Talnovio.WC.CashDoc
                                 }
                             }
                         }
+                    else
+                        {
+                        // A query that fails gives no reader; the sum is not taken as 0.
+                        throw new DataException("journalcalczp");
+                        }
                     }
                 }
             catch
                 {
+                throw;
                 }
             finally
                 {
@@ -755,13 +777,13 @@ namespace Talnovio.WC.CashDoc
             sqlText.Append("  from cashdocdet cd ");
             sqlText.Append(" left join cashdoc c on c.id_cashdoc=cd.id_cashdoc ");
             sqlText.Append(" left join sotrudnik s on cd.id_sotrudnik=s.id_sotrudnik ");
-            sqlText.Append(" left join person_info_sotrudnik pis on pis.id_sotrudnik=s.id_sotrudnik ");
+            sqlText.Append(" left join person_info_sotrudnik pis on pis.id_sotrudnik=s.id_sotrudnik and pis.id_type_person_info is null ");
             sqlText.Append(" left join typepay tp on tp.id_typepay=s.payplace ");
 
-            // The join to person_info_sotrudnik is left, but this null filter on pis keeps only
+            // The join to person_info_sotrudnik is left, and its null condition on pis joins only
             // the person rows whose id_type_person_info is null. An employee with no such row
             // still passes with empty passport and address.
-            sqlText.Append(" where cd.id_cashdoc=@ID_CASHDOC and pis.id_type_person_info is null ");
+            sqlText.Append(" where cd.id_cashdoc=@ID_CASHDOC ");
             // Rows keep the document's detail order, which becomes the running number in the
             // register.
             sqlText.Append(" order by cd.id_cashdocdet ");

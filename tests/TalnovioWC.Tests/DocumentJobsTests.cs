@@ -266,6 +266,9 @@ namespace TalnovioWC.Tests
                 {
                     for (int i = 0; i < 2; i++)
                         s.Exec("insert into CASHDOCDET (ID_CASHDOC, ID_SOTRUDNIK, AMOUNT, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 0, 1)", idDoc, s.Ids[i], 1000 + i);
+                    // The first employee has a hiring record (type 1, as the recruitment window writes it) and
+                    // no passport record: the register still lists both.
+                    s.Exec("insert into PERSON_INFO_SOTRUDNIK (ID_SOTRUDNIK, ID_TYPE_PERSON_INFO, MODEL_ID, USER_ID) values (@P0, 1, 0, 1)", s.Ids[0]);
                     if (Directory.Exists("DB"))
                         Directory.Delete("DB", true);
                     using (ExportReestrDialogForm form = new ExportReestrDialogForm(s.Mcs, s.Open.getDataModelForTable("PROPS")))
@@ -276,6 +279,7 @@ namespace TalnovioWC.Tests
                         for (int i = 0; i < docs.Items.Count; i++)
                             docs.SetItemChecked(i, ((DataRowView)docs.Items[i])[0].ToString() == idDoc);
                         Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        Assert.Equal(2, ((ICollection)Call(form, "getPaymentToSotrudnikList")).Count);
                         object[] args = { null };
                         Assert.True((bool)Call(form, "createFiles", args));
                         file = (string)args[0];
@@ -287,6 +291,7 @@ namespace TalnovioWC.Tests
                 finally
                 {
                     s.Exec("delete from CASHDOC where ID_CASHDOC = @P0", idDoc);
+                    s.Exec("delete from PERSON_INFO_SOTRUDNIK where ID_SOTRUDNIK = @P0", s.Ids[0]);
                     if (file != null && File.Exists(file))
                         File.Delete(file);
                 }
