@@ -323,16 +323,20 @@ namespace Talnovio.WC.Sotrudnik
         private void okBtn_Click(object sender, EventArgs e)
         {
             // The non-short-circuit & evaluates all three checks; the percentage box is not
-            // checked, and the start date is not checked to be parseable.
+            // checked, and the start date is checked to be parseable below.
             if (!String.IsNullOrEmpty(dataBeginDTxtBox.TextValue) 
                 & !String.IsNullOrEmpty(newSumaTxtBox.Text) 
                 & !String.IsNullOrEmpty(codeNUCBox.Text))
             {
                 ComboBox cb = codeNUCBox.getComboBox();
                 string id_selected = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref cb, "ID_SNU");
-                // If the text does not parse, TryParse sets beginDateNewOklad to
-                // DateTime.MinValue, so AddDays(-1) on the next line would throw.
-                DateTime.TryParse(dataBeginDTxtBox.TextValue, out beginDateNewOklad);
+                // If the text does not parse, the input is reported as incorrect and nothing is
+                // saved.
+                if (!DateTime.TryParse(dataBeginDTxtBox.TextValue, out beginDateNewOklad))
+                {
+                    MessageBox.Show("Данные введены некорректно!");
+                    return;
+                }
 
                 // The old record must be closed first and ends the day before the new one starts,
                 // so the two periods never overlap: a start of 01.03 gives the old record an end
