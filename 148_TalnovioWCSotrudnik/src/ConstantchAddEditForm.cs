@@ -267,6 +267,10 @@ namespace Talnovio.WC.Sotrudnik
 
             // Takes the first row only; the lookup expects the group code chosen for the SNU to
             // match a TYPEGROUPSNU row.
+            if (modelTypeGroup.getDataSource().Tables[tableNameTypeGroupSnu].Rows.Count == 0)
+            {
+                return;
+            }
             var typeGroupSnuRow = modelTypeGroup.getDataSource().Tables[tableNameTypeGroupSnu].Rows[0];
 
             var nTypeGroupSnu = typeGroupSnuRow["NTYPEGROUPSNU"].ToString();
