@@ -462,12 +462,12 @@ namespace Talnovio.WC.Sotrudnik
                             DateTime.TryParse("01." + curDate.AddDays(1).Month.ToString() + "." + curDate.AddDays(1).Year.ToString(), out d);//определяем следующий месяц
                             graph = getGraphFromMonth(d, ID_SOTRUDNIK);//получаем график для нового месяца
                             // With no valid schedule for the next month, the next iteration would
-                            // index a short list in getHoursFromDay and throw; this path only
-                            // advances the date.
+                            // index a short list in getHoursFromDay and throw; this path stops the
+                            // walk at the end of the current month.
                             if (graph.Count != 31)
                             {
-                                curDate = curDate.AddDays(1);
-                                continue;
+                                MessageBox.Show("Відсутній графік роботи по співробітнику або невірно сформований графік !!!");
+                                break;
                             }
                         }
                         curDate = curDate.AddDays(1);
