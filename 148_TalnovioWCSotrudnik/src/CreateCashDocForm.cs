@@ -387,8 +387,8 @@ namespace Talnovio.WC.Sotrudnik
 
         /// <summary>
         /// Posts the payment as a one-off accrual row in ONCECH, linked back through ID_DOC and
-        /// ID_TYPEDOC. Returns false only when an exception is thrown; a false result from
-        /// executeModifySql still returns true, and nothing is committed in that case.
+        /// ID_TYPEDOC. Returns false when an exception is thrown or executeModifySql reports
+        /// failure; nothing is committed in either case.
         /// </summary>
         private bool holdingPay(string id_paycashdoc, double suma, int id_snu,DateTime datePay)
         {
@@ -439,6 +439,7 @@ namespace Talnovio.WC.Sotrudnik
                     transaction.Commit();
                     resultOperation = true;
                 }
+                else { resultOperation = false; }
 
             }
             catch { resultOperation = false; }
