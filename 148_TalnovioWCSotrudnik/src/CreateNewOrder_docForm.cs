@@ -219,8 +219,8 @@ namespace Talnovio.WC.Sotrudnik
             newRow["ABOUT"] = aboutDoc;
             newRow["ID_TYPE_ORDERDOC"] = typeDoc;
 
-            newRow["USER_ID"] = 1;
-            newRow["MODEL_ID"] = 1;
+            newRow["USER_ID"] = managerCoordination.getManagerConnectionSystem().getCurrentUserId();
+            newRow["MODEL_ID"] = masterDataModel.getModelId();
 
             // New records are saved with RECINDICATION "0".
             newRow["RECINDICATION"] = "0";
@@ -230,14 +230,25 @@ namespace Talnovio.WC.Sotrudnik
                 dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
                 infoFromCreateDoc = sub_message1;               
-                // Runs inside the same try, so a failure here also reports the order as not saved,
-                // even though the ORDER_DOC row was already applied.
-                Order_docAddEditForm.SaveAdditionalInfoForOrder_doc(dateEndWorkDTxtBox.TextValue, dateEndWorkDTxtBox.Name, stattyaCBox.SelectedIndex.ToString(), stattyaCBox.Text, stattyaCBox.Name, id_doc.ToString(), managerCoordination.getManagerConnectionSystem().getCurrentUserId(), masterDataModel.getModelId(), n_order_docTxtBox.Text, date_order_docDTxtBox.TextValue, managerCoordination.getManagerConnectionSystem());
             }
             catch
             {
                 canDo = false;
                 infoFromCreateDoc += sub_message2;
+            }
+
+            // Runs in its own try, so a failure here is reported without marking the already
+            // applied ORDER_DOC row as not saved.
+            if (canDo)
+            {
+                try
+                {
+                    Order_docAddEditForm.SaveAdditionalInfoForOrder_doc(dateEndWorkDTxtBox.TextValue, dateEndWorkDTxtBox.Name, stattyaCBox.SelectedIndex.ToString(), stattyaCBox.Text, stattyaCBox.Name, id_doc.ToString(), managerCoordination.getManagerConnectionSystem().getCurrentUserId(), masterDataModel.getModelId(), n_order_docTxtBox.Text, date_order_docDTxtBox.TextValue, managerCoordination.getManagerConnectionSystem());
+                }
+                catch
+                {
+                    infoFromCreateDoc += sub_message2;
+                }
             }
 
             if (canDo)
@@ -254,8 +265,8 @@ namespace Talnovio.WC.Sotrudnik
                 DataRow personRow = persDm.getRow(newRowPersIndex);
 
                 personRow["ID_SOTRUDNIK"] = ID_SOTRUDNIK;
-                personRow["USER_ID"] = 1;
-                personRow["MODEL_ID"] = 1;
+                personRow["USER_ID"] = managerCoordination.getManagerConnectionSystem().getCurrentUserId();
+                personRow["MODEL_ID"] = masterDataModel.getModelId();
                 // If this save fails, the order row and its details stay in the database; only the
                 // message reports the failure.
                 try
