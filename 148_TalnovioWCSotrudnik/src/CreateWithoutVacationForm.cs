@@ -100,9 +100,9 @@ namespace Talnovio.WC.Sotrudnik
 
             DateTime dt;
             // The default selection start is the payroll calculation date minus one year. If the
-            // date is missing it stays at MinValue, and AddYears(-1) on MinValue would throw.
-            DateTime.TryParse(this.getCurDateCalZP(), out dt);
-            monthForViborDTxtBox.TextValue = dt.AddYears(-1).ToShortDateString();
+            // date is missing the box is left empty.
+            if (DateTime.TryParse(this.getCurDateCalZP(), out dt))
+                monthForViborDTxtBox.TextValue = dt.AddYears(-1).ToShortDateString();
 
 
 
@@ -505,7 +505,7 @@ namespace Talnovio.WC.Sotrudnik
                 allDaysWithOut += beginDateWork.Day - month.Day;
 
             if (month.Month == endDateWork.Month && month.Year == endDateWork.Year)
-                allDaysWithOut += endDateWork.Day - month.Day;
+                allDaysWithOut += DateTime.DaysInMonth(month.Year, month.Month) - endDateWork.Day;
            
             return allDaysWithOut;
 
@@ -1348,7 +1348,7 @@ namespace Talnovio.WC.Sotrudnik
             for (int i = 1; i <= 31; i++)
             {
                 string iLine = string.Empty;
-                if (dt >= beginDateVacation && dt <= endDateVacation)
+                if (dt.Month == month.Month && dt >= beginDateVacation && dt <= endDateVacation)
                 {
                     bool isNotHoliday = false;
                     foreach(DateTime day in holidays)
