@@ -167,6 +167,10 @@ namespace Talnovio.WC.Reports.FormP50
                     // report then goes on with whatever tables were filled, which may be none.
                     MessageBox.Show(e.ToString(), "error в доступе к базе данных");
                 }
+                finally
+                {
+                    connect.Close();
+                }
             }
         }
 
@@ -303,7 +307,7 @@ namespace Talnovio.WC.Reports.FormP50
             }
             sqltxt.Append("left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jzp.ID_SOURS ");
             sqltxt.Append("left join kategory kat on kat.id_kategory=sotr.id_kategory ");
-            sqltxt.Append("left join rank rnk on rnk.id_rank=kat.id_kategory ");
+            sqltxt.Append("left join rank rnk on rnk.id_rank=sotr.id_rank ");
             // A row is kept only when its department is known and RECINDICATION is null or '0'.
             sqltxt.Append(" where dep.id_departmants is not null and (sotr.RECINDICATION is null or (sotr.RECINDICATION is not null and sotr.RECINDICATION='0'))");
             addConstrainToWhereExpression(ref this.fdm, ref sqltxt, true);

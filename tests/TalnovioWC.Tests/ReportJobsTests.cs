@@ -165,13 +165,18 @@ namespace TalnovioWC.Tests
                     FilterModel fm = filter("REPDATE", month.ToShortDateString(), "ISONEDEPARTMANT", "YES",
                         "ID_DEPARTMANTS", idDep.ToString(), "USESOURCEFINANCE", "NO", "ISONEKATEGORY", "NO",
                         "USESEX", "NO", "USESNU", "NO", "ISFIOORDER", "", "USETBLALWS", "NO", "SHOWNULLS", "YES");
+                    // The employee's rank, whose id is that of no category, is named on its row.
+                    sql(wc, "update or insert into RANK (ID_RANK, NRANK, NAMERANK, MODEL_ID, USER_ID) values (9923, '9923', 'Ранг 9923', 0, 1) matching (ID_RANK)");
+                    sql(wc, "update SOTRUDNIK set ID_RANK = 9923 where ID_SOTRUDNIK = @P0", id);
                     SheetNo1 sheet = new SheetNo1(wc, fm, owner);
                     DataSet ds = sheet.Fill();
+                    sql(wc, "delete from RANK where ID_RANK = 9923");
                     Assert.Contains("2010", sheet.Accruals);
                     Assert.Contains("681", sheet.Deductions);
                     DataRow row = ds.Tables["FORMP50"].Select("ID_SOTRUDNIK = " + id).Single();
                     Assert.Equal(20000.0, Convert.ToDouble(row["SUMSNU2010"]));
                     Assert.Equal(3600.0, Convert.ToDouble(row["SUMSNU681"]));
+                    Assert.Equal("Ранг 9923", row["NAMERANK"]);
                 }
             });
         }
