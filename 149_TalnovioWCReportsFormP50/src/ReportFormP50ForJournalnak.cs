@@ -140,7 +140,7 @@ namespace Talnovio.WC.Reports.FormP50
 
             sb.Append("left join SOURCEFINANCE sfin on sfin.ID_SOURCEFINANCE=jzp.ID_SOURS ");
             sb.Append("left join kategory kat on kat.id_kategory=sotr.id_kategory ");
-            sb.Append("left join rank rnk on rnk.id_rank=kat.id_kategory ");
+            sb.Append("left join rank rnk on rnk.id_rank=sotr.id_rank ");
             // Rows without a department are dropped, which also removes employees with no journal
             // row for the period, because the department join is the only thing that ties them to
             // a result row.
