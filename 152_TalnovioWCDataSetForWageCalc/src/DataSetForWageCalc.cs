@@ -1180,18 +1180,15 @@ namespace Talnovio.WC.DataSetForWageCalc
             }
             else
             {
-                // This branch runs only with an empty array, so curSotrudnik[0] throws
-                // IndexOutOfRangeException. The catch shows a message box and evaluates the same
-                // index inside it.
+                // This branch runs only with an empty array, so there is no element to name and
+                // neither the exception nor the message box has the id.
                 try
                 {
-                    throw new StavkaValueException("В базе данных отсутствует Сотрудник с ID = "
-                                                       + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    throw new StavkaValueException("В базе данных отсутствует Сотрудник");
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show("В базе данных отсутствует Сотрудник с ID = "
-                                                   + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    System.Windows.Forms.MessageBox.Show("В базе данных отсутствует Сотрудник");
                 }
             }
             return resString;
@@ -1234,13 +1231,11 @@ namespace Talnovio.WC.DataSetForWageCalc
             {
                 try
                 {
-                    throw new StavkaValueException("В базе данных отсутствует Сотрудник с ID = "
-                                                       + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    throw new StavkaValueException("В базе данных отсутствует Сотрудник");
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show("В базе данных отсутствует Сотрудник с ID = "
-                                                   + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    System.Windows.Forms.MessageBox.Show("В базе данных отсутствует Сотрудник");
                 }
             }
             return resString;
