@@ -249,9 +249,9 @@ namespace Talnovio.WC.DataSetForWageCalc
                         if (dataRowGraph == null || dataRowGraph.Length == 0)
                         {
                             // No schedule row exists for this month under either the item's
-                            // schedule or the employee's own. The whole method then returns, so
-                            // later items for this employee are skipped too, not just this one.
-                            return;
+                            // schedule or the employee's own. Only this item is then skipped;
+                            // later items for this employee are still processed.
+                            continue;
                         }
                     }
 
@@ -263,9 +263,9 @@ namespace Talnovio.WC.DataSetForWageCalc
                         dataRowTabel = dataTableGraph.Select("(ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ") and (ID_GRAPH=" + ID_TYPEGRAPH + ") and (DATEGRAPH = '" + datecalc.ToShortDateString() + "')");
                         if (dataRowTabel == null || dataRowTabel.Length == 0)
                         {
-                            // Same as the schedule case: without a timesheet row the method
-                            // returns and no further items are processed.
-                            return;
+                            // Same as the schedule case: without a timesheet row this item is
+                            // skipped and further items are still processed.
+                            continue;
                         }
                     }
 
