@@ -754,9 +754,9 @@ namespace Talnovio.WC.DataSetForWageCalc
                 string idHosoperForSnu = drs1[0]["ID_HOSOPERATION"].ToString();
                 string idHosoperForOnceCh = dr["ID_HOSOPERATION"].ToString();
 
-                // The charge's own source wins only when the SNU also has a source name. Otherwise
+                // The charge's own source wins when it is set and has a name. Otherwise
                 // the SNU's source is used, and failing that the employee's.
-                if ((!string.IsNullOrEmpty(idSourForOnceChNew)) && (!string.IsNullOrEmpty(naemSourceForSnu)))
+                if ((!string.IsNullOrEmpty(idSourForOnceChNew)) && (!string.IsNullOrEmpty(namesourForOnceChNew)))
                 {
                     idSourForJournal = idSourForOnceChNew;
                 }
