@@ -138,7 +138,7 @@ namespace Talnovio.WC.DataSetForWageCalc
                             int typeCalcNU = getTypeCalcNU(snuRow["DIVIDE"].ToString(), snuRow["MULTIPLY"].ToString());
                             if ((typeCalcNU == 0) || (typeCalcNU == 1))
                             {
-                                d_res = d_res * punct / 100;
+                                d_res = sum * punct / 100;
                             }
                             else
                             {
@@ -476,10 +476,10 @@ namespace Talnovio.WC.DataSetForWageCalc
 
                                     double valueD;
                                     valueD = getDivider(snuRow["DIVIDE"].ToString(), this.ID_SOTRUDNIKSTR,
-                                        idGraph, id_defgraph, datecalc);
+                                        idGraph, id_defgraph, dateGraphMonth);
                                     double valueM;
                                     valueM = getMultiplier(snuRow["MULTIPLY"].ToString(), this.ID_SOTRUDNIKSTR,
-                                        idGraph, id_defgraph, datecalc);
+                                        idGraph, id_defgraph, dateGraphMonth);
 
                                     // This scales the percentage result by a timesheet or schedule
                                     // quantity over a norm, for example worked hours over
@@ -822,19 +822,19 @@ namespace Talnovio.WC.DataSetForWageCalc
         }
         /// <summary>
         /// Reads one field from the timesheet for the month, trying idGraph first and then
-        /// idDefGraph. The query does not filter by employee, so the first row for that schedule
-        /// and month is used.
+        /// idDefGraph. Only rows of employee idSotr are considered, and the first row for that
+        /// schedule and month is used.
         /// </summary>
         private double getCountValuesFromTabel(string idSotr, string idGraph, string idDefGraph, DateTime dateTabel,
             string valueFromField, double defaultValue)
         {
             double result = defaultValue;
-            DataRow[] drTABLE = dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].Select("(ID_GRAPH = " +
+            DataRow[] drTABLE = dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].Select("(ID_SOTRUDNIK = " + idSotr + ") and (ID_GRAPH = " +
                 idGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
 
             if ((drTABLE == null) || (drTABLE.Length == 0))
             {
-                DataRow[] drTABLE1 = dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].Select("(ID_GRAPH = " +
+                DataRow[] drTABLE1 = dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].Select("(ID_SOTRUDNIK = " + idSotr + ") and (ID_GRAPH = " +
                     idDefGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
 
                 if ((drTABLE1 == null) || (drTABLE1.Length == 0))
