@@ -49,7 +49,7 @@ namespace Talnovio.WC.DataSetForWageCalc
             DataRow[] sotrundnikRows = dataSetForWageCalc.getDataSetForWageCalc().Tables["SOTRUDNIK"].Select("ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR);
             List<string> remittee_Alimentitax_for_sotrudnik = new List<string>();
             //проверить что за удержания алименты и есть ли у них код контрагента
-            DataRow[] removedAlimenty = DS.Tables["JOURNALCALCZP"].Select("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE>0)", "CODESNU");
+            DataRow[] removedAlimenty = DS.Tables["JOURNALCALCZP"].Select("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE>0) and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ")", "CODESNU");
             // Collects each remittee only once. Rows with ID_REMITTEE 0 or null were already
             // excluded by the filter.
             foreach (DataRow rowJournal in removedAlimenty)
@@ -75,7 +75,7 @@ namespace Talnovio.WC.DataSetForWageCalc
             // the band and minimum apply to that total.
             foreach (string remitt in remittee_Alimentitax_for_sotrudnik)
             {
-                DataRow[] removedAlimentyForRemitt = DS.Tables["JOURNALCALCZP"].Select("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE=" + remitt + ")", "CODESNU");
+                DataRow[] removedAlimentyForRemitt = DS.Tables["JOURNALCALCZP"].Select("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE=" + remitt + ") and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ")", "CODESNU");
                 summ = 0;
                 foreach (DataRow rowJournalForCalc in removedAlimentyForRemitt)
                 {
