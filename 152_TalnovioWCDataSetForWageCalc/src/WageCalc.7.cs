@@ -126,7 +126,7 @@ namespace Talnovio.WC.DataSetForWageCalc
                     {
                         if ((dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv) <= maxzp)
                         {
-                            esvFromSicklistCalcedCh = (dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv - dohodSiscklistForEsv) * dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");
+                            esvFromSicklistCalcedCh = (maxzp - (dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv)) * dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");
                         }
                         else
                         {
@@ -159,7 +159,7 @@ namespace Talnovio.WC.DataSetForWageCalc
                     {
                         if (dohodDisabledWithoutSicklistForEsv <= maxzp)
                         {
-                            esvFromSicklistCalcedCh =(dohodDisabledWithoutSicklistForEsv - dohodSiscklistForEsv)* dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");
+                            esvFromSicklistCalcedCh =(maxzp - dohodDisabledWithoutSicklistForEsv)* dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");
                         }
                         else
                         {
@@ -250,7 +250,7 @@ namespace Talnovio.WC.DataSetForWageCalc
                         }
                         else
                         {
-                            valuePntaxCalced = (lstPntax[0].maxSum - allEsvMinustax) * lstPntax[0].rate / 100 + (dohod - lstPntax[0].maxSum) * lstPntax[1].rate / 100;
+                            valuePntaxCalced = (lstPntax[0].maxSum - allEsvMinustax) * lstPntax[0].rate / 100 + (dohod - lstPntax[0].maxSum) * lstPntax[0].rate / 100;
                         }
                     }
                     else
@@ -571,11 +571,11 @@ namespace Talnovio.WC.DataSetForWageCalc
 
                 }
 
-                    // The sick-pay contribution takes the wage contribution amount as the income
-                    // already used against the cap, so this call has to come after the wage part.
+                    // The sick-pay contribution takes the wage income charged above as the income
+                    // already used against the cap.
                     esvFromSicklistCalced = this.calcEsvtaxFromRateForSum(dohodSiscklistForEsv
                                                                                     , lstEsvTaxForMl
-                                                                                    , esvFromFLWithoutSicklistCalced);
+                                                                                    , (dohodDisabledWithoutSicklistForEsv == 0) ? dohodFLWithoutSicklistForEsv : dohodDisabledWithoutSicklistForEsv);
                     esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv
                         , lstEsvTaxForWC
                         , 0);
@@ -590,7 +590,7 @@ namespace Talnovio.WC.DataSetForWageCalc
                                                                                         , 0);
                 esvFromSicklistCalced = this.calcEsvtaxFromRateForSum(dohodSiscklistForEsv
                                                                                 , lstEsvTaxForMl
-                                                                                , esvFromGEWithoutSicklistCalced);
+                                                                                , dohodGEWithoutSicklistForEsv + dohodDisabledWithoutSicklistForEsv);
                 esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv
                     , lstEsvTaxForWC
                     , 0);
@@ -601,7 +601,7 @@ namespace Talnovio.WC.DataSetForWageCalc
             {
                 
                 esvFromMECalced = this.calcEsvtaxFromRateForSum(dohodFromMEForEsv
-                                                                                , lstEsvTaxForDH
+                                                                                , lstEsvTaxForME
                                                                                 , 0);
                 esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv
                     , lstEsvTaxForWC
