@@ -720,7 +720,7 @@ namespace MainWindow
         /// <summary>
         /// Finds the row id by option name, then updates that row by id in its own transaction. The
         /// change is committed only when executeModifySql reports success. When no row has this
-        /// name the id is "-1", so the update is keyed on "-1".
+        /// name the id is "-1", and a new row with this name and value is inserted instead.
         /// </summary>
         private void setOptionValue(string nameOption, string optionValue)
         {
@@ -731,13 +731,24 @@ namespace MainWindow
             // The id is passed as INTEGER even though it is carried as a string. "-1" is what the
             // lookup returns when the option is missing.
             ParamValueInfo pInfo = new ParamValueInfo("INTEGER", 0, id_options_prog);
-            parameters.Add("ID_OPTIONSPROG", pInfo);
+            if (id_options_prog == "-1")
+            {
+                parameters.Add("NAMEOPTIONSPROG", new ParamValueInfo("VARCHAR", 0, nameOption));
+            }
+            else
+            {
+                parameters.Add("ID_OPTIONSPROG", pInfo);
+            }
             ParamValueInfo pValue = new ParamValueInfo("VARCHAR", 0, optionValue);
             parameters.Add("VALUEOPTIONSPROG", pValue);
             ArrayList error = new ArrayList();
             FirebirdSql.Data.FirebirdClient.FbConnection connection = new FirebirdSql.Data.FirebirdClient.FbConnection();
             connection = managerConnectionSys.getNewConnection(ref error);
             string strToOracle = @" update OPTIONSPROG set VALUEOPTIONSPROG = @VALUEOPTIONSPROG where ID_OPTIONSPROG = @ID_OPTIONSPROG ";
+            if (id_options_prog == "-1")
+            {
+                strToOracle = @" insert into OPTIONSPROG (NAMEOPTIONSPROG, VALUEOPTIONSPROG) values (@NAMEOPTIONSPROG, @VALUEOPTIONSPROG) ";
+            }
 
 
             // getNewConnection returns an unopened connection here, unlike getNewOpenConnection
