@@ -826,9 +826,17 @@ namespace Talnovio.DataModels
                 NUInfo nuch = new NUInfo();
                 nuch.dateNU = dr["DATEU"].ToString();
                 nuch.codeNU = dr["CODESNU"].ToString();
-                // An unknown code makes the lookup return null, and the indexer then throws. The
-                // accrual list below checks for this case.
-                nuch.nameNU = getSnuForDescriptionFromCodesnu(dr["CODESNU"].ToString())["NAMESNU"].ToString();
+                // An unknown code makes the lookup return null, and the name is left empty, as in
+                // the accrual list below.
+                DataRow drSnu = getSnuForDescriptionFromCodesnu(dr["CODESNU"].ToString());
+                if (drSnu != null)
+                {
+                    nuch.nameNU = drSnu["NAMESNU"].ToString();
+                }
+                else
+                {
+                    nuch.nameNU = "";
+                }
                 DataRow drSFin = getSFinForDescriptionForId(dr["ID_SOURS"].ToString(), nuch.codeNU);
                 if (drSFin != null)
                 {
@@ -1113,13 +1121,13 @@ namespace Talnovio.DataModels
             {
                 try
                 {
-                    // With an empty array, reading element 0 throws before the message is built.
-                    throw new StavkaValueException("В базе данных отсутствует Сотрудник с ID = " + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    // With an empty array there is no element to name, so the message has no id.
+                    throw new StavkaValueException("В базе данных отсутствует Сотрудник");
                 }
                 catch
                 {
                     MessageBox.Show(
-                        "В базе данных отсутствует Сотрудник с ID = " + curSotrudnik[0]["ID_SOTRUDNIK"].ToString()
+                        "В базе данных отсутствует Сотрудник"
                     );
                 }
             }
@@ -1158,12 +1166,12 @@ namespace Talnovio.DataModels
             {
                 try
                 {
-                    throw new StavkaValueException("В базе данных отсутствует Сотрудник с ID = " + curSotrudnik[0]["ID_SOTRUDNIK"].ToString());
+                    throw new StavkaValueException("В базе данных отсутствует Сотрудник");
                 }
                 catch
                 {
                     MessageBox.Show(
-                        "В базе данных отсутствует Сотрудник с ID = " + curSotrudnik[0]["ID_SOTRUDNIK"].ToString()
+                        "В базе данных отсутствует Сотрудник"
                     );
                 }
             }
@@ -1610,7 +1618,7 @@ namespace Talnovio.DataModels
         void clearTablesFromDatatsetForSotrudnik()
         {
             dSWageCalc.Tables["SOTRUDNIK"].Rows.Clear();
-            dSWageCalc.Tables["JOURNALCALC"].Rows.Clear();
+            dSWageCalc.Tables["JOURNALCALCZP"].Rows.Clear();
             dSWageCalc.Tables["JOURNALNAK"].Rows.Clear();
             dSWageCalc.Tables["ONCECH"].Rows.Clear();
             dSWageCalc.Tables["CONSTANTCH"].Rows.Clear();
