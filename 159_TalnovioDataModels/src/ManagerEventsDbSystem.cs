@@ -94,9 +94,8 @@ namespace Talnovio.DataModels
             for (int i=1;i<eventsModelLinksArray.Count ;i++)
             {
                 bool isfound=false ;
-                // j runs up to i but arrayName may be shorter than that; the break on a match
-                // keeps j within range only while a match comes first.
-                for(int j=0;j<=i;j++)
+                // j runs over the names collected so far.
+                for(int j=0;j<arrayName.Count;j++)
                 {
                     if ((string)arrayName[j]==eventsModelLinksArray[i].NameDbEvents )
                     {
@@ -224,6 +223,15 @@ namespace Talnovio.DataModels
             {
                 applyUpdate(ref dr, ref curEvModelLink);
             }
+            else if (action == "D")//"DELETE")
+            {
+                string paramName = curEvModelLink.Model.TableIdFieldName;
+                DataRow foundDr = curEvModelLink.Model.findFirstRow(paramName, dr[paramName].ToString());
+                if (foundDr != null)
+                {
+                    foundDr.Delete();
+                }
+            }
         }
         /// <summary>
         /// Handles every link whose name matches the event, each on its own new connection. If one
@@ -341,7 +349,7 @@ namespace Talnovio.DataModels
             }
         }
         /// <summary>
-        /// Only clears canDispose; the event connection is neither closed nor released here.
+        /// Closes and releases the event connection and the remote event, then clears canDispose.
         /// </summary>
         public void Dispose()
         {
@@ -349,7 +357,10 @@ namespace Talnovio.DataModels
             {
                 if (accEventOpenCon.State == System.Data.ConnectionState.Open)
                 {
+                    accEventOpenCon.Close();
                 }
+                accEventOpenCon.Dispose();
+                accEvent.Dispose();
                 canDispose = false;
             }
         }
