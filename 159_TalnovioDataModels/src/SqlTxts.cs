@@ -403,9 +403,8 @@ namespace Talnovio.DataModels
                 int indexWherePart = tmp.IndexOf(wherePart, indexOrderBy);
                 if (indexOrderBy > 0 && indexWherePart > 0)
                 {
-                    // The array is one char longer than copied, so the moved text ends with a
-                    // trailing NUL character.
-                    char[] arrayOrderBy = new char[indexWherePart - indexOrderBy + 1];
+                    // The array holds exactly the copied order part.
+                    char[] arrayOrderBy = new char[indexWherePart - indexOrderBy];
                     result.CopyTo(indexOrderBy, arrayOrderBy, 0, indexWherePart - indexOrderBy);
                     StringBuilder orderByPart = new StringBuilder();
                     orderByPart.Append(arrayOrderBy);
