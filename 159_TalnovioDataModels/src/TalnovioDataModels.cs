@@ -398,9 +398,9 @@ namespace Talnovio.DataModels
                 isCorrectValue = false;
                 if (notNull == false && valueColumn.Length == 0 || valueColumn.Length > 0) isCorrectValue = true; else isCorrectValue = false;
                 ErrorDescript.ErrorTypes errorType;
-                // The result comes from type.check, so it is the type and length rule that decides
-                // it.
-                if (type.check(valueColumn, out errorType) == true) isCorrectValue = true; else isCorrectValue = false;
+                // The result needs both the not-null rule above and the type and length rule from
+                // type.check.
+                if (isCorrectValue && type.check(valueColumn, out errorType) == true) isCorrectValue = true; else isCorrectValue = false;
                 return isCorrectValue;
             }
         }
@@ -539,9 +539,9 @@ namespace Talnovio.DataModels
                 if (newRow[key].IsAutoFill != true)
                 {
                     cvi = newRow[key];
-                    if (cvi.Type.check(cvi.Value, out currError) != true)
+                    if (cvi.Type.check(cvi.Value, out currError) != true || (cvi.NotNull == true && cvi.Value.Length == 0))
                     {
-                        // This replacement happens only after check has already failed. For
+                        // An empty value in a not-null column is reported as NotFillNotNull. For
                         // example, an empty value in a not-null INTEGER column is reported as
                         // NotFillNotNull instead of NotCorrectValueForType.
                         if (cvi.NotNull == true && cvi.Value.Length == 0) currError = ErrorDescript.ErrorTypes.NotFillNotNull;
