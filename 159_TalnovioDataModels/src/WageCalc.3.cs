@@ -352,7 +352,7 @@ namespace Talnovio.DataModels
                         if ((drgraph == null) || (drgraph.Length == 0))
                         {
                             // если не найден график
-                            return;
+                            continue;
                         }
                     }
 
@@ -368,7 +368,7 @@ namespace Talnovio.DataModels
                         if ((drtabel == null) || (drtabel.Length == 0))
                         {
                             // если не найден табель
-                            return;
+                            continue;
                         }
                     }
 

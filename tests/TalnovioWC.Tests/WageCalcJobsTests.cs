@@ -145,6 +145,34 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// A premium (2100) on a second graph whose timesheet the employee has, while the card's
+        /// graph of the salary (2010, the lower code) has none this month: the premium is still
+        /// calculated.
+        /// </summary>
+        [Fact]
+        public void AccrualOnItsOwnGraphIsCalculatedWithoutATimesheetOfTheCardsGraph()
+        {
+            DateTime month = curMonth();
+            int id = addEmployee("9990", 20000, 1);
+            int graph = (int)sql("insert into TYPEGRAPH (NTYPEGRAPH, NAMETYPEGRAPH, MODEL_ID, USER_ID) values ('9990', 'Тест 9990', 0, 1) returning ID_TYPEGRAPH");
+            sql("insert into GRAPH (ID_TYPEGRAPH, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, MODEL_ID, USER_ID) select @P0, DATAGRAPH, AMOUNTWORKDAYS, AMOUNTWORKHOURS, 0, 1 from GRAPH where ID_TYPEGRAPH = 1 and DATAGRAPH = @P1", graph, month);
+            sql("insert into TABEL (ID_SOTRUDNIK, ID_GRAPH, DATEGRAPH, WORKDAYS, WORKHOURS, NIGHTHOURS, HOLIDAYHOURS, MODEL_ID, USER_ID) select @P0, @P1, @P2, AMOUNTWORKDAYS, AMOUNTWORKHOURS, 0, 0, 0, 1 from GRAPH where ID_TYPEGRAPH = 1 and DATAGRAPH = @P2", id, graph, month);
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 2, '2020-01-01', '2099-12-31', 3000, 0, @P1, 1, 1, 0, 1)", id, graph);
+            try
+            {
+                using (Form owner = new Form())
+                    calculate(start(), autorisationSys, owner, id);
+                Assert.Equal(3000.0, Convert.ToDouble(sql("select coalesce(sum(S), 0) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2100'", id)));
+            }
+            finally
+            {
+                removeEmployee(id);
+                sql("delete from GRAPH where ID_TYPEGRAPH = @P0", graph);
+                sql("delete from TYPEGRAPH where ID_TYPEGRAPH = @P0", graph);
+            }
+        }
+
+        /// <summary>
         /// A closed month recalculated (ReCalcZPForm.CalcZPforIdSotrudnik): a one-off premium of the
         /// one-off group (2110) and vacation pay (2310, group 3) stay as accrued, one of the main-wage
         /// group (2100) is reversed.
