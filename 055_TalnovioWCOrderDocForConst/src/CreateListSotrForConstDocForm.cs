@@ -221,10 +221,12 @@ namespace Talnovio.WC.OrderDocForConst
             {
                 DataRow[] ss;
                 // Each employee's department is looked up by id in the copied DEPARTMANTS table.
-                // The label below reads ss[0], so it needs a matching department row.
-                ss = dsSOTRUDNIK.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + row["ID_DEPARTMANTS"].ToString());
+                // An employee without a department, or with one missing from DEPARTMANTS, is shown
+                // with an empty department part.
+                ss = row["ID_DEPARTMANTS"] == DBNull.Value ? new DataRow[0] : dsSOTRUDNIK.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + row["ID_DEPARTMANTS"].ToString());
+                string depText = ss.Length > 0 ? ss[0]["CODEDEP"].ToString() + "   " + ss[0]["NAMEDEP"] : string.Empty;
 
-                this.sotrudnikLbl.Text = "Отдел : " + ss[0]["CODEDEP"].ToString() + "   " + ss[0]["NAMEDEP"] + "    Таб.№ : " + row["TABNUMBER"].ToString() + "   " + row["FIO"].ToString(); ;
+                this.sotrudnikLbl.Text = "Отдел : " + depText + "    Таб.№ : " + row["TABNUMBER"].ToString() + "   " + row["FIO"].ToString(); ;
                 this.sotrudnikLbl.Refresh();
                 this.Refresh();
 
