@@ -165,10 +165,12 @@ namespace Talnovio.WC.OrderDocForOnce
             foreach (DataRow row in dSet.Tables["SOTRUDNIK"].Rows)
             {
                 // The employee's department is looked up by id to show its code and name in the
-                // progress label.
-                DataRow[] dr = dSet.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + row["ID_DEPARTMANTS"].ToString());
+                // progress label. An employee without a department, or with one missing from
+                // DEPARTMANTS, is shown with an empty department part.
+                DataRow[] dr = row["ID_DEPARTMANTS"] == DBNull.Value ? new DataRow[0] : dSet.Tables["DEPARTMANTS"].Select("ID_DEPARTMANTS = " + row["ID_DEPARTMANTS"].ToString());
+                string depText = dr.Length > 0 ? dr[0]["CODEDEP"].ToString() + "   " + dr[0]["NAMEDEP"] : string.Empty;
                 
-                this.sotrudnikLbl.Text = "Отдел : " + dr[0]["CODEDEP"].ToString() +"   " + dr[0]["NAMEDEP"] +
+                this.sotrudnikLbl.Text = "Отдел : " + depText +
                                          "    Таб.№ : " + row["TABNUMBER"].ToString() + "   " +
                                          row["FIO"].ToString()
                                         ;
