@@ -58,6 +58,10 @@ namespace Talnovio.WC.Reports.MO5_XLS
 
             foreach (SourceFinance src in listSources)
             {
+                // A journal row with no source gives an entry with an empty id; its rows cannot be
+                // selected by source, so it gets no sheet.
+                if (string.IsNullOrEmpty(src.id))
+                    continue;
                 // Only the department filter is passed here; the source filter already narrowed
                 // listSources, so each query covers one source from that list.
                 DataTable resultReportDataTbl = getCalcInJournal(datecalc, journal, src.id, optionsReport.departmantsFilterList);

@@ -560,6 +560,35 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// Розрахунково-платіжна відомість № 3 (094) and Меморіальний ордер № 5 (088) in XLS of the
+        /// employee's department when one of its journal rows has no funding source: both files
+        /// are written.
+        /// </summary>
+        [Fact]
+        public void XlsSheetsOfAJournalRowWithoutSourceAreWritten()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, MODEL_ID, USER_ID) select @P0, ID_SNU, CODESNU, @P1, @P1, 50, 0, 1 from SNU where CODESNU = 381", id, month);
+                string path = Path.Combine(Path.GetTempPath(), "talnovio_xls_" + id);
+                Directory.CreateDirectory(path);
+                string fileName;
+                var payroll = new Talnovio.WC.Reports.PayrollCalculationReportExls.OptionsReport { pathForExport = path };
+                payroll.departmantsFilterList.Add(idDep.ToString());
+                new Talnovio.WC.Reports.PayrollCalculationReportExls.PayrollCalculationReport(wc).createReport(month, "JOURNALCALCZP", payroll, out fileName);
+                Assert.True(File.Exists(fileName));
+                var mo5 = new Talnovio.WC.Reports.MO5_XLS.OptionsReport { pathForExport = path };
+                mo5.departmantsFilterList.Add(idDep.ToString());
+                // MO5Report is internal: made and run as its window (MO5_XLSForm) does.
+                object[] args = { month, "JOURNALCALCZP", mo5, null };
+                Type report = typeof(Talnovio.WC.Reports.MO5_XLS.OptionsReport).Assembly.GetType("Talnovio.WC.Reports.MO5_XLS.MO5Report");
+                report.GetMethod("createReport").Invoke(Activator.CreateInstance(report, wc), args);
+                Assert.True(File.Exists((string)args[3]));
+                Directory.Delete(path, true);
+            });
+        }
+
+        /// <summary>
         /// Звіт перерахунку ПДФО (097) after Перерахунок ПДФО за рік (RecalcPnForm) of the closed
         /// month of an employee of pension-tax type 2: the year's income, the tax withheld and the
         /// tax recalculated (18 % of 20000) with no difference.
