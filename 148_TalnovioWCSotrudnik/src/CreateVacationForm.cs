@@ -636,7 +636,7 @@ namespace Talnovio.WC.Sotrudnik
             }
             if(month.Month == endDateWork.Month && month.Year == endDateWork.Year)
             {
-                countDaysWithoutWork = countDaysWithoutWork + (endDateWork.Day - month.Day); 
+                countDaysWithoutWork = countDaysWithoutWork + (DateTime.DaysInMonth(month.Year, month.Month) - endDateWork.Day); 
             }
             return countDaysWithoutWork;
         }
@@ -1537,7 +1537,7 @@ namespace Talnovio.WC.Sotrudnik
             for (int i = 1; i <= 31; i++ )//цикл по дням
             {
                 string d = string.Empty;
-                if ((dt >= beginDateVacation && dt <= endDateVacation))// если день попадает в отпункй
+                if ((dt.Month == month.Month && dt >= beginDateVacation && dt <= endDateVacation))// если день попадает в отпункй
                 {
                     bool isHoliday = false;
                     foreach (DateTime dtHoliday in holidays)
