@@ -299,9 +299,9 @@ namespace Talnovio.DataModels
                                     }
                                     // getDivider never returns 0, since missing or zero values
                                     // fall back to 1. getMultiplier falls back to 0, which zeroes
-                                    // the sum. Both use datecalc, not the shifted dateCalc.
-                                    double divider = this.getDivider(rowsnu["DIVIDE"].ToString(), this.ID_SOTRUDNIKSTR, id_typegraph, id_defgraph, datecalc);
-                                    double multiplier = this.getMultiplier(rowsnu["MULTIPLY"].ToString(), this.ID_SOTRUDNIKSTR, id_typegraph, id_defgraph, datecalc);
+                                    // the sum. Both use the shifted dateCalc, the month of the base.
+                                    double divider = this.getDivider(rowsnu["DIVIDE"].ToString(), this.ID_SOTRUDNIKSTR, id_typegraph, id_defgraph, dateCalc);
+                                    double multiplier = this.getMultiplier(rowsnu["MULTIPLY"].ToString(), this.ID_SOTRUDNIKSTR, id_typegraph, id_defgraph, dateCalc);
                                     // Example: 3000 * 120 worked hours / 160 planned hours = 2250.
                                     sum = sum * multiplier / divider;
                                 }
@@ -617,19 +617,19 @@ namespace Talnovio.DataModels
             return res;
         }
         /// <summary>
-        /// Looks up the timesheet by graph and date only, not by employee. It tries the given graph
-        /// first, then the default graph, and falls back to defaultValue for a missing row or a
-        /// zero value.
+        /// Looks up the employee's timesheet by graph and date. It tries the given graph first,
+        /// then the default graph, and falls back to defaultValue for a missing row or a zero
+        /// value.
         /// </summary>
         private double getCountValuesFromTabel(string idSotr, string idGraph, string idDefGraph, DateTime dateTabel, string valueFromField, double defaultValue)
         {
             double res = defaultValue;
             DataRow[] drsTabel = this.dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].
-                                       Select("(ID_GRAPH = " + idGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
+                                       Select("(ID_SOTRUDNIK = " + idSotr + ") and (ID_GRAPH = " + idGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
             if (drsTabel == null || drsTabel.Length == 0)
             {
                 drsTabel = this.dataSetForWageCalc.getDataSetForWageCalc().Tables["TABEL"].
-                                       Select("(ID_GRAPH = " + idDefGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
+                                       Select("(ID_SOTRUDNIK = " + idSotr + ") and (ID_GRAPH = " + idDefGraph + ") and (DATEGRAPH = '" + dateTabel.ToShortDateString() + "')");
                 if (drsTabel == null || drsTabel.Length == 0)
                 {
                     res = defaultValue;

@@ -464,6 +464,37 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// Two employees on one graph calculated in turn with the shared calculation set: the
+        /// seniority allowance (2200, worked days over worked days) of the second takes its own
+        /// timesheet, not the first one's of a month without worked days.
+        /// </summary>
+        [Fact]
+        public void SeniorityAllowanceTakesTheEmployeesOwnTimesheet()
+        {
+            DateTime month = curMonth();
+            int idle = addEmployee("9988", 20000, 1), id = addEmployee("9989", 20000, 1);
+            addTimesheet(idle, month);
+            addTimesheet(id, month);
+            sql("update TABEL set WORKDAYS = 0, WORKHOURS = 0 where ID_SOTRUDNIK = @P0", idle);
+            sql("insert into CONSTANTCH (ID_SOTRUDNIK, ID_SNU, BEGINDATE, ENDDATE, SUMAVALUE, PROCENTVALUE, ID_GRAPH, ID_KEKV, ID_SOURCE, MODEL_ID, USER_ID) values (@P0, 21, '2020-01-01', '2099-12-31', 0, 10, 1, 1, 1, 0, 1)", id);
+            try
+            {
+                IManagerCoordinationSystem mcs = start();
+                using (Form owner = new Form())
+                {
+                    calculate(mcs, autorisationSys, owner, idle);
+                    calculate(mcs, autorisationSys, owner, id);
+                }
+                Assert.Equal(2000.0, Convert.ToDouble(sql("select coalesce(sum(S), 0) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2200'", id)));
+            }
+            finally
+            {
+                removeEmployee(idle);
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
         /// Перерахунок вислуги років for an employee hired with the toolbar's Прийом співробітника
         /// (RecruitmentForm.applyAction, on the month's 8th, its service 4 years before the month) who
         /// has no allowance yet: the recount reads the hire's service record and gives the first 10 %
