@@ -951,9 +951,9 @@ namespace Talnovio.DataModels
                                 sumnu = 0;
                                 sum_punctual_day = 0;
                                 string groupSnu = drsnu["GROUPSNU"].ToString();
-                                // In the non-daily branch, sum is computed but not used.
-                                // sum_punctual_day starts from sumnu, which is 0, so this branch
-                                // always gives 0.
+                                // In the non-daily branch, sum is computed but not used. Types 0
+                                // and 1 take the percentage of the dependency base once; other
+                                // types give 0.
                                 double sum
                                     = getFullSumFromConstantch(selectCodesnu, datecalc);
                                 sum_punctual_day = sumnu;
@@ -961,7 +961,7 @@ namespace Talnovio.DataModels
                                 typeCalcId = getTypeCalcNU(drsnu["DIVIDE"].ToString(), drsnu["MULTIPLY"].ToString());
                                 if (typeCalcId == 0 || typeCalcId == 1)
                                 {
-                                    sum_punctual_day = sum_punctual_day * procent / 100;
+                                    sum_punctual_day = SumsnuDepend * procent / 100;
                                 }
                                 else
                                 {
