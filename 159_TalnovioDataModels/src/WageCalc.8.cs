@@ -52,7 +52,7 @@ namespace Talnovio.DataModels
                 {
                     if (dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv <= maxzp)
                     {
-                        esvFromSicklistCalcedCh = (dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv - dohodSiscklistForEsv) * this.dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance,nTypeNFZP,"502");//502-Страхование политропных случаев
+                        esvFromSicklistCalcedCh = (maxzp - (dohodFLWithoutSicklistForEsv + dohodGEWithoutSicklistForEsv)) * this.dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance,nTypeNFZP,"502");//502-Страхование политропных случаев
                     }
                     else
                     {
@@ -83,7 +83,7 @@ namespace Talnovio.DataModels
                     {
                         if (dohodDisabledWithoutSicklistForEsv <= maxzp)
                         {
-                            esvFromSicklistCalcedCh = (dohodDisabledWithoutSicklistForEsv - dohodSiscklistForEsv) * this.dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");//502-Страхование политропных случаев
+                            esvFromSicklistCalcedCh = (maxzp - dohodDisabledWithoutSicklistForEsv) * this.dataSetForWageCalc.getStavkaNFZPFromTypeAssuranceForTypeNFZP(ref date, id_typeAssurance, nTypeNFZP, "502");//502-Страхование политропных случаев
                         }
                         else
                         {
@@ -194,7 +194,7 @@ namespace Talnovio.DataModels
                         else
                         {
                             sumTax = (rateAssessment[0].maxSum - sumforCalc) * rateAssessment[0].rate / 100 +
-                                    (dohod - rateAssessment[0].maxSum) * (rateAssessment[1].rate) / 100;
+                                    (dohod - rateAssessment[0].maxSum) * (rateAssessment[0].rate) / 100;
                         }
                         
                     }
@@ -608,7 +608,7 @@ namespace Talnovio.DataModels
 
                 //Определяем ЕСВ с больничных и УВД
                 esvFromSicklistCalced = this.calcEsvtaxFromRateForSum(dohodSiscklistForEsv,
-                    rateAssessmentSicklist, esvFromFLWithoutSicklistCalced);
+                    rateAssessmentSicklist, (dohodDisabledWithoutSicklistForEsv == 0) ? dohodFLWithoutSicklistForEsv : dohodDisabledWithoutSicklistForEsv);
 
                 esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv, rateAssessmentWC, 0);
                 
@@ -630,14 +630,14 @@ namespace Talnovio.DataModels
                 }
 
                 //Определяем ЕСВ с больничных и УВД
-                esvFromSicklistCalced = calcEsvtaxFromRateForSum(dohodSiscklistForEsv, rateAssessmentSicklist, esvFromGEWithoutSicklistCalced);
+                esvFromSicklistCalced = calcEsvtaxFromRateForSum(dohodSiscklistForEsv, rateAssessmentSicklist, (dohodDisabledWithoutSicklistForEsv == 0) ? dohodGEWithoutSicklistForEsv : dohodDisabledWithoutSicklistForEsv);
 
                 esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv, rateAssessmentWC, 0);
             }
 
             if (nTypeEsvtax == "3")
             {
-                esvFromMECalced = this.calcEsvtaxFromRateForSum(dohodFromMEForEsv, rateAssessmentWithoutSicklist,0);
+                esvFromMECalced = this.calcEsvtaxFromRateForSum(dohodFromMEForEsv, rateAssessmentME,0);
                 esvFromWCCalced = this.calcEsvtaxFromRateForSum(dohodFromWCForEsv, rateAssessmentWC, 0);
             }
 
