@@ -31,7 +31,7 @@ namespace Talnovio.DataModels
             // Only rows with code 769 or 770 that carry a payee (ID_REMITTEE > 0) are taken, so
             // accruals without a payee never produce a post-tax.
             DataRow[] taxsCalced = DS.Tables["JOURNALCALCZP"].Select
-                ("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE>0)"
+                ("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE>0) and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ")"
                 , "CODESNU");
 
             // Builds the distinct list of payee ids, compared as strings, so each payee gets
@@ -61,7 +61,7 @@ namespace Talnovio.DataModels
 
                 DataRow[] taxsCalcedPerRemittee = DS.Tables["JOURNALCALCZP"].Select
                 ("((CODESNU=769) or (CODESNU=770)) and (ID_REMITTEE="
-                + ID_REMITTEE + ")", "CODESNU");
+                + ID_REMITTEE + ") and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ")", "CODESNU");
                 // The total is reset for every payee, so each payee's post-tax is based only on
                 // that payee's own rows under both codes.
                 sumTotal = 0;
