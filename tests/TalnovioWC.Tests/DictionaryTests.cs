@@ -226,6 +226,8 @@ namespace TalnovioWC.Tests
                 using (Form import = new Talnovio.WC.Personifdoc.ImportDataFromPFZForm(model(mcs, aut, "PERSONIFDOC").getSqlTxts().getCurrentFilterModel(), mcs, aut, "9901", new DateTime(2099, 12, 1), ref pff05, ref pff06, ref pff07))
                 {
                     // "…": the path typed into the name box of its file dialog, then Open (Mono's dialog); then "Імпорт".
+                    // The dialog falls back from "c:\" to the desktop folder and stops on a message box where there is none.
+                    System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                     FileDialog dialog = EmployeeJobsTests.get<FileDialog>(import, "openFileDialog");
                     EmployeeJobsTests.get<Form>(dialog, "form").Shown += delegate
                     {
