@@ -97,6 +97,8 @@ namespace TalnovioWC.Tests
         /// default button (a user picking the file); any other window that opens is closed.</summary>
         private static Timer answerSaveDialog(Form window, string target)
         {
+            // Mono's dialog opens on the desktop folder and stops on a message box where there is none.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Timer timer = new Timer();
             timer.Interval = 300;
             int ticks = 0;
