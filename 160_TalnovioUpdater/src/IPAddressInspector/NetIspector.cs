@@ -14,10 +14,10 @@ namespace Talnovio.Updater.IPAddressInspector
         /// <returns>true- value je IP</returns>
         public static bool IsIpAdress(string value)
         {
-            // Only counts dot-separated parts, so "a.b.c.d" or "1..2.3" also returns true. A null
+            // Requires four dot-separated decimal parts, each from 0 to 255. A null
             // value throws here, and an IPv6 address returns false.
             string[] ipValue = value.Split('.');
-            if (ipValue.Count() == 4) return true;
+            if (ipValue.Count() == 4 && ipValue.All(p => p.Length > 0 && p.Length <= 3 && p.All(c => c >= '0' && c <= '9') && int.Parse(p) <= 255)) return true;
             else return false;
         }
 
