@@ -8,6 +8,7 @@ using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
 using System.IO;
 using System.Configuration;
+using System.Globalization;
 using Ionic.Zip;
 using Talnovio.DataModels;
 using Talnovio.Updater.Logger;
@@ -239,8 +240,8 @@ namespace Talnovio.Updater.Scripter
                 // script run copies them back.
                 result = copyAllFiles(pathToDestLib, srcLib, "*.*");
                 FileInfo dbFile = new FileInfo(pathToTrgetDb);
-                result = copyAllFiles(dbFile.DirectoryName, srcDb, "*.gdb");
-                result = copyAllFiles(pathToDestReport, srcRep, "*.*");
+                result = copyAllFiles(dbFile.DirectoryName, srcDb, "*.gdb") && result;
+                result = copyAllFiles(pathToDestReport, srcRep, "*.*") && result;
 
                 if (!result)
                 {
@@ -255,12 +256,12 @@ namespace Talnovio.Updater.Scripter
             if (canUpdateLibs)
             {
                 result = updateReports(pathToSrcReport, pathToDestReport);
-                result = updateLib(pathToSrcLib, pathToDestLib);
+                result = result && updateLib(pathToSrcLib, pathToDestLib);
             }
 
             // The scripts run only after the new libraries and reports are copied in, so a failure
             // here has to undo the file copies as well as the database.
-            result = executeUpdateScripts(pathToTrgetDb,pathToScripts);
+            result = result && executeUpdateScripts(pathToTrgetDb,pathToScripts);
             if (!result)
             {
                 if (canUpdateLibs)
@@ -462,8 +463,8 @@ namespace Talnovio.Updater.Scripter
             }
             con.Close();
             FbConnection.ClearPool(con);
-            String val = max.ToString();
-            sql = "insert into BASEVERSION (VERSION,DATEUPDATE) values(" + val + ",'" + DateTime.Now.Date.ToShortDateString() + "')";
+            String val = max.ToString(CultureInfo.InvariantCulture);
+            sql = "insert into BASEVERSION (VERSION,DATEUPDATE) values(" + val + ",'" + DateTime.Now.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "')";
 
             con.Open();
             fbt = con.BeginTransaction();
@@ -487,8 +488,8 @@ namespace Talnovio.Updater.Scripter
             }
             con.Close();
             FbConnection.ClearPool(con);
-            String val = max.ToString();
-            sql = "insert into DLLVERSION (VERSION,DATEUPDATE) values(" + val + ",'" + DateTime.Now.Date.ToShortDateString() + "')";
+            String val = max.ToString(CultureInfo.InvariantCulture);
+            sql = "insert into DLLVERSION (VERSION,DATEUPDATE) values(" + val + ",'" + DateTime.Now.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "')";
 
             con.Open();
             fbt = con.BeginTransaction();
