@@ -356,11 +356,11 @@ namespace UpdateDB_WC
                     // архив с библиотекой
                     updateSuccess = copyAllFiles(pathToDestLib, pathToArchiveLib, "*.*");
                     //заархивировать базу
-                    updateSuccess = copyAllFiles(new FileInfo(pathToTrgetDb).DirectoryName,
+                    updateSuccess &= copyAllFiles(new FileInfo(pathToTrgetDb).DirectoryName,
                                                  pathToArchiveDb,
                                                  "*.gdb");
                     // архив с репортами 
-                    updateSuccess = copyAllFiles(pathToDestReport, pathToArchiveReport, "*.*");
+                    updateSuccess &= copyAllFiles(pathToDestReport, pathToArchiveReport, "*.*");
                     if (!updateSuccess)
                     {
                         MessageBox.Show("Ошибка при создании резервной копии данных. Выйдите из программы. Перезагрузите компьютер. И попробуйте еще раз.");
@@ -370,10 +370,10 @@ namespace UpdateDB_WC
                     {
                         updateSuccess = updateReports(pathToSrcReport, pathToDestReport);
                         //обновить файлы программы 
-                        updateSuccess = updateLib(pathToSrcLib, pathToDestLib);
+                        updateSuccess &= updateLib(pathToSrcLib, pathToDestLib);
                         // выполнить скрипты обновления базы
-                        updateSuccess = executeUpdateScripts(pathToTrgetDb, pathToScripts);
-                        // Only a script failure triggers the restore. All three archive folders
+                        updateSuccess = updateSuccess && executeUpdateScripts(pathToTrgetDb, pathToScripts);
+                        // A file copy or script failure triggers the restore. All three archive folders
                         // are copied back over the live ones.
                         if (!updateSuccess)
                         {
@@ -724,7 +724,7 @@ namespace UpdateDB_WC
             }
             con.Close();
             FbConnection.ClearPool(con);
-            string rez = max.ToString();
+            string rez = max.ToString(System.Globalization.CultureInfo.InvariantCulture);
            
             sqltext = "insert into BASEVERSION (VERSION,DATEUPDATE) values(" + rez + ",'" + DateTime.Now.Date.ToShortDateString() + "')";
             con.Open();
@@ -755,7 +755,7 @@ namespace UpdateDB_WC
             }
             con.Close();
             FbConnection.ClearPool(con);
-            string rez = max.ToString();
+            string rez = max.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             sqltext = "insert into DLLVERSION (VERSION,DATEUPDATE) values(" + rez + ",'" + DateTime.Now.Date.ToShortDateString() + "')";
             con.Open();

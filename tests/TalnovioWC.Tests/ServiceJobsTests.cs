@@ -116,8 +116,11 @@ namespace TalnovioWC.Tests
         public void UpdaterUpdatesTheDatabaseFromVersion1To2()
         {
             string database = configuredWcDatabase();
-            // UpdateDBWC.exe, its config and its scripts are copied into the test output folder
+            // UpdateDBWC.exe, its config and its scripts are copied into the test output folder, with
+            // the empty lib and reports folders that its build makes beside it
             string updaterDir = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(updaterDir, "lib"));
+            Directory.CreateDirectory(Path.Combine(updaterDir, "reports"));
             string program = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h-upd-program")).FullName;
             string reports = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h-upd-reports")).FullName;
             var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(updaterDir, "UpdateDBWC.exe.config") };
