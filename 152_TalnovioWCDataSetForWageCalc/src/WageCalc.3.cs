@@ -419,9 +419,9 @@ namespace Talnovio.WC.DataSetForWageCalc
             // other divide/multiply pairs.
             int typeCalc = 0;
             if (typeCalc2) { typeCalc = 0; };
-            if (typeCalc0) { typeCalc = 1; };
+            if (typeCalc0) { typeCalc = 2; };
 
-            if (typeCalc1) { typeCalc = 2; };
+            if (typeCalc1) { typeCalc = 1; };
 
             if (typeCalc3) { typeCalc = 3; };
 

@@ -144,9 +144,8 @@ namespace Talnovio.DataModels
                     
                     double sumnu = 0;
                     
-                    // getTypeCalcNU can return 1 for hour-based pairs and 2 for day-based pairs.
-                    // The comments in this method label 1 as punctual (daily) and 2 as hourly. The
-                    // branches below follow the codes, not those labels.
+                    // getTypeCalcNU can return 1 for day-based pairs and 2 for hour-based pairs.
+                    // The comments in this method label 1 as punctual (daily) and 2 as hourly.
                     int typeCalcId = getTypeCalcNU
                         (snu_dr["DIVIDE"].ToString(), snu_dr["MULTIPLY"].ToString());
                     int TypeColculate=0;
@@ -401,7 +400,7 @@ namespace Talnovio.DataModels
         #region Type NU
         /// <summary>
         /// Maps the DIVIDE/MULTIPLY operation pair of a pay item to a calculation code. The codes
-        /// are 0 = fixed, 1 = both hours, 2 = both days, 3 to 6 = days divided with multiplier
+        /// are 0 = fixed, 1 = both days, 2 = both hours, 3 to 6 = days divided with multiplier
         /// types 3, 5, 4 and 6. Both lookups must find a row, or indexing [0] throws.
         /// </summary>
         public int getTypeCalcNU(string typeOperationDivFromNU, string typeOperationMultFromNU)
@@ -442,9 +441,9 @@ namespace Talnovio.DataModels
             if (bothPost)
                 TypeColculate = 0;
             if (bothHuor)
-                TypeColculate = 1;
-            if (bothDay)
                 TypeColculate = 2;
+            if (bothDay)
+                TypeColculate = 1;
             if (daydouble)
                 TypeColculate = 3;
             if (dayquadra)

@@ -145,6 +145,29 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The salary (2010) is set per worked day (divider and multiplier both in days): an
+        /// employee who worked every day of the schedule, each day shorter, gets the whole salary.
+        /// </summary>
+        [Fact]
+        public void SalaryPerWorkedDayIgnoresTheHoursOfTheDays()
+        {
+            int id = addEmployee("9991", 20000, 1);
+            DateTime month = curMonth();
+            addTimesheet(id, month);
+            sql("update TABEL set WORKHOURS = WORKHOURS / 2 where ID_SOTRUDNIK = @P0", id);
+            try
+            {
+                using (Form owner = new Form())
+                    calculate(start(), autorisationSys, owner, id);
+                Assert.Equal(20000.0, Convert.ToDouble(sql("select coalesce(sum(S), 0) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '2010'", id)));
+            }
+            finally
+            {
+                removeEmployee(id);
+            }
+        }
+
+        /// <summary>
         /// A premium (2100) on a second graph whose timesheet the employee has, while the card's
         /// graph of the salary (2010, the lower code) has none this month: the premium is still
         /// calculated.
