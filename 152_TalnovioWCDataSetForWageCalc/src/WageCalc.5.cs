@@ -65,14 +65,13 @@ namespace Talnovio.WC.DataSetForWageCalc
             }
         }
         /// <summary>
-        /// Returns true when the month number of either bound equals that of dtr; otherwise it
-        /// checks whether dtr falls inside [beginDate, endDate]. The first test compares month
-        /// numbers only, not years.
+        /// Returns true when the month and year of either bound equal those of dtr; otherwise it
+        /// checks whether dtr falls inside [beginDate, endDate].
         /// </summary>
         public bool calculateVidNachFromMonthWithoutPunctualdate(DateTime beginDate, DateTime endDate, DateTime dtr)
         {
             bool isCalcPrintSNU = false;
-            if ((beginDate.Month == dtr.Month) || (endDate.Month == dtr.Month))
+            if ((beginDate.Year == dtr.Year && beginDate.Month == dtr.Month) || (endDate.Year == dtr.Year && endDate.Month == dtr.Month))
             {
                 isCalcPrintSNU = true;
             }

@@ -728,8 +728,8 @@ namespace Talnovio.DataModels
         public bool calculateVidNachFromMonthWithoutPunctualdate(DateTime beginDate, DateTime endDate, DateTime dtr)
         {
             bool isCalculate = false;
-            // Only the month numbers are compared here, not the years.
-            if (beginDate.Month == dtr.Month || endDate.Month == dtr.Month)
+            // Both the month and the year are compared here.
+            if ((beginDate.Year == dtr.Year && beginDate.Month == dtr.Month) || (endDate.Year == dtr.Year && endDate.Month == dtr.Month))
             {
                 isCalculate = true;
             }
