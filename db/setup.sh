@@ -61,7 +61,7 @@ fi
 isql() { isql-fb -q -bail -user "$USER_" -password "$PASS" "$@"; }
 
 # The WC database lies in a folder of its own: the exports keep their DBF templates (_etalon_dbf,
-# and _import_dbf for the personification's DBF export of part 095) and write their files (_export) beside it.
+# and _import_dbf for the personification's DBF export (WC/Reports/PffExportToDbf)) and write their files (_export) beside it.
 install -d -o firebird -g firebird "$(dirname "${WC[2]}")" "$(dirname "${ADM[2]}")"
 install -d "$(dirname "${WC[2]}")/_export"
 for templates in _etalon_dbf _import_dbf; do
