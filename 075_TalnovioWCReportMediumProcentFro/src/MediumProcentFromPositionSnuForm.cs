@@ -19,7 +19,7 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
                 return new MediumProcentFromPositionSnuForm(
                     filterModel,
                     param.managerCoordination,
-                    (Talnovio.ManagerAutorisation.AutorisationSystem)param.autorisationSys);
+                    param.autorisationSys);
             }
             return null;
         }
@@ -60,7 +60,7 @@ namespace Talnovio.WC.Report.MediumProcentFromPositionsSnu
             Talnovio.ManagerAutorisation.AutorisationSystem aSys)
             : base(fdm,
                    mcs,
-                   (Talnovio.ManagerAutorisation.AutorisationSystem)aSys)
+                   aSys)
         {
             components = null;
             InitializeComponent();

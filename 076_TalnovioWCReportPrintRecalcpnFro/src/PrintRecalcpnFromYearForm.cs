@@ -52,7 +52,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				
 				fm = new PrintRecalcpnFromYearFilterModel();
 				 
-				return (new PrintRecalcpnFromYearForm(fm, (ManagerCoordinationSystem)param.managerCoordination,(AutorisationSystem)param.autorisationSys));
+				return (new PrintRecalcpnFromYearForm(fm, (ManagerCoordinationSystem)param.managerCoordination,param.autorisationSys));
 			}
 			else
 				return null;

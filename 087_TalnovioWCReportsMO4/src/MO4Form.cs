@@ -45,7 +45,7 @@ namespace Talnovio.WC.Reports.MO4
                 FilterModel fdm = null;
                 fdm = new MO4FilterModel();
 
-                return new MO4Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, (AutorisationSystem)param.autorisationSys);
+                return new MO4Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, param.autorisationSys);
             }
             else
                 return null;

@@ -22,7 +22,7 @@ namespace Talnovio.WC.Reports.MO4
         /// Every argument is passed to the base unchanged.
         /// </summary>
         public MO4Report(ManagerConnectionSystem manConnection, FilterModel fdm, String repName, ReportManager reportManager, String nameDataSource, Object dataSource, Form ownerForm)
-            : base( (ManagerConnectionSystem)manConnection, fdm, repName, reportManager, nameDataSource, dataSource, ownerForm) 
+            : base( manConnection, fdm, repName, reportManager, nameDataSource, dataSource, ownerForm) 
         {
 
         }

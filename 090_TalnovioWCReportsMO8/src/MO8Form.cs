@@ -45,7 +45,7 @@ namespace Talnovio.WC.Reports.MO8
             {
                 FilterModel fdm = null;
                 fdm = new MO8FilterModel();
-                return new MO8Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, (AutorisationSystem)param.autorisationSys);
+                return new MO8Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, param.autorisationSys);
             }
 
             else
