@@ -82,7 +82,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         private void commonInitActions(FilterModel fdm, string id_report)
         {
             InitializeComponent();
-            formManager = new Talnovio.OneTableViewBaseForms.FormManager((Form)this);
+            formManager = new Talnovio.OneTableViewBaseForms.FormManager(this);
 
             isOkBtnClicked = true;
             bindingComponentToFilterModel();

@@ -93,7 +93,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
                         reportManagerForPrint,
                         "REPDS",
                         ds_print,
-                        (Form)this,
+                        this,
                         dgv_print.Columns,
                         dataModel,
                         "OBOROTKA");
