@@ -1794,7 +1794,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 if (item.Value.sum_BECREDITED_.Keys.Contains(nameNu))
                                 {
                                     valueSum = item.Value.sum_BECREDITED_[nameNu];
-                                    Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + valueSum;
+                                    sumNuColumnCR[nameNu] += valueSum;
 
 
                                 }
@@ -1877,7 +1877,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 if (item.Value.sum_BECREDITED_.Keys.Contains(nameNu))
                                 {
                                     valueSum = item.Value.sum_BECREDITED_[nameNu];
-                                    Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + valueSum;
+                                    sumNuColumnCR[nameNu] += valueSum;
 
 
                                 }
@@ -1901,7 +1901,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             if (item.Value.sum_BEDEBITED_.Keys.Contains(nameNu))
                             {
                                 valueSum = item.Value.sum_BEDEBITED_[nameNu];
-                                Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + valueSum;
+                                sumNuColumnDR[nameNu] += valueSum;
 
 
                             }
@@ -2716,7 +2716,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
                             // Each per-NU value is added once per department, so the grand total
                             // equals the sum over every detail sheet.
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     else
@@ -2768,7 +2768,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     //Начислено всего
@@ -2785,7 +2785,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         sl.SetCellValue(currBeginRow + isrow, col, sum_BEDEBITED_1[nameNu]);
                         sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                         sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                        Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + sum_BEDEBITED_1[nameNu];
+                        sumNuColumnDR[nameNu] += sum_BEDEBITED_1[nameNu];
                     }
                     col = col + 1;
 
@@ -3560,7 +3560,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellValue(currBeginRow + isrow, col, sum_BECREDITED_1[nameNu]);
                             sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     else
@@ -3611,7 +3611,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
 
@@ -3629,7 +3629,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         sl.SetCellValue(currBeginRow + isrow, col, sum_BEDEBITED_1[nameNu]);
                         sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                         sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                        Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + sum_BEDEBITED_1[nameNu];
+                        sumNuColumnDR[nameNu] += sum_BEDEBITED_1[nameNu];
                     }
                     col = col + 1;
 
@@ -4507,7 +4507,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 sl.SetCellValue(currBeginRow + isrow, col, value3);
                                 sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                                 sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                                Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + value3;
+                                sumNuColumnCR[nameNu] += value3;
 
 
                             }
@@ -4576,7 +4576,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 string nameNu = item;
                                 double value3 = 0;
                                 double.TryParse(dr[nameNu].ToString(), out value3);
-                                Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + value3;
+                                sumNuColumnCR[nameNu] += value3;
                             }
                         }
 
@@ -4601,7 +4601,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellValue(currBeginRow + isrow, col, value3);
                             sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                            Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + value3;
+                            sumNuColumnDR[nameNu] += value3;
 
 
                         }
