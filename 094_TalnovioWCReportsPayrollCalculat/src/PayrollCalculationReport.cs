@@ -147,14 +147,14 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private List<int> stringToIntID(List<string> list)
         {
             List<int> lstValues = new List<int>();
-            int ss = 0;
+            int id = 0;
             foreach (string item in list)
             {
-                ss = 0;
+                id = 0;
                 // A failed parse leaves 0, and 0 is still added, so the output has as many entries
                 // as the input and in the same order.
-                int.TryParse(item, out ss);
-                lstValues.Add(ss);
+                int.TryParse(item, out id);
+                lstValues.Add(id);
             }
 
             return lstValues;
@@ -737,11 +737,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     NU newNU = new NU();
                     newNU.id = drObjectInsert["ID_SNU"].ToString();
                     newNU.name = drObjectInsert["NAMESNU"].ToString();
-                    int ss = 0;
+                    int code = 0;
                     // An unparsable code becomes 0, which lies outside both column ranges, so that
                     // NU gets no column anywhere.
-                    int.TryParse(drObjectInsert["CODESNU"].ToString(), out ss);
-                    newNU.code = ss;
+                    int.TryParse(drObjectInsert["CODESNU"].ToString(), out code);
+                    newNU.code = code;
 
                     int tarrif = 0;
                     // An NU without a tariff group gets a null NTARIFFGROUP from the left join and
@@ -886,12 +886,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     TariffGroup newTF = new TariffGroup();
                     newTF.id = drObjectInsert["ID_TARIFFGROUP"].ToString();
                     newTF.name = drObjectInsert["NAMETARIFFGROUP"].ToString();
-                    int ss = 0;
-                    int.TryParse(drObjectInsert["NTARIFFGROUP"].ToString(), out ss);
+                    int code = 0;
+                    int.TryParse(drObjectInsert["NTARIFFGROUP"].ToString(), out code);
                     // No group should have number 0. Split mode already writes a separate 0 column
                     // for NUs without a group. A group numbered 0 would add a second column for
                     // the same NUs, while getDistinctTariffgroupInTable counts 0 only once.
-                    newTF.code = ss;
+                    newTF.code = code;
 
                     lstReturn.Add(newTF);
                 }
