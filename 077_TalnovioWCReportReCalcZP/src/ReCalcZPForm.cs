@@ -439,10 +439,8 @@ namespace Talnovio.WC.Report.ReCalcZP
             dM = getDataModelWithFilterModelForTable("CURDATECALCZP", ref fModel);
             DataSet dsCoEMPLOYMENT = dM.getDataSource();
 
-            DataRow dr;
-            foreach (DataRow dr_loopVariable in dsCoEMPLOYMENT.Tables["CURDATECALCZP"].Select())
+            foreach (DataRow dr in dsCoEMPLOYMENT.Tables["CURDATECALCZP"].Select())
             {
-                dr = dr_loopVariable;
                 s = dr["DCURDATECALCZP"].ToString();
                 break;
             }
@@ -497,9 +495,8 @@ namespace Talnovio.WC.Report.ReCalcZP
                 resultFuncs = myCalc.recalzZPFromMonthForCurSotrudnik(cdc, ref currentConnection);
 
                 string strResultFuncs = string.Empty;
-                foreach (string s_loopVariable in resultFuncs)
+                foreach (string s in resultFuncs)
                 {
-                    string s = s_loopVariable;
                     strResultFuncs = strResultFuncs + s + "\r\n";
                 }
 
