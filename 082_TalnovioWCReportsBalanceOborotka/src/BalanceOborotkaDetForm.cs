@@ -230,7 +230,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
 
             foreach (Schet curSchet in listSchetForOborot)
             {
-                string p = curSchet.name_schet;
+                string schetName = curSchet.name_schet;
 
                 if (!string.IsNullOrEmpty(curSchet.name_kekvdet))
                 {
@@ -242,20 +242,20 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
                 }
                 else
                 {
-                    string[] p1 = p.Split('.');
-                    if (p1.Length > 1)
+                    string[] schetParts = schetName.Split('.');
+                    if (schetParts.Length > 1)
                     {
                         string mainSchet = string.Empty;
-                        for (int i = 0; i < p1.Length - 1; i++)
+                        for (int i = 0; i < schetParts.Length - 1; i++)
                         {
                             if (string.IsNullOrEmpty(mainSchet))
                             {
-                                mainSchet += p1[i];
+                                mainSchet += schetParts[i];
                             }
                             else
                             {
                                 mainSchet += ".";
-                                mainSchet += p1[i];
+                                mainSchet += schetParts[i];
                             }
                         }
                         curSchet.mainSchet = mainSchet;
@@ -274,21 +274,21 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             foreach (Schet curSchet in listSchetForOborot)
             {
                 DataRow row = table.NewRow();
-                string n = string.Empty;
+                string fullName = string.Empty;
                 if (!string.IsNullOrEmpty(curSchet.name_schet))
                 {
-                    n += curSchet.name_schet;
+                    fullName += curSchet.name_schet;
                 }
                 if (!string.IsNullOrEmpty(curSchet.name_kekv))
                 {
-                    n = n + "/" + curSchet.name_kekv;
+                    fullName = fullName + "/" + curSchet.name_kekv;
                 }
                 if (!string.IsNullOrEmpty(curSchet.name_kekvdet))
                 {
-                    n = n + "/" + curSchet.name_kekvdet;
+                    fullName = fullName + "/" + curSchet.name_kekvdet;
                 }
 
-                row[0] = n;
+                row[0] = fullName;
                 row[1] = curSchet.name_schet;
                 row[2] = curSchet.name_kekv;
                 row[3] = curSchet.name_kekvdet;
@@ -403,11 +403,11 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
                     {
                         while (reader.Read())
                         {
-                            double i = 0;
+                            double sum = 0;
                             // sum() over no rows yields NULL, which reads as an empty string,
                             // fails TryParse and leaves 0.
-                            double.TryParse(reader["SUMVALUE"].ToString(), out i);
-                            res = i;
+                            double.TryParse(reader["SUMVALUE"].ToString(), out sum);
+                            res = sum;
                         }
                     }
                 }
@@ -481,12 +481,12 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
                     {
                         while (reader.Read())
                         {
-                            double i = 0, v = 0;
-                            double.TryParse(reader["SUMDT"].ToString(), out i);
-                            double.TryParse(reader["SUMKT"].ToString(), out v);
+                            double sumDt = 0, sumKt = 0;
+                            double.TryParse(reader["SUMDT"].ToString(), out sumDt);
+                            double.TryParse(reader["SUMKT"].ToString(), out sumKt);
                             // Opening balance is debit minus credit, e.g. 500 - 200 = 300. A
                             // negative result means credits exceed debits.
-                            res = i - v;
+                            res = sumDt - sumKt;
                         }
                     }
                 }
@@ -673,18 +673,18 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             Schet curSchet = new Schet();
             // name_schet may be the composite "name/kekv/kekvdet" key used by getIdDetalizSchet.
             // It is split back so the roll-up row shows the parts in columns 1 to 3.
-            string[] p1 = name_schet.Split('/');
+            string[] nameParts = name_schet.Split('/');
             string name = name_schet;
             string kekv = string.Empty;
             string kekvdet = string.Empty;
-            if (p1.Length > 1)
+            if (nameParts.Length > 1)
             {
-                name = p1[0];
-                kekv = p1[1];
+                name = nameParts[0];
+                kekv = nameParts[1];
 
-                if (p1.Length > 2)
+                if (nameParts.Length > 2)
                 {
-                    kekvdet = p1[2];
+                    kekvdet = nameParts[2];
                 }
             }
 
@@ -773,7 +773,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             else if (typeClass == 3)
             {
                 curSchet.typeCalc = true;
-                if (p1.Length < 2)
+                if (nameParts.Length < 2)
                 {
                     curSchet.name_kekv = kekv;
                     curSchet.name_kekvdet = kekvdet;
@@ -790,7 +790,7 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
             else if (typeClass == 2)
             {
                 curSchet.typeCalc = true;
-                if (p1.Length < 2)
+                if (nameParts.Length < 2)
                 {
                     curSchet.name_kekv = kekv;
                     if (!string.IsNullOrEmpty(curSchet.name_kekv))
@@ -829,15 +829,15 @@ namespace Talnovio.WC.Reports.BalanceOborotkaDet
         {
             listSubs = new List<string>();
             int res = 0;
-            string[] p1 = name_schet.Split('.');
-            res = p1.Length - 1;
+            string[] schetParts = name_schet.Split('.');
+            res = schetParts.Length - 1;
 
-            if (p1.Length > 1)
+            if (schetParts.Length > 1)
             {
                 string mainSchet = string.Empty;
-                for (int i = 0; i < p1.Length - 1; i++)
+                for (int i = 0; i < schetParts.Length - 1; i++)
                 {
-                    string s = p1[i];
+                    string s = schetParts[i];
                     listSubs.Add(s);
                 }
             }
