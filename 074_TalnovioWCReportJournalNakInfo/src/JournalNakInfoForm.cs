@@ -229,13 +229,13 @@ namespace Talnovio.WC.Report.JournalNakInfo
         /// <summary>
         /// Toggles only whether the boxes can be edited; their values stay as they are.
         /// </summary>
-        private void setEnabledSumInput(bool p)
+        private void setEnabledSumInput(bool enabled)
         {
-            txtNuch.Enabled = p;
-            txtUdr.Enabled = p;
-            txtAlim.Enabled = p;
-            txtOther.Enabled = p;
-            txtMatPom.Enabled = p;
+            txtNuch.Enabled = enabled;
+            txtUdr.Enabled = enabled;
+            txtAlim.Enabled = enabled;
+            txtOther.Enabled = enabled;
+            txtMatPom.Enabled = enabled;
         }
 
         protected override void Dispose(bool disposing)

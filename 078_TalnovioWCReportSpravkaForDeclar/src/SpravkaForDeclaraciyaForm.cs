@@ -251,23 +251,23 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya
         /// <summary>
         /// Toggles only whether the boxes can be edited; their values stay as they are.
         /// </summary>
-        private void setEnabledSumBeforeInput(bool p)
+        private void setEnabledSumBeforeInput(bool enabled)
         {
-            txtNuch1.Enabled = p;
-            txtUdr1.Enabled = p;
-            txtOtherNuch1.Enabled = p;
+            txtNuch1.Enabled = enabled;
+            txtUdr1.Enabled = enabled;
+            txtOtherNuch1.Enabled = enabled;
 
-            txtNuch2.Enabled = p;
-            txtUdr2.Enabled = p;
-            txtOtherNuch2.Enabled = p;
+            txtNuch2.Enabled = enabled;
+            txtUdr2.Enabled = enabled;
+            txtOtherNuch2.Enabled = enabled;
 
-            txtNuch3.Enabled = p;
-            txtUdr3.Enabled = p;
-            txtOtherNuch3.Enabled = p;
+            txtNuch3.Enabled = enabled;
+            txtUdr3.Enabled = enabled;
+            txtOtherNuch3.Enabled = enabled;
 
-            txtMatPom1.Enabled = p;
-            txtMatPom2.Enabled = p;
-            txtMatPom3.Enabled = p;
+            txtMatPom1.Enabled = enabled;
+            txtMatPom2.Enabled = enabled;
+            txtMatPom3.Enabled = enabled;
         }
 
         private void txtBoxDep_Click(object sender, System.EventArgs e)

@@ -304,23 +304,23 @@ namespace Talnovio.WC.Report.SpravkaForDeclaraciya2
         /// These are the twelve editable sums. They start disabled with "0", matching the unchecked
         /// box.
         /// </summary>
-        private void setEnabledSumBeforeInput(bool p)
+        private void setEnabledSumBeforeInput(bool enabled)
         {
-            this.txtNuch1.Enabled = p;
-            this.txtUdr1.Enabled = p;
-            this.txtOtherNuch1.Enabled = p;
+            this.txtNuch1.Enabled = enabled;
+            this.txtUdr1.Enabled = enabled;
+            this.txtOtherNuch1.Enabled = enabled;
 
-            this.txtNuch2.Enabled = p;
-            this.txtUdr2.Enabled = p;
-            this.txtOtherNuch2.Enabled = p;
+            this.txtNuch2.Enabled = enabled;
+            this.txtUdr2.Enabled = enabled;
+            this.txtOtherNuch2.Enabled = enabled;
 
-            this.txtNuch3.Enabled = p;
-            this.txtUdr3.Enabled = p;
-            this.txtOtherNuch3.Enabled = p;
+            this.txtNuch3.Enabled = enabled;
+            this.txtUdr3.Enabled = enabled;
+            this.txtOtherNuch3.Enabled = enabled;
 
-            this.txtMatPom1.Enabled = p;
-            this.txtMatPom2.Enabled = p;
-            this.txtMatPom3.Enabled = p;
+            this.txtMatPom1.Enabled = enabled;
+            this.txtMatPom2.Enabled = enabled;
+            this.txtMatPom3.Enabled = enabled;
         }
 
     }
