@@ -863,13 +863,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// <summary>
         /// Вырезает из даты время, большее, чем THH:MM:SS.000
         /// </summary>
-        /// <param name="p">дата</param>
+        /// <param name="date">дата</param>
         /// <returns>строка - даты ддммгггг</returns>
-        private string createShortDate(string p)
+        private string createShortDate(string date)
         {
-            if (p.Length > 0)
+            if (date.Length > 0)
             {
-                string buf = p.Remove(10);
+                string buf = date.Remove(10);
                 string[] matches = buf.Split('.');
                 return matches[0] + matches[1] + matches[2];
             }

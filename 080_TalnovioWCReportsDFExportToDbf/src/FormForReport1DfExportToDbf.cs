@@ -545,13 +545,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
             return typeUseDriver;
         }
 
-        private string createShortDate(string p)
+        private string createShortDate(string date)
         {
             // An empty date returns an empty string. Callers then pass it through getValue(...,
             // null), so the column receives DBNull.
-            if (p.Length > 0)
+            if (date.Length > 0)
             {
-                string dateString = p.Remove(10);
+                string dateString = date.Remove(10);
                 string[] sDate = dateString.Split('.');
 
                 // Turns a "dd.MM.yyyy..." string into "dd.MM.yy" by keeping the third and fourth
@@ -649,11 +649,11 @@ namespace Talnovio.WC.Reports._DFExportToDbf
             }
         }
 
-        private string strWithDateToInt(string p)
+        private string strWithDateToInt(string date)
         {
-            if (p.Length > 0)
+            if (date.Length > 0)
             {
-                string dateString = p.Remove(10);
+                string dateString = date.Remove(10);
                 string[] sDate = dateString.Split('.');
 
                 // Joins the date parts without separators. For example "05.03.2019 0:00:00"
