@@ -642,9 +642,9 @@ namespace Talnovio.WC.Reports.NFZP2
         private bool checkISPREDPERIODCALCstatus(string ISPREDPERIODCALC)
         {
             // Returns true only for a non-empty value containing "YES".
-            bool flag = false;
-            flag = !string.IsNullOrEmpty(ISPREDPERIODCALC) && ISPREDPERIODCALC.Contains("YES");
-            return flag;
+            bool result = false;
+            result = !string.IsNullOrEmpty(ISPREDPERIODCALC) && ISPREDPERIODCALC.Contains("YES");
+            return result;
         }
         #endregion
         #region Методы создания заготовки для информации отчета для таблицы jurnalcalczp
@@ -1443,16 +1443,16 @@ namespace Talnovio.WC.Reports.NFZP2
         {
             // The result is true only for a non-empty value that does not contain "YES"; null or
             // empty gives false.
-            bool flag = true;
+            bool result = true;
             if (!string.IsNullOrEmpty(isCreateAction) && !isCreateAction.Contains("YES"))
             {
-                flag = true;
+                result = true;
             }
             else
             {
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// Описан старый новый метод.
