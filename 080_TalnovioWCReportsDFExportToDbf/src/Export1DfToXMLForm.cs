@@ -815,13 +815,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// </summary>
         private void addDistinictListInn(string inn, ref List<string> listInn)
         {
-            bool flag = true;
+            bool isNewInn = true;
             foreach (string curInn in listInn)
             {
                 if (inn == curInn)
-                    flag = false;
+                    isNewInn = false;
             }
-            if (flag)
+            if (isNewInn)
             {
                 listInn.Add(inn);
             }
