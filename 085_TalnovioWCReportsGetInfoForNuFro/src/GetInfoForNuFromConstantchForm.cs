@@ -111,17 +111,17 @@ namespace Talnovio.WC.Reports.GetInfoForNuFromConstantch
 
             ComboBox cb = this.codeNuCBox.getComboBox();
             DataModel dm = null;
-            DataTable tmp=null;
+            DataTable snuTable=null;
 
             DefaultIAddEditRelease.createDataSourceForTable(base.openSelectFunctions
                                                             , "SNU"
                                                             , out dm
-                                                            , out tmp);
+                                                            , out snuTable);
 
             DefaultIAddEditRelease.setDataSourceToCBox(ref cb, "CODESNU"
                                                                , "ID_SNU"
                                                                , dm
-                                                               , tmp);
+                                                               , snuTable);
 
             // No code is preselected, and percent is the starting criterion.
             this.codeNuCBox.Text = null;
