@@ -5111,11 +5111,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getNameForSource(string tableName, List<SourceFinance> sourceList)
         {
-            string nameDep = string.Empty;
+            string nameSource = string.Empty;
             string[] splitNameTable = tableName.Split('_');
             // Index 3 is the source id. First throws if the id is not in sourceList.
-            nameDep = sourceList.First(u => u.id.ToString() == splitNameTable[3]).name.ToString();
-            return nameDep;
+            nameSource = sourceList.First(u => u.id.ToString() == splitNameTable[3]).name.ToString();
+            return nameSource;
         }
 
         /// <summary>
@@ -5173,12 +5173,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getCodeNUById(List<NU> nulist, string nameColumn)
         {
-            string code1 = string.Empty;
+            string code = string.Empty;
             // Index 1 after splitting on '_' is the NU id: BEDEBITED_42 gives 42. First throws if
             // the workbook-wide list lacks that id, and the code is returned as text.
             string id = nameColumn.Split('_')[1];
-            code1 = nulist.First(u => u.id.ToString() == id).code.ToString();
-            return code1;
+            code = nulist.First(u => u.id.ToString() == id).code.ToString();
+            return code;
         }
 
         /// <summary>
@@ -5189,11 +5189,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getNameNUById(List<NU> nulist, string nameColumn)
         {
-            string code1 = string.Empty;
+            string name = string.Empty;
             string id = nameColumn.Split('_')[1];
             // Same lookup as getCodeNUById, returning the name shown under the code in the header.
-            code1 = nulist.First(u => u.id.ToString() == id).name.ToString();
-            return code1;
+            name = nulist.First(u => u.id.ToString() == id).name.ToString();
+            return name;
         }
 
         private int getFroupNUById(List<NU> nulist, string nameColumn)
