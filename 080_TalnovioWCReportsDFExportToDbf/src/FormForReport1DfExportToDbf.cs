@@ -332,13 +332,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                     
 
 
-                    string str1 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                    string insertSql1 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                     object[] values1 = new object[] {
                                     getValue(row["NROW"].ToString(), "0"), getValue(PERIOD, "0"), getValue(RIK, "0"), getValue(KOD, "0"), getValue(TYP, "0"),
                                     getValue(row["INN"].ToString(), "0"), getValue(row["SUMDOHOD"].ToString(), "0"), getValue(row["SUMDOHODPAY"].ToString(), "0"), getValue(row["SUMNALOG"].ToString(), "0"),
                                     getValue(row["SUMNALOGPAY"].ToString(), "0"), getValue(row["ntypecodesnu"].ToString(), "0"), getValue(createShortDate(row["BEGINDATEWORK"].ToString()), null), getValue(createShortDate(row["ENDDATEWORK"].ToString()), null), getValue(row["ID_TYPEPILGA"].ToString(), "0"), getValue(row["TYPEREC"].ToString(), "0") };
-                    icmd.CommandText = str1;
-                    amdo.CommandText = str1;
+                    icmd.CommandText = insertSql1;
+                    amdo.CommandText = insertSql1;
                     // Parameters are filled on both commands every time. Only the command whose
                     // connection was opened for the configured driver is executed.
                     addInsertParameters(icmd, values1);
@@ -381,13 +381,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                 // S_DOX column carries the phone number and TIN carries their tax number.
                 if (typeUseDriver == 0)
                     icmd.Transaction = pConnection.BeginTransaction();
-                string str2 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                string insertSql2 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                 object[] values2 = new object[] {
                                 getValue("99991", "0"), getValue(PERIOD, "0"), getValue(RIK, "0"), getValue(KOD, "0"), getValue(TYP, "0"),
                                 getValue(INNDIR, "0"), getValue("0", "0"), getValue(TELDIR, "0"), getValue("0", "0"),
                                 getValue("0", "0"), getValue("0", "0"), getValue(createShortDate(string.Empty), null), getValue(createShortDate(string.Empty), null), getValue("0", "0"), getValue("0", "0") };
-                icmd.CommandText = str2;
-                amdo.CommandText = str2;
+                icmd.CommandText = insertSql2;
+                amdo.CommandText = insertSql2;
                 addInsertParameters(icmd, values2);
                 addInsertParameters(amdo, values2);
                 if (typeUseDriver == 0)
@@ -423,13 +423,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                 if (typeUseDriver == 0)
                     icmd.Transaction = pConnection.BeginTransaction();
                 // главный бухгалтер
-                string str3 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                string insertSql3 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                 object[] values3 = new object[] {
                                 getValue("99992", "0"), getValue(PERIOD, "0"), getValue(RIK, "0"), getValue(KOD, "0"), getValue(TYP, "0"),
                                 getValue(INNBUH, "0"), getValue("0", "0"), getValue(TELBUH, "0"), getValue("0", "0"),
                                 getValue("0", "0"), getValue("0", "0"), getValue(createShortDate(string.Empty), null), getValue(createShortDate(string.Empty), null), getValue("0", "0"), getValue("0", "0") };
-                icmd.CommandText = str3;
-                amdo.CommandText = str3;
+                icmd.CommandText = insertSql3;
+                amdo.CommandText = insertSql3;
                 addInsertParameters(icmd, values3);
                 addInsertParameters(amdo, values3);
                 if (typeUseDriver == 0)
@@ -465,13 +465,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                     icmd.Transaction = pConnection.BeginTransaction();
 
                 
-                string str4 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                string insertSql4 = @"INSERT INTO DARRCCMM (NP,PERIOD,RIK,KOD,TYP,TIN,S_NAR,S_DOX,S_TAXN,S_TAXP,OZN_DOX,D_PRIYN,D_ZVILN,OZN_PILG,OZNAKA)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                 object[] values4 = new object[] {
                                 getValue("99999", "0"), getValue(PERIOD, "0"), getValue(RIK, "0"), getValue(KOD, "0"), getValue(TYP, "0"),
                                 getValue("0", "0"), getValue(sumSum1.ToString(), "0"), getValue(sumSum2.ToString(), "0"), getValue(sumSum3.ToString(), "0"),
                                 getValue(sumSum4.ToString(), "0"), getValue("0", "0"), getValue(createShortDate(string.Empty), null), getValue(createShortDate(string.Empty), null), getValue("0", "0"), getValue("0", "0") };
-                icmd.CommandText = str4;
-                amdo.CommandText = str4;
+                icmd.CommandText = insertSql4;
+                amdo.CommandText = insertSql4;
                 addInsertParameters(icmd, values4);
                 addInsertParameters(amdo, values4);
                 if (typeUseDriver == 0)
@@ -616,7 +616,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                     icmd.Transaction = pConnection.BeginTransaction();
 
 
-                    string str = @"INSERT INTO E04T07C (PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,C_PID,START_DT,STOP_DT,DAYS,NORMZ,HH,MM,NORMA,NUM_NAK,DT_NAK,SEAZON)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                    string insertSql = @"INSERT INTO E04T07C (PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,C_PID,START_DT,STOP_DT,DAYS,NORMZ,HH,MM,NORMA,NUM_NAK,DT_NAK,SEAZON)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                     object[] values = new object[] {
                                 getValue(row["PERIOD_M"].ToString(), "0"), getValue(row["PERIOD_Y"].ToString(), "0"), getValue(row["ROWNUM"].ToString(), "0"),
                                 getValue(row["UKR_GROMAD"].ToString(), "0"), getValue(row["NUMIDENT"].ToString(), ""), getValue(row["FLN"].ToString(), ""),
@@ -625,7 +625,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                                getValue(row["STOP_DT"].ToString(), "0"), getValue(row["DAYS"].ToString(), "0"), getValue(row["NORMZ"].ToString(), "0"),
                                 getValue(row["HH"].ToString(), "0"), getValue(row["MM"].ToString(), "0"), getValue(row["NORMA"].ToString(), "0"), getValue(row["NUM_NAK"].ToString(), ""),
                                 getValue(strWithDateToInt(row["DT_NAK"].ToString()), null), getValue(row["SEAZON"].ToString(), "0") };
-                    icmd.CommandText = str;
+                    icmd.CommandText = insertSql;
                     addInsertParameters(icmd, values);
                     try
                     {
@@ -688,7 +688,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                     myTrans = pConnection.BeginTransaction();
                     icmd.Transaction = myTrans;
 
-                    string str = @"INSERT INTO E04T06C (PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,ZO,PAY_TP,PAY_MNTH,PAY_YEAR,SUM_TOTAL,SUM_MAX,SUM_INS,OTK,EXP)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                    string insertSql = @"INSERT INTO E04T06C (PERIOD_M,PERIOD_Y,ROWNUM,UKR_GROMAD,NUMIDENT,LN,NM,FTN,ZO,PAY_TP,PAY_MNTH,PAY_YEAR,SUM_TOTAL,SUM_MAX,SUM_INS,OTK,EXP)VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                     object[] values = new object[] {
                                getValue(row["PERIOD_M"].ToString(), "0"), getValue(row["PERIOD_Y"].ToString(), "0"), getValue(row["ROWNUM"].ToString(), "0"),
                                 getValue(row["UKR_GROMAD"].ToString(), "0"), getValue(row["NUMIDENT"].ToString(), "0"), getValue(row["FLN"].ToString(), "0"),
@@ -696,7 +696,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
                                getValue(row["PAY_TP"].ToString(), "0"),
                                getValue(row["PAY_MNTH"].ToString(), "0"), getValue(row["PAY_YEAR"].ToString(), "0"), getValue(row["SUM_TOTAL"].ToString(), "0"), getValue(row["SUM_MAX"].ToString(), "0"),
                                 getValue(row["SUM_INS"].ToString(), "0"), getValue(row["OTK"].ToString(), "0"), getValue(row["EXP"].ToString(), "0") };
-                    icmd.CommandText = str;
+                    icmd.CommandText = insertSql;
                     addInsertParameters(icmd, values);
                     try
                     {
