@@ -104,8 +104,7 @@ namespace Talnovio.WC.Report.DF
         {
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm ff = new DefaultFilterForm(dm, dgv, mcs);
-            return ff;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         protected override void setFillingAddEditingProperies(int activeRow)
@@ -119,8 +118,7 @@ namespace Talnovio.WC.Report.DF
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
             // DFDET rows are added and edited in DFDetAddEditForm.
-            forOneTableAddEditBaseForm f = new DFDetAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return f;
+            return new DFDetAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
         protected override DataModel getWorkingDataModel()

@@ -35,8 +35,7 @@ namespace Talnovio.WC.Report.DF
             // The filter form is built on the model's current filter, set on the model first.
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm ff = new DefaultFilterForm(dm, dgv, mcs);
-            return ff;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>
@@ -55,8 +54,7 @@ namespace Talnovio.WC.Report.DF
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm f = new DFAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return f;
+            return new DFAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)

@@ -884,8 +884,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// <returns>строка или значение по умолчанию, если строка пустая</returns>
         private string getValue(string val, string defVal)
         {
-            string value = (!string.IsNullOrEmpty(val)) ? val : defVal;
-            return value;
+            return (!string.IsNullOrEmpty(val)) ? val : defVal;
         }
 
 

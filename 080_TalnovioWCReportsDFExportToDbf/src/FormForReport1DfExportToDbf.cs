@@ -727,8 +727,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// </summary>
         private static string getValue(string val, string defVal)
         {
-            string retVal = !string.IsNullOrEmpty(val) ? val : defVal;
-            return retVal;
+            return !string.IsNullOrEmpty(val) ? val : defVal;
         }
 
         private static string escapeQuotes(string val)

@@ -31,8 +31,7 @@ namespace Talnovio.WC.Reports.ESVUpperMax
             {
                 FilterModel fm = null;
                 fm = new EsvUpperFilterModel();
-                EsvUpperForm win = new EsvUpperForm(fm, param.managerCoordination, param.autorisationSys);
-                return win;
+                return new EsvUpperForm(fm, param.managerCoordination, param.autorisationSys);
             }
             return null;
         }
