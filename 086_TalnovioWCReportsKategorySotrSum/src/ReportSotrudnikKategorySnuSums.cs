@@ -211,10 +211,10 @@ namespace Talnovio.WC.Reports.KategorySotrSums
             if ((!(string.IsNullOrEmpty(isPredPeriod)) && isPredPeriod.Contains("YES"))
                 && !string.IsNullOrEmpty(date))
             {
-                string noretnPay = FilterModel.getConstrainFromFilterModel("ISONLYNOTPAYD", filterModel);
-                if (!string.IsNullOrEmpty(noretnPay))
+                string isOnlyNotPayd = FilterModel.getConstrainFromFilterModel("ISONLYNOTPAYD", filterModel);
+                if (!string.IsNullOrEmpty(isOnlyNotPayd))
                 {
-                    if (noretnPay.Contains("YES"))
+                    if (isOnlyNotPayd.Contains("YES"))
                     {
                         sqlText.Append(" and (");
                         // When only unpaid amounts are requested, accrual codes whose group type
