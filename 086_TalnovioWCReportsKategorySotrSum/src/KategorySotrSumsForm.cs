@@ -362,9 +362,9 @@ namespace Talnovio.WC.Reports.KategorySotrSums
         {
             isPredPeriodCalcValue = "NO";
 
-            DataModel wasDM = base.getDataModelForTable("CURDATECALCZP");
+            DataModel dmCurDate = base.getDataModelForTable("CURDATECALCZP");
 
-            calcDateValue = wasDM.getSelectedRow()["DCURDATECALCZP"].ToString();
+            calcDateValue = dmCurDate.getSelectedRow()["DCURDATECALCZP"].ToString();
 
             if (rbtnCalcedForPeriod.Checked)
             {
