@@ -200,10 +200,10 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			column.Value = rnu.ToString();
 			filterModel.Add(column);
 			
-			int ttp = 0;
+			int typecalc = 0;
 			
 			column = new ColumValueFilterInfo ("IS_PROCENT_OR_SUMA", "INTEGER", 0);
-			column.Value = ttp.ToString();
+			column.Value = typecalc.ToString();
 			filterModel.Add(column);
 			
 			int typearch = 0;

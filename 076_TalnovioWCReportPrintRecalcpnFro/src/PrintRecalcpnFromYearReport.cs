@@ -78,10 +78,10 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 
 			typecalc = FilterModel.getConstrainFromFilterModel("IS_PROCENT_OR_SUMA", filterModel).ToString();
 			
-			int ptct = 0;
+			int typecalcint = 0;
 			
 			// A non-numeric flag leaves 0, which selects procentvalue over SUMAVALUE.
-			int.TryParse(typecalc, out ptct);
+			int.TryParse(typecalc, out typecalcint);
 
 			typearch = FilterModel.getConstrainFromFilterModel("IS_NOT_NULL_SUMA", filterModel).ToString();
 			
@@ -120,7 +120,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 						sql.Append("  union all ");
 					}
 				 sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
-				 if(ptct==0)
+				 if(typecalcint==0)
 				 {
 				 	sql.Append(" c.procentvalue ");
 				 }
@@ -138,13 +138,13 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
 				 // With typearh 1 only nonzero values of the chosen column are listed, and the
 				 // zero-value select above is not built.
-				 if((typearh==1)&&(ptct==1))
+				 if((typearh==1)&&(typecalcint==1))
 				 {
 				 	sql.Append(" and c.SUMAVALUE<>0 ");
 				 }
 				 else
 				 {
-				 	if((typearh==1)&&(ptct==0))
+				 	if((typearh==1)&&(typecalcint==0))
 				 	{
 				 		sql.Append(" and c.procentvalue<>0 ");
 				 	}
@@ -174,7 +174,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 						sql.Append("  union all ");
 					}
 				sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
-				 if(ptct==0)
+				 if(typecalcint==0)
 				 {
 				 	sql.Append(" c.procentvalue ");
 				 }
@@ -189,13 +189,13 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				 sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");				
 				 sql.Append(" and s.id_pentax=2 ");
 				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
-				 if((typearh==1)&&(ptct==1))
+				 if((typearh==1)&&(typecalcint==1))
 				 {
 				 	sql.Append(" and c.SUMAVALUE<>0 ");
 				 }
 				 else
 				 {
-				 	if((typearh==1)&&(ptct==0))
+				 	if((typearh==1)&&(typecalcint==0))
 				 	{
 				 		sql.Append(" and c.procentvalue<>0 ");
 				 	}
@@ -224,7 +224,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 							sql.Append("  union all ");
 						}
 					sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
-				 if(ptct==0)
+				 if(typecalcint==0)
 				 {
 				 	sql.Append(" c.procentvalue ");
 				 }
@@ -239,13 +239,13 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				 sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");				
 				 sql.Append(" and (s.id_pentax<2) ");
 				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
-				 if((typearh==1)&&(ptct==1))
+				 if((typearh==1)&&(typecalcint==1))
 				 {
 				 	sql.Append(" and c.SUMAVALUE<>0 ");
 				 }
 				 else
 				 {
-				 	if((typearh==1)&&(ptct==0))
+				 	if((typearh==1)&&(typecalcint==0))
 				 	{
 				 		sql.Append(" and c.procentvalue<>0 ");
 				 	}
