@@ -401,8 +401,8 @@ namespace Talnovio.WC.Reports.MO4
             table.AcceptChanges();
 
             // An empty row separates the grand total from the per-code subtotals.
-            DataRow engraw = table.NewRow();
-            table.Rows.Add(engraw);
+            DataRow emptyRow = table.NewRow();
+            table.Rows.Add(emptyRow);
             table.AcceptChanges();
 
             foreach (var saldo in saldo_end)
