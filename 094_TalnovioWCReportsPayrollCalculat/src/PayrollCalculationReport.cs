@@ -376,9 +376,9 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                 // Every journal row of an employee carries the same BEGIN_SALDO, because the query
                 // computes it from employee and date only, so the last value read stands. A null
                 // value parses as 0.
-                double bs = 0;
-                double.TryParse(dr["BEGIN_SALDO"].ToString(), out bs);
-                begin_balans = bs;
+                double beginSaldo = 0;
+                double.TryParse(dr["BEGIN_SALDO"].ToString(), out beginSaldo);
+                begin_balans = beginSaldo;
                 
 
                 //Записываем новую строку
@@ -1562,12 +1562,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             {
                 // Split mode: one bucket column for credit NUs without a tariff group, headed 0
                 // with a blank name, then one column per tariff group present.
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -2441,12 +2441,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             }
             else
             {
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -3294,12 +3294,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             }
             else
             {
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -3921,18 +3921,18 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// </summary>
         private string getNameSourceFromId(string id, List<SourceFinance> sourceList)
         {
-            string sn = string.Empty;
+            string nameSource = string.Empty;
 
             foreach (SourceFinance item in sourceList)
             {
                 if (id == item.id)
                 {
-                    sn = item.name;
+                    nameSource = item.name;
                     break;
                 }
             }
 
-            return sn;
+            return nameSource;
         }
 
         /// <summary>
@@ -4261,12 +4261,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     }
                     else
                     {
-                        int cc = 0;
+                        int tariffGroup = 0;
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            cc = getFroupNUById(nulist, nameNu);
-                            if (cc == 0)
+                            tariffGroup = getFroupNUById(nulist, nameNu);
+                            if (tariffGroup == 0)
                             {
                                 sl.SetCellValue(beginRowT + 1, col, 0);
                                 sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -5047,17 +5047,17 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private int getDistinctTariffgroupInTable(DataColumnCollection dataColumnCollection, List<NU> nuList)
         {
             List<int> tarif = new List<int>();
-            int cc = 0;
+            int tariffGroup = 0;
             foreach (DataColumn item in dataColumnCollection)
             {
                 // BECREDITED_ALL is excluded by the _ALL test. BEDEBITED_ names never contain
                 // BECREDITED_.
                 if (item.ColumnName.Contains("BECREDITED_") && !item.ColumnName.Contains("_ALL"))
                 {
-                    cc = getFroupNUById(nuList, item.ColumnName);
-                    if (!tarif.Contains(cc))
+                    tariffGroup = getFroupNUById(nuList, item.ColumnName);
+                    if (!tarif.Contains(tariffGroup))
                     {
-                        tarif.Add(cc);
+                        tarif.Add(tariffGroup);
                     }
                 }
             }
@@ -5070,15 +5070,15 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private int getDistinctTariffgroupInTable(List<string> dataColumnCollection, List<NU> nuList)
         {
             List<int> tarif = new List<int>();
-            int cc = 0;
+            int tariffGroup = 0;
             foreach (string item in dataColumnCollection)
             {
                 if (item.Contains("BECREDITED_") && !item.Contains("_ALL"))
                 {
-                    cc = getFroupNUById(nuList, item);
-                    if (!tarif.Contains(cc))
+                    tariffGroup = getFroupNUById(nuList, item);
+                    if (!tarif.Contains(tariffGroup))
                     {
-                        tarif.Add(cc);
+                        tarif.Add(tariffGroup);
                     }
                 }
             }
