@@ -52,7 +52,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				
 				fm = new PrintRecalcpnFromYearFilterModel();
 				 
-				return (new PrintRecalcpnFromYearForm(fm, (ManagerCoordinationSystem)param.managerCoordination,(AutorisationSystem)param.autorisationSys));
+				return (new PrintRecalcpnFromYearForm(fm, (ManagerCoordinationSystem)param.managerCoordination,param.autorisationSys));
 			}
 			else
 				return null;
@@ -200,10 +200,10 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			column.Value = rnu.ToString();
 			filterModel.Add(column);
 			
-			int ttp = 0;
+			int typecalc = 0;
 			
 			column = new ColumValueFilterInfo ("IS_PROCENT_OR_SUMA", "INTEGER", 0);
-			column.Value = ttp.ToString();
+			column.Value = typecalc.ToString();
 			filterModel.Add(column);
 			
 			int typearch = 0;

@@ -45,7 +45,7 @@ namespace Talnovio.WC.Reports.MO4
                 FilterModel fdm = null;
                 fdm = new MO4FilterModel();
 
-                return new MO4Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, (AutorisationSystem)param.autorisationSys);
+                return new MO4Form(fdm, (ManagerCoordinationSystem)param.managerCoordination, param.autorisationSys);
             }
             else
                 return null;
@@ -401,8 +401,8 @@ namespace Talnovio.WC.Reports.MO4
             table.AcceptChanges();
 
             // An empty row separates the grand total from the per-code subtotals.
-            DataRow engraw = table.NewRow();
-            table.Rows.Add(engraw);
+            DataRow emptyRow = table.NewRow();
+            table.Rows.Add(emptyRow);
             table.AcceptChanges();
 
             foreach (var saldo in saldo_end)

@@ -147,14 +147,14 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private List<int> stringToIntID(List<string> list)
         {
             List<int> lstValues = new List<int>();
-            int ss = 0;
+            int id = 0;
             foreach (string item in list)
             {
-                ss = 0;
+                id = 0;
                 // A failed parse leaves 0, and 0 is still added, so the output has as many entries
                 // as the input and in the same order.
-                int.TryParse(item, out ss);
-                lstValues.Add(ss);
+                int.TryParse(item, out id);
+                lstValues.Add(id);
             }
 
             return lstValues;
@@ -376,9 +376,9 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                 // Every journal row of an employee carries the same BEGIN_SALDO, because the query
                 // computes it from employee and date only, so the last value read stands. A null
                 // value parses as 0.
-                double bs = 0;
-                double.TryParse(dr["BEGIN_SALDO"].ToString(), out bs);
-                begin_balans = bs;
+                double beginSaldo = 0;
+                double.TryParse(dr["BEGIN_SALDO"].ToString(), out beginSaldo);
+                begin_balans = beginSaldo;
                 
 
                 //Записываем новую строку
@@ -737,11 +737,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     NU newNU = new NU();
                     newNU.id = drObjectInsert["ID_SNU"].ToString();
                     newNU.name = drObjectInsert["NAMESNU"].ToString();
-                    int ss = 0;
+                    int code = 0;
                     // An unparsable code becomes 0, which lies outside both column ranges, so that
                     // NU gets no column anywhere.
-                    int.TryParse(drObjectInsert["CODESNU"].ToString(), out ss);
-                    newNU.code = ss;
+                    int.TryParse(drObjectInsert["CODESNU"].ToString(), out code);
+                    newNU.code = code;
 
                     int tarrif = 0;
                     // An NU without a tariff group gets a null NTARIFFGROUP from the left join and
@@ -886,12 +886,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     TariffGroup newTF = new TariffGroup();
                     newTF.id = drObjectInsert["ID_TARIFFGROUP"].ToString();
                     newTF.name = drObjectInsert["NAMETARIFFGROUP"].ToString();
-                    int ss = 0;
-                    int.TryParse(drObjectInsert["NTARIFFGROUP"].ToString(), out ss);
+                    int code = 0;
+                    int.TryParse(drObjectInsert["NTARIFFGROUP"].ToString(), out code);
                     // No group should have number 0. Split mode already writes a separate 0 column
                     // for NUs without a group. A group numbered 0 would add a second column for
                     // the same NUs, while getDistinctTariffgroupInTable counts 0 only once.
-                    newTF.code = ss;
+                    newTF.code = code;
 
                     lstReturn.Add(newTF);
                 }
@@ -1562,12 +1562,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             {
                 // Split mode: one bucket column for credit NUs without a tariff group, headed 0
                 // with a blank name, then one column per tariff group present.
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -1794,7 +1794,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 if (item.Value.sum_BECREDITED_.Keys.Contains(nameNu))
                                 {
                                     valueSum = item.Value.sum_BECREDITED_[nameNu];
-                                    Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + valueSum;
+                                    sumNuColumnCR[nameNu] += valueSum;
 
 
                                 }
@@ -1877,7 +1877,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 if (item.Value.sum_BECREDITED_.Keys.Contains(nameNu))
                                 {
                                     valueSum = item.Value.sum_BECREDITED_[nameNu];
-                                    Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + valueSum;
+                                    sumNuColumnCR[nameNu] += valueSum;
 
 
                                 }
@@ -1901,7 +1901,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             if (item.Value.sum_BEDEBITED_.Keys.Contains(nameNu))
                             {
                                 valueSum = item.Value.sum_BEDEBITED_[nameNu];
-                                Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + valueSum;
+                                sumNuColumnDR[nameNu] += valueSum;
 
 
                             }
@@ -2441,12 +2441,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             }
             else
             {
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -2716,7 +2716,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
                             // Each per-NU value is added once per department, so the grand total
                             // equals the sum over every detail sheet.
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     else
@@ -2768,7 +2768,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     //Начислено всего
@@ -2785,7 +2785,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         sl.SetCellValue(currBeginRow + isrow, col, sum_BEDEBITED_1[nameNu]);
                         sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                         sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                        Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + sum_BEDEBITED_1[nameNu];
+                        sumNuColumnDR[nameNu] += sum_BEDEBITED_1[nameNu];
                     }
                     col = col + 1;
 
@@ -3294,12 +3294,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             }
             else
             {
-                int cc = 0;
+                int tariffGroup = 0;
                 foreach (string item in colCredits)
                 {
                     string nameNu = item;
-                    cc = getFroupNUById(nulist, nameNu);
-                    if (cc == 0)
+                    tariffGroup = getFroupNUById(nulist, nameNu);
+                    if (tariffGroup == 0)
                     {
                         sl.SetCellValue(beginRowT + 1, col, 0);
                         sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -3560,7 +3560,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellValue(currBeginRow + isrow, col, sum_BECREDITED_1[nameNu]);
                             sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
                     else
@@ -3611,7 +3611,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + sum_BECREDITED_1[nameNu];
+                            sumNuColumnCR[nameNu] += sum_BECREDITED_1[nameNu];
                         }
                     }
 
@@ -3629,7 +3629,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                         sl.SetCellValue(currBeginRow + isrow, col, sum_BEDEBITED_1[nameNu]);
                         sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                         sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                        Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + sum_BEDEBITED_1[nameNu];
+                        sumNuColumnDR[nameNu] += sum_BEDEBITED_1[nameNu];
                     }
                     col = col + 1;
 
@@ -3921,18 +3921,18 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// </summary>
         private string getNameSourceFromId(string id, List<SourceFinance> sourceList)
         {
-            string sn = string.Empty;
+            string nameSource = string.Empty;
 
             foreach (SourceFinance item in sourceList)
             {
                 if (id == item.id)
                 {
-                    sn = item.name;
+                    nameSource = item.name;
                     break;
                 }
             }
 
-            return sn;
+            return nameSource;
         }
 
         /// <summary>
@@ -4261,12 +4261,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                     }
                     else
                     {
-                        int cc = 0;
+                        int tariffGroup = 0;
                         foreach (string item in colCredits)
                         {
                             string nameNu = item;
-                            cc = getFroupNUById(nulist, nameNu);
-                            if (cc == 0)
+                            tariffGroup = getFroupNUById(nulist, nameNu);
+                            if (tariffGroup == 0)
                             {
                                 sl.SetCellValue(beginRowT + 1, col, 0);
                                 sl.SetCellStyle(beginRowT + 1, col, style_header);
@@ -4507,7 +4507,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 sl.SetCellValue(currBeginRow + isrow, col, value3);
                                 sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                                 sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                                Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + value3;
+                                sumNuColumnCR[nameNu] += value3;
 
 
                             }
@@ -4576,7 +4576,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                                 string nameNu = item;
                                 double value3 = 0;
                                 double.TryParse(dr[nameNu].ToString(), out value3);
-                                Dictionary<string, double> d = sumNuColumnCR; string k = nameNu; d[k] = d[k] + value3;
+                                sumNuColumnCR[nameNu] += value3;
                             }
                         }
 
@@ -4601,7 +4601,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
                             sl.SetCellValue(currBeginRow + isrow, col, value3);
                             sl.SetCellStyle(currBeginRow + isrow, col, style_data_table);
                             sl.SetCellStyle(currBeginRow + isrow, col, styleDouble);
-                            Dictionary<string, double> d = sumNuColumnDR; string k = nameNu; d[k] = d[k] + value3;
+                            sumNuColumnDR[nameNu] += value3;
 
 
                         }
@@ -5047,17 +5047,17 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private int getDistinctTariffgroupInTable(DataColumnCollection dataColumnCollection, List<NU> nuList)
         {
             List<int> tarif = new List<int>();
-            int cc = 0;
+            int tariffGroup = 0;
             foreach (DataColumn item in dataColumnCollection)
             {
                 // BECREDITED_ALL is excluded by the _ALL test. BEDEBITED_ names never contain
                 // BECREDITED_.
                 if (item.ColumnName.Contains("BECREDITED_") && !item.ColumnName.Contains("_ALL"))
                 {
-                    cc = getFroupNUById(nuList, item.ColumnName);
-                    if (!tarif.Contains(cc))
+                    tariffGroup = getFroupNUById(nuList, item.ColumnName);
+                    if (!tarif.Contains(tariffGroup))
                     {
-                        tarif.Add(cc);
+                        tarif.Add(tariffGroup);
                     }
                 }
             }
@@ -5070,15 +5070,15 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         private int getDistinctTariffgroupInTable(List<string> dataColumnCollection, List<NU> nuList)
         {
             List<int> tarif = new List<int>();
-            int cc = 0;
+            int tariffGroup = 0;
             foreach (string item in dataColumnCollection)
             {
                 if (item.Contains("BECREDITED_") && !item.Contains("_ALL"))
                 {
-                    cc = getFroupNUById(nuList, item);
-                    if (!tarif.Contains(cc))
+                    tariffGroup = getFroupNUById(nuList, item);
+                    if (!tarif.Contains(tariffGroup))
                     {
-                        tarif.Add(cc);
+                        tarif.Add(tariffGroup);
                     }
                 }
             }
@@ -5111,11 +5111,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getNameForSource(string tableName, List<SourceFinance> sourceList)
         {
-            string nameDep = string.Empty;
+            string nameSource = string.Empty;
             string[] splitNameTable = tableName.Split('_');
             // Index 3 is the source id. First throws if the id is not in sourceList.
-            nameDep = sourceList.First(u => u.id.ToString() == splitNameTable[3]).name.ToString();
-            return nameDep;
+            nameSource = sourceList.First(u => u.id.ToString() == splitNameTable[3]).name.ToString();
+            return nameSource;
         }
 
         /// <summary>
@@ -5173,12 +5173,12 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getCodeNUById(List<NU> nulist, string nameColumn)
         {
-            string code1 = string.Empty;
+            string code = string.Empty;
             // Index 1 after splitting on '_' is the NU id: BEDEBITED_42 gives 42. First throws if
             // the workbook-wide list lacks that id, and the code is returned as text.
             string id = nameColumn.Split('_')[1];
-            code1 = nulist.First(u => u.id.ToString() == id).code.ToString();
-            return code1;
+            code = nulist.First(u => u.id.ToString() == id).code.ToString();
+            return code;
         }
 
         /// <summary>
@@ -5189,11 +5189,11 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
         /// <returns></returns>
         private string getNameNUById(List<NU> nulist, string nameColumn)
         {
-            string code1 = string.Empty;
+            string name = string.Empty;
             string id = nameColumn.Split('_')[1];
             // Same lookup as getCodeNUById, returning the name shown under the code in the header.
-            code1 = nulist.First(u => u.id.ToString() == id).name.ToString();
-            return code1;
+            name = nulist.First(u => u.id.ToString() == id).name.ToString();
+            return name;
         }
 
         private int getFroupNUById(List<NU> nulist, string nameColumn)

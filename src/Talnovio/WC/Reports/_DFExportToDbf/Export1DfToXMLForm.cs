@@ -815,13 +815,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// </summary>
         private void addDistinictListInn(string inn, ref List<string> listInn)
         {
-            bool flag = true;
+            bool isNewInn = true;
             foreach (string curInn in listInn)
             {
                 if (inn == curInn)
-                    flag = false;
+                    isNewInn = false;
             }
-            if (flag)
+            if (isNewInn)
             {
                 listInn.Add(inn);
             }
@@ -863,13 +863,13 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// <summary>
         /// Вырезает из даты время, большее, чем THH:MM:SS.000
         /// </summary>
-        /// <param name="p">дата</param>
+        /// <param name="date">дата</param>
         /// <returns>строка - даты ддммгггг</returns>
-        private string createShortDate(string p)
+        private string createShortDate(string date)
         {
-            if (p.Length > 0)
+            if (date.Length > 0)
             {
-                string buf = p.Remove(10);
+                string buf = date.Remove(10);
                 string[] matches = buf.Split('.');
                 return matches[0] + matches[1] + matches[2];
             }
@@ -884,8 +884,7 @@ namespace Talnovio.WC.Reports._DFExportToDbf
         /// <returns>строка или значение по умолчанию, если строка пустая</returns>
         private string getValue(string val, string defVal)
         {
-            string value = (!string.IsNullOrEmpty(val)) ? val : defVal;
-            return value;
+            return (!string.IsNullOrEmpty(val)) ? val : defVal;
         }
 
 
