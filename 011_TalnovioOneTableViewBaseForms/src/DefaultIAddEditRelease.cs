@@ -221,7 +221,7 @@ namespace Talnovio.OneTableViewBaseForms
 			{
 				DateTextBox.DateTextBox dateTextBoxControl = (DateTextBox.DateTextBox)control;
 				dateTextBoxControl.TabStop = true;
-				dateTextBoxControl.TabIndex = (int)inputFieldInfo.tabIndex;
+				dateTextBoxControl.TabIndex = inputFieldInfo.tabIndex;
 			}
 			public override void setKeyEventHandler(ref Control component, IAddEdit defIAddEditReleaseParam)
 			{
@@ -251,7 +251,7 @@ namespace Talnovio.OneTableViewBaseForms
 			{
 				TextBoxWithButton.TextBoxWithButton textBoxWithButtonControl = (TextBoxWithButton.TextBoxWithButton)control;
 				textBoxWithButtonControl.TabStop = true;
-				textBoxWithButtonControl.TabIndex = (int)inputFieldInfo.tabIndex;
+				textBoxWithButtonControl.TabIndex = inputFieldInfo.tabIndex;
 			}
 			public override void setKeyEventHandler(ref Control component, IAddEdit defIAddEditReleaseParam)
 			{

@@ -980,7 +980,7 @@ namespace Talnovio.OneTableViewBaseForms
                 return false;
 
 
-            DateTime t = (DateTime)autorisationSystem.getCurProgDate();
+            DateTime t = autorisationSystem.getCurProgDate();
 
             int progYear = t.Year;
 

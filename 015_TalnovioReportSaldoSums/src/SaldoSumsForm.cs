@@ -40,7 +40,7 @@ namespace Talnovio.Report.SaldoSums {
             if (param.reportName == REPORTNAME) {
                 FilterModel filterModel = null;
                 filterModel = new ReportSaldoSumsFilterModel();
-                return new SaldoSumsForm(filterModel, (ManagerCoordinationSystem)param.managerCoordination, (AutorisationSystem)param.autorisationSys);
+                return new SaldoSumsForm(filterModel, (ManagerCoordinationSystem)param.managerCoordination, param.autorisationSys);
             } else
                 return null;
         }
@@ -109,7 +109,7 @@ namespace Talnovio.Report.SaldoSums {
 
             // This initial report is replaced in doReportWork, which always picks its own
             // template.
-            report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "bankcashdocdep.rst",
+            report = new ReportSaldoSums(currentConnectionSystem(), filterModel, "bankcashdocdep.rst",
                 this.reportManager, "REPDS", reportDataSet, this);
         }
 
@@ -141,13 +141,13 @@ namespace Talnovio.Report.SaldoSums {
             this.bindingComponentToFilterModel();
             switch (repTypeInfo) {
                 case "0":
-                    report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "sldsumsex.rst",
+                    report = new ReportSaldoSums(currentConnectionSystem(), filterModel, "sldsumsex.rst",
                         this.reportManager, "REPDS", reportDataSet, this);
                     report.setFilter(filterModel);
                     report.createAndShowReport();
                     break;
                 case "1":
-                    report = new ReportSaldoSums((ManagerConnectionSystem)currentConnectionSystem(), filterModel, "sldsums.rst",
+                    report = new ReportSaldoSums(currentConnectionSystem(), filterModel, "sldsums.rst",
                         this.reportManager, "REPDS", reportDataSet, this);
                     report.setFilter(filterModel);
                     report.createAndShowReport();

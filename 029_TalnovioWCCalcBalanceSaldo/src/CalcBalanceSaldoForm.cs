@@ -84,7 +84,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
 
             dm = getDataModelWithFilterModelForTable("CURDATEBALANCE", ref fm);
 
-            var ds = (DataSet)dm.getDataSource();
+            var ds = dm.getDataSource();
 
             DataRow curRow;
             DataRow[] drows = ds.Tables["CURDATEBALANCE"].Select();
@@ -233,7 +233,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
         }
 
@@ -422,7 +422,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
 
             return res;
@@ -501,7 +501,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
 
             return res;
@@ -591,7 +591,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
 
             return res;
@@ -684,7 +684,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
 
             return res;
@@ -786,7 +786,7 @@ namespace Talnovio.WC.CalcBalanceSaldo
             finally
             {
                 fcon.Close();
-                FbConnection.ClearPool((FbConnection)fcon);
+                FbConnection.ClearPool(fcon);
             }
 
             return res;

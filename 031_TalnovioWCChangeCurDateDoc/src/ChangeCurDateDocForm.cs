@@ -58,7 +58,7 @@ namespace Talnovio.WC.ChangeCurDateDoc
 
             ArrayList aList = new ArrayList();
             FbConnection myConnection = new FbConnection();
-            myConnection = (FbConnection)managerCoordination.getManagerConnectionSystem().getNewConnection(ref aList);
+            myConnection = managerCoordination.getManagerConnectionSystem().getNewConnection(ref aList);
 
             string BCurDateDoc;
             string ECurDateDoc;
@@ -221,7 +221,7 @@ namespace Talnovio.WC.ChangeCurDateDoc
 
             ArrayList aList = new ArrayList();
             FbConnection myConnection = new FbConnection();
-            myConnection = (FbConnection)managerCoordination.getManagerConnectionSystem().getNewConnection(ref aList);
+            myConnection = managerCoordination.getManagerConnectionSystem().getNewConnection(ref aList);
 
             StringBuilder curUpdateSql = this.createSqlTextForUpdateCurDateDoc();
 
