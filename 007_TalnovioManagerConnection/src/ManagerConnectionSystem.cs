@@ -168,8 +168,7 @@ namespace Talnovio.ManagerConnection
             int status = 0;
             // The connection returned here may be null if opening failed, and the error list is
             // discarded. The caller's status flag is not checked either.
-            string temp = AutorisationSystem.getIdUserFromConnection(getNewOpenConnection(ref errors), userName, password, ref status);
-            return temp;
+            return AutorisationSystem.getIdUserFromConnection(getNewOpenConnection(ref errors), userName, password, ref status);
         }
 
         #region статичные функции
