@@ -69,15 +69,15 @@ namespace Talnovio.ManagerConnection
             // int.Parse throws if sqlDialect is null or not numeric, and this happens before any
             // connection is attempted.
             builder.Dialect = int.Parse(sqlDialect);
-            int p = 3050;
+            int portNumber = 3050;
             // A port that is null, empty or not numeric falls back to 3050; for example, "3051"
             // gives 3051 and "abc" gives 3050.
-            bool isPortNumber = int.TryParse(port, out p);
+            bool isPortNumber = int.TryParse(port, out portNumber);
             if (!isPortNumber)
             {
-                p = 3050;
+                portNumber = 3050;
             }
-            builder.Port = p;
+            builder.Port = portNumber;
             // An empty or null coding falls back to WIN1251.
             if (!String.IsNullOrEmpty(coding))
                 builder.Charset = coding;
