@@ -57,9 +57,9 @@ namespace Talnovio.SqlFieldsInfoArray
             // created.
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm ofrf = new DefaultFilterForm(dm, dgv, mcs);
+            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
 
-            return ofrf;
+            return filterForm;
         }
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
@@ -73,9 +73,9 @@ namespace Talnovio.SqlFieldsInfoArray
 
         protected override Form createAddEditForm(DataModel dm, int numRow)
         {
-            IforMasterDetailTableViewAddEditBaseForm buf =
+            IforMasterDetailTableViewAddEditBaseForm form =
                 createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-            return (Form)buf;
+            return (Form)form;
         }
 
     }
