@@ -54,15 +54,15 @@ namespace Talnovio.WC.Advancedoc {
         }
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable) {
-            IforMasterDetailTableViewAddEditBaseForm a = new AdvancedocAddEditForm(dataModel, numRow, this.managerCoordinationSystem, idMasterTable, false);
-            return a;
+            IforMasterDetailTableViewAddEditBaseForm form = new AdvancedocAddEditForm(dataModel, numRow, this.managerCoordinationSystem, idMasterTable, false);
+            return form;
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow) {
             // The row's id field value is passed as the master id, so the edit form loads the
             // detail lines of that report.
-            IforMasterDetailTableViewAddEditBaseForm a = this.createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-            return (Form)a;
+            IforMasterDetailTableViewAddEditBaseForm form = this.createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
+            return (Form)form;
         }
 
         protected override void Dispose(bool disposing) {
