@@ -109,8 +109,8 @@ namespace Talnovio.WC.Balancedoc
  {
      // Lines are edited in BalancedocDetailAddEditForm, which is given the model it is passed, not
      // the header.
-     forOneTableAddEditBaseForm fo = new BalancedocDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
-     return fo;
+     forOneTableAddEditBaseForm form = new BalancedocDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
+     return form;
  }
 
     // модель данных для параметров

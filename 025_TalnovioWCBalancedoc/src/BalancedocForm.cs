@@ -79,8 +79,8 @@ namespace Talnovio.WC.Balancedoc
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm fo = new BalancedocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return fo;
+            IforMasterDetailTableViewAddEditBaseForm form = new BalancedocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
+            return form;
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace Talnovio.WC.Balancedoc
         /// </summary>
         protected override Form createAddEditForm(DataModel dm, int numRow)
         {
-            IforMasterDetailTableViewAddEditBaseForm fo = createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-            return (Form)fo;
+            IforMasterDetailTableViewAddEditBaseForm form = createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
+            return (Form)form;
         }
   //-------------
         protected override void Dispose(bool disposing)
