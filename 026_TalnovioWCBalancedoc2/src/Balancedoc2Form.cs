@@ -103,12 +103,12 @@ namespace Talnovio.WC.Balancedoc2
             // case-sensitive.
             if (param.nameTable == (Balancedoc2Form.BALANCEDOC2))
             {
-                SqlTxts temp = new Balancedoc2SqlTxts(param.manCoordSys.getManagerConnectionSystem(), param.nameTable);
+                SqlTxts sqlTxts = new Balancedoc2SqlTxts(param.manCoordSys.getManagerConnectionSystem(), param.nameTable);
                 //создание модели данных
                 DataModel dm = null;
 
                 // The list model uses the connection passed in param, not a new one.
-                dm = new DataModel(param.nameTable, temp, param.connection, ref param.autorisationSys);
+                dm = new DataModel(param.nameTable, sqlTxts, param.connection, ref param.autorisationSys);
                 return new Balancedoc2Form(dm, param.formStates, param.manCoordSys);
             }
             else
@@ -133,9 +133,9 @@ namespace Talnovio.WC.Balancedoc2
         {
             // The master id is read from the row's id column, so the edit form loads only that
             // document's detail lines and uses it when posting.
-            IforMasterDetailTableViewAddEditBaseForm temp_form 
+            IforMasterDetailTableViewAddEditBaseForm form 
                 = this.createAddForm(dm, numRow, dm.getRow(numRow)[dm.TableIdFieldName].ToString());
-            return (Form)temp_form;
+            return (Form)form;
         }                
     }
 }
