@@ -155,17 +155,17 @@ namespace Talnovio.OneTableViewBaseForms
         /// </summary>
         private string getSqlOpFromCBoxItems()
         {
-            string s = null;
-            if (sqlOpCBox.Text.ToUpper() == "равно".ToUpper()) s = "=";
-            else if (sqlOpCBox.Text.ToUpper() == "не равно".ToUpper()) s = "<>";
-            else if (sqlOpCBox.Text.ToUpper() == "больше".ToUpper()) s = ">";
-            else if (sqlOpCBox.Text.ToUpper() == "меньше".ToUpper()) s = "<";
-            else if (sqlOpCBox.Text.ToUpper() == "больше или равно".ToUpper()) s = ">=";
-            else if (sqlOpCBox.Text.ToUpper() == "меньше или равно".ToUpper()) s = "<=";
-            else if (sqlOpCBox.Text.ToUpper() == "содержит".ToUpper()) s = "LIKE";
-            else if (sqlOpCBox.Text.ToUpper() == "пусто".ToUpper()) s = "IS NULL";
-            else if (sqlOpCBox.Text.ToUpper() == "не пусто".ToUpper()) s = "IS NOT NULL";
-            return s;
+            string sqlOp = null;
+            if (sqlOpCBox.Text.ToUpper() == "равно".ToUpper()) sqlOp = "=";
+            else if (sqlOpCBox.Text.ToUpper() == "не равно".ToUpper()) sqlOp = "<>";
+            else if (sqlOpCBox.Text.ToUpper() == "больше".ToUpper()) sqlOp = ">";
+            else if (sqlOpCBox.Text.ToUpper() == "меньше".ToUpper()) sqlOp = "<";
+            else if (sqlOpCBox.Text.ToUpper() == "больше или равно".ToUpper()) sqlOp = ">=";
+            else if (sqlOpCBox.Text.ToUpper() == "меньше или равно".ToUpper()) sqlOp = "<=";
+            else if (sqlOpCBox.Text.ToUpper() == "содержит".ToUpper()) sqlOp = "LIKE";
+            else if (sqlOpCBox.Text.ToUpper() == "пусто".ToUpper()) sqlOp = "IS NULL";
+            else if (sqlOpCBox.Text.ToUpper() == "не пусто".ToUpper()) sqlOp = "IS NOT NULL";
+            return sqlOp;
         }
 
         /// <summary>
@@ -239,11 +239,11 @@ namespace Talnovio.OneTableViewBaseForms
         /// </summary>
         private bool isOperationForColumnTypeApply(string typeName, SqlOperations sqlOperations)
         {
-            bool p = true;
+            bool isApplicable = true;
             if (sqlOperations == SqlOperations.LIKE)
                 if (typeName.ToUpper() != "VARCHAR" || typeName.ToUpper() != "VARCHAR")
-                    p = false;
-            return p;
+                    isApplicable = false;
+            return isApplicable;
         }
 
         private void cancelBtn_Click(object sender, EventArgs e)
