@@ -92,7 +92,7 @@ namespace Talnovio.OneTableViewBaseForms
         /// </summary>
         private static bool findInDbGrid(DataGridView DbGrid, ref int numRow, DataRow rval)
         {
-            int d = 0;
+            int rowIndex = 0;
             foreach (DataGridViewRow row in DbGrid.Rows)
             {
                 bool find = true;
@@ -110,10 +110,10 @@ namespace Talnovio.OneTableViewBaseForms
                 }//foreach
                 if (find)
                 {
-                    numRow = d;
+                    numRow = rowIndex;
                     return true;
                 }
-                d++;
+                rowIndex++;
             }//foreach
             return false;
         }
