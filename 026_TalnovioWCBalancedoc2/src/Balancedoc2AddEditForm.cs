@@ -38,22 +38,22 @@ namespace Talnovio.WC.Balancedoc2
         //иначе надо переделывать форму добавления редактирования ЭлементовДокумента
         protected override bool canEditActionExecute()
         {
-            bool b = this.isCanEdit;
+            bool canEdit = this.isCanEdit;
             
             // Detail lines can be edited only while the base form allows it and the document is
             // not posted. This keeps the lines of a posted document in step with its BALANCE rows.
-            return base.canEditActionExecute() && b;
+            return base.canEditActionExecute() && canEdit;
         }
                
         //так же переоределяю, чтобы добавление не было доступно, 
         //если документ проведен.
        protected override bool canInsertActionExecute()
         {
-            bool b = this.isCanEdit;
+            bool canEdit = this.isCanEdit;
 
             // Detail lines can be added only while the document is not posted, for the same reason
             // as editing.
-            return base.canInsertActionExecute()&&b;
+            return base.canInsertActionExecute()&&canEdit;
         }
 
         #region IContainer
