@@ -991,65 +991,65 @@ namespace Talnovio.WageCalculator
                     { idx = i; break; }
                 }
                 //--------
-                double s = double.Parse(dr["SUM"].ToString());
+                double dohod = double.Parse(dr["SUM"].ToString());
                 // The base is income from this calculation plus income already in the accrual
                 // journal (journalnak) for the same month, so a month paid in parts is taxed on
                 // its whole income.
-                s += getDohodInNak(DateTime.Parse(dr["DATER"].ToString()), nalog);
-                double a = 0.0;
+                dohod += getDohodInNak(DateTime.Parse(dr["DATER"].ToString()), nalog);
+                double heldTax = 0.0;
                 ArrayList gmas = new ArrayList();
                 if ((nalog != 6) && (nalog != 8)) {
                     // Tax already withheld for the month is subtracted after computing, so only
                     // the remainder is charged. Example: tax on the whole month is 30 and 12 was
                     // already held, so 18 is stored. Alimony and its base skip this step.
-                    a += getSumForCodesnuInNak(DateTime.Parse(dr["DATER"].ToString()), codeSNU, -1);               
+                    heldTax += getSumForCodesnuInNak(DateTime.Parse(dr["DATER"].ToString()), codeSNU, -1);               
                     }
                 else { gmas = new ArrayList(); }
                 // Income tax and alimony work on the uncapped income. The other contributions are
                 // capped at getMaxSizeDohodForCh.
                 if ((nalog != 5) && (nalog != 6) && (nalog != 8)) 
                 {
-                    if (s > getMaxSizeDohodForCh(DateTime.Parse(dr["DATER"].ToString())))
-                    { s = getMaxSizeDohodForCh(DateTime.Parse(dr["DATER"].ToString())); }
+                    if (dohod > getMaxSizeDohodForCh(DateTime.Parse(dr["DATER"].ToString())))
+                    { dohod = getMaxSizeDohodForCh(DateTime.Parse(dr["DATER"].ToString())); }
                 }
                 switch (nalog)
                 {
                     case 1:
-                        tax = calcOutworkTax(s);
+                        tax = calcOutworkTax(dohod);
                         break;
                     case 2:
-                        tax = calcSocialTax(s, DateTime.Parse(dr["DATER"].ToString()));
+                        tax = calcSocialTax(dohod, DateTime.Parse(dr["DATER"].ToString()));
                         tax = Math.Round(tax,2);
                         break;
                     case 3:
-                        tax = calcPensionOneFiveTax(s);
+                        tax = calcPensionOneFiveTax(dohod);
                         tax =Math.Round(tax,2);
                         break;
                     case 4:
-                        tax = calcPensionOneTwoTax(s, DateTime.Parse(dr["DATER"].ToString()));
+                        tax = calcPensionOneTwoTax(dohod, DateTime.Parse(dr["DATER"].ToString()));
                         tax = Math.Round(tax,2);
                         break;
 
                     case 5:
-                        tax = calcPnTax(s, (ResumCalcTaxForMonth)taxs[idx]);
+                        tax = calcPnTax(dohod, (ResumCalcTaxForMonth)taxs[idx]);
                         tax = Math.Round(tax,2);
                         break;
                     case 6:
                         gmas = calcAlimentiTax((ResumCalcTaxForMonth)taxs[idx]);
                         break;
                     case 7:
-                        tax = calcProfTax(s);
+                        tax = calcProfTax(dohod);
                         tax = Math.Round(tax,2);
                         break;
                     case 8:                        
                         // Code 8 stores the income itself, rounded, as the alimony base rather
                         // than a tax.
-                        tax = s;
+                        tax = dohod;
                         tax = Math.Round(tax,2);
                         break;
                 }
                 if ((nalog != 6) && (nalog != 8))
-                { tax -= a; }
+                { tax -= heldTax; }
                 if (idx != -1)
                 {
                     switch (nalog)
