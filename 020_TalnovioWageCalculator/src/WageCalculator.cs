@@ -1298,8 +1298,8 @@ namespace Talnovio.WageCalculator
         /// </summary>
         private double getMaxSizeDohodForSocialPilga(DateTime dater)
         {
-            double c = getLifeMin(DateTime.Parse("01.01." + dater.Year.ToString()));
-            double r = c * 1.4;
+            double lifeMin = getLifeMin(DateTime.Parse("01.01." + dater.Year.ToString()));
+            double r = lifeMin * 1.4;
             double dohod = Math.Round((Math.Round((r / 100), 1) * 100),2);
             return dohod;
         
