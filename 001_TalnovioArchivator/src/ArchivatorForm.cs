@@ -90,9 +90,9 @@ namespace Talnovio.Archivator
             MainWindowManagerSystem mswms = new MainWindowManagerSystem();
             // FilePath must be set before LoadReport below, which reads the template from this
             // path instead of the designer path.
-            string ss = mswms.getPathForReports() + "\\ARCHIVATOR.rst";
+            string reportPath = mswms.getPathForReports() + "\\ARCHIVATOR.rst";
             //подключаем файл шаблона отчета
-            fileReportSlot1.FilePath = ss;
+            fileReportSlot1.FilePath = reportPath;
 
             Document doc = reportManager.Reports[0].LoadReport();
             reportManager.Reports[0].Document = doc;
