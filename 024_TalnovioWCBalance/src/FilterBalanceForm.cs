@@ -85,9 +85,8 @@ namespace Talnovio.WC.Balance
             // AddMonths clamps the day, so from 31 May the start becomes the last day of February.
             // Both bounds are kept as short date text in the current culture.
             DateTime dtm3 = dt.AddMonths(-3);
-            DateTime dtp1 = dt;
             dtxtBegPeriod.TextValue = dtm3.ToShortDateString();
-            dtxtEndPeriod.TextValue = dtp1.ToShortDateString();
+            dtxtEndPeriod.TextValue = dt.ToShortDateString();
         }
 
         /// <summary>
