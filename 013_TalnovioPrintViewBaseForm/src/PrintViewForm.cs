@@ -269,10 +269,10 @@ namespace Talnovio.PrintViewBaseForm
             // The data set must be filled before the report is prepared, because the report reads
             // "REPDS".
             createDataSet(ref reportDataSet);   //вызываем создание хлама для печати
-            DataGridView wgdbrgd = getCurWorkingDbGrid();
+            DataGridView workingDbGrid = getCurWorkingDbGrid();
             //отчет по умолчанию для таблицы
             DefaultPrintReport dpr = new DefaultPrintReport("FORMP50.rst", reportManager, "REPDS", reportDataSet,
-                this, wgdbrgd.Columns, dataModel, dataModel.TableName);
+                this, workingDbGrid.Columns, dataModel, dataModel.TableName);
             dpr.prepareToRender();
 
             dpr.createAndShowReport();
