@@ -233,11 +233,11 @@ namespace Talnovio.WC.Balancedoc2
                     {
                         while (reader.Read())
                         {
-                            HO_Det rethho = new HO_Det();
-                            int.TryParse(reader["ID_HO"].ToString(), out rethho.id_ho);
-                            int.TryParse(reader["NHOSOPERATIONSDET"].ToString(), out rethho.nho);
-                            int.TryParse( reader["CODE_HO"].ToString(), out rethho.code);
-                            ret.Add(rethho);
+                            HO_Det hoDet = new HO_Det();
+                            int.TryParse(reader["ID_HO"].ToString(), out hoDet.id_ho);
+                            int.TryParse(reader["NHOSOPERATIONSDET"].ToString(), out hoDet.nho);
+                            int.TryParse( reader["CODE_HO"].ToString(), out hoDet.code);
+                            ret.Add(hoDet);
                         }
                     }
                 }
