@@ -69,15 +69,15 @@ namespace Talnovio.ManagerConnection
             // int.Parse throws if sqlDialect is null or not numeric, and this happens before any
             // connection is attempted.
             builder.Dialect = int.Parse(sqlDialect);
-            int p = 3050;
+            int portNumber = 3050;
             // A port that is null, empty or not numeric falls back to 3050; for example, "3051"
             // gives 3051 and "abc" gives 3050.
-            bool isPortNumber = int.TryParse(port, out p);
+            bool isPortNumber = int.TryParse(port, out portNumber);
             if (!isPortNumber)
             {
-                p = 3050;
+                portNumber = 3050;
             }
-            builder.Port = p;
+            builder.Port = portNumber;
             // An empty or null coding falls back to WIN1251.
             if (!String.IsNullOrEmpty(coding))
                 builder.Charset = coding;
@@ -168,8 +168,7 @@ namespace Talnovio.ManagerConnection
             int status = 0;
             // The connection returned here may be null if opening failed, and the error list is
             // discarded. The caller's status flag is not checked either.
-            string temp = AutorisationSystem.getIdUserFromConnection(getNewOpenConnection(ref errors), userName, password, ref status);
-            return temp;
+            return AutorisationSystem.getIdUserFromConnection(getNewOpenConnection(ref errors), userName, password, ref status);
         }
 
         #region статичные функции
