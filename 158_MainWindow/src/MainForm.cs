@@ -1735,7 +1735,7 @@ namespace MainWindow
 				{
 					
 					args.EventsSoFar = 1;
-					pb.ShowProgress((object)Thread.CurrentThread, args);
+					pb.ShowProgress(Thread.CurrentThread, args);
 
 					MessageBox.Show("Копія БД створена в архівному файлі: " + pathToZipFile + " . Файл завантажено до спеціалістів технічної підтримки",
 									"Створення копії програми",
@@ -1745,7 +1745,7 @@ namespace MainWindow
 				{
 					
 					args.EventsSoFar = 1;
-					pb.ShowProgress((object)Thread.CurrentThread, args);
+					pb.ShowProgress(Thread.CurrentThread, args);
 
 					MessageBox.Show("Копію БД створена. Архфіний файл до спеціалістів технічної підтримки не завантажено. Зверніться за технічної домогою до спеціаліста по обслуговуванню програми.",
 									"Увага!",
@@ -1756,7 +1756,7 @@ namespace MainWindow
 			{
 				
 				args.EventsSoFar = 1;
-				pb.ShowProgress((object)Thread.CurrentThread, args);
+				pb.ShowProgress(Thread.CurrentThread, args);
 
 				MessageBox.Show("Копію БД не створена. Зверніться за технічної домогою до спеціаліста по обслуговуванню програми.",
 									"Увага!",
