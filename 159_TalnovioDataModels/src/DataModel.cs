@@ -1570,8 +1570,7 @@ namespace Talnovio.DataModels
         ///returns index on a row within a DataSet
         public int findRow(DataRow row)
         {
-            int index = dataSet.Tables[this.TableName].Rows.IndexOf(row);
-            return index;
+            return dataSet.Tables[this.TableName].Rows.IndexOf(row);
         }
 
         protected String getNewIdValue()

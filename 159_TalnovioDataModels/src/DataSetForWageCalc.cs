@@ -2175,8 +2175,7 @@ namespace Talnovio.DataModels
             param0.value = date.AddMonths(1).ToShortDateString();
             listParams.Add(param);
             listParams.Add(param0);
-            bool result = clearTableInDataBaseFromConstrait(listParams, "SALDO");
-            return result;
+            return clearTableInDataBaseFromConstrait(listParams, "SALDO");
         }
 
         public void storeTableToDB(ref DataSet sourseDataSet, string storedTableName)
@@ -2193,22 +2192,19 @@ namespace Talnovio.DataModels
 
         public bool clearJournalcalcForSotrudnikInDataBase(string id_sotrudnik)
         {
-            bool result = clearTableInDataBaseForSotrudnikId(id_sotrudnik, "JOURNALCALCZP");
-            return result;
+            return clearTableInDataBaseForSotrudnikId(id_sotrudnik, "JOURNALCALCZP");
         }
 
         public bool clearTableInDataBaseForSotrudnikId(string id_sotrudnik, string tableName)
         {
             DataModel dmJournalcalc = openSelectFunctions.getEmptyDataModelForTable(tableName);
-            bool result = dmJournalcalc.clearTableWithSipmleConstrain("ID_SOTRUDNIK", id_sotrudnik);
-            return result;
+            return dmJournalcalc.clearTableWithSipmleConstrain("ID_SOTRUDNIK", id_sotrudnik);
         }
 
         public bool clearTableInDataBaseFromConstrait(List<ParamsForConstrain> param, string tableName)
         {
             DataModel dmJournalcalc = openSelectFunctions.getEmptyDataModelForTable(tableName);
-            bool result = dmJournalcalc.clearTableWithConstrain(param);
-            return result;
+            return dmJournalcalc.clearTableWithConstrain(param);
         }
 
         public void clearTableInDataSetForWageCalc(string tableName)

@@ -103,8 +103,7 @@ namespace Talnovio.DataModels
         {
             //В случае отсуствия условий может привести к результирующему запросу не ограниченному условиями. 
             //Для таких случаев этот флаг сбрасывается.
-            bool res = (newRow.Count > 0) ;
-            return res;
+            return (newRow.Count > 0) ;
         }
 
         /// <summary>

@@ -756,8 +756,7 @@ namespace Talnovio.DataModels
         public bool calculateThisDayFromVidNachWithPunctualdate(DateTime begDate, DateTime endDate, DateTime numDay)
         {
             // Both ends are inclusive, so a charge ending on a given day still counts that day.
-            bool isCalculate = (numDay >= begDate && numDay <= endDate);
-            return isCalculate;
+            return (numDay >= begDate && numDay <= endDate);
         }
         /// <summary>
         /// Always "1", so callers treat every amount as one spread over days.
@@ -771,8 +770,7 @@ namespace Talnovio.DataModels
         /// </summary>
         public string getTypePunctualDate(DataRow curRowConstantch)
         {
-            string punctualDate = "1";
-            return punctualDate;
+            return "1";
         }
     }
 }

@@ -248,8 +248,7 @@ namespace Talnovio.Updater.UpdateInspector
 
         private string GetNameDirectoryTimeForCopyProgram()
         {
-            string nameDirectory = "___" + DateTime.Now.ToShortDateString().Replace('.', '_').Replace('/', '_') + "___" + DateTime.Now.ToShortTimeString().Replace(':', '_').Replace(' ', '_');
-            return nameDirectory;
+            return "___" + DateTime.Now.ToShortDateString().Replace('.', '_').Replace('/', '_') + "___" + DateTime.Now.ToShortTimeString().Replace(':', '_').Replace(' ', '_');
         }
 
         private string GetNameDirectoryTimeForCopyProgram(string curversionProgram, bool withOkpoOrg = false)
