@@ -1772,17 +1772,17 @@ namespace MainWindow
         private void changeCalcEsvBtn_Click(object sender, EventArgs e)
         {
             string ISCALCESV2015AFTER2016 = getOptionValue(@"ISCALCESV2015AFTER2016");
-            int val = 0;
+            int dialogCode = 0;
 
             if (ISCALCESV2015AFTER2016  == "NO")
             {
-                val = 2;
+                dialogCode = 2;
             }
             else if (ISCALCESV2015AFTER2016 == "YES")
             {
-                val = 1;
+                dialogCode = 1;
             }
-            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(val );
+            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(dialogCode );
 
             if (fCES.ShowDialog(this) == DialogResult.Yes)//calc with old calc esv
             {
@@ -1805,17 +1805,17 @@ namespace MainWindow
         private void changeCalcEsvBtnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string ISCALCESV2015AFTER2016 = getOptionValue(@"ISCALCESV2015AFTER2016");
-            int val = 0;
+            int dialogCode = 0;
 
             if (ISCALCESV2015AFTER2016 == "NO")
             {
-                val = 2;
+                dialogCode = 2;
             }
             else if (ISCALCESV2015AFTER2016 == "YES")
             {
-                val = 1;
+                dialogCode = 1;
             }
-            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(val ) ;
+            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(dialogCode ) ;
 
             if (fCES.ShowDialog(this) == DialogResult.Yes)//calc with old calc esv
             {
