@@ -153,12 +153,12 @@ namespace MainWindow
             // The key column must be named ID_ plus the table name, e.g. STAFF gives select
             // max(ID_STAFF) from STAFF.
             DataModel.configReaderForScalar(conn, "select max(ID_" + tablename + ") from  " + tablename, ref pv, out result);
-                int ir = 0;
-                // If the result is not an int (empty table, null or too large), ir stays 0 and the
+                int nextGenValue = 0;
+                // If the result is not an int (empty table, null or too large), nextGenValue stays 0 and the
                 // value becomes 1. A max of 41 gives "42".
-                int.TryParse(result, out ir);
-                ir++;
-                result = ir.ToString();
+                int.TryParse(result, out nextGenValue);
+                nextGenValue++;
+                result = nextGenValue.ToString();
             return result;
         }
 
