@@ -260,7 +260,7 @@ namespace Talnovio.DataModels
             System.Text.StringBuilder result = new System.Text.StringBuilder();
             // filterModel must be non-null here; the constructors set it through
             // getCurrentFilterModel.
-            string tmp = filterModel.getExpressionForQuery();
+            string filterExpression = filterModel.getExpressionForQuery();
             if (isSelectWitoutId)
             {
                 result.Append(selectTxt + " ");
@@ -269,11 +269,11 @@ namespace Talnovio.DataModels
                     result.Append(" where " + whereExpressionForSelectTxt);
                     if (filterModel.canUseFilter())
                     {
-                        if (tmp.Length > 0)
+                        if (filterExpression.Length > 0)
                         {
                             // Filter text is wrapped in brackets so an OR inside it cannot widen
                             // the stored base condition.
-                            result.Append(" and("+tmp+")");
+                            result.Append(" and("+filterExpression+")");
                         }
                     }
                 }
@@ -281,9 +281,9 @@ namespace Talnovio.DataModels
                 {
                     if (filterModel.canUseFilter())
                     {
-                        if (tmp.Length > 0)
+                        if (filterExpression.Length > 0)
                         {
-                            result.Append(" where " + tmp);
+                            result.Append(" where " + filterExpression);
                         }
                     }
                 }
@@ -300,9 +300,9 @@ namespace Talnovio.DataModels
                     result.Append(" where " + whereExpressionForSelectTxtWithId);
                     if (filterModel.canUseFilter())
                     {
-                        if (tmp.Length > 0)
+                        if (filterExpression.Length > 0)
                         {
-                            result.Append(" and(" + tmp + ")");
+                            result.Append(" and(" + filterExpression + ")");
                         }
                     }
                 }
@@ -310,9 +310,9 @@ namespace Talnovio.DataModels
                 {
                     if (filterModel.canUseFilter())
                     {
-                        if (tmp.Length > 0)
+                        if (filterExpression.Length > 0)
                         {
-                            result.Append(" where " + tmp);
+                            result.Append(" where " + filterExpression);
                         }
                     }
                 }
@@ -392,15 +392,15 @@ namespace Talnovio.DataModels
             string result1;
             // Upper-cased only for searching; indexes match result because ToUpper keeps the
             // length for these texts.
-            string tmp = result.ToString().ToUpper();
+            string upperSql = result.ToString().ToUpper();
             string orderBy = "ORDER BY";
             string wherePart = "WHERE";
-            if (tmp.Contains(orderBy))
+            if (upperSql.Contains(orderBy))
             {
-                int indexOrderBy = tmp.IndexOf(orderBy);
+                int indexOrderBy = upperSql.IndexOf(orderBy);
                 // Searches for WHERE only after ORDER BY, so a WHERE earlier in the statement is
                 // not moved.
-                int indexWherePart = tmp.IndexOf(wherePart, indexOrderBy);
+                int indexWherePart = upperSql.IndexOf(wherePart, indexOrderBy);
                 if (indexOrderBy > 0 && indexWherePart > 0)
                 {
                     // The array holds exactly the copied order part.
