@@ -253,8 +253,8 @@ namespace Talnovio.DataModels
         public static FbDbType getTypeFromString(string typeName)
         {
             // Case-insensitive; unknown names map to VarChar.
-            string tmp = typeName.ToUpper();
-            switch (tmp)
+            string upperTypeName = typeName.ToUpper();
+            switch (upperTypeName)
             {
                 case "INTEGER":
                     return FbDbType.Integer;
