@@ -39,16 +39,16 @@ namespace Talnovio.DataModels
             foreach (DataRow row in taxsCalced)
             {
                 DataRow rowTax = row;
-                bool flag = true;
+                bool isNewRemittee = true;
                 foreach (string id_remitteeStr in massRemitteeFromTax)
                 {
                     string id_remit = id_remitteeStr;
                     if (rowTax["ID_REMITTEE"].ToString() == id_remit)
                     {
-                        flag = false;
+                        isNewRemittee = false;
                     }
                 }
-                if (flag)
+                if (isNewRemittee)
                 {
                     massRemitteeFromTax.Add(rowTax["ID_REMITTEE"].ToString());
                 }
@@ -505,17 +505,17 @@ namespace Talnovio.DataModels
         {
             // Linear search by exact string key; an empty source id is its own key. The matching
             // entry is updated in place, and a new entry is appended only when there is no match.
-            bool flag = true;
+            bool isNewSource = true;
             foreach (DoubleSumForSource value in dohodFromSourceForPension)
             {
                 if (value.nameSource == id_source)
                 {
-                    flag = false;
+                    isNewSource = false;
                     value.sum = value.sum + sum;
                     break;
                 }
             }
-            if (flag)
+            if (isNewSource)
             {
                 DoubleSumForSource value = new DoubleSumForSource();
                 value.sum = sum;
