@@ -460,7 +460,7 @@ namespace Talnovio.DataModels
         /// </summary>
         public string getTypeCalcWTaxDateuForMonth(DateTime dateu)
         {
-            string str = "NO";
+            string optionValue = "NO";
             DataTable optionsprogTable = dataSetForWageCalc.getDataSetForWageCalc().Tables["OPTIONSPROG"];
 
             DataRow[] drs = optionsprogTable.Select("((BEGINDATE<='" + dateu +
@@ -468,10 +468,10 @@ namespace Talnovio.DataModels
 
             foreach (DataRow dr in drs)
             {
-                str = dr["VALUEOPTIONSPROG"].ToString();
+                optionValue = dr["VALUEOPTIONSPROG"].ToString();
           
             }
-            return str;
+            return optionValue;
         }
 
         /// <summary>
