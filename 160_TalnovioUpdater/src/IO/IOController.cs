@@ -67,11 +67,11 @@ namespace Talnovio.Updater.IO
 
             var direct = Directory.GetCurrentDirectory();
 
-            string[] str = direct.Split(new string[] { ProgrammPath }, StringSplitOptions.None);
+            string[] pathParts = direct.Split(new string[] { ProgrammPath }, StringSplitOptions.None);
 
-            if (str.Length > 1)
+            if (pathParts.Length > 1)
             {
-                result = str[0] + ProgrammPath + Slash;
+                result = pathParts[0] + ProgrammPath + Slash;
             }
             
             return result;
@@ -253,11 +253,11 @@ namespace Talnovio.Updater.IO
         private static void DeleteDirectory()
         {
             bool result = true;
-            string str = string.Empty;
+            string directoryPath = string.Empty;
                 try
                 {
-                    string[] directories = Directory.GetDirectories(str);
-                    string[] files = Directory.GetFiles(str);
+                    string[] directories = Directory.GetDirectories(directoryPath);
+                    string[] files = Directory.GetFiles(directoryPath);
                     foreach (string directory in directories)
                     {
                         Directory.Delete(directory, true);
