@@ -89,8 +89,8 @@ namespace Talnovio.DataModels
                     int isPrMonthZBrutto = 0;
                     double timenu = 0;
                     // найти вид с ним начислений
-                    string str2r = "";
-                    string str3r = "";
+                    string idSource = "";
+                    string idHosoperation = "";
                     // определяем вид НУ
                     string idncalcoperation = dr["ID_SOURCE"].ToString();//8byte
                     string idrcalcoperation = getValueFromFieldForSnu("ID_SNU", dr["ID_SNU"].ToString(), "ID_SOURCEFINANCE");
@@ -110,7 +110,7 @@ namespace Talnovio.DataModels
                     drsotrudnik = dtsotrudnik.Select("ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR);
 
 
-                    str2r = drsotrudnik[0]["ID_SOURCEFINANCE"].ToString();
+                    idSource = drsotrudnik[0]["ID_SOURCEFINANCE"].ToString();
 
 
 
@@ -308,8 +308,8 @@ namespace Talnovio.DataModels
                     int isPrMonthZBrutto = 0;
                     double timenu = 0;
                     // найти вид с ним начислений
-                    string str2r = "";
-                    string str3r = "";
+                    string idSource = "";
+                    string idHosoperation = "";
                     // определяем вид НУ
                     string idncalcoperation = dr["ID_SOURCE"].ToString();//8byte
                     string namencalcoperation = dr["NAMESOURCE"].ToString();
@@ -337,7 +337,7 @@ namespace Talnovio.DataModels
                         idgraphsotr = idgraphsotrnu;
                     }
 
-                    str2r = drsotrudnik[0]["ID_SOURCEFINANCE"].ToString();
+                    idSource = drsotrudnik[0]["ID_SOURCEFINANCE"].ToString();
 
                     DataRow[] drgraph;
                     // The schedule is looked up first by the schedule set on the accrual and, if
@@ -709,50 +709,50 @@ namespace Talnovio.DataModels
 
                     if ((!string.IsNullOrEmpty(idncalcoperation)) && (!string.IsNullOrEmpty(namencalcoperation)))
                     {
-                        str2r = idncalcoperation;
+                        idSource = idncalcoperation;
                     }
                     else
                         if ((!string.IsNullOrEmpty(idrcalcoperation)) && (!string.IsNullOrEmpty(namercalcoperation)))
                     {
-                        str2r = idrcalcoperation;
+                        idSource = idrcalcoperation;
                     }
                     else
-                        if (str2r.Length > 0)
+                        if (idSource.Length > 0)
                     {
-                        str2r = str2r;
+                        idSource = idSource;
                     }
 
 
-                    if (str2r.Length > 0)
-                        drworktabel["ID_SOURS"] = str2r;
+                    if (idSource.Length > 0)
+                        drworktabel["ID_SOURS"] = idSource;
 
                     // The default business operation comes from the chosen source and the group of
                     // the accrual type; a business operation set on the accrual row, and after
                     // that on the accrual type, takes precedence over it.
-                    str3r = dataSetForWageCalc.getFieldValueFromSourceForIdSource(str2r, dataSetForWageCalc.getTypeHosoperationFromTypeGroupCodesnu(dataSetForWageCalc.getGroupSnuFromIdGroupSnu(dr["ID_SNU"].ToString())));
+                    idHosoperation = dataSetForWageCalc.getFieldValueFromSourceForIdSource(idSource, dataSetForWageCalc.getTypeHosoperationFromTypeGroupCodesnu(dataSetForWageCalc.getGroupSnuFromIdGroupSnu(dr["ID_SNU"].ToString())));
 
 
                     if ((!string.IsNullOrEmpty(idtypecalcoperationR)) && (!string.IsNullOrEmpty(nametypecalcoperationR)))
                     {
-                        str3r = idtypecalcoperationR;
+                        idHosoperation = idtypecalcoperationR;
                     }
                     else
                         if ((!string.IsNullOrEmpty(idtypecalcoperationN)) && (!string.IsNullOrEmpty(nametypecalcoperationN)))
                     {
-                        str3r = idtypecalcoperationN;
+                        idHosoperation = idtypecalcoperationN;
                     }
                     else
-                        if (str3r.Length > 0)
+                        if (idHosoperation.Length > 0)
                     {
-                        str3r = str3r;
+                        idHosoperation = idHosoperation;
                     }
                     else
                     {
-                        str3r = "";
+                        idHosoperation = "";
                     }
 
-                    if (str3r.Length > 0)
-                        drworktabel["ID_HOZOPER"] = str3r;
+                    if (idHosoperation.Length > 0)
+                        drworktabel["ID_HOZOPER"] = idHosoperation;
 
 
                     worktabelsumcalc = MyFormatFunctions.roundForBuh(worktabelsumcalc, 2);
