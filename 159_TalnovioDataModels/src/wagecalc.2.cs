@@ -701,10 +701,10 @@ public partial class WageCalc
             foreach (DataRow qdr in drn)
             {
 
-                double sprr = 0;
-                double.TryParse(qdr["S"].ToString(), out sprr);
+                double rowSum = 0;
+                double.TryParse(qdr["S"].ToString(), out rowSum);
 
-                summa = summa + sprr;
+                summa = summa + rowSum;
 
                 // Days and hours are compared only for group type 1. For other groups they stay 0.
                 if (trg[0]["NTYPEGROUPSNU"].ToString() == "1")
@@ -734,10 +734,10 @@ public partial class WageCalc
 
             foreach (DataRow qdr in drn2)
             {
-                double sprr2 = 0;
-                double.TryParse(qdr["S"].ToString(), out sprr2);
+                double rowSum2 = 0;
+                double.TryParse(qdr["S"].ToString(), out rowSum2);
 
-                summa2 = summa2 + sprr2;
+                summa2 = summa2 + rowSum2;
 
                 if (trg[0]["NTYPEGROUPSNU"].ToString() == "1")
                 {
