@@ -232,13 +232,13 @@ namespace Talnovio.DataModels
             // Unknown codes map to VARCHAR, like the listed code "37".
             switch (code)
             {
-                case "8":
+                case MyTypes.INTEGERCODE:
                     return "INTEGER";
-                case "12":
+                case MyTypes.DATECODE:
                     return "DATE";
-                case "37":
+                case MyTypes.VARCHARCODE:
                     return "VARCHAR";
-                case "27":
+                case MyTypes.DOUBLECODE:
                     return "DOUBLE";
                 default:
                     return "VARCHAR";
