@@ -214,7 +214,7 @@ namespace Talnovio.DataModels
 
             // A new connection is opened for every call; the finally block closes it and clears
             // its pool whether or not the read succeeded.
-            connectSelect = (FbConnection)managerCoordSystem.getManagerConnectionSystem().getNewConnection(ref _listParams);
+            connectSelect = managerCoordSystem.getManagerConnectionSystem().getNewConnection(ref _listParams);
 
             string textSqlForExecute = createSqlTextForGetNTypeAlimTax().ToString();
 
