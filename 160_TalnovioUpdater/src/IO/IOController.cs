@@ -90,8 +90,7 @@ namespace Talnovio.Updater.IO
         ///</summary>
         public static List<string> GetFilesFromDirectory(string nameDirectory)
         {
-            var r = Directory.GetFiles(nameDirectory);
-            return new List<string>(r.ToList());
+            return new List<string>(Directory.GetFiles(nameDirectory).ToList());
 
         }
 
