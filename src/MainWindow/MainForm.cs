@@ -1735,7 +1735,7 @@ namespace MainWindow
 				{
 					
 					args.EventsSoFar = 1;
-					pb.ShowProgress((object)Thread.CurrentThread, args);
+					pb.ShowProgress(Thread.CurrentThread, args);
 
 					MessageBox.Show("Копія БД створена в архівному файлі: " + pathToZipFile + " . Файл завантажено до спеціалістів технічної підтримки",
 									"Створення копії програми",
@@ -1745,7 +1745,7 @@ namespace MainWindow
 				{
 					
 					args.EventsSoFar = 1;
-					pb.ShowProgress((object)Thread.CurrentThread, args);
+					pb.ShowProgress(Thread.CurrentThread, args);
 
 					MessageBox.Show("Копію БД створена. Архфіний файл до спеціалістів технічної підтримки не завантажено. Зверніться за технічної домогою до спеціаліста по обслуговуванню програми.",
 									"Увага!",
@@ -1756,7 +1756,7 @@ namespace MainWindow
 			{
 				
 				args.EventsSoFar = 1;
-				pb.ShowProgress((object)Thread.CurrentThread, args);
+				pb.ShowProgress(Thread.CurrentThread, args);
 
 				MessageBox.Show("Копію БД не створена. Зверніться за технічної домогою до спеціаліста по обслуговуванню програми.",
 									"Увага!",
@@ -1772,17 +1772,17 @@ namespace MainWindow
         private void changeCalcEsvBtn_Click(object sender, EventArgs e)
         {
             string ISCALCESV2015AFTER2016 = getOptionValue(@"ISCALCESV2015AFTER2016");
-            int val = 0;
+            int dialogCode = 0;
 
             if (ISCALCESV2015AFTER2016  == "NO")
             {
-                val = 2;
+                dialogCode = 2;
             }
             else if (ISCALCESV2015AFTER2016 == "YES")
             {
-                val = 1;
+                dialogCode = 1;
             }
-            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(val );
+            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(dialogCode );
 
             if (fCES.ShowDialog(this) == DialogResult.Yes)//calc with old calc esv
             {
@@ -1805,17 +1805,17 @@ namespace MainWindow
         private void changeCalcEsvBtnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string ISCALCESV2015AFTER2016 = getOptionValue(@"ISCALCESV2015AFTER2016");
-            int val = 0;
+            int dialogCode = 0;
 
             if (ISCALCESV2015AFTER2016 == "NO")
             {
-                val = 2;
+                dialogCode = 2;
             }
             else if (ISCALCESV2015AFTER2016 == "YES")
             {
-                val = 1;
+                dialogCode = 1;
             }
-            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(val ) ;
+            ChangeCalcEsvForm fCES = new ChangeCalcEsvForm(dialogCode ) ;
 
             if (fCES.ShowDialog(this) == DialogResult.Yes)//calc with old calc esv
             {
