@@ -61,15 +61,15 @@ namespace Quamebex.WC.Reports.Oborotka_advances
 
             this.formManager = new FormManager(this);
             this.isOkBtnClicked = true;
-            DateTime tmp;
+            DateTime balanceDate;
             // If the balance date cannot be parsed, for example the "0" returned when no row
-            // exists, tmp keeps default(DateTime) and the period fields are filled from that
+            // exists, balanceDate keeps default(DateTime) and the period fields are filled from that
             // value.
-            DateTime.TryParse(getCurDateBalance(), out tmp);
-            beginperiodDTxtBox.TextValue = tmp.ToShortDateString();
+            DateTime.TryParse(getCurDateBalance(), out balanceDate);
+            beginperiodDTxtBox.TextValue = balanceDate.ToShortDateString();
             // The period ends one day before the same day of the next month, so 01.03 gives 31.03
             // and 15.03 gives 14.04.
-            endperiodDTxtBox.TextValue = tmp.AddMonths(1).AddDays(-1).ToShortDateString();
+            endperiodDTxtBox.TextValue = balanceDate.AddMonths(1).AddDays(-1).ToShortDateString();
         }
         protected override void Dispose(bool disposing)
         {
@@ -86,20 +86,20 @@ namespace Quamebex.WC.Reports.Oborotka_advances
         /// </summary>
         private string getCurDateBalance()
         {
-            string tmp = "0";
+            string curDateBalance = "0";
             DataModel dm = getEmptyDataModelForTable("CURDATEBALANCE");
             FilterModel fMO = dm.getSqlTxts().createEmptyFilterModel();
             dm = getDataModelWithFilterModelForTable("CURDATEBALANCE", ref fMO);
             DataSet ds = dm.getDataSource();
             foreach (DataRow dr in ds.Tables["CURDATEBALANCE"].Select())
             {
-                tmp = dr["DCURDATEBALANCE"].ToString();
+                curDateBalance = dr["DCURDATEBALANCE"].ToString();
                 // Only the first row is read. Any further rows are ignored.
                 break;
             }
-            if (tmp == "0")
+            if (curDateBalance == "0")
             { MessageBox.Show("Отсутсутствует категория информация по текущей дате Баланса"); }
-            return tmp;
+            return curDateBalance;
         }
 
 
@@ -110,19 +110,19 @@ namespace Quamebex.WC.Reports.Oborotka_advances
         {
             DataSet ds;
             DataTable dt;
-            MO8Form tordetro6 = new MO8Form(filterModel, managerCoordination, autorisationSystem);
+            MO8Form mo8Form = new MO8Form(filterModel, managerCoordination, autorisationSystem);
             string level_aggregation = "8";
             List<oborotiMO> oborotList = new List<oborotiMO>();
             ItogMO itogoMO8;
             // Turnovers must be loaded into oborotList before balances are added to it. The
             // balance call also produces itogoMO8, which the fold and table steps below need.
-            tordetro6.getOborotFromMO8(ref oborotList, level_aggregation, beginperiodDTxtBox.TextValue, endperiodDTxtBox.TextValue, codeSfTxtBox.Text);
-            tordetro6.getSaldoFromMO8(ref oborotList, beginperiodDTxtBox.TextValue, endperiodDTxtBox.TextValue, level_aggregation, codeSfTxtBox.Text,
+            mo8Form.getOborotFromMO8(ref oborotList, level_aggregation, beginperiodDTxtBox.TextValue, endperiodDTxtBox.TextValue, codeSfTxtBox.Text);
+            mo8Form.getSaldoFromMO8(ref oborotList, beginperiodDTxtBox.TextValue, endperiodDTxtBox.TextValue, level_aggregation, codeSfTxtBox.Text,
                 out itogoMO8);
             // Amounts are folded per employee from the combined list of turnovers and balances.
-            List<oborotiMO> foldAmountList = tordetro6.foldAmountFromSotr(ref oborotList, itogoMO8);
-            dt = tordetro6.getTable(13, 1);
-            tordetro6.fillTableFromDataFoldAmount(ref dt, ref foldAmountList, itogoMO8);
+            List<oborotiMO> foldAmountList = mo8Form.foldAmountFromSotr(ref oborotList, itogoMO8);
+            dt = mo8Form.getTable(13, 1);
+            mo8Form.fillTableFromDataFoldAmount(ref dt, ref foldAmountList, itogoMO8);
             ds = new DataSet();
             ds.Tables.Add(dt);
             // The grid is shown modally, so this handler returns only after the grid is closed.
