@@ -185,7 +185,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             {
                 row["PAGESIZE"] = num;
             }
-            else row["PAGESIZE"] = (int)1500;
+            else row["PAGESIZE"] = 1500;
             DataSet.Tables["DATEINFO"].Rows.Add(row);
             // AcceptChanges marks the single header row as unchanged, so it is not treated as a
             // pending insert.
