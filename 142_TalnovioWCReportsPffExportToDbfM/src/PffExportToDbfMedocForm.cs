@@ -824,41 +824,41 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
                 myDataAdapter.InsertCommand.Parameters.Add("@NUMIDENT",
                     OleDbType.VarChar,
                     10,
-                    "NUMIDENT").Value = (string)"petr";
+                    "NUMIDENT").Value = "petr";
                 myDataAdapter.InsertCommand.Parameters.Add("@LN",
                     OleDbType.VarChar,
                     100,
-                    "LN").Value = (string)"фыва";
+                    "LN").Value = "фыва";
                 myDataAdapter.InsertCommand.Parameters.Add("@NM",
                     OleDbType.VarChar,
                     100,
-                    "NM").Value = (string)"фівал";
+                    "NM").Value = "фівал";
                 myDataAdapter.InsertCommand.Parameters.Add("@FTN",
                     OleDbType.VarChar,
                     100,
-                    "FTN").Value = (string)"фієїв";
+                    "FTN").Value = "фієїв";
                 myDataAdapter.InsertCommand.Parameters.Add("@START_DT",
                     OleDbType.VarChar,
                     2,
-                    "START_DT").Value = (string)"123";
+                    "START_DT").Value = "123";
                 myDataAdapter.InsertCommand.Parameters.Add("@END_DT",
                     OleDbType.VarChar,
                     2,
-                    "END_DT").Value = (string)"123";
+                    "END_DT").Value = "123";
                 myDataAdapter.InsertCommand.Parameters.Add("@ZO",
                     OleDbType.VarChar,
                     2,
-                    "ZO").Value = (string)"";
+                    "ZO").Value = "";
 
                 myDataAdapter.InsertCommand.Parameters.Add("@PID_ZV",
                     OleDbType.VarChar,
                     150,
-                    "PID_ZV").Value = (string)"";
+                    "PID_ZV").Value = "";
 
                 myDataAdapter.InsertCommand.Parameters.Add("@NRM_DT",
                     OleDbType.VarChar,
                     8,
-                    "NRM_DT").Value = (string)"";
+                    "NRM_DT").Value = "";
 
                 param = myDataAdapter.InsertCommand.Parameters.Add("@DOG_CPH",
                     OleDbType.Numeric,
@@ -897,41 +897,41 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@NUMIDENT",
                     OdbcType.VarChar,
                     10,
-                    "NUMIDENT").Value = (string)"petr";
+                    "NUMIDENT").Value = "petr";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@LN",
                     OdbcType.VarChar,
                     100,
-                    "LN").Value = (string)"фыва";
+                    "LN").Value = "фыва";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@NM",
                     OdbcType.VarChar,
                     100,
-                    "NM").Value = (string)"фівал";
+                    "NM").Value = "фівал";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@FTN",
                     OdbcType.VarChar,
                     100,
-                    "FTN").Value = (string)"фієїв";
+                    "FTN").Value = "фієїв";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@START_DT",
                     OdbcType.VarChar,
                     2,
-                    "START_DT").Value = (string)"123";
+                    "START_DT").Value = "123";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@END_DT",
                     OdbcType.VarChar,
                     2,
-                    "END_DT").Value = (string)"123";
+                    "END_DT").Value = "123";
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@ZO",
                     OdbcType.VarChar,
                     2,
-                    "ZO").Value = (string)"";
+                    "ZO").Value = "";
 
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@PID_ZV",
                     OdbcType.VarChar,
                     150,
-                    "PID_ZV").Value = (string)"";
+                    "PID_ZV").Value = "";
 
                 myDataAdapterODBC.InsertCommand.Parameters.Add("@NRM_DT",
                     OdbcType.VarChar,
                     8,
-                    "NRM_DT").Value = (string)"";
+                    "NRM_DT").Value = "";
 
                 paramOdbc = myDataAdapterODBC.InsertCommand.Parameters.Add("@DOG_CPH",
                     OdbcType.Numeric,
