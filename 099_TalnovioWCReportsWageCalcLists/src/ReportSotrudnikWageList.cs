@@ -172,7 +172,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
         /// </summary>
         private void addDateInformation(DataSet DataSet, FilterModel filterModel)
         {
-            int num = -1;
+            int pageSizeValue = -1;
             string pageSize = FilterModel.getConstrainFromFilterModel("PAGEHSIZE", filterModel);
 
             string cdate = FilterModel.getConstrainFromFilterModel("CALCDATE", filterModel);
@@ -181,9 +181,9 @@ namespace Talnovio.WC.Reports.WageCalcLists
             row["DATEREP"] = cdate;
             // An empty or non-integer page size falls back to 1500. For example, "abc" gives 1500
             // and " 40" gives 40, since int.TryParse allows surrounding whitespace.
-            if ((!string.IsNullOrEmpty(pageSize)) && int.TryParse(pageSize, out num))
+            if ((!string.IsNullOrEmpty(pageSize)) && int.TryParse(pageSize, out pageSizeValue))
             {
-                row["PAGESIZE"] = num;
+                row["PAGESIZE"] = pageSizeValue;
             }
             else row["PAGESIZE"] = 1500;
             DataSet.Tables["DATEINFO"].Rows.Add(row);
