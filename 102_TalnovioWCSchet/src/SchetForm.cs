@@ -32,9 +32,7 @@ namespace Talnovio.WC.Schet
             // same model.
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -28,8 +28,7 @@ namespace Talnovio.WC.Schetfirstorder
             // before the form that receives dm is built.
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -30,8 +30,7 @@ namespace Talnovio.WC.Snu
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm(dm, dgv, mcs);
-            return f;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

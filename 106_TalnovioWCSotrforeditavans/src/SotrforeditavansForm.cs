@@ -98,8 +98,7 @@ namespace Talnovio.WC.Sotrforeditavans
             // filter form receives that model.
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -67,9 +67,7 @@ namespace Talnovio.WC.Sotrudnikendwork
             // form works against the fresh model and not the previous one. A new model is derived
             // from the current one on every call.
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

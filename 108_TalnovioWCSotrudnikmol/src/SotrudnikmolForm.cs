@@ -33,8 +33,7 @@ namespace Talnovio.WC.Sotrudnikmol
    	        // the filter form is built.
    	        FilterModel m = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
    	        dm.setFilterModel(m);
-	        ForOneTableViewFilterBaseForm fopiddefF =new DefaultFilterForm(dm, dgv, mcs);
-	        return fopiddefF;
+	        return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

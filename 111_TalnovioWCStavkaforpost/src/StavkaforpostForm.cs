@@ -47,8 +47,7 @@ namespace Talnovio.WC.Stavkaforpost
                 // on the model before DefaultFilterForm is created from that model.
                 FilterModel dfgfm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
                 dm.setFilterModel(dfgfm);
-                ForOneTableViewFilterBaseForm createdFilterForm = new DefaultFilterForm(dm, dgv, mcs);
-                return createdFilterForm;
+                return new DefaultFilterForm(dm, dgv, mcs);
                 }
 
             /// <summary>

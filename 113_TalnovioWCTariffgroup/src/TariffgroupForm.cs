@@ -88,11 +88,10 @@ public static string TARIFFGROUP = "TARIFFGROUP";
 			FilterModel filterModel=new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			
 			dm.setFilterModel(filterModel);
-			ForOneTableViewFilterBaseForm newForm=new DefaultFilterForm(
+			return new DefaultFilterForm(
 				dm,
 				dgv,
 				mcs);
-			return newForm;
 		}
 		
 		

@@ -48,8 +48,7 @@ namespace Talnovio.WC.Tarifs
         {
             FilterModel fm = new DefaultGridFilterModel( dm.getSqlTxts().getCurrentFilterModel() );
             dm.setFilterModel( fm );
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm( dm, dgv, mcs );
-            return f;
+            return new DefaultFilterForm( dm, dgv, mcs );
         }
 
 

@@ -29,8 +29,7 @@ namespace Talnovio.WC.Tarifs
             // Each call replaces the model's filter with a fresh one built from the current SQL
             // filter model.
             dm.setFilterModel( fm );
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm( dm, dgv, mcs );
-            return f;
+            return new DefaultFilterForm( dm, dgv, mcs );
         }
 
         public static new IforOneTableViewBaseForm createWindow( CreatedWindowParam param )

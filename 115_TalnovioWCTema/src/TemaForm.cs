@@ -36,9 +36,7 @@ namespace Talnovio.WC.Tema
             // the form gets it.
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static string TEMA = "TEMA";

@@ -41,8 +41,7 @@ namespace Talnovio.WC.TNFZP
             Talnovio.DataModels.FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(filterModel);
 			
-			ForOneTableViewFilterBaseForm newForm = new DefaultFilterForm(dm, dgv, mcs);
-			return newForm;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 		/*-----------------------------------------------------------------*/
 

@@ -38,8 +38,7 @@ namespace Talnovio.WC.Tovar
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm fbf = new DefaultFilterForm(dm, dgv, mcs);
-            return fbf;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         #endregion createFilterForm
 

@@ -41,8 +41,7 @@ namespace Talnovio.WC.Type_Orderdoc
             // The filter is set on the model before the filter form is built from that model.
             FilterModel filter = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filter);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Создает форму в процессе работы пользователя

@@ -33,8 +33,7 @@ namespace Talnovio.WC.Typeaccountsdoc
             // model.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm(dm, dgv, mcs);
-            return f;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -42,11 +42,7 @@ namespace Talnovio.WC.Typeadvancedoc
             // The filter model is set on the data model before the filter form is built, so the
             // form reads the new one.
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm tempFilterForm = new DefaultFilterForm(dm, dgv,  mcs);
-
-
-
-            return tempFilterForm;
+            return new DefaultFilterForm(dm, dgv,  mcs);
         }//===================================================
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
         {

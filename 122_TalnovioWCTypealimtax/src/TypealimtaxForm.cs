@@ -42,8 +42,7 @@ namespace Talnovio.WC.Typealimtax
             Talnovio.DataModels.FilterModel filterModel = new DefaultGridFilterModel  (
              dm.getSqlTxts().getCurrentFilterModel());
                 dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm fractionForm = new DefaultFilterForm(dm, dgv, mcs);
-            return fractionForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 

@@ -39,8 +39,7 @@ namespace Talnovio.WC.Typeassurance
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         #endregion
 

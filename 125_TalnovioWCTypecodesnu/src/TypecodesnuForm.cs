@@ -42,9 +42,7 @@ namespace Talnovio.WC.Typecodesnu
 		   // model.
 		   dm.setFilterModel(filterModel);
 
-		   ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs );
-
-		   return filterForm;
+		   return new DefaultFilterForm(dm, dgv, mcs );
 	}//---------------------------------------------------------------------
 		/// <summary>
 		/// Factory: builds the window only for TABLENAME and returns null for any other table name.

@@ -28,8 +28,7 @@ namespace Talnovio.WC.Typedfreport
             // created with it already in place.
             FilterModel dgMdl = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(dgMdl);
-            ForOneTableViewFilterBaseForm res = new DefaultFilterForm(dm, dgv, mcs);
-            return res;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

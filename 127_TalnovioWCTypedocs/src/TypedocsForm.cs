@@ -39,8 +39,7 @@ namespace Talnovio.WC.Typedocs
             // form works against it.
             FilterModel defaultModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(defaultModel);
-            ForOneTableViewFilterBaseForm filter = new DefaultFilterForm(dm, dgv, mcs);
-            return filter;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         #endregion
 

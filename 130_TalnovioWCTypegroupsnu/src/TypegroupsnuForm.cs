@@ -50,8 +50,7 @@ namespace Talnovio.WC.Typegroupsnu
       FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
       dm.setFilterModel(filterModel);
 
-      ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-      return filterForm;
+      return new DefaultFilterForm(dm, dgv, mcs);
     }
 
     #endregion реализуемые, полиморфные, абстрактные методы, родительских классов

@@ -32,8 +32,7 @@ namespace Talnovio.WC.TypeNFZP
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterFrm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterFrm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
         {

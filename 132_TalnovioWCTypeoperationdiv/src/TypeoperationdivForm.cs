@@ -29,9 +29,7 @@ namespace Talnovio.WC.Typeoperationdiv
 			// The filter model is set on dm before the filter form is built with that same dm.
 			FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-			ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv,mcs);
-
-			return form;
+			return new DefaultFilterForm(dm, dgv,mcs);
 		}
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -40,8 +40,7 @@ namespace Talnovio.WC.Typeoperationmult/* NameMainNamespace */
             // is created, so the dialog sees it through dm.
             FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(flm);          
-            ForOneTableViewFilterBaseForm frmGridFilterSetting = new DefaultFilterForm(dm, dgv, mcs);           
-            return frmGridFilterSetting;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// Создает окно класса TypeoperationmultForm          

@@ -46,8 +46,7 @@ namespace Talnovio.WC.Typeorg
             // with this filter in place.
             Talnovio.DataModels.FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Создание окна "Тип организации".

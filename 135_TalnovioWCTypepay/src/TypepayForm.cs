@@ -29,9 +29,7 @@ namespace Talnovio.WC.Typepay
         {
             FilterModel newfilterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(newfilterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 

@@ -38,8 +38,7 @@ namespace Talnovio.WC.Typestatedoc
             // model.
             dm.setFilterModel(filtrModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         static public IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

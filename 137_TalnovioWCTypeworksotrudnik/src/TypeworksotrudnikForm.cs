@@ -29,9 +29,7 @@ namespace Talnovio.WC.Typeworksotrudnik
             // The filter model is set on dm before the filter form is built from that same dm.
             FilterModel fm = new DefaultGridFilterModel((dm.getSqlTxts().getCurrentFilterModel()));//структура данных 						//конкретной модели, описывающей инф. необх.для построения фильтра
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -54,9 +54,7 @@ namespace Talnovio.WC.Viddogovor
             // the form receives dm already carrying it.
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm; //Возвращаем созданную форму
+            return new DefaultFilterForm(dm, dgv, mcs); //Возвращаем созданную форму
         }
 
         //Создание формы по представлнию
