@@ -69,8 +69,7 @@ namespace Talnovio.WC.Sicklist
         }
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm frm = new SicklistAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return frm;
+            return new SicklistAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
 
         }
 

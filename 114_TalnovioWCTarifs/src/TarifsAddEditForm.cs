@@ -65,8 +65,7 @@ namespace Talnovio.WC.Tarifs
         {
             // Edits a row of the detail model passed in, which is not necessarily the master
             // model.
-            forOneTableAddEditBaseForm f = new TarifsDetailAddEditForm( dataModel, numRow, managerCoordinationSystem );
-            return f;
+            return new TarifsDetailAddEditForm( dataModel, numRow, managerCoordinationSystem );
         }
 
         /// <summary>

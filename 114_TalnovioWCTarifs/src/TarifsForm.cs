@@ -52,8 +52,7 @@ namespace Talnovio.WC.Tarifs
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm( DataModel dataModel, int numRow, string idMasterTable )
         {
-            IforMasterDetailTableViewAddEditBaseForm f = new TarifsAddEditForm( dataModel, numRow, managerCoordinationSystem, idMasterTable, false );
-            return f;
+            return new TarifsAddEditForm( dataModel, numRow, managerCoordinationSystem, idMasterTable, false );
         }
 
         protected override System.Windows.Forms.Form createAddEditForm( DataModel dm, int numRow )

@@ -75,8 +75,7 @@ namespace Talnovio.WC.TNFZP
 		protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
 		{
             // numRow becomes the dialog's active row.
-            forOneTableAddEditBaseForm aForm = new TNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
-			return aForm;
+			return new TNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
 		}
 
 		/*-----------------------------------------------------------------*/

@@ -90,8 +90,7 @@ namespace Talnovio.WC.Typegroupsnu
     /// </summary>
     protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
     {
-      forOneTableAddEditBaseForm addEditForm = new TypegroupsnuAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
-      return addEditForm;
+      return new TypegroupsnuAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
     }
     #endregion методы, вызываемые обработчиком пользовательских событий
           

@@ -47,16 +47,14 @@ namespace Talnovio.WC.TypeNFZP
                 // inside param.
                 dataModel = new DataModel(param.nameTable, sqlTxts, param.connection,ref param.autorisationSys);
 
-                TypeNFZPForm tnfzpForm = new TypeNFZPForm(dataModel, param.formStates,param.manCoordSys);
-                return tnfzpForm;
+                return new TypeNFZPForm(dataModel, param.formStates,param.manCoordSys);
             }
             else return null;
         }
 
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
-            TypeNFZPAddEditForm naddeditFrm = new TypeNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return naddeditFrm;
+            return new TypeNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
 
