@@ -37,21 +37,18 @@ namespace Quamebex.WC.Reports.Oborotka_advances
 
         public System.Data.DataSet getFilledDataSet()
         {
-            DataSet ds = new DataSet();
-            return ds;
+            return new DataSet();
 
         }
 
         private StringBuilder createSqlText(FilterModel filterModel)
         {
-            StringBuilder sb = new StringBuilder();
-            return sb;
+            return new StringBuilder();
         }
 
         private StringBuilder createSqlTextForTotalSums(FilterModel filterModel)
         {
-            StringBuilder sb = new StringBuilder();
-            return sb;
+            return new StringBuilder();
         }
 
         protected override void initDataSet()
