@@ -488,8 +488,7 @@ namespace Talnovio.WC.Reports.PffExportToDbf
         /// </summary>
         private static string getValue(string val, string defVal)
         {
-            string res = (!string.IsNullOrEmpty(val)) ? val : defVal;
-            return res;
+            return (!string.IsNullOrEmpty(val)) ? val : defVal;
         }
         
         private void e04t05cOleDbExport(Label infoActionsLblVar, ref DataModel tabelDm)

@@ -722,8 +722,7 @@ namespace Talnovio.WC.Reports.PffExportToDbfMedoc
         /// </summary>
         private static string getValue(string val, string defVal)
         {
-            string result = (!string.IsNullOrEmpty(val)) ? val : defVal;
-            return result;
+            return (!string.IsNullOrEmpty(val)) ? val : defVal;
         }
 
         /// <summary>

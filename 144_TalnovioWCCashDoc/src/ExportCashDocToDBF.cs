@@ -849,8 +849,7 @@ namespace Talnovio.WC.CashDoc
         {
             // Returns defVal whenever checkValue rejects the value. Every field here uses "0" as
             // that default.
-            String result = checkValue(val) ? val : defVal;
-            return result;
+            return checkValue(val) ? val : defVal;
         }
 
         private String replaceSymbol(String str, String symOld, String symNew)
