@@ -367,8 +367,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             newfdm["DATER"].GreaterValue = dateEnd;
             newfdm["DATER"].SqlOperation = SqlOperations.BETWEEN;
             jrnl = cur_view.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdm);
-            DataSet ds = jrnl.getDataSource();
-            return ds;
+            return jrnl.getDataSource();
         }
 
         /// <summary>
@@ -388,8 +387,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
             newfdm["DATEU"].GreaterValue = dateEnd;
             newfdm["DATEU"].SqlOperation = SqlOperations.BETWEEN;
             jrnl = cur_view.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdm);
-            DataSet ds = jrnl.getDataSource();
-            return ds;
+            return jrnl.getDataSource();
         }
 
         /// <summary>

@@ -493,9 +493,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
 
             dmForOpen = curform.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdmforopen);
 
-            System.Data.DataSet jspfornuch = dmForOpen.getDataSource();
-
-            return jspfornuch;
+            return dmForOpen.getDataSource();
         }
 
         // Получить все провдки  сотрудника за период
@@ -518,9 +516,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
 
             dmForOpen = curform.OpenSelectFunctions.getDataModelWithFilterModelForTable("JOURNALNAK", ref newfdmforopen);
 
-            System.Data.DataSet jspfornuch = dmForOpen.getDataSource();
-
-            return jspfornuch;
+            return dmForOpen.getDataSource();
         }
 
         // корректировка по старшинству\отработанному времени
