@@ -169,35 +169,35 @@ namespace Talnovio.WC.Sicklist
                 List<ColumnBaseInfo> columnsInfo = new List<ColumnBaseInfo>();
 
                 String columnName = "MONTHSL";
-                ColumnBaseInfo cboLygad = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
-                columnsInfo.Add(cboLygad);
+                ColumnBaseInfo monthSlColumn = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
+                columnsInfo.Add(monthSlColumn);
                 columnName = "WORKDAYS";
-                ColumnBaseInfo cboOru = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
-                columnsInfo.Add(cboOru);
+                ColumnBaseInfo workDaysColumn = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
+                columnsInfo.Add(workDaysColumn);
                 columnName = "SUMSL";
-                ColumnBaseInfo cboOrumz = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
-                columnsInfo.Add(cboOrumz);
+                ColumnBaseInfo sumSlColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
+                columnsInfo.Add(sumSlColumn);
                 columnName = "ProcentSicklist";
                 // ProcentSicklist is the only column created with true as the last argument.
-                ColumnBaseInfo cboOrwg = new ColumnBaseInfo(columnName, "DOUBLE", 0, true);
-                columnsInfo.Add(cboOrwg);
+                ColumnBaseInfo procentSicklistColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, true);
+                columnsInfo.Add(procentSicklistColumn);
                 columnName = "SumMaxTarifStavkaForDay";
-                ColumnBaseInfo cboOrw = new ColumnBaseInfo(columnName, "DOUBLE", 0,false);
-                columnsInfo.Add(cboOrw);
+                ColumnBaseInfo sumMaxTarifStavkaForDayColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0,false);
+                columnsInfo.Add(sumMaxTarifStavkaForDayColumn);
                 columnName = "TYPESICKLIST";
-                ColumnBaseInfo cboOraw = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
-                columnsInfo.Add(cboOraw);
+                ColumnBaseInfo typeSicklistColumn = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
+                columnsInfo.Add(typeSicklistColumn);
                 columnName = "WH";
-                ColumnBaseInfo cboOrpw = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
-                columnsInfo.Add(cboOrpw);
+                ColumnBaseInfo whColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
+                columnsInfo.Add(whColumn);
                 columnName = "BD";
                 // BD and ED are declared as DATE but get short date strings, so the DataTable has
                 // to convert them with the current culture.
-                ColumnBaseInfo cboOrw3 = new ColumnBaseInfo(columnName, "DATE", 0, false);
-                columnsInfo.Add(cboOrw3);
+                ColumnBaseInfo bdColumn = new ColumnBaseInfo(columnName, "DATE", 0, false);
+                columnsInfo.Add(bdColumn);
                 columnName = "ED";
-                ColumnBaseInfo cboOrw1 = new ColumnBaseInfo(columnName, "DATE", 0, false);
-                columnsInfo.Add(cboOrw1);
+                ColumnBaseInfo edColumn = new ColumnBaseInfo(columnName, "DATE", 0, false);
+                columnsInfo.Add(edColumn);
 
                 // Сформируем на основе полученных данных структуру таблицы, но не заведем в эту таблицу
                 // конкретных данных
@@ -331,32 +331,32 @@ namespace Talnovio.WC.Sicklist
                 List<ColumnBaseInfo> columnsInfo = new List<ColumnBaseInfo>();
 
                 String columnName = "MONTHSL";
-                ColumnBaseInfo cboLygad = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
-                columnsInfo.Add(cboLygad);
+                ColumnBaseInfo monthSlColumn = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
+                columnsInfo.Add(monthSlColumn);
                 columnName = "WORKDAYS";
-                ColumnBaseInfo cboOru = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
-                columnsInfo.Add(cboOru);
+                ColumnBaseInfo workDaysColumn = new ColumnBaseInfo(columnName, "INTEGER", 0, false);
+                columnsInfo.Add(workDaysColumn);
                 columnName = "SUMSL";
-                ColumnBaseInfo cboOrumz = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
-                columnsInfo.Add(cboOrumz);
+                ColumnBaseInfo sumSlColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
+                columnsInfo.Add(sumSlColumn);
                 columnName = "ProcentSicklist";
-                ColumnBaseInfo cboOrwg = new ColumnBaseInfo(columnName, "DOUBLE", 0, true);
-                columnsInfo.Add(cboOrwg);
+                ColumnBaseInfo procentSicklistColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, true);
+                columnsInfo.Add(procentSicklistColumn);
                 columnName = "SumMaxTarifStavkaForDay";
-                ColumnBaseInfo cboOrw = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
-                columnsInfo.Add(cboOrw);
+                ColumnBaseInfo sumMaxTarifStavkaForDayColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
+                columnsInfo.Add(sumMaxTarifStavkaForDayColumn);
                 columnName = "TYPESICKLIST";
-                ColumnBaseInfo cboOraw = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
-                columnsInfo.Add(cboOraw);
+                ColumnBaseInfo typeSicklistColumn = new ColumnBaseInfo(columnName, "VARCHAR", 30, false);
+                columnsInfo.Add(typeSicklistColumn);
                 columnName = "WH";
-                ColumnBaseInfo cboOrpw = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
-                columnsInfo.Add(cboOrpw);
+                ColumnBaseInfo whColumn = new ColumnBaseInfo(columnName, "DOUBLE", 0, false);
+                columnsInfo.Add(whColumn);
                 columnName = "BD";
-                ColumnBaseInfo cboOrw3 = new ColumnBaseInfo(columnName, "DATE", 0, false);
-                columnsInfo.Add(cboOrw3);
+                ColumnBaseInfo bdColumn = new ColumnBaseInfo(columnName, "DATE", 0, false);
+                columnsInfo.Add(bdColumn);
                 columnName = "ED";
-                ColumnBaseInfo cboOrw1 = new ColumnBaseInfo(columnName, "DATE", 0, false);
-                columnsInfo.Add(cboOrw1);
+                ColumnBaseInfo edColumn = new ColumnBaseInfo(columnName, "DATE", 0, false);
+                columnsInfo.Add(edColumn);
 
                 // Сформируем на основе полученных данных структуру таблицы, но не заведем в эту таблицу
                 // конкретных данных
