@@ -31,8 +31,8 @@ namespace Talnovio.WC.Sotrudnikmol
         {
    	        // Wraps the current filter model and sets it on the data model on every call, before
    	        // the filter form is built.
-   	        FilterModel m = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-   	        dm.setFilterModel(m);
+   	        FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+   	        dm.setFilterModel(filterModel);
 	        return new DefaultFilterForm(dm, dgv, mcs);
         }
 

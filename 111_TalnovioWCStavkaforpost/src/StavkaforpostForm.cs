@@ -45,8 +45,8 @@ namespace Talnovio.WC.Stavkaforpost
             protected override Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs) {
                 // The new filter model is built from the model's current one, and it replaces it
                 // on the model before DefaultFilterForm is created from that model.
-                FilterModel dfgfm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-                dm.setFilterModel(dfgfm);
+                FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+                dm.setFilterModel(filterModel);
                 return new DefaultFilterForm(dm, dgv, mcs);
                 }
 

@@ -26,8 +26,8 @@ namespace Talnovio.WC.Typedfreport
         {
             // The filter model is set on dm before the filter form is built, so the form is
             // created with it already in place.
-            FilterModel dgMdl = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-            dm.setFilterModel(dgMdl);
+            FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+            dm.setFilterModel(filterModel);
             return new DefaultFilterForm(dm, dgv, mcs);
         }
 

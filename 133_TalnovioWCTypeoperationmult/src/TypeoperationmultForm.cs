@@ -38,8 +38,8 @@ namespace Talnovio.WC.Typeoperationmult/* NameMainNamespace */
         {
             // The new filter model is built from the current one and set on dm before the dialog
             // is created, so the dialog sees it through dm.
-            FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-            dm.setFilterModel(flm);          
+            FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+            dm.setFilterModel(filterModel);          
             return new DefaultFilterForm(dm, dgv, mcs);
         }
 

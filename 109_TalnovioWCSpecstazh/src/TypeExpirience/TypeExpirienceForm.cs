@@ -19,8 +19,8 @@ namespace Talnovio.WC.TypeExpirience
 
 		protected override Form createFilterForm (DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
 		{
-			FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-			dm.setFilterModel(flm);
+			FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+			dm.setFilterModel(filterModel);
 			return new DefaultFilterForm(dm , dgv, mcs);
 		}
 
