@@ -362,7 +362,7 @@ namespace Talnovio.WC.Reports.RecalcPn
         {
             // "0" marks that no row was found. It also tells the caller to fall back to the
             // current date.
-            string rtrn = "0";
+            string curDateCalcZp = "0";
 
             DataModel dm = getEmptyDataModelForTable("CURDATECALCZP");
             FilterModel fm = dm.getSqlTxts().createEmptyFilterModel();
@@ -371,15 +371,15 @@ namespace Talnovio.WC.Reports.RecalcPn
 
             foreach (DataRow dr in ds.Tables["CURDATECALCZP"].Select())
             {
-                rtrn = dr["DCURDATECALCZP"].ToString();
+                curDateCalcZp = dr["DCURDATECALCZP"].ToString();
                 // Only the first row is used.
                 break;
             }
-            if (rtrn == "0")
+            if (curDateCalcZp == "0")
             {
                 MessageBox.Show("Отсутсутствует категория информация по текущей дате расчета ЗП");
             }
-            return rtrn;
+            return curDateCalcZp;
         }
     }
 }
