@@ -122,11 +122,10 @@ namespace Talnovio.WC.CashDoc
             {
             string dir = string.Empty;
             string appDir = System.IO.Directory.GetCurrentDirectory();
-            string sss = appDir;
             // The base directory is everything up to the first "_Talnovio" in the working
             // directory, plus "_Talnovio\". If that marker is absent, the result is an empty
             // string and the export path becomes the relative "DB\_export".
-            string[] splitString = sss.Split(new string[] { "_Talnovio" }, StringSplitOptions.None);
+            string[] splitString = appDir.Split(new string[] { "_Talnovio" }, StringSplitOptions.None);
             if (splitString.Length > 1)
                     dir = splitString[0] + "_Talnovio\\";
 
