@@ -57,7 +57,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
         {
             this.InitializeComponent();
 
-            formManager = new FormManager((System.Windows.Forms.Form)this);
+            formManager = new FormManager(this);
 
             pb = new Talnovio.ProgressBar.ProgressBar(this);
 

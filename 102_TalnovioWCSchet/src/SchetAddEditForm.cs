@@ -35,7 +35,7 @@ namespace Talnovio.WC.Schet
 
         protected override void fillArrayLinks()
         {
-            base.fillArrayLinksFromDB((Form)this);
+            base.fillArrayLinksFromDB(this);
         }
     }
 }

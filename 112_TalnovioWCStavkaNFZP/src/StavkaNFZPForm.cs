@@ -90,7 +90,7 @@ namespace Talnovio.WC.StavkaNFZP
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, Int32 numRow)
         {
             // numRow is the row that the dialog binds to.
-            return new StavkaNFZPAddEditForm((DataModel)dataModel, numRow, (ManagerCoordinationSystem)managerCoordinationSystem);
+            return new StavkaNFZPAddEditForm(dataModel, numRow, (ManagerCoordinationSystem)managerCoordinationSystem);
         }
 		
 		#region Component Designer generated code
