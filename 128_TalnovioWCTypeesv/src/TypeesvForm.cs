@@ -58,9 +58,7 @@ namespace Talnovio.WC.Typeesv
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm =
-                new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         #region функции создания окна
         /// <summary>

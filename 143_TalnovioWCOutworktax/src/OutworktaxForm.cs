@@ -44,9 +44,7 @@ namespace Talnovio.WC.Outworktax
             // model.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm form =
-                new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)
