@@ -91,9 +91,7 @@ namespace Talnovio.WC.Typeesv
         {
             // numRow goes through as the active row; the edit form binds to it while being
             // constructed.
-            TypeesvAddEditForm typeesvForm =
-                new TypeesvAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return typeesvForm;
+            return new TypeesvAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
         /// <summary>

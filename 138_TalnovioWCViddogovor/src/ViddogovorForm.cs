@@ -82,10 +82,8 @@ namespace Talnovio.WC.Viddogovor
         {
             // The cast throws InvalidCastException if managerCoordinationSystem holds any other
             // type.
-            forOneTableAddEditBaseForm addEditForm = new ViddogovorAddEditForm(dataModel, numRow,
+            return new ViddogovorAddEditForm(dataModel, numRow,
                 (ManagerCoordinationSystem)managerCoordinationSystem);
-
-            return addEditForm;
         }
 
         /// <summary>

@@ -64,10 +64,8 @@ namespace Talnovio.WC.CashDoc
      
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form =
-                    new CashDocAddEditForm(dataModel, numRow,
+            return new CashDocAddEditForm(dataModel, numRow,
                     managerCoordinationSystem, idMasterTable, false);
-            return form;
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)
