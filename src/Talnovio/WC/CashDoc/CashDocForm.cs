@@ -39,8 +39,7 @@ namespace Talnovio.WC.CashDoc
             // then set back on the model.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>
@@ -65,10 +64,8 @@ namespace Talnovio.WC.CashDoc
      
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form =
-                    new CashDocAddEditForm(dataModel, numRow,
+            return new CashDocAddEditForm(dataModel, numRow,
                     managerCoordinationSystem, idMasterTable, false);
-            return form;
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)

@@ -47,8 +47,7 @@ namespace Talnovio.WC.Sicklist
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return (Form)filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
 
         }
 
@@ -70,8 +69,7 @@ namespace Talnovio.WC.Sicklist
         }
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm frm = new SicklistAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return frm;
+            return new SicklistAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
 
         }
 

@@ -31,10 +31,9 @@ namespace Talnovio.WC.Sotrudnikmol
         {
    	        // Wraps the current filter model and sets it on the data model on every call, before
    	        // the filter form is built.
-   	        FilterModel m = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-   	        dm.setFilterModel(m);
-	        ForOneTableViewFilterBaseForm fopiddefF =new DefaultFilterForm(dm, dgv, mcs);
-	        return fopiddefF;
+   	        FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+   	        dm.setFilterModel(filterModel);
+	        return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -65,8 +65,7 @@ namespace Talnovio.WC.StavkaNFZP
             FilterModel filterMod = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterMod);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Создает конкретное окно заданного типа
@@ -91,7 +90,7 @@ namespace Talnovio.WC.StavkaNFZP
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, Int32 numRow)
         {
             // numRow is the row that the dialog binds to.
-            return new StavkaNFZPAddEditForm((DataModel)dataModel, numRow, (ManagerCoordinationSystem)managerCoordinationSystem);
+            return new StavkaNFZPAddEditForm(dataModel, numRow, (ManagerCoordinationSystem)managerCoordinationSystem);
         }
 		
 		#region Component Designer generated code

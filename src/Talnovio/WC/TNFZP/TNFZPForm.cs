@@ -41,8 +41,7 @@ namespace Talnovio.WC.TNFZP
             Talnovio.DataModels.FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(filterModel);
 			
-			ForOneTableViewFilterBaseForm newForm = new DefaultFilterForm(dm, dgv, mcs);
-			return newForm;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 		/*-----------------------------------------------------------------*/
 
@@ -76,8 +75,7 @@ namespace Talnovio.WC.TNFZP
 		protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
 		{
             // numRow becomes the dialog's active row.
-            forOneTableAddEditBaseForm aForm = new TNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
-			return aForm;
+			return new TNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
 		}
 
 		/*-----------------------------------------------------------------*/

@@ -48,8 +48,7 @@ namespace Talnovio.WC.Tarifs
         {
             FilterModel fm = new DefaultGridFilterModel( dm.getSqlTxts().getCurrentFilterModel() );
             dm.setFilterModel( fm );
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm( dm, dgv, mcs );
-            return f;
+            return new DefaultFilterForm( dm, dgv, mcs );
         }
 
 
@@ -66,8 +65,7 @@ namespace Talnovio.WC.Tarifs
         {
             // Edits a row of the detail model passed in, which is not necessarily the master
             // model.
-            forOneTableAddEditBaseForm f = new TarifsDetailAddEditForm( dataModel, numRow, managerCoordinationSystem );
-            return f;
+            return new TarifsDetailAddEditForm( dataModel, numRow, managerCoordinationSystem );
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Talnovio.WC.Tarifs
             // Each call replaces the model's filter with a fresh one built from the current SQL
             // filter model.
             dm.setFilterModel( fm );
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm( dm, dgv, mcs );
-            return f;
+            return new DefaultFilterForm( dm, dgv, mcs );
         }
 
         public static new IforOneTableViewBaseForm createWindow( CreatedWindowParam param )
@@ -53,8 +52,7 @@ namespace Talnovio.WC.Tarifs
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm( DataModel dataModel, int numRow, string idMasterTable )
         {
-            IforMasterDetailTableViewAddEditBaseForm f = new TarifsAddEditForm( dataModel, numRow, managerCoordinationSystem, idMasterTable, false );
-            return f;
+            return new TarifsAddEditForm( dataModel, numRow, managerCoordinationSystem, idMasterTable, false );
         }
 
         protected override System.Windows.Forms.Form createAddEditForm( DataModel dm, int numRow )

@@ -32,8 +32,7 @@ namespace Talnovio.WC.TypeNFZP
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterFrm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterFrm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
         {
@@ -48,16 +47,14 @@ namespace Talnovio.WC.TypeNFZP
                 // inside param.
                 dataModel = new DataModel(param.nameTable, sqlTxts, param.connection,ref param.autorisationSys);
 
-                TypeNFZPForm tnfzpForm = new TypeNFZPForm(dataModel, param.formStates,param.manCoordSys);
-                return tnfzpForm;
+                return new TypeNFZPForm(dataModel, param.formStates,param.manCoordSys);
             }
             else return null;
         }
 
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
-            TypeNFZPAddEditForm naddeditFrm = new TypeNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return naddeditFrm;
+            return new TypeNFZPAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
 

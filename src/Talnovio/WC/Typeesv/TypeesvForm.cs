@@ -58,9 +58,7 @@ namespace Talnovio.WC.Typeesv
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm =
-                new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         #region функции создания окна
         /// <summary>
@@ -93,9 +91,7 @@ namespace Talnovio.WC.Typeesv
         {
             // numRow goes through as the active row; the edit form binds to it while being
             // constructed.
-            TypeesvAddEditForm typeesvForm =
-                new TypeesvAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return typeesvForm;
+            return new TypeesvAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
         /// <summary>

@@ -50,8 +50,7 @@ namespace Talnovio.WC.Typegroupsnu
       FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
       dm.setFilterModel(filterModel);
 
-      ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-      return filterForm;
+      return new DefaultFilterForm(dm, dgv, mcs);
     }
 
     #endregion реализуемые, полиморфные, абстрактные методы, родительских классов
@@ -91,8 +90,7 @@ namespace Talnovio.WC.Typegroupsnu
     /// </summary>
     protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
     {
-      forOneTableAddEditBaseForm addEditForm = new TypegroupsnuAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
-      return addEditForm;
+      return new TypegroupsnuAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
     }
     #endregion методы, вызываемые обработчиком пользовательских событий
           

@@ -38,10 +38,9 @@ namespace Talnovio.WC.Typeoperationmult/* NameMainNamespace */
         {
             // The new filter model is built from the current one and set on dm before the dialog
             // is created, so the dialog sees it through dm.
-            FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
-            dm.setFilterModel(flm);          
-            ForOneTableViewFilterBaseForm frmGridFilterSetting = new DefaultFilterForm(dm, dgv, mcs);           
-            return frmGridFilterSetting;
+            FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
+            dm.setFilterModel(filterModel);          
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// Создает окно класса TypeoperationmultForm          

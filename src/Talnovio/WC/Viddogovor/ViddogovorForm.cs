@@ -54,9 +54,7 @@ namespace Talnovio.WC.Viddogovor
             // the form receives dm already carrying it.
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm; //Возвращаем созданную форму
+            return new DefaultFilterForm(dm, dgv, mcs); //Возвращаем созданную форму
         }
 
         //Создание формы по представлнию
@@ -84,10 +82,8 @@ namespace Talnovio.WC.Viddogovor
         {
             // The cast throws InvalidCastException if managerCoordinationSystem holds any other
             // type.
-            forOneTableAddEditBaseForm addEditForm = new ViddogovorAddEditForm(dataModel, numRow,
+            return new ViddogovorAddEditForm(dataModel, numRow,
                 (ManagerCoordinationSystem)managerCoordinationSystem);
-
-            return addEditForm;
         }
 
         /// <summary>
