@@ -858,12 +858,12 @@ namespace Talnovio.WC.Prepayment
                 conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref metadata);
                 string SqlText = " delete from PREPAYMENTDET where ID_PREPAYMENT = @ID_PREPAYMENT ";
                 conn.Open();
-                FbTransaction flag = conn.BeginTransaction();
+                FbTransaction transaction = conn.BeginTransaction();
 
                 // If the statement does not succeed, the transaction is not committed.
-                if (DataModel.executeModifySql(ref conn, ref flag, SqlText.ToString(), ref paramValues))
+                if (DataModel.executeModifySql(ref conn, ref transaction, SqlText.ToString(), ref paramValues))
                 {
-                    flag.Commit();
+                    transaction.Commit();
                 }
                 conn.Close();
                 FbConnection.ClearPool(conn);
