@@ -159,8 +159,8 @@ namespace Talnovio.WC.Nalognaklad
             // VAT is one sixth of the gross amount, rounded to cents, and net is gross minus that
             // VAT, so the two always add back to the gross. Example: 100 gives VAT 16.67 and net
             // 83.33.
-            NDStxt = Math.Round((double)sumaTxt / 6, 2);
-            summasNDS = (double)sumaTxt - NDStxt;
+            NDStxt = Math.Round(sumaTxt / 6, 2);
+            summasNDS = sumaTxt - NDStxt;
             sumawithoutndsTxtBox.Text = summasNDS.ToString("0.00");
             suma2TxtBox.Text = NDStxt.ToString("0.00");
         }
