@@ -72,7 +72,7 @@ namespace Talnovio.WC.RecalcPN
                 IForOneTableViewFilterBaseForm res = null;
                 FilterModel fdm = null;
                 fdm = new CalcZPFormFilterModel();
-                res = new RecalcPnForm((FilterModel)fdm, param.managerCoordination, param.autorisationSys);//report
+                res = new RecalcPnForm(fdm, param.managerCoordination, param.autorisationSys);//report
                 return res;
 
             }
