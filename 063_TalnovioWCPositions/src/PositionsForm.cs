@@ -43,7 +43,7 @@ namespace Talnovio.WC.Positions
 
             Form newForm = new DefaultFilterForm(dm, dgv, (ManagerCoordinationSystem)mcs);
             
-            return (Form)newForm;
+            return newForm;
         } 
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
