@@ -50,7 +50,7 @@ namespace Talnovio.WC.Esvtax
 			// Создаем окно фильтрации данных
 			ForOneTableViewFilterBaseForm filterWin = new DefaultFilterForm(dm, dgv, mcs);
 
-			return (System.Windows.Forms.Form)filterWin;
+			return filterWin;
 		}
 
 		public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
