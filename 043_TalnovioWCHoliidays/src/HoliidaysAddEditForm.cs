@@ -43,7 +43,7 @@ namespace Talnovio.WC.Holiidays
             detailDataModel.loadData();
                   
             // The form manager is set up last, once both the year and its dates are loaded.
-            this.formManager = new FormManager((forOneTableViewBaseForm)this, getCurWorkingDbGrid());
+            this.formManager = new FormManager(this, getCurWorkingDbGrid());
             formManager.changeState(FormManagerStates.FILTRED); // Задали состояние текущей формы        
             formManager.setFormType(FormTypes.MASTERDETAIL_FORM); // порядок действий до и после изменения состояния формы
         }
