@@ -162,12 +162,12 @@ namespace Talnovio.WC.Nalognaklad
         lstColumn.Add(columnWH);
 
           nameCol = "BD";
-        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
-        lstColumn.Add(сolumnBegin);
+        ColumnBaseInfo columnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
+        lstColumn.Add(columnBegin);
 
         nameCol = "ED";
-        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
-        lstColumn.Add(сolumnEnd);
+        ColumnBaseInfo columnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
+        lstColumn.Add(columnEnd);
 
         // The table structure must exist before NewRow is called on it below.
         DataSetStructManager.createStructureForTableInDataSet(ref ds, nameTable, lstColumn, true);
@@ -304,12 +304,12 @@ namespace Talnovio.WC.Nalognaklad
         lstColumn.Add(columnWH);
 
         nameCol = "BD";
-        ColumnBaseInfo сolumnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
-        lstColumn.Add(сolumnBegin);
+        ColumnBaseInfo columnBegin = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
+        lstColumn.Add(columnBegin);
 
         nameCol = "ED";
-        ColumnBaseInfo сolumnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
-        lstColumn.Add(сolumnEnd);
+        ColumnBaseInfo columnEnd = new ColumnBaseInfo(nameCol, MyTypes.DATE, 0, false);
+        lstColumn.Add(columnEnd);
 
         DataSetStructManager.createStructureForTableInDataSet(ref ds, nameTable, lstColumn, true);
         String idSisklistCurr = FilterModel.getConstrainFromFilterModel("ID_SICKLIST", fdm).ToString();
