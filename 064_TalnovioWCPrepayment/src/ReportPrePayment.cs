@@ -182,8 +182,8 @@ namespace Talnovio.WC.Prepayment
             string typeMAIN = "DATE";
             string compareType = "0";
             // The compare type is the parsed "0" string, i.e. 0.
-            ColumnBaseInfo сolumnBD_ID_DOC = new ColumnBaseInfo(columnNameMAIN, typeMAIN, int.Parse(compareType), false);
-            listColumns.Add(сolumnBD_ID_DOC);
+            ColumnBaseInfo columnBD_ID_DOC = new ColumnBaseInfo(columnNameMAIN, typeMAIN, int.Parse(compareType), false);
+            listColumns.Add(columnBD_ID_DOC);
             DataSetStructManager.createStructureForTableInDataSet(ref ds,nameTable,listColumns, true);
         }
 
