@@ -193,90 +193,90 @@ namespace Talnovio.WC.Prepayment
         /// </summary>
         private StringBuilder createSqlTextForGetSource(FilterModel filterModel)
         {
-            StringBuilder todoNewSQL = new StringBuilder();
+            StringBuilder sqlText = new StringBuilder();
 
-            todoNewSQL.Append(" select  distinct s.id_sourcefinance,sfin.codesource,sfin.namesource ");
-            todoNewSQL.Append(" , COALESCE(sum(pd.S), 0) as S, COALESCE(sum(pd.SUMPNTAX),0) as SUMPNTAX, COALESCE(sum(pd.SUMESVTAX),0) as SUMESVTAX, ");
-            todoNewSQL.Append("  COALESCE(sum(pd.SUMESVCH),0) as SUMESVCH , COALESCE(sum(pd.SFORPAY),0) as SFORPAY , COALESCE(sum(pd.SUMESVTAXSICK),0) as SUMESVTAXSICK, ");
-            todoNewSQL.Append("  COALESCE(sum(pd.SUMESVTAXGE),0) as SUMESVTAXGE, COALESCE(sum(pd.SUMESVTACME),0) as SUMESVTACME, COALESCE(sum(pd.SUMESVTAXWC),0) as SUMESVTAXWC, ");
-            todoNewSQL.Append("  COALESCE(sum(pd.SUMESVCHSICK),0) as SUMESVCHSICK, COALESCE(sum(pd.SUMESVCHME),0) as SUMESVCHME, COALESCE(sum(pd.SUMESVCHWC),0) as SUMESVCHWC, ");
-            todoNewSQL.Append("  COALESCE(sum(pd.SUMESVCHDISABLED),0) as SUMESVCHDISABLED, COALESCE(sum(pd.WTAX),0) as WTAX, COALESCE(sum(pd.SUMPROFTAX),0) as SUMPROFTAX ");
+            sqlText.Append(" select  distinct s.id_sourcefinance,sfin.codesource,sfin.namesource ");
+            sqlText.Append(" , COALESCE(sum(pd.S), 0) as S, COALESCE(sum(pd.SUMPNTAX),0) as SUMPNTAX, COALESCE(sum(pd.SUMESVTAX),0) as SUMESVTAX, ");
+            sqlText.Append("  COALESCE(sum(pd.SUMESVCH),0) as SUMESVCH , COALESCE(sum(pd.SFORPAY),0) as SFORPAY , COALESCE(sum(pd.SUMESVTAXSICK),0) as SUMESVTAXSICK, ");
+            sqlText.Append("  COALESCE(sum(pd.SUMESVTAXGE),0) as SUMESVTAXGE, COALESCE(sum(pd.SUMESVTACME),0) as SUMESVTACME, COALESCE(sum(pd.SUMESVTAXWC),0) as SUMESVTAXWC, ");
+            sqlText.Append("  COALESCE(sum(pd.SUMESVCHSICK),0) as SUMESVCHSICK, COALESCE(sum(pd.SUMESVCHME),0) as SUMESVCHME, COALESCE(sum(pd.SUMESVCHWC),0) as SUMESVCHWC, ");
+            sqlText.Append("  COALESCE(sum(pd.SUMESVCHDISABLED),0) as SUMESVCHDISABLED, COALESCE(sum(pd.WTAX),0) as WTAX, COALESCE(sum(pd.SUMPROFTAX),0) as SUMPROFTAX ");
 
-            todoNewSQL.Append(" from PREPAYMENTDET pd ");
+            sqlText.Append(" from PREPAYMENTDET pd ");
 
             // With left joins an employee without a source still counts, grouped under a null
             // id_sourcefinance.
-            todoNewSQL.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
-            todoNewSQL.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance  ");
+            sqlText.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
+            sqlText.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance  ");
 
-            todoNewSQL.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
+            sqlText.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
 
-            todoNewSQL.Append(" group by s.id_sourcefinance,sfin.codesource,sfin.namesource ");
-            todoNewSQL.Append(" order by sfin.codesource,sfin.namesource ");
-            return todoNewSQL;
+            sqlText.Append(" group by s.id_sourcefinance,sfin.codesource,sfin.namesource ");
+            sqlText.Append(" order by sfin.codesource,sfin.namesource ");
+            return sqlText;
         }
 
         //выборка отделов
         private StringBuilder createSqlTextForGetDep2(FilterModel filterModel)
         {
-            StringBuilder todoNewSQL = new StringBuilder();
+            StringBuilder sqlText = new StringBuilder();
 
-            todoNewSQL.Append("select  distinct  d.id_departmants,d.codedep,d.namedep,s.id_sourcefinance,sfin.codesource,sfin.namesource ");
+            sqlText.Append("select  distinct  d.id_departmants,d.codedep,d.namedep,s.id_sourcefinance,sfin.codesource,sfin.namesource ");
 
-            todoNewSQL.Append(" from PREPAYMENTDET pd ");
+            sqlText.Append(" from PREPAYMENTDET pd ");
 
-            todoNewSQL.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
-            todoNewSQL.Append(" left join departmants d on s.id_departmants = d.id_departmants ");
-            todoNewSQL.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance ");
+            sqlText.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
+            sqlText.Append(" left join departmants d on s.id_departmants = d.id_departmants ");
+            sqlText.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance ");
 
-            todoNewSQL.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
-            todoNewSQL.Append(" order by d.codedep");
+            sqlText.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
+            sqlText.Append(" order by d.codedep");
 
-            return todoNewSQL;
+            return sqlText;
         }
 
         //выборка отделов
         private StringBuilder createSqlTextForGetDep(FilterModel filterModel)
         {
-            StringBuilder todoNewSQL = new StringBuilder();
+            StringBuilder sqlText = new StringBuilder();
 
-            todoNewSQL.Append("select  distinct  d.id_departmants,d.codedep,d.namedep ");
+            sqlText.Append("select  distinct  d.id_departmants,d.codedep,d.namedep ");
 
-            todoNewSQL.Append(" from PREPAYMENTDET pd ");
-            todoNewSQL.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
-            todoNewSQL.Append(" left join departmants d on s.id_departmants = d.id_departmants ");
+            sqlText.Append(" from PREPAYMENTDET pd ");
+            sqlText.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
+            sqlText.Append(" left join departmants d on s.id_departmants = d.id_departmants ");
 
-            todoNewSQL.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
-            todoNewSQL.Append(" order by d.codedep");
+            sqlText.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
+            sqlText.Append(" order by d.codedep");
 
-            return todoNewSQL;
+            return sqlText;
         }
 
         //выборка дополнительных наименований
         private StringBuilder createSqlTextForPrepaymentDetcInfo(FilterModel filterModel, bool hasSFin)
         {
-            StringBuilder todoNewSQL = new StringBuilder();
+            StringBuilder sqlText = new StringBuilder();
 
-            todoNewSQL.Append(" select  distinct d.id_departmants,d.codedep,d.namedep,s.id_sourcefinance,sfin.codesource,sfin.namesource,s.tabnumber,s.fio, ");
+            sqlText.Append(" select  distinct d.id_departmants,d.codedep,d.namedep,s.id_sourcefinance,sfin.codesource,sfin.namesource,s.tabnumber,s.fio, ");
 
-            todoNewSQL.Append(" pd.ID_PREPAYMENTDET, pd.ID_PREPAYMENT, pd.ID_SOTRUDNIK, COALESCE(pd.S, 0) as S, COALESCE(pd.SUMPNTAX, 0) as SUMPNTAX,  ");
-            todoNewSQL.Append(" COALESCE(pd.SUMESVTAX, 0) as SUMESVTAX, COALESCE(pd.SUMESVCH, 0) as SUMESVCH, COALESCE(pd.SFORPAY, 0) as SFORPAY, COALESCE(pd.SUMESVTAXSICK, 0) as SUMESVTAXSICK, COALESCE(pd.SUMESVTAXGE, 0) as SUMESVTAXGE, ");
-            todoNewSQL.Append(" COALESCE(pd.SUMESVTACME, 0) as SUMESVTACME, COALESCE(pd.SUMESVTAXWC, 0) as SUMESVTAXWC, COALESCE(pd.SUMESVCHSICK, 0) as SUMESVCHSICK, COALESCE(pd.SUMESVCHME, 0) as SUMESVCHME, ");
-            todoNewSQL.Append(" COALESCE(pd.SUMESVCHWC, 0) as SUMESVCHWC, COALESCE(pd.SUMESVCHDISABLED, 0) as SUMESVCHDISABLED, COALESCE(pd.WTAX, 0) as WTAX, COALESCE(pd.SUMPROFTAX, 0) as SUMPROFTAX, ");
-            todoNewSQL.Append(" pd.RECINDICATION, pd.USER_ID, pd.MODEL_ID ");
+            sqlText.Append(" pd.ID_PREPAYMENTDET, pd.ID_PREPAYMENT, pd.ID_SOTRUDNIK, COALESCE(pd.S, 0) as S, COALESCE(pd.SUMPNTAX, 0) as SUMPNTAX,  ");
+            sqlText.Append(" COALESCE(pd.SUMESVTAX, 0) as SUMESVTAX, COALESCE(pd.SUMESVCH, 0) as SUMESVCH, COALESCE(pd.SFORPAY, 0) as SFORPAY, COALESCE(pd.SUMESVTAXSICK, 0) as SUMESVTAXSICK, COALESCE(pd.SUMESVTAXGE, 0) as SUMESVTAXGE, ");
+            sqlText.Append(" COALESCE(pd.SUMESVTACME, 0) as SUMESVTACME, COALESCE(pd.SUMESVTAXWC, 0) as SUMESVTAXWC, COALESCE(pd.SUMESVCHSICK, 0) as SUMESVCHSICK, COALESCE(pd.SUMESVCHME, 0) as SUMESVCHME, ");
+            sqlText.Append(" COALESCE(pd.SUMESVCHWC, 0) as SUMESVCHWC, COALESCE(pd.SUMESVCHDISABLED, 0) as SUMESVCHDISABLED, COALESCE(pd.WTAX, 0) as WTAX, COALESCE(pd.SUMPROFTAX, 0) as SUMPROFTAX, ");
+            sqlText.Append(" pd.RECINDICATION, pd.USER_ID, pd.MODEL_ID ");
             
-            todoNewSQL.Append("  ");
-            todoNewSQL.Append(" from PREPAYMENTDET pd ");
-            todoNewSQL.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
-            todoNewSQL.Append(" left join departmants d on s.id_departmants = d.id_departmants  ");
-            todoNewSQL.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance  ");
+            sqlText.Append("  ");
+            sqlText.Append(" from PREPAYMENTDET pd ");
+            sqlText.Append(" left join sotrudnik s on s.id_sotrudnik = pd.id_sotrudnik ");
+            sqlText.Append(" left join departmants d on s.id_departmants = d.id_departmants  ");
+            sqlText.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=s.id_sourcefinance  ");
 
-            todoNewSQL.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
+            sqlText.Append(" where ID_PREPAYMENT= @ID_PREPAYMENT");
             // Rows are sorted by personnel number and name; grouping by department is left to the
             // relation.
-            todoNewSQL.Append(" order by  s.tabnumber, s.fio ");
+            sqlText.Append(" order by  s.tabnumber, s.fio ");
 
-            return todoNewSQL;
+            return sqlText;
         }
 
         /// <summary>
