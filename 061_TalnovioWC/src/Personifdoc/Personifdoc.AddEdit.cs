@@ -656,18 +656,18 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
                     // TryParse leaves the out value at 0 when the cell is empty, DBNull or
                     // unparseable, so a bad cell adds nothing and raises no error. Parsing uses
                     // the current culture, so the decimal separator must match the machine's
                     // culture.
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP = FZP + dSUM_TOTAL;
                     FZP_N = FZP_N + dSUM_FZP_ESV;
                 }
@@ -675,14 +675,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_N_1 = FZP_N_1 + dSUM_TOTAL;
                     FZP_N_N = FZP_N_N + dSUM_FZP_ESV;
                 }
@@ -690,14 +690,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_DECR = FZP_DECR + dSUM_TOTAL;
                     FZP_DECR_N = FZP_DECR_N + dSUM_FZP_ESV;
                 }
@@ -705,14 +705,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_DECR_N_1 = FZP_DECR_N_1 + dSUM_TOTAL;
                     FZP_DECR_N_N = FZP_DECR_N_N + dSUM_FZP_ESV;
                 }
@@ -720,14 +720,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_LYST = FZP_LYST + dSUM_TOTAL;
                     FZP_LYST_N = FZP_LYST_N + dSUM_FZP_ESV;
                 }
@@ -735,14 +735,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_LYST_N_1 = FZP_LYST_N_1 + dSUM_TOTAL;
                     FZP_LYST_N_N = FZP_LYST_N_N + dSUM_FZP_ESV;
                 }
@@ -750,14 +750,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_LYST_VAG = FZP_LYST_VAG + dSUM_TOTAL;
                     FZP_LYST_VAG_N = FZP_LYST_VAG_N + dSUM_FZP_ESV;
                 }
@@ -765,14 +765,14 @@ namespace Talnovio.WC.Personifdoc
                 {
                     double dSUM_TOTAL = 0;
                     double dSUM_FZP_ESV = 0;
-                    double tmp1;
-                    tmp1 = 0;
-                    double tmp2;
-                    tmp2 = 0;
-                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out tmp1);
-                    dSUM_TOTAL = tmp1;
-                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out tmp2);
-                    dSUM_FZP_ESV = tmp2;
+                    double sumTotal;
+                    sumTotal = 0;
+                    double sumFzpEsv;
+                    sumFzpEsv = 0;
+                    double.TryParse(dr1["SUM_TOTAL"].ToString(), out sumTotal);
+                    dSUM_TOTAL = sumTotal;
+                    double.TryParse(dr1["SUM_FZP_ESV"].ToString(), out sumFzpEsv);
+                    dSUM_FZP_ESV = sumFzpEsv;
                     FZP_LYST_VAG_N_1 = FZP_LYST_VAG_N_1 + dSUM_TOTAL;
                     FZP_LYST_VAG_N_N = FZP_LYST_VAG_N_N + dSUM_FZP_ESV;
                 }
