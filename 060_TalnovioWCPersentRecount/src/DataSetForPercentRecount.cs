@@ -385,9 +385,9 @@ namespace Talnovio.WC.PersentRecount
                 //поиск актуального процента для сотрудника
                 foreach (DataRow proprow in dSPercentRecount.Tables["EXPERIENCEVALUE"].Select("ID_TYPEEXPERIENCE=" + id_typeexp))
                 {
-                    string x1 = proprow["BEGINEXPERIENCE"].ToString();
-                    string x2 = proprow["ENDEXPERIENCE"].ToString();
-                    if (int.TryParse(x1, out beginyear) && int.TryParse(x2, out endyear))
+                    string beginExperience = proprow["BEGINEXPERIENCE"].ToString();
+                    string endExperience = proprow["ENDEXPERIENCE"].ToString();
+                    if (int.TryParse(beginExperience, out beginyear) && int.TryParse(endExperience, out endyear))
                     {
 
 
@@ -615,14 +615,14 @@ namespace Talnovio.WC.PersentRecount
         /// </summary>
         public void getPecentYearInterval(String id_typeexp, String percent, out int beginyear, out int endyear)
         {
-            string x1, x2;
+            string beginExperience, endExperience;
             DataRow[] rows = dSPercentRecount.Tables["EXPERIENCEVALUE"].Select("ID_TYPEEXPERIENCE=" + id_typeexp + " and PROCENTEXPERIENCE=" + percent);
             if (rows.Length != 0)
             {
 
-                x1 = rows[0]["BEGINEXPERIENCE"].ToString();
-                x2 = rows[0]["ENDEXPERIENCE"].ToString();
-                if (!(int.TryParse(x1, out beginyear) && int.TryParse(x2, out endyear)))
+                beginExperience = rows[0]["BEGINEXPERIENCE"].ToString();
+                endExperience = rows[0]["ENDEXPERIENCE"].ToString();
+                if (!(int.TryParse(beginExperience, out beginyear) && int.TryParse(endExperience, out endyear)))
                 {
                     throw new Exception("Invalid BEGINEXPERIENCE or ENDEXPERIENCE in EXPERIENCEVALUE");
 
