@@ -113,14 +113,14 @@ namespace Talnovio.WC.Prepayment
             foreach (var item in nuChListBox.CheckedItems)
             {
                 DataRowView rowView = item as DataRowView;
-                NU tmp = new NU();
-                tmp.id_snu = rowView[0].ToString();
-                tmp.codesnu = rowView[1].ToString();
+                NU nu = new NU();
+                nu.id_snu = rowView[0].ToString();
+                nu.codesnu = rowView[1].ToString();
                 // Takes the code before the first '~'; for "12~Name" codesnu becomes "12", and a
                 // code that itself holds '~' would be cut short.
-                tmp.codesnu = tmp.codesnu.Split('~')[0];
+                nu.codesnu = nu.codesnu.Split('~')[0];
 
-                NUlistdd.Add(tmp);
+                NUlistdd.Add(nu);
             }
             return NUlistdd;
         }
