@@ -572,11 +572,11 @@ namespace Talnovio.WC.Personifdoc
                 // 01.02.2020(x)".
                 string lastAddInfo = "Отчет № " + npersonifdocTxtBox.Text + " от " + datepersonifdocDTxtBox.TextValue
                      + "(" + aboutTxtBox.Text + ")";
-                Talnovio.WC.Reports.PffExportToDbf.PffExportForm f4 =
+                Talnovio.WC.Reports.PffExportToDbf.PffExportForm exportForm =
                     new WC.Reports.PffExportToDbf.PffExportForm(currentFilterModel, mcs1, as1, npersonifdoc, lastAddInfo);
-                if (f4 != null)
+                if (exportForm != null)
                 {
-                    f4.ShowDialog();
+                    exportForm.ShowDialog();
                     pff05DM.reLoadData();
                     pff06DM.reLoadData();
                     pff07DM.reLoadData();
@@ -596,11 +596,11 @@ namespace Talnovio.WC.Personifdoc
 
                 string lastAddInfo = "Отчет № " + npersonifdocTxtBox.Text + " от " + datepersonifdocDTxtBox.TextValue
                      + "(" + aboutTxtBox.Text + ")";
-                Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm f4 =
+                Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm exportForm =
                     new WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm(currentFilterModel, mcs1, as1, npersonifdoc, lastAddInfo);
-                if (f4 != null)
+                if (exportForm != null)
                 {
-                    f4.ShowDialog();
+                    exportForm.ShowDialog();
                 }
             }
         }
