@@ -446,10 +446,10 @@ namespace Talnovio.WC.Doc_030010
             textWriter.Close();
         }
 
-        private string getDValue(string str1, string def_str)
+        private string getDValue(string dateText, string def_str)
         {
             DateTime dt;
-            if (!DateTime.TryParse(str1, out dt))
+            if (!DateTime.TryParse(dateText, out dt))
                 return def_str;
             // Gives ddMMyyyy, for example 5 March 2024 becomes "05032024". Parsing uses the
             // current culture. A failed parse, such as an empty string, returns def_str.
