@@ -316,7 +316,7 @@ def adm_tables():
     ts = framework_tables() + state_tables()
     ts.append(users_table([dict(ID_USERSPROG=1, LOGIN='ADMIN', PASSW='admin', FIO='Адміністратор',
                                 ROLENAME='ADMIN', USER_ID=1)]))
-    # Bases registered by the archivator (001 ArchivatorForm.RegisterArchivedBase); none at first.
+    # Bases registered by the archivator (ArchivatorForm.RegisterArchivedBase); none at first.
     ts.append(T('REGISTREDBD', [V('PATHDB', 255, 'Шлях до бази', width=300), I('YEARDB', 'Рік', width=60)],
                 order='REGISTREDBD.YEARDB'))
     ts.append(T('PRELOADTABLES', [V('DATABASECODE', 10, 'Програма', notnull=1, width=60),
@@ -381,7 +381,7 @@ SET TERM ; ^
 SET GENERATOR GEN_GRAPH_ID TO 1;'''
 
 
-# The month close (118 TransitionmonthForm), each step run in its own transaction in this order:
+# The month close (TransitionmonthForm), each step run in its own transaction in this order:
 # ADD_DATA_JC_TO_JN, CLEAR_DATA_JC, CLEAR_DATA_ONCECH, ADD_SOTR_TO_ARHIV, CREATE_TABEL_FROM_DATE and
 # SET_CURDATECALCZP, the last three with the first day of the new month.
 JOURNAL_COLS = ('ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, PROCENTVALUE, WORKDAYS, WORKHOURS, ID_HOZOPER, '
@@ -429,7 +429,7 @@ SET TERM ; ^''' % {'c': JOURNAL_COLS, 'd': DAYS, 'gd': 'G.' + DAYS.replace(', ',
 # the tables above: SNU codes above 2000 are accruals, below 2000 deductions; SALDO holds what the
 # organisation owes an employee (credit) or the employee owes (debit) at the start of a month.
 REPORT_PROCEDURES = '''SET TERM ^ ;
--- addDay and addMonth of the fbudf library (148 CreateVacationForm: addday(addmonth(@DATEMONTH, 1), -1)),
+-- addDay and addMonth of the fbudf library (CreateVacationForm: addday(addmonth(@DATEMONTH, 1), -1)),
 -- as PSQL functions: Firebird 3 leaves external functions off (UdfAccess = None).
 CREATE FUNCTION ADDDAY (D TIMESTAMP, N INTEGER) RETURNS TIMESTAMP AS
 BEGIN
@@ -576,7 +576,7 @@ BEGIN
 END^
 SET TERM ; ^'''
 
-# The year's income, ESV and income tax of an employee by month (069 RecalcPnForm, "group by dateu"),
+# The year's income, ESV and income tax of an employee by month (RecalcPnForm, "group by dateu"),
 # from both journals: accruals (codes above 2000), the ESV deductions 300/305/310/320 and the income
 # tax deductions 681/6810 that the calculation writes (DataSetForWageCalc.AddTaxInJournalcalczp).
 JOURNAL_SUM_PROC = '''CREATE PROCEDURE %s (ID_SOTRUDNIK INTEGER, BEGINDATE DATE, ENDDATE DATE)
@@ -600,7 +600,7 @@ REPORT_PROCEDURES = REPORT_PROCEDURES.replace('%(journals)s', ''.join(
         ('GET_PN_FROM_JOURNALS_FOR_SOTR', "J.CODESNU IN (681, 6810)")]))
 
 
-# The ESV/NFZP report sums (091 ReportNfzp, 092 ReportNfzp2), all selectable, one column SUMMA, for one finance
+# The ESV/NFZP report sums (ReportNfzp, ReportNfzp2), all selectable, one column SUMMA, for one finance
 # source (JOURNAL*.ID_SOURS) and one department (SOTRUDNIK.ID_DEPARTMANTS) as the reports group them; tp is the
 # NFZP type 5..10 (JOURNAL*.ID_TYPENFZP of the employer's charge rows, DataSetForWageCalc.AddNFZPInJournalcalczp).
 # <KIND> = the base of the charge of type tp, summed over the accruals (codes above 2000) the way the calculation
@@ -608,7 +608,7 @@ REPORT_PROCEDURES = REPORT_PROCEDURES.replace('%(journals)s', ''.join(
 # ESVTAXCALC accruals split by the SNU group (71-73 sick pay, 81 civil contracts) and the employee's ESV type
 # (TYPEESV.NTYPEESV, "1" when none) and assurance type; <KIND>_UDER = the employee's deduction with the given
 # code for the same employees; NFZP = the employer's charge rows of type tp (the name, not tp, picks the base).
-# GET_SUM_*: JOURNALCALCZP; *2 of 091 add the employee's ID_TYPEESV. G_SUM_*: one employee, JOURNALCALCZP, all
+# GET_SUM_*: JOURNALCALCZP; *2 of ReportNfzp add the employee's ID_TYPEESV. G_SUM_*: one employee, JOURNALCALCZP, all
 # months / 2 = months up to 31.12.2015 / 3 = months after. GN_SUM_*: one employee, the journal of the month
 # CALCDATE (GETJOURNALNAK) for the months BEGDATE..ENDDATE.
 NFZP_GROUP = "COALESCE(G.NTYPEGROUPSNU, '')"
@@ -629,7 +629,7 @@ NFZP_KINDS = [
     ('VOEN_ATT', 'VOEN_ATT_UDER', NFZP_NOT_SICK,
      "%s = '3' AND S.ID_TYPEASSURANCE IS DISTINCT FROM 2" % NFZP_TYPEESV),
 ]
-# 091 "2" names that are spelled differently from the rest of their family.
+# ReportNfzp's "2" names that are spelled differently from the rest of their family.
 NFZP_NAMES_091_2 = {'GET_SUM_ESV_FIZ_GOS_NT_SICK_UDR2': 'GET_SUM_ESV_FZ_GOS_NT_SICK_UDR2',
                     'GET_SUM_FZP_INVALID_NT_SICK_UDR2': 'GET_SUM_FZP_INVLID_NT_SICK_UDR2'}
 NFZP_BASE = 'ID_SOURCEFINANCE INTEGER, ID_DEPARTMANTS INTEGER'
@@ -665,7 +665,7 @@ def nfzp_procedures():
          ['J.ID_SOTRUDNIK = :ID_SOTRUDNIK', 'J.DATEU BETWEEN :BEGDATE AND :ENDDATE']),
     ]
     for prefix, suffix, more, source, extra in variants:
-        # 091's "2" procedures take the ESV type before tp: (sf, dep, id_typeesv, tp[, codesnu]).
+        # ReportNfzp's "2" procedures take the ESV type before tp: (sf, dep, id_typeesv, tp[, codesnu]).
         head = NFZP_BASE + (', ID_TYPEESV INTEGER' if prefix == 'GET_SUM_' and suffix == '2' else '')
         out.append(nfzp_proc(prefix + 'NFZP' + suffix, head + ', TP INTEGER' + more, source,
                              extra + ['J.ID_TYPENFZP = :TP']))
@@ -679,7 +679,7 @@ def nfzp_procedures():
 
 
 # The income and the income tax of one employee for the three months of a quarter, by income type
-# (072 CreateDataFrom1DFForm.getSumFromZP, the stored-procedure path): accruals (codes above 2000) of JOURNALNAK
+# (CreateDataFrom1DFForm.getSumFromZP, the stored-procedure path): accruals (codes above 2000) of JOURNALNAK
 # by SNU.TYPEDOHOD -> TYPECODESNU.NTYPECODESNU, and the deductions (codes below 2000) whose SNU group number is
 # that income type, as the form's inline variant of the same query sums them.
 TYPEDOHOD_PROC = """CREATE PROCEDURE GET_TYPEDOHOD_SUM_FROM_SOTR_JN (DATER1 DATE, DATER2 DATE, DATER3 DATE, ID_SOTRUDNIK INTEGER)
@@ -785,8 +785,8 @@ def wc_tables():
                                  V('NAMETYPEGROUPSNU', 200, 'Група нарахувань', 'nametypegroupsnuTxtBox', width=250)],
                 order='TYPEGROUPSNU.NTYPEGROUPSNU',
                 # The codes the calculation tests (WageCalc, DataSetForWageCalc.getTypeHosoperationFromTypeGroupCodesnu):
-                # 0..50 accruals (8: of the previous month, 3: vacation pay, which the personification (061),
-                # the payroll report (094) and the recalculation read as such; 25 would be the minimum-wage
+                # 0..50 accruals (8: of the previous month, 3: vacation pay, which the personification (WC/Personifdoc),
+                # the payroll report (WC/Reports/PayrollCalculationReportExls) and the recalculation read as such; 25 would be the minimum-wage
                 # top-up, CalcMinZP), 101.. deductions, 111/112 payments, 121.. employer's contributions; each
                 # names a column of SOURCEFINANCE.
                 rows=[dict(ID_TYPEGROUPSNU=i + 1, NTYPEGROUPSNU=n, NAMETYPEGROUPSNU=name) for i, (n, name) in enumerate([
@@ -807,7 +807,7 @@ def wc_tables():
                     # code the card's sick-list window preselects
                     ('71', 'Лікарняні за рахунок роботодавця'), ('72', 'Лікарняні за рахунок ФСС'),
                     # one-off accruals: the recalculation keeps them (wagecalc.2.cs calcVarianceFromJournalsNakToCalc);
-                    # 17, as 3, 13 and 20 are vacation pay to the personification (061) and the payroll report (094)
+                    # 17, as 3, 13 and 20 are vacation pay to the personification (WC/Personifdoc) and the payroll report (WC/Reports/PayrollCalculationReportExls)
                     ('17', 'Разові премії та винагороди'),
                     # business trips: the group whose first code the card's trip window preselects
                     ('12', 'Оплата відряджень')])]))
@@ -826,7 +826,7 @@ def wc_tables():
                       dict(ID_TYPEOPERATIONMULT=4, NTYPEOPERATIONMULT='4', NAMETYPEOPERATIONMULT='Святкові години')]))
     ts.append(T('TYPEASSURANCE', [V('CODETYPEASSURANCE', 10, 'Код', 'codetypeassuranceTxtBox', width=60),
                                   V('NAMETYPEASSURANCE', 200, 'Вид страхування', 'nametypeassuranceTxtBox', width=250)],
-                # The quick hire (067) takes code 1 for a union member, code 2 otherwise.
+                # The quick hire (WC/QRecruitment) takes code 1 for a union member, code 2 otherwise.
                 rows=[dict(ID_TYPEASSURANCE=1, CODETYPEASSURANCE='1', NAMETYPEASSURANCE='Загальнообов\'язкове'),
                       dict(ID_TYPEASSURANCE=2, CODETYPEASSURANCE='2',
                            NAMETYPEASSURANCE='Загальнообов\'язкове, не член профспілки')]))
@@ -844,7 +844,7 @@ def wc_tables():
                     (9, 'Єдиний соціальний внесок за договорами ЦПХ', None),
                     (10, 'Єдиний соціальний внесок з виплат військовослужбовцям', None),
                     (11, 'Соціальне страхування, код 128', None),
-                    # the advance's ESV rate (064 CreatelistsotrforprepaymentForm.getStavkaEsvNfzp)
+                    # the advance's ESV rate (CreatelistsotrforprepaymentForm.getStavkaEsvNfzp)
                     (19, 'Єдиний соціальний внесок з авансу', None)]]))
     ts.append(T('TYPEESV', [V('NTYPEESV', 10, 'Код', 'ntypeesvTxtBox', notnull=1, width=60),
                             V('NAMETYPEESV', 200, 'Категорія ЄСВ', 'nametypeesv', width=250)],
@@ -870,7 +870,7 @@ def wc_tables():
     ts.append(rate('SOCIALTAX', [D('BAR', 'Межа доходу', 'barTxtBox')]))
     ts.append(T('PENTAX', [V('CODEPENTAX', 10, 'Код', 'codepentaxTxtBox', width=60),
                            V('NAMEPENTAX', 200, 'Вид пенсійного внеску', 'namepentaxTxtBox', width=250)],
-                # 0: the kind the quick hire (067) gives its hired workers (TYPEESV 1), taxed as kind 1;
+                # 0: the kind the quick hire (WC/QRecruitment) gives its hired workers (TYPEESV 1), taxed as kind 1;
                 # 2: the employees whose PIT Перерахунок ПДФО за рік recalculates (RecalcPnForm: ID_PENTAX 2)
                 rows=[dict(ID_PENTAX=0, CODEPENTAX='1', NAMEPENTAX='Загальний, швидке створення картки'),
                       dict(ID_PENTAX=1, CODEPENTAX='1', NAMEPENTAX='Загальний'),
@@ -930,7 +930,7 @@ def wc_tables():
                              F('ID_TYPEALIMTAX', 'TYPEALIMTAX', 'NAMETYPEALIMTAX', 'typealimtaxCBox', cap='Вид утримання')],
                 order='REMITTEE.FIOREMITTEE',
                 # the calculation's postage (WageCalc.getDataSetForRemitteeFromDB) filters the recipient as
-                # "r", the alimony journal's list (040 CreatelistForm) as "REMITTEE": the row joins itself as r
+                # "r", the alimony journal's list (CreatelistForm) as "REMITTEE": the row joins itself as r
                 more=[('REMITTEE r', 'r.ID_REMITTEE = REMITTEE.ID_REMITTEE', [])]))
     ts.append(T('KEKV', [V('CODEKEKV', 10, 'КЕКВ', 'codekekvTxtBox', notnull=1, width=60),
                          V('NAMEKEKV', 200, 'Назва', 'namekekvTxtBox', width=250)],
@@ -1006,7 +1006,7 @@ def wc_tables():
                        ('780', 'Профспілкові внески за заявою', 8),
                        # The payment the calculation window closes the month's pay with (its Код НУ 767).
                        ('767', 'Виплата заробітної плати через банк', 12)])]
-                # Vacation pay: the ids the card's vacation windows preselect (148 CreateVacationForm,
+                # Vacation pay: the ids the card's vacation windows preselect (CreateVacationForm,
                 # CreateWithoutVacationForm).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=3, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
@@ -1017,7 +1017,7 @@ def wc_tables():
                                               (17033, '2311', 'Відпускні за наступні місяці'),
                                               (17004, '2320', 'Компенсація за невикористану відпустку')]]
                 # Sick pay and trip pay: the codes of the groups (TYPEGROUPSNU 71, 72, 12) that the card's
-                # sick-list and trip windows preselect (148 CreateSicklist2015Form, CreateBusinessTripForm).
+                # sick-list and trip windows preselect (CreateSicklist2015Form, CreateBusinessTripForm).
                 + [dict(ID_SNU=id_snu, CODESNU=code, NAMESNU=name, GROUPSNU=grp, MULTIPLY=2, DIVIDE=2,
                         PNTAXCALC='1', PENSIONTAXCALC='0', SOCIALTAXCALC='0', OUTWORKTAXCAL='1', PROFTRAXCAL='1',
                         ALIMENTTAXCALC='1', ESVTAXCALC='1', VACATIONCALC='0', HOSPITALCALC='0', HELPCALC='0',
@@ -1087,7 +1087,7 @@ def wc_tables():
     ts.append(T('TYPEWORKSOTRUDNIK', [V('CODETYPEWORKSOTRUDNIK', 10, 'Код', 'codetypeworksotrudnikTxtBox', width=60),
                                       V('NAMETYPEWORKSOTRUDNIK', 200, 'Вид зайнятості', 'nametypeworksotrudnikTxtBox',
                                         width=250)],
-                # Code 1 is the main place of work (061 personification); the quick hire (067) takes code 0.
+                # Code 1 is the main place of work (personification, WC/Personifdoc); the quick hire (WC/QRecruitment) takes code 0.
                 rows=[dict(ID_TYPEWORKSOTRUDNIK=1, CODETYPEWORKSOTRUDNIK='1', NAMETYPEWORKSOTRUDNIK='Основне місце роботи'),
                       dict(ID_TYPEWORKSOTRUDNIK=2, CODETYPEWORKSOTRUDNIK='0',
                            NAMETYPEWORKSOTRUDNIK='Не основне місце роботи')]))
@@ -1132,7 +1132,7 @@ def wc_tables():
                                       notnull=1, width=250),
                                     V('CODE', 10, 'Код', 'codeTxtBox', width=60)],
                 order='TYPEBALANCEDOC2.NTYPEBALANCEDOC2'))
-    # NTYPESCHET: 0 debit balance, 1 credit balance, 2 either side (029, 081 read it).
+    # NTYPESCHET: 0 debit balance, 1 credit balance, 2 either side (WC/CalcBalanceSaldo, WC/Reports/BalanceInfo read it).
     ts.append(T('TYPESCHET', [V('NTYPESCHET', 10, 'Тип', 'ntypeschetTxtBox', notnull=1, width=60),
                               V('NAMETYPESCHET', 200, 'Вид рахунку', 'nametypeschetTxtBox', width=250)],
                 order='TYPESCHET.NTYPESCHET'))
@@ -1180,7 +1180,7 @@ def wc_tables():
                                      width=250),
                                    F('ID_SNU', 'SNU', 'CODESNU', 'codesnuTxtBox', 'Нарахування')],
                 order='TYPEEXPERIENCE.NAMETYPEEXPERIENCE',
-                # The hire (070) asks for a kind of service length.
+                # The hire (WC/Recruitment) asks for a kind of service length.
                 rows=[dict(ID_TYPEEXPERIENCE=1, NAMETYPEEXPERIENCE='Загальний стаж'),
                       dict(ID_TYPEEXPERIENCE=2, NAMETYPEEXPERIENCE='Вислуга років', ID_SNU=21)]))
     ts.append(T('EXPERIENCEVALUE', [I('BEGINEXPERIENCE', 'Стаж від, років'), I('ENDEXPERIENCE', 'Стаж до, років'),
@@ -1225,7 +1225,7 @@ def wc_tables():
         V('BANKACCOUNT', 34, 'Рахунок', 'bankaccountTxtBox'),
         FLAG('PROFTAXCALC', 'Член профспілки', 'proftaxcalcCBox'),
         FLAG('OUTWORKTAXCALC', 'Внесок на безробіття'),
-        # The hire windows (067, 070) store the ids of STATEWM, TYPEWORKSOTRUDNIK and STATEYN here.
+        # The hire windows (WC/QRecruitment, WC/Recruitment) store the ids of STATEWM, TYPEWORKSOTRUDNIK and STATEYN here.
         F('SEX', 'STATEWM', 'VALUESTATEWM', 'sexCBox', 'Стать', width=60),
         F('SOTRUDNIK_TYPE', 'TYPEWORKSOTRUDNIK', 'NAMETYPEWORKSOTRUDNIK', 'sotrudniktypeCBox', 'Вид працівника'),
         F('NATIONALITY', 'STATEYN', 'VALUESTATEYN', 'nationalityCBox', 'Укр. громадянство', width=60),
@@ -1323,7 +1323,7 @@ def wc_tables():
                                I('Y', 'Років', 'yTxtBox', width=40), I('M', 'Місяців', 'mTxtBox', width=40),
                                I('D', 'Днів', 'dTxtBox', width=40)],
                 master='SOTRUDNIK', order='EXPERIENCE.BEGINDATEEXPERIENCE'))
-    # The columns of the card's indexation window (148 IndexsationwagesAddEditForm), named after its boxes.
+    # The columns of the card's indexation window (IndexsationwagesAddEditForm), named after its boxes.
     ts.append(T('INDEXSATIONWAGES', [DT('DATECALC', 'Дата розрахунку', 'datecalcDTxtBox'),
                                      DT('DATEINDEX', 'Місяць', 'dateindexDTxtBox'),
                                      D('INDEXSALDOSUM', 'Сума на початок', 'indexsaldosumTxtBox'),
@@ -1373,7 +1373,7 @@ def wc_tables():
     ts.append(T('DOCALIMONY', [V('NDOCALIMONY', 20, 'Номер', 'ndocalimonyTxtBox', notnull=1, width=60),
                                DT('DATEDOCALIMONY', 'Дата', 'datedocalimonyDTxtBox', notnull=1)],
                 order='DOCALIMONY.DATEDOCALIMONY', doc=True))
-    # ID_SOTRUDNIK of a line holds the recipient (REMITTEE), ID_SOTR the employee (040 CreatelistForm).
+    # ID_SOTRUDNIK of a line holds the recipient (REMITTEE), ID_SOTR the employee (CreatelistForm).
     ts.append(T('DOCALIMONYDET', [I('NDOCALIMONYDET', 'N', width=40),
                                   F('ID_SOTRUDNIK', 'REMITTEE', 'FIOREMITTEE', cap='Одержувач', width=250),
                                   I('ID_SOTR', vis=0),
@@ -1414,7 +1414,7 @@ def wc_tables():
                              D('WH', 'Години', vis=0),
                              F('ID_SNURABODATEL', 'SNU', 'CODESNU', cap='Код (роботодавець)'),
                              F('ID_SNUSOCSTRAH', 'SNU', 'CODESNU', cap='Код (соцстрах)')]
-                # The sick-list window of the card (148 CreateSicklist2015Form) writes its six months of
+                # The sick-list window of the card (CreateSicklist2015Form) writes its six months of
                 # payment in numbered sets.
                 + [c for i in range(1, 7) for c in (DT('DATEMONTHSICKLIST%d' % i, 'Місяць %d' % i, vis=0),
                                                     D('SUMMONTHSICKLIST%d' % i, 'Сума за місяць %d' % i, vis=0),
@@ -1445,7 +1445,7 @@ def wc_tables():
                                  DT('DATEMONTHBT', 'Місяць', vis=0), D('SUMITOGNAK', 'Разом нараховано', vis=0),
                                  D('SUMMONTHBT', 'Сума за місяць', vis=0),
                                  F('ID_SNU', 'SNU', 'CODESNU', cap='Код')]
-                # The card's trip window (148 CreateBusinessTripForm) writes its six months of payment in
+                # The card's trip window (CreateBusinessTripForm) writes its six months of payment in
                 # numbered sets.
                 + [c for i in range(1, 7) for c in (DT('DATEMONTHBT%d' % i, 'Місяць %d' % i, vis=0),
                                                     D('SUMMONTHBT%d' % i, 'Сума за місяць %d' % i, vis=0),
@@ -1623,12 +1623,12 @@ def wc_tables():
                                    DT('D_NAKAZ', 'Дата наказу', 'd_nakazDTxtBox')],
                 master='DOC_030010', order='DOC_030010_DET.ID_DOC_030010_DET'))
 
-    # The quick hire (067 QRecruitmentForm) takes the id of the row with NSPETSSTAZH 0.
+    # The quick hire (QRecruitmentForm) takes the id of the row with NSPETSSTAZH 0.
     ts.append(T('SPECSTAZH', [V('NSPETSSTAZH', 10, 'Код', width=60),
                               V('NAMESPECSTAZH', 200, 'Спеціальний стаж', notnull=1, width=250)],
                 order='SPECSTAZH.NSPETSSTAZH',
                 rows=[dict(ID_SPECSTAZH=1, NSPETSSTAZH='0', NAMESPECSTAZH='Без спеціального стажу')]))
-    # Recalculation of the income tax for a year (069, 097): a value per month 1..12 and the year total.
+    # Recalculation of the income tax for a year (WC/RecalcPN, WC/Reports/RecalcPn): a value per month 1..12 and the year total.
     recalc = [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', cap='П.І.Б.', width=250), I('Y', 'Рік', width=50),
               DT('DATERECALCPN', 'Дата перерахунку'), I('DATEMONTH', 'Місяць', vis=0), I('COUNTMONTH', 'Місяців', vis=0),
               I('COUNTCHILDREN', 'Дітей', vis=0), D('BARIER', 'Граничний дохід', vis=0),
@@ -1650,7 +1650,7 @@ def wc_tables():
                             DT('BEGINDATEVIBORKA', 'Початок вибірки', vis=0),
                             F('ID_SNUCURRENTONLEAVE', 'SNU', 'CODESNU', cap='Код (поточний місяць)'),
                             F('ID_SNUPOSTERIORONLEAVE', 'SNU', 'CODESNU', cap='Код (наступні місяці)')]
-                # The vacation windows of the card (148) write the six months of the average in numbered sets.
+                # The vacation windows of the card (WC/Sotrudnik) write the six months of the average in numbered sets.
                 + [c for i in range(1, 7) for c in (DT('DATEMONTHONLEAVE%d' % i, 'Місяць %d' % i, vis=0),
                                                     D('SUMMONTHONLEAVE%d' % i, 'Сума за місяць %d' % i, vis=0),
                                                     I('COUNTDAYSMONTHONLEAVE%d' % i, 'Днів у місяці %d' % i, vis=0))],
@@ -1722,7 +1722,7 @@ def wc_tables():
                                   F('ID_KEKVDET', 'KEKVDET', 'NKEKVDET', cap='Деталізація'),
                                   D('SUMVALUE', 'Сума')],
                 master='PAYMENTDOC', order='PAYMENTDOCDET.ID_PAYMENTDOCDET'))
-    # Written by ManagerError.storeErrorInfo (009); not opened as a model.
+    # Written by ManagerError.storeErrorInfo; not opened as a model.
     ts.append(T('ERROR_MESSAGE_LOG', [DT('EVENT_DATE'), V('EVENT_TIME', 20), V('EVENT_TYPE', 50), V('EVENT_LEVEL', 50),
                                       V('EVENT_PLACE_USER', 255), C('EVENT_USERMESSAGE', 'BLOB'),
                                       C('EVENT_PROGMESSAGE', 'BLOB'), C('EVENT_ADDITION_INFO', 'BLOB'),
@@ -1754,7 +1754,7 @@ def wc_tables():
                                F('ID_DEP', 'DEPARTMANTS', 'NAMEDEP', 'namedepTxtBox', 'Підрозділ')],
                 view_of='ONCECH', doc=True, order='ONCECHLIST.REGISTRDATE',
                 more=[sotr, ('DEPARTMANTS', None, [V('CODEDEP', 10, 'Код підрозділу', width=60)])]))
-    # The controls of ConstantchlistAddEditForm (034) by their names; its department box (ID_DEP) is left
+    # The controls of ConstantchlistAddEditForm by their names; its department box (ID_DEP) is left
     # out (the list joins DEPARTMANTS for the employee's department already), and so are its number boxes
     # of the calculation order and hours, which Mono's binding holds while they are empty.
     ts.append(T('CONSTANTCHLIST', [F('ID_SOTRUDNIK', 'SOTRUDNIK', 'FIO', 'fioTxtBoxBtn', 'П.І.Б.', width=250),

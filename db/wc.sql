@@ -3512,7 +3512,7 @@ BEGIN
 END^
 SET TERM ; ^
 SET TERM ^ ;
--- addDay and addMonth of the fbudf library (148 CreateVacationForm: addday(addmonth(@DATEMONTH, 1), -1)),
+-- addDay and addMonth of the fbudf library (CreateVacationForm: addday(addmonth(@DATEMONTH, 1), -1)),
 -- as PSQL functions: Firebird 3 leaves external functions off (UdfAccess = None).
 CREATE FUNCTION ADDDAY (D TIMESTAMP, N INTEGER) RETURNS TIMESTAMP AS
 BEGIN

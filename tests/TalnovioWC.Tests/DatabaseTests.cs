@@ -226,7 +226,7 @@ namespace TalnovioWC.Tests
                     scalar(c, tr, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, MODEL_ID, USER_ID) values (" + idSotr + ", 1, '2010', @D, @D, 1000, 0, 1) returning ID_JOURNALCALCZP", month);
                     long before = Convert.ToInt64(scalar(c, tr, "select count(*) from JOURNALNAK", null));
 
-                    // The steps and the parameter of 118 TransitionmonthForm.
+                    // The steps and the parameter of TransitionmonthForm.
                     scalar(c, tr, " execute procedure add_data_jc_to_jn ", null);
                     scalar(c, tr, " execute procedure CLEAR_DATA_JC ", null);
                     scalar(c, tr, " execute procedure CLEAR_DATA_ONCECH ", null);

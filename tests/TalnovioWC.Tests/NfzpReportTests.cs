@@ -15,7 +15,7 @@ using Xunit;
 namespace TalnovioWC.Tests
 {
     /// <summary>
-    /// The ESV/NFZP reports (091 ReportNfzp, 092 ReportNfzp2) fill their data set, as their windows
+    /// The ESV/NFZP reports (ReportNfzp, ReportNfzp2) fill their data set, as their windows
     /// do (setFilter, then the report's initDataSet), after a wage calculation of an employee on a
     /// salary of 20000 in a department of its own: the base of the employer's ESV (type 6) is the
     /// salary and the charge is 22 % of it.
@@ -260,7 +260,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// GET_TYPEDOHOD_SUM_FROM_SOTR_JN (072, form 1DF): the quarter's income of one employee by
+        /// GET_TYPEDOHOD_SUM_FROM_SOTR_JN (WC/Report/DF, form 1DF): the quarter's income of one employee by
         /// income type from JOURNALNAK, with the income tax of the deduction group of that number.
         /// </summary>
         [Fact]

@@ -20,10 +20,10 @@ namespace TalnovioWC.Tests
 {
     /// <summary>
     /// The reports and statutory exports (issue 24) on the calculation of an employee on a salary
-    /// of 20000 (NfzpReportTests.WithCalculatedEmployee): the payroll sheet No. 1 (149), the
-    /// personification's table 6 (061), the certificate for the declaration (079), the 1DF report
-    /// (072) and its export (080), the register of posted payments (093), the report of the yearly
-    /// PIT recalculation (097), and the DBF templates the exports copy.
+    /// of 20000 (NfzpReportTests.WithCalculatedEmployee): the payroll sheet No. 1 (WC/Reports/FormP50), the
+    /// personification's table 6 (WC/Personifdoc), the certificate for the declaration (WC/Report/SpravkaForDeclaraciya2), the 1DF report
+    /// (WC/Report/DF) and its export (WC/Reports/_DFExportToDbf), the register of posted payments (WC/Reports/PaydSums), the report of the yearly
+    /// PIT recalculation (WC/Reports/RecalcPn), and the DBF templates the exports copy.
     /// </summary>
     public class ReportJobsTests
     {
@@ -217,7 +217,7 @@ namespace TalnovioWC.Tests
                         Assert.Equal(0.22 * 30000, lines.Sum(l => Convert.ToDouble(l["SUM_FZP_ESV"])), 2);
                         Assert.Equal("Тест", row["FLN"]);
 
-                        // The document's "экспорт в dbf M.E.Doc" (142): it copies its templates again and
+                        // The document's "экспорт в dbf M.E.Doc" (WC/Reports/PffExportToDbfMedoc): it copies its templates again and
                         // reports each table that the configured ODBC dBASE driver (type_driver_for_dbf 1),
                         // which this system lacks, could not write.
                         using (Form export = new Talnovio.WC.Reports.PffExportToDbfMedoc.PffExportToDbfMedocForm(doc.getSqlTxts().createEmptyFilterModel(), mcs, aSys, idDoc.ToString(), "T24"))
@@ -277,7 +277,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// The personification document's "Импорт из DBF" (095) keeps a table already in the folder of
+        /// The personification document's "Импорт из DBF" (WC/Reports/PffExportToDbf) keeps a table already in the folder of
         /// ready files and copies there only the templates that are missing.
         /// </summary>
         [Fact]
@@ -315,9 +315,9 @@ namespace TalnovioWC.Tests
 
         /// <summary>
         /// After the month is closed (the journal goes to JOURNALNAK), the certificate for the
-        /// declaration (079) and the 1DF report (072, "Заповнити з" for the quarter ending with the
+        /// declaration (WC/Report/SpravkaForDeclaraciya2) and the 1DF report (WC/Report/DF, "Заповнити з" for the quarter ending with the
         /// month) give the employee's income (salary, one-off premium, vacation and sick pay, one income
-        /// code) and income tax; the report has its day of creation, and its DBF export (080) reaches
+        /// code) and income tax; the report has its day of creation, and its DBF export (WC/Reports/_DFExportToDbf) reaches
         /// the dBASE driver.
         /// </summary>
         [Fact]
@@ -340,7 +340,7 @@ namespace TalnovioWC.Tests
                         Assert.Equal(id, cert["ID_SOTRUDNIK"]);
                         Assert.Equal(30000.0, cert["DOHOD"]);
                         Assert.Equal(5400.0, cert["PN"]);
-                        // The income certificate (074) with amounts typed in, for a period that starts a
+                        // The income certificate (WC/Report/JournalNakInfo) with amounts typed in, for a period that starts a
                         // month before the employee's pay date: the typed-in row is still there.
                         fm = filter("BEGDATE", month.AddMonths(-1).ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
                             "ID_SOTRUDNIK", id.ToString(), "TYPEREP", "2", "SUMSTATE", "INPUT", "SUMNUCH", "100", "SUMUDER", "10",
@@ -360,7 +360,7 @@ namespace TalnovioWC.Tests
                             setDate(create, "datePFDTxtBox", new DateTime(month.Year, month.Month, 1).AddMonths(3 - (month.Month - 1) % 3));
                             click(create, "okBtn_Click");
                         }
-                        // The 1DF document's DBF export (080), as DFAddEditForm opens it, with a DPA code:
+                        // The 1DF document's DBF export (WC/Reports/_DFExportToDbf), as DFAddEditForm opens it, with a DPA code:
                         // the copied template, renamed, and the dBASE driver's failure in its message.
                         using (Form export = new Talnovio.WC.Reports._DFExportToDbf.FormForReport1DfExportToDbf(df.getSqlTxts().getCurrentFilterModel(), mcs, aSys, idDf.ToString(), "1DF"))
                         {
@@ -453,7 +453,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Звіт. повідомлення про прийняття працівника на роботу (039): the notice's list takes the
+        /// Звіт. повідомлення про прийняття працівника на роботу (WC/Doc_030010): the notice's list takes the
         /// employee hired in the period from the hiring record that the hire window writes.
         /// </summary>
         [Fact]
@@ -513,7 +513,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Реестр проведенных выплат по Платежам (093) on the payment documents that the card's
+        /// Реестр проведенных выплат по Платежам (WC/Reports/PaydSums) on the payment documents that the card's
         /// Створити виплату (CreateCashDocForm) saves: the one posted with "Провести выплату"
         /// (CASHDOC.RECINDICATION 1) is listed with its sum, the one saved without posting is not.
         /// </summary>
@@ -560,7 +560,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Розрахунково-платіжна відомість № 3 (094) and Меморіальний ордер № 5 (088) in XLS of the
+        /// Розрахунково-платіжна відомість № 3 (WC/Reports/PayrollCalculationReportExls) and Меморіальний ордер № 5 (WC/Reports/MO5_XLS) in XLS of the
         /// employee's department when one of its journal rows has no funding source: both files
         /// are written.
         /// </summary>
@@ -589,7 +589,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// Звіт перерахунку ПДФО (097) after Перерахунок ПДФО за рік (RecalcPnForm) of the closed
+        /// Звіт перерахунку ПДФО (WC/Reports/RecalcPn) after Перерахунок ПДФО за рік (RecalcPnForm) of the closed
         /// month of an employee of pension-tax type 2: the year's income, the tax withheld and the
         /// tax recalculated (18 % of 20000) with no difference.
         /// </summary>
@@ -694,7 +694,7 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// The report of income over the PIT threshold (096) for the month calculated, with a threshold
+        /// The report of income over the PIT threshold (WC/Reports/PnTaxUpperMax) for the month calculated, with a threshold
         /// of 10000: the employee's 20000 and the totals by category, with no database error.
         /// </summary>
         [Fact]

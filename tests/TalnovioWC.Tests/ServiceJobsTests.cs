@@ -22,7 +22,7 @@ namespace TalnovioWC.Tests
 {
     /// <summary>
     /// The service jobs of the Допомога and "!" menus (backup copy, copy sent to support, the
-    /// accountant's instruction) and the database updater (163), on the databases and the FTP
+    /// accountant's instruction) and the database updater (UpdateDBWC), on the databases and the FTP
     /// server that db/setup.sh sets up.
     /// </summary>
     public class ServiceJobsTests
@@ -110,7 +110,7 @@ namespace TalnovioWC.Tests
             File.Delete(doc);
         }
 
-        // The updater (163): the update proper of its button (MainForm.updateDbFromDir) on the WC
+        // The updater (UpdateDBWC): the update proper of its button (MainForm.updateDbFromDir) on the WC
         // database, with the versions of UpdateDBWC.exe.config and the scripts shipped beside it.
         [Fact]
         public void UpdaterUpdatesTheDatabaseFromVersion1To2()
