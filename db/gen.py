@@ -2,7 +2,7 @@
 """Writes db/adm.sql and db/wc.sql: tables, generators, id triggers, the metadata rows that the
 generic DataModel reads (QUERYFORSQLTXTS, SQLFIELDSINFOARRAY, DISPLAYINFOARRAY) and the start rows.
 
-The conventions are those of ../shared/gaps/database.md section 4: primary key ID_<T> from
+The database conventions: primary key ID_<T> from
 generator GEN_<T>_ID, MODEL_ID and USER_ID on every table, SELECTTXT without where/order (the
 order goes to SELECTTXTORDER), detail tables read through SELECTTXTWITHID + SELECTTXTWITHIDWHERE
 `T.ID_<MASTER> = @ID_<MASTER>`, one SQLFIELDSINFOARRAY row per column of the select, foreign keys as
@@ -425,7 +425,7 @@ END^
 SET TERM ; ^''' % {'c': JOURNAL_COLS, 'd': DAYS, 'gd': 'G.' + DAYS.replace(', ', ', G.')}
 
 
-# Selectable procedures that the reports call inside their selects (database.md section 5), on
+# Selectable procedures that the reports call inside their selects, on
 # the tables above: SNU codes above 2000 are accruals, below 2000 deductions; SALDO holds what the
 # organisation owes an employee (credit) or the employee owes (debit) at the start of a month.
 REPORT_PROCEDURES = '''SET TERM ^ ;
@@ -729,7 +729,7 @@ def wc_tables():
     ts = framework_tables() + state_tables()
     # getCurrentUserId looks the DB login up here; db/setup.sh adds that row from config/config.xml.
     ts.append(users_table([]))
-    # Simple lists of the forms written with issue 6 (control names from their add/edit forms).
+    # Simple lists of forms (control names from their add/edit forms).
     for name, cols in [('REPORTTYPE', [V('REPORT_CODE', 50, 'Код звіту', 'report_codeTxtBox', notnull=1),
                                        V('NAMEREPFILE', 255, 'Файл звіту', 'namerepfileTxtBox', width=250)]),
                        ('CASHDOCREPFILE', [V('NAMECASHDOCREPFILE', 200, 'Назва', 'namecashdocrepfileTxtBox', width=250),

@@ -19,7 +19,7 @@ using Xunit;
 namespace TalnovioWC.Tests
 {
     /// <summary>
-    /// The reports and statutory exports (issue 24) on the calculation of an employee on a salary
+    /// The reports and statutory exports on the calculation of an employee on a salary
     /// of 20000 (NfzpReportTests.WithCalculatedEmployee): the payroll sheet No. 1 (WC/Reports/FormP50), the
     /// personification's table 6 (WC/Personifdoc), the certificate for the declaration (WC/Report/SpravkaForDeclaraciya2), the 1DF report
     /// (WC/Report/DF) and its export (WC/Reports/_DFExportToDbf), the register of posted payments (WC/Reports/PaydSums), the report of the yearly
