@@ -630,7 +630,7 @@ NFZP_KINDS = [
      "%s = '3' AND S.ID_TYPEASSURANCE IS DISTINCT FROM 2" % NFZP_TYPEESV),
 ]
 # ReportNfzp's "2" names that are spelled differently from the rest of their family.
-NFZP_NAMES_091_2 = {'GET_SUM_ESV_FIZ_GOS_NT_SICK_UDR2': 'GET_SUM_ESV_FZ_GOS_NT_SICK_UDR2',
+NFZP2_NAMES_SPELLED_APART = {'GET_SUM_ESV_FIZ_GOS_NT_SICK_UDR2': 'GET_SUM_ESV_FZ_GOS_NT_SICK_UDR2',
                     'GET_SUM_FZP_INVALID_NT_SICK_UDR2': 'GET_SUM_FZP_INVLID_NT_SICK_UDR2'}
 NFZP_BASE = 'ID_SOURCEFINANCE INTEGER, ID_DEPARTMANTS INTEGER'
 NFZP_PERIOD = 'CALCDATE DATE, BEGDATE DATE, ENDDATE DATE'
@@ -673,7 +673,7 @@ def nfzp_procedures():
             out.append(nfzp_proc(prefix + kind + suffix, head + ', TP INTEGER' + more, source,
                                  extra + ['J.ID_TYPENFZP IS NULL', 'J.CODESNU > 2000', accrual, employee]))
             name = prefix + uder + suffix
-            out.append(nfzp_proc(NFZP_NAMES_091_2.get(name, name), head + ', TP INTEGER, CODESNU INTEGER' + more,
+            out.append(nfzp_proc(NFZP2_NAMES_SPELLED_APART.get(name, name), head + ', TP INTEGER, CODESNU INTEGER' + more,
                                  source, extra + ['J.ID_TYPENFZP IS NULL', 'J.CODESNU = :CODESNU', employee]))
     return ''.join(out)
 

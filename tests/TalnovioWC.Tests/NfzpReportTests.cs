@@ -22,16 +22,16 @@ namespace TalnovioWC.Tests
     /// </summary>
     public class NfzpReportTests
     {
-        private class Report091 : Talnovio.WC.Reports.NFZP.ReportNfzp
+        private class FilledReportNfzp : Talnovio.WC.Reports.NFZP.ReportNfzp
         {
-            public Report091(ManagerConnectionSystem c, FilterModel f, Form owner)
+            public FilledReportNfzp(ManagerConnectionSystem c, FilterModel f, Form owner)
                 : base(c, f, "NFZP.rst", null, "REPORTDATASET", null, owner) { }
             public DataSet Fill() { fillDataSet(); return DataSet; }
         }
 
-        private class Report092 : Talnovio.WC.Reports.NFZP2.ReportNfzp2
+        private class FilledReportNfzp2 : Talnovio.WC.Reports.NFZP2.ReportNfzp2
         {
-            public Report092(ManagerConnectionSystem c, FilterModel f, Form owner)
+            public FilledReportNfzp2(ManagerConnectionSystem c, FilterModel f, Form owner)
                 : base(c, f, "NFZP2.rst", null, "REPORTDATASET", null, owner) { }
             public DataSet Fill() { fillDataSet(); return DataSet; }
         }
@@ -171,7 +171,7 @@ namespace TalnovioWC.Tests
         }
 
         [Fact]
-        public void Report091EsvIs22PercentOfItsBase()
+        public void ReportNfzpEsvIs22PercentOfItsBase()
         {
             WithCalculatedEmployee((wc, idDep, id, month) =>
             {
@@ -182,7 +182,7 @@ namespace TalnovioWC.Tests
                     {
                         FilterModel fm = new Talnovio.WC.Reports.NFZP.ReportNfzpFilterModel();
                         FillFilter(fm, idDep, month.ToShortDateString(), "ISUSETYPEESV", typeEsv == "-1" ? "NO" : "YES", "ID_TYPEESV", typeEsv);
-                        Report091 report = new Report091(wc, null, owner);
+                        FilledReportNfzp report = new FilledReportNfzp(wc, null, owner);
                         report.setFilter(fm);
                         DataSet ds = report.Fill();
                         DataRow[] rows = ds.Tables["HASSFIN"].Select("id_departmants = " + idDep);
@@ -198,7 +198,7 @@ namespace TalnovioWC.Tests
         }
 
         [Fact]
-        public void Report092EsvIs22PercentOfItsBasePerEmployee()
+        public void ReportNfzp2EsvIs22PercentOfItsBasePerEmployee()
         {
             WithCalculatedEmployee((wc, idDep, id, month) =>
             {
@@ -210,7 +210,7 @@ namespace TalnovioWC.Tests
                     {
                         FilterModel fm = new Talnovio.WC.Reports.NFZP2.ReportNfzpFilterModel();
                         FillFilter(fm, idDep, month.ToShortDateString(), given);
-                        Report092 report = new Report092(wc, null, owner);
+                        FilledReportNfzp2 report = new FilledReportNfzp2(wc, null, owner);
                         report.setFilter(fm);
                         DataSet ds = report.Fill();
                         DataRow[] rows = ds.Tables["HASSFIN"].Select("id_sotrudnik = " + id);
@@ -241,13 +241,13 @@ namespace TalnovioWC.Tests
                         DataSet ds;
                         if (second)
                         {
-                            Report092 report = new Report092(wc, null, owner);
+                            FilledReportNfzp2 report = new FilledReportNfzp2(wc, null, owner);
                             report.setFilter(fm);
                             ds = report.Fill();
                         }
                         else
                         {
-                            Report091 report = new Report091(wc, null, owner);
+                            FilledReportNfzp report = new FilledReportNfzp(wc, null, owner);
                             report.setFilter(fm);
                             ds = report.Fill();
                         }
