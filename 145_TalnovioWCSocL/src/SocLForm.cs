@@ -47,8 +47,7 @@ namespace Talnovio.WC.SocL
 			// data model before the filter form is built on it.
 			FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(filterModel);
-			ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-			return filterForm;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 		//создать представление
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -202,8 +202,7 @@ namespace Talnovio.WC.Graph
             FilterModel filterm = new DefaultGridFilterModel((dm.getSqlTxts().getCurrentFilterModel()));
             dm.setFilterModel(filterm);
 
-            ForOneTableViewFilterBaseForm filter = new DefaultFilterForm(dm, dgv, mcs);
-            return filter;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

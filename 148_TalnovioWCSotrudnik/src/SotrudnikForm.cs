@@ -110,10 +110,7 @@ namespace Talnovio.WC.Sotrudnik
             FilterModel fm = new DefaultGridFilterModel(
                 dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm defForm = 
-                new DefaultFilterForm(dm, dgv, mcs);
-            
-            return (defForm);
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 

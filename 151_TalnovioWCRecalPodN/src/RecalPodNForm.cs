@@ -31,9 +31,7 @@ namespace Talnovio.WC.RecalPodN
             // it.
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm formFilter = new DefaultFilterForm(dm, dgv, mcs);
-
-            return formFilter;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -30,9 +30,7 @@ namespace Talnovio.WC.MinZP
           FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
           dm.setFilterModel(flm);
 
-          ForOneTableViewFilterBaseForm filterFormq = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterFormq;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -28,8 +28,7 @@ namespace Talnovio.WC.Journalnak
         {
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return (Form)filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>
