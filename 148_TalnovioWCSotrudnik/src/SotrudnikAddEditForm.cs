@@ -372,16 +372,14 @@ namespace Talnovio.WC.Sotrudnik
             int numRow, string idMasterTable)
         {
             // This card opens no master-detail add form; callers get null.
-            forMasterDetailTableViewAddEditBaseForm forPD = null;
-            return forPD;
+            return null;
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow) {
             // Index 0 is the general tab, which edits the employee row itself, so no detail editor
             // is returned.
             if (this.sotrudnikTabControl.SelectedIndex != 0) {
-                forOneTableAddEditBaseForm dred = this.createAddForm(dm, numRow);
-                return dred;
+                return this.createAddForm(dm, numRow);
             }
             else {
                 return null;

@@ -85,11 +85,8 @@ namespace Talnovio.WC.Sotrudnik
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(
             DataModel dataModel, int numRow, string idMasterTable)
         {
-			forMasterDetailTableViewAddEditBaseForm fm = 
-				new SotrudnikAddEditForm(dataModel, numRow,
+			return new SotrudnikAddEditForm(dataModel, numRow,
 					managerCoordinationSystem, idMasterTable, false);
-						
-			return (fm);
         }
         #endregion
 

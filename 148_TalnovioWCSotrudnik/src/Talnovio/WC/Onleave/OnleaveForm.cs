@@ -47,8 +47,7 @@ namespace Talnovio.WC.Onleave
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm frm = new OnleaveAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return frm;
+            return new OnleaveAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)
