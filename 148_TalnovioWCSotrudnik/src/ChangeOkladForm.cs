@@ -409,12 +409,11 @@ namespace Talnovio.WC.Sotrudnik
 
         private System.Text.StringBuilder createSqlTextForInsertToConstantch()
         {
-            StringBuilder currStringBuilder = new StringBuilder(
+            return new StringBuilder(
                 "insert into CONSTANTCH " +
                 " ( ID_SOTRUDNIK, ID_SNU, ENDDATE, BEGINDATE, SUMAVALUE, PROCENTVALUE, USER_ID, MODEL_ID) " +
                 " values " +
                 " ( @ID_SOTRUDNIK, @ID_SNU, @ENDDATE, @BEGINDATE, @SUMAVALUE, @PROCENTVALUE, @USER_ID, @MODEL_ID)");
-            return currStringBuilder;
         }
 
 
@@ -452,9 +451,8 @@ namespace Talnovio.WC.Sotrudnik
         }
         private System.Text.StringBuilder createSqlTextForUpdateEndDateToConstantch()
         {
-            StringBuilder currStringBuilder = new StringBuilder(
+            return new StringBuilder(
                 "update CONSTANTCH set ENDDATE=@ENDDATE where ID_CONSTANTCH=@ID_CONSTANTCH ");
-            return currStringBuilder;
         }
 
 

@@ -603,9 +603,7 @@ namespace Talnovio.WC.Sotrudnik
         /// <returns></returns>
         StringBuilder createSqlTextForGeHolidays()
         {
-            StringBuilder sql = new StringBuilder("select * from holidaysdet h where h.dateholidays>=@BDATE and h.dateholidays<=@EDATE");
-
-            return sql;
+            return new StringBuilder("select * from holidaysdet h where h.dateholidays>=@BDATE and h.dateholidays<=@EDATE");
         }        
 
         /// <summary>
@@ -749,8 +747,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             // distinct collapses duplicate schedule rows, and the reader uses only the first row
             // that remains.
-            StringBuilder sql = new StringBuilder("select distinct g.* from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
-            return sql;
+            return new StringBuilder("select distinct g.* from sotrudnik s left join graph g on g.id_typegraph=s.id_graph where ((g.datagraph=@DATEGRAPH) and (s.id_sotrudnik=@ID_SOTRUDNIK))");
         }
 
         /// <summary>
