@@ -218,8 +218,7 @@ namespace Talnovio.SystemFunctions
         /// <returns></returns>
         private static double RoundNotUsedTail(double d, int decimals)
         {
-            double rd = Math.Round(d, decimals, MidpointRounding.AwayFromZero);
-            return rd;
+            return Math.Round(d, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
