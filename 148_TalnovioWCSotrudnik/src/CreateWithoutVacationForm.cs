@@ -1064,38 +1064,38 @@ namespace Talnovio.WC.Sotrudnik
             
             //если неверно указаны даты, то выдаем ноль
 
-            DateTime b = DateTime.Now;
-            DateTime e = DateTime.Now;
+            DateTime vacationBegin = DateTime.Now;
+            DateTime vacationEnd = DateTime.Now;
 
             if (!string.IsNullOrEmpty(dataBeginDTxtBox.TextValue))
-                DateTime.TryParse(dataBeginDTxtBox.TextValue, out b);
+                DateTime.TryParse(dataBeginDTxtBox.TextValue, out vacationBegin);
             else
-                b = DateTime.MinValue;
+                vacationBegin = DateTime.MinValue;
 
             if(!string.IsNullOrEmpty(datebeginWorkDTxtBox.TextValue))
             {
-                DateTime.TryParse(datebeginWorkDTxtBox.TextValue, out e);
+                DateTime.TryParse(datebeginWorkDTxtBox.TextValue, out vacationEnd);
                 // The return date is the first working day, so the last vacation day is the day
                 // before it.
-                e = e.AddDays(-1);
+                vacationEnd = vacationEnd.AddDays(-1);
             }
             else
-                e = DateTime.MinValue;
+                vacationEnd = DateTime.MinValue;
 
 
-            if (e != DateTime.MinValue && b != DateTime.MinValue && b <e)
+            if (vacationEnd != DateTime.MinValue && vacationBegin != DateTime.MinValue && vacationBegin <vacationEnd)
             {
                 //соотвествующий месяц-исходя из дней отдыха
-                if (e.Year == b.Year)
-                    countMonth = e.Month - b.Month + 1;
+                if (vacationEnd.Year == vacationBegin.Year)
+                    countMonth = vacationEnd.Month - vacationBegin.Month + 1;
 
                 else
                 {
                     countMonth = 1;
                     DateTime dd;
-                    DateTime.TryParse("01." + b.Month + "." + b.Year, out dd);
+                    DateTime.TryParse("01." + vacationBegin.Month + "." + vacationBegin.Year, out dd);
 
-                    while (dd.Month != e.Month)
+                    while (dd.Month != vacationEnd.Month)
                     {
                         dd = dd.AddMonths(1);
                         countMonth++;
@@ -1108,8 +1108,8 @@ namespace Talnovio.WC.Sotrudnik
                 countMonth = 0;
                 MessageBox.Show("Неверно указаны даты выхода в отпуск и на работу!");
             }
-            beginDate = b;
-            endDate = e;
+            beginDate = vacationBegin;
+            endDate = vacationEnd;
             return countMonth;
 
         }
