@@ -825,11 +825,11 @@ namespace Talnovio.WC.Sotrudnik
             DataSet ds = dm.getDataSource();
             DataRow dr;
  
-            DataRow[] ddd = ds.Tables[OneTableWorkClass.tableCURDATECALCZPName].Select();
+            DataRow[] calcDateRows = ds.Tables[OneTableWorkClass.tableCURDATECALCZPName].Select();
 
-            for (int i = 0; i < ddd.Length; i++)
+            for (int i = 0; i < calcDateRows.Length; i++)
             {
-                dr = ddd[i];
+                dr = calcDateRows[i];
                 dateCalcZP = dr["DCURDATECALCZP"].ToString();
                 break;
             }
