@@ -117,13 +117,13 @@ namespace Talnovio.WC.Sotrudnik
         private void fillDepCbox()
         {
             DataModel dataModel = null;
-            DataTable tableMy = null;
+            DataTable depTable = null;
             // Binding a data source usually selects the first item, so clearCBoxText runs
             // afterwards.
             DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions,
-               "DEPARTMANTS", out dataModel, out tableMy);
+               "DEPARTMANTS", out dataModel, out depTable);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cbDep,
-                "NAMEDEP", "ID_DEPARTMANTS", dataModel, tableMy);
+                "NAMEDEP", "ID_DEPARTMANTS", dataModel, depTable);
 
             clearCBoxText();
         }
