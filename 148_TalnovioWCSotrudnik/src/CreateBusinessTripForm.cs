@@ -759,16 +759,16 @@ namespace Talnovio.WC.Sotrudnik
         bool isWorkingDay(string valueFromDay, out double hourseFromDay)
         {
             double res = 0;
-            bool nw=true;
+            bool isWorkDay=true;
             if(double.TryParse(valueFromDay, out res)){
-                nw=true;
+                isWorkDay=true;
             }
             else
             {
-                nw = true;
+                isWorkDay = true;
             }
             hourseFromDay = 0;
-            return nw;
+            return isWorkDay;
         }
 
         /// <summary>
