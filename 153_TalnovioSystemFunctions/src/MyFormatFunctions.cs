@@ -84,9 +84,9 @@ namespace Talnovio.SystemFunctions
         /// </summary>
         public static int formatMyIntegerValue(string intValue)
         {
-            int I = 0;
-            int.TryParse(intValue, out I);
-            return I;
+            int result = 0;
+            int.TryParse(intValue, out result);
+            return result;
         }
 
         /// <summary>
