@@ -353,16 +353,16 @@ namespace Talnovio.WC.Sotrudnik
             // this method owns it and must close it.
             con = managerConnSystem.getNewConnection(ref errStr);
 
-            StringBuilder str = new StringBuilder();
+            StringBuilder sqlText = new StringBuilder();
 
-            str = createSqlTextForSelectSotr(strSotr);
+            sqlText = createSqlTextForSelectSotr(strSotr);
            
             FbDataReader reader;
 
             try
             {
 
-                bool flagRead = DataModel.configReaderForSelect(con, str.ToString(), ref pars, out reader);
+                bool flagRead = DataModel.configReaderForSelect(con, sqlText.ToString(), ref pars, out reader);
 
                 if (flagRead && reader != null)
                 {
@@ -377,10 +377,10 @@ namespace Talnovio.WC.Sotrudnik
 
                         // One tab-separated line per group: creation date, cancellation date and
                         // the summed amount. Firebird names the unaliased sum(j.s) column SUM.
-                        var str2 = createdDate.ToShortDateString() + "  \t" + cancellationDate.ToShortDateString() + "  \t" 
+                        var line = createdDate.ToShortDateString() + "  \t" + cancellationDate.ToShortDateString() + "  \t" 
                             + reader["SUM"].ToString() + "\r";
 
-                        result += str2;
+                        result += line;
                     }
                     
                 }
