@@ -1873,7 +1873,7 @@ namespace Talnovio.WC.Sotrudnik
         {
             if (!string.IsNullOrEmpty(datebeginWorkDTxtBox.TextValue)
                 && !string.IsNullOrEmpty(dataBeginDTxtBox.TextValue)
-                && !string.IsNullOrEmpty(((Control)codeNUcurCBox).Text))
+                && !string.IsNullOrEmpty(codeNUcurCBox.Text))
             {
                 string id_onleave;
                 if (!insertDataToVacantion(out id_onleave))
