@@ -52,7 +52,7 @@ namespace Talnovio.SystemFunctions
             string[] returnstring=null;
 
             string[] needToConnectTables ={"PRELOADTABLES"};
-            DataModel dt=null;
+            DataModel preloadModel=null;
 
             CreatedWindowParam param = new CreatedWindowParam();
             param.newFilterModel = null;
@@ -65,15 +65,15 @@ namespace Talnovio.SystemFunctions
 
             // Returns null when the settings table did not load; the method then returns null
             // rather than an empty array.
-            dt = managerCoordinationSys.getRegistredDataModelIfExists(param);
-            if (dt != null)
+            preloadModel = managerCoordinationSys.getRegistredDataModelIfExists(param);
+            if (preloadModel != null)
             {
                 // Doubling single quotes keeps a code such as O'Neil inside the DataTable.Select
                 // string literal; a null code becomes empty and matches only rows whose
                 // DATABASECODE is empty.
                 string escapedCode = (dataBaseCode ?? string.Empty).Replace("'", "''");
                 // Only rows with NSTATEYN = 1 count as active for this database code.
-                DataRow[] preloadedtables = dt.getDataSource().Tables[param.nameTable].Select("DATABASECODE='" + escapedCode + "' and NSTATEYN = 1");
+                DataRow[] preloadedtables = preloadModel.getDataSource().Tables[param.nameTable].Select("DATABASECODE='" + escapedCode + "' and NSTATEYN = 1");
                 List<string> rs = new List<string>();
                 foreach (DataRow row in preloadedtables)
                 {
