@@ -787,8 +787,7 @@ namespace Talnovio.WC.Reports.FormP50
             }
             // 20 is passed as the base budget. createResultLists applies the same INN and big-font
             // reductions itself.
-            ListsCodeSnu[] codeForPages = this.createResultLists(showInnTime, fontSize, 20, ref countPage, listsNuchSnu, listsUderSnu, PageNuchSnuHasUder);
-            return codeForPages;
+            return this.createResultLists(showInnTime, fontSize, 20, ref countPage, listsNuchSnu, listsUderSnu, PageNuchSnuHasUder);
         }
 
         /// <summary>
