@@ -84,9 +84,9 @@ namespace Talnovio.SystemFunctions
         /// </summary>
         public static int formatMyIntegerValue(string intValue)
         {
-            int I = 0;
-            int.TryParse(intValue, out I);
-            return I;
+            int result = 0;
+            int.TryParse(intValue, out result);
+            return result;
         }
 
         /// <summary>
@@ -218,8 +218,7 @@ namespace Talnovio.SystemFunctions
         /// <returns></returns>
         private static double RoundNotUsedTail(double d, int decimals)
         {
-            double rd = Math.Round(d, decimals, MidpointRounding.AwayFromZero);
-            return rd;
+            return Math.Round(d, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

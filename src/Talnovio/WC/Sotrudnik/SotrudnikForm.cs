@@ -85,11 +85,8 @@ namespace Talnovio.WC.Sotrudnik
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(
             DataModel dataModel, int numRow, string idMasterTable)
         {
-			forMasterDetailTableViewAddEditBaseForm fm = 
-				new SotrudnikAddEditForm(dataModel, numRow,
+			return new SotrudnikAddEditForm(dataModel, numRow,
 					managerCoordinationSystem, idMasterTable, false);
-						
-			return (fm);
         }
         #endregion
 
@@ -110,10 +107,7 @@ namespace Talnovio.WC.Sotrudnik
             FilterModel fm = new DefaultGridFilterModel(
                 dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm defForm = 
-                new DefaultFilterForm(dm, dgv, mcs);
-            
-            return (defForm);
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 
@@ -123,13 +117,13 @@ namespace Talnovio.WC.Sotrudnik
         private void fillDepCbox()
         {
             DataModel dataModel = null;
-            DataTable tableMy = null;
+            DataTable depTable = null;
             // Binding a data source usually selects the first item, so clearCBoxText runs
             // afterwards.
             DefaultIAddEditRelease.createDataSourceForTable(openSelectFunctions,
-               "DEPARTMANTS", out dataModel, out tableMy);
+               "DEPARTMANTS", out dataModel, out depTable);
             DefaultIAddEditRelease.setDataSourceToCBox(ref cbDep,
-                "NAMEDEP", "ID_DEPARTMANTS", dataModel, tableMy);
+                "NAMEDEP", "ID_DEPARTMANTS", dataModel, depTable);
 
             clearCBoxText();
         }
