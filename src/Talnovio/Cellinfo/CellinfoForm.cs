@@ -56,8 +56,7 @@ namespace Talnovio.Cellinfo
             // Stored on the model before the filter form is created from that same model.
             dm.setFilterModel(filterModel);
             // Непосредственно создание окна для фильтра
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -332,8 +332,7 @@ namespace Talnovio.OneTableViewBaseForms
 
         protected virtual Form createFilterForm(DataModel dm, DataGridView dgv, IManagerCoordinationSystem mcs)
         {
-             ForOneTableViewFilterBaseForm filterForm = new ForOneTableViewFilterBaseForm(dm, dgv, mcs);
-            return filterForm;  
+             return new ForOneTableViewFilterBaseForm(dm, dgv, mcs);
 
         }
 

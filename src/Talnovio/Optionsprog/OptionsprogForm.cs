@@ -25,8 +25,7 @@ namespace Talnovio.Optionsprog
             // The filter model is set on dm before the filter form is created from dm.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm ft = new DefaultFilterForm(dm, dgv, mcs);
-            return ft;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Returns null for any table name other than TABLENAME; the comparison is exact and

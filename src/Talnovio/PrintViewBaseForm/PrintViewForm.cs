@@ -259,9 +259,7 @@ namespace Talnovio.PrintViewBaseForm
             // filter SQL text.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm fltrForm = new DefaultFilterForm(dm, dgv, mcs);
-            
-            return fltrForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         protected override  void printAction()

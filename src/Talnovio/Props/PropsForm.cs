@@ -32,8 +32,7 @@ namespace Talnovio.Props
             // filter form is created with that same model.
             FilterModel newFilterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(newFilterModel);
-            ForOneTableViewFilterBaseForm newFilterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return newFilterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

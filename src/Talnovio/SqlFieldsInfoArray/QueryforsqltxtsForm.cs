@@ -68,9 +68,7 @@ namespace Talnovio.SqlFieldsInfoArray
             FilterModel defGridFilterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(defGridFilterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv,mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv,mcs);
 
         }
         /// <summary>

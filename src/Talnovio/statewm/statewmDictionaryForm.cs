@@ -59,8 +59,7 @@ namespace Talnovio.statewm
             // the data model before the filter form receives that model.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Открытие формы в текущем окне(fabric method)

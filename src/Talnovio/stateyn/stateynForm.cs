@@ -29,8 +29,7 @@ namespace Talnovio.stateyn
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm autorTableFilter = new DefaultFilterForm(dm, dgv, mcs);
-            return autorTableFilter;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         
         /// <summary>
