@@ -44,10 +44,7 @@ namespace Talnovio.WC.Accountsdoc
             // SQL texts. It is installed on dm before the form is created.
             FilterModel model = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(model);
-            ForOneTableViewFilterBaseForm dummyFilterForm =
-                new DefaultFilterForm(dm, dgv, mcs);
-
-            return dummyFilterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

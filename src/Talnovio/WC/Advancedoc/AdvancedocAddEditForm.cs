@@ -69,8 +69,7 @@ namespace Talnovio.WC.Advancedoc {
         protected override System.Windows.Forms.Form createFilterForm(DataModel dm, System.Windows.Forms.DataGridView dgv, IManagerCoordinationSystem mcs) {
             FilterModel fm = new Talnovio.OneTableViewBaseForms.DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            Talnovio.OneTableViewBaseForms.ForOneTableViewFilterBaseForm filterForm = new Talnovio.OneTableViewBaseForms.DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new Talnovio.OneTableViewBaseForms.DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

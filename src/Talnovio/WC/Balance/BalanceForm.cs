@@ -59,9 +59,8 @@ namespace Talnovio.WC.Balance
             // the filter form is built, so that form starts from the wrapped filter.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm result = new DefaultFilterForm(dm, dgv, 
+            return new DefaultFilterForm(dm, dgv,
                 mcs);            
-            return result;            
         }
 
         #region Функции для создания родительских окон --------------

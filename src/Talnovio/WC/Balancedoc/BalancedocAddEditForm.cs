@@ -90,9 +90,7 @@ namespace Talnovio.WC.Balancedoc
 
      dm.setFilterModel(filterModel);
 
-     ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-     return filterForm;
+     return new DefaultFilterForm(dm, dgv, mcs);
  }
 
         // инициализация

@@ -46,9 +46,7 @@ namespace Talnovio.WC.Balancedoc
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel); 
             
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 //Создать окно 'Балансовые документы'

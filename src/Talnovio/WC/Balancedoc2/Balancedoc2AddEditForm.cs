@@ -307,8 +307,7 @@ namespace Talnovio.WC.Balancedoc2
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm fil = new DefaultFilterForm(dm, dgv, mcs);
-            return fil;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -55,9 +55,7 @@ namespace Talnovio.WC.Balancesaldo
 			FilterModel filter = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(filter);
 
-			ForOneTableViewFilterBaseForm filtr =
-				new DefaultFilterForm(dm, dgv, mcs);
-			return filtr;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 
 		/////////////

@@ -44,8 +44,7 @@ namespace Talnovio.WC.Ci
             // The filter model is stored on dm before the filter form is built from that same dm.
             FilterModel fModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fModel);
-            ForOneTableViewFilterBaseForm fForm = new DefaultFilterForm(dm, dgv, mcs);
-            return fForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         #endregion DefaultFormOverride Methods

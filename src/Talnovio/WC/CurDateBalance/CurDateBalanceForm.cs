@@ -31,8 +31,7 @@ namespace Talnovio.WC.CurDateBalance
 
 			// The filter model is attached to dm before the filter form is built from the same dm.
 			dm.setFilterModel(sqlFilterModel);
-			ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-			return form;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 
         public static string CURDATEBALANCE = "CURDATEBALANCE";

@@ -49,9 +49,7 @@ namespace Talnovio.WC.CurDateDoc
             //установка модели фильтра
             dm.setFilterModel(fModel);
             // Дать форму фильтра по умолчанию
-            ForOneTableViewFilterBaseForm ff
-                = new DefaultFilterForm(dm, dgv, mcs);
-            return ff;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 

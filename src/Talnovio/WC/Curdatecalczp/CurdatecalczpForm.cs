@@ -44,8 +44,7 @@ namespace Talnovio.WC.Curdatecalczp
 			// The filter model is put on dm before the filter form is built from the same dm.
 			FilterModel dfm = new Talnovio.OneTableViewBaseForms.DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(dfm);
-			ForOneTableViewFilterBaseForm form = new Talnovio.OneTableViewBaseForms.DefaultFilterForm(dm, dgv, mcs);
-			return form;
+			return new Talnovio.OneTableViewBaseForms.DefaultFilterForm(dm, dgv, mcs);
 		}
 
 		/// <summary>

@@ -27,9 +27,7 @@ namespace Talnovio.WC.Departmants
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

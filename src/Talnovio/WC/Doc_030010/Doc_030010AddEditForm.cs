@@ -111,8 +111,7 @@ namespace Talnovio.WC.Doc_030010
         {
             FilterModel defaultFilterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(defaultFilterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

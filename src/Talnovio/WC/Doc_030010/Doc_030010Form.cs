@@ -34,10 +34,7 @@ namespace Talnovio.WC.Doc_030010
             FilterModel filtMod = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filtMod);
 
-            ForOneTableViewFilterBaseForm form = 
-                new DefaultFilterForm(dm, dgv, mcs);
-
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -29,8 +29,7 @@ namespace Talnovio.WC.Docalimony
             // The new filter model is set on the data model before the filter form is built, so
             // that form gets the current filter.
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         //Этот метод вызывается из внешних метотов: создать форму или перечтиталь записи отчета
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

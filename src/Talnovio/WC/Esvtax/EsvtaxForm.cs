@@ -48,9 +48,7 @@ namespace Talnovio.WC.Esvtax
 			dm.setFilterModel(filterMod);
 
 			// Создаем окно фильтрации данных
-			ForOneTableViewFilterBaseForm filterWin = new DefaultFilterForm(dm, dgv, mcs);
-
-			return filterWin;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 
 		public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

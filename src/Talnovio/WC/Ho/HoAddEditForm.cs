@@ -47,9 +47,7 @@ namespace Talnovio.WC.Ho
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm res = new DefaultFilterForm(dm, dgv,mcs);
-
-            return res;
+            return new DefaultFilterForm(dm, dgv,mcs);
 
         }
 

@@ -56,8 +56,7 @@ namespace Talnovio.WC.Holiidays
         {
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
          }
        
         protected override void setFillingAddEditingProperies(int activeRow)
