@@ -46,8 +46,7 @@ namespace Talnovio.WC.IndexComsumer
 			FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(filterModel);
 			
-			ForOneTableViewFilterBaseForm ff = new DefaultFilterForm(dm, dgv, mcs);
-			return ff;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 		
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

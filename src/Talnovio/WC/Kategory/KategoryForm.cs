@@ -27,8 +27,7 @@ namespace Talnovio.WC.Kategory
 			// created against it.
 			FilterModel flm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(flm);
-			DefaultFilterForm filter  = new DefaultFilterForm(dm , dgv, mcs);
-			return filter;
+			return new DefaultFilterForm(dm , dgv, mcs);
 		}
 
 		public static IforOneTableViewBaseForm createWindow (CreatedWindowParam param)

@@ -30,8 +30,7 @@ namespace Talnovio.WC.Kekv
             // the filter form is built over it.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm f = new DefaultFilterForm(dm, dgv, mcs);
-            return f;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)
         {

@@ -27,8 +27,7 @@ namespace Talnovio.WC.Kekvdet
             // filter already in place.
             dm.setFilterModel(filtrationModel);
 
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static string KEKVDET = "KEKVDET";

@@ -52,9 +52,7 @@ namespace Talnovio.WC.MaxZP
             FilterModel newFilterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(newFilterModel);
             // Create the form for filter.
-            ForOneTableViewFilterBaseForm filterForm = new
-                DefaultFilterForm(dm, dgv, mcs);
-            return filterForm; 
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
 		/// <summary>

@@ -446,8 +446,7 @@ namespace Talnovio.WC.Mo5
             // filter model of dm's SQL texts.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm frm = new DefaultFilterForm(dm, dgv, mcs);
-            return frm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -61,11 +61,8 @@ namespace Talnovio.WC.Mo5
             dm.setFilterModel(filterModel);
 
             // создание формы
-            ForOneTableViewFilterBaseForm filterForm =
-                new DefaultFilterForm(dm, dgv, mcs);
-
             // возвращаем объект нашей формы
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -73,10 +73,7 @@ namespace Talnovio.WC.Nalognaklad
 
       dm.setFilterModel(filterModel);
 
-      ForOneTableViewFilterBaseForm filterForm =
-                      new DefaultFilterForm(dm, dgv, mcs);
-
-      return filterForm;
+      return new DefaultFilterForm(dm, dgv, mcs);
     }
 
     public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -101,8 +101,7 @@ namespace Talnovio.WC.Oncechlist
             // one before the filter form is opened.
             DefaultGridFilterModel dgModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(dgModel);
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// для класса OncechlistForm должен быть переопределен

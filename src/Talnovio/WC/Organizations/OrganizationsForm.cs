@@ -71,8 +71,7 @@ using Talnovio.ManagerCoordination;
 		    // its SQL texts.
 		    FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 		    dm.setFilterModel(fm);
-		    ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-		    return filterForm;
+		    return new DefaultFilterForm(dm, dgv, mcs);
 		}
 
 		public static forOneTableViewBaseForm createWindow(CreatedWindowParam param) {

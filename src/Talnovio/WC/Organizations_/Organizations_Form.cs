@@ -44,8 +44,7 @@ namespace Talnovio.WC.Organizations_
 			FilterModel forModel;
 			forModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
 			dm.setFilterModel(forModel);
-			ForOneTableViewFilterBaseForm fltrform = new DefaultFilterForm(dm, dgv, mcs);
-			return fltrform;
+			return new DefaultFilterForm(dm, dgv, mcs);
 		}
 		public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)
 		{

@@ -298,8 +298,7 @@ namespace Talnovio.WC.Paymentdoc
             // filter model.
             FilterModel model = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(model);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         protected override void setFillingAddEditingProperies(int activeRow)
         {

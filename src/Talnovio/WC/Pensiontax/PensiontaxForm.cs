@@ -41,9 +41,7 @@ namespace Talnovio.WC.Pensiontax
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
    

@@ -26,8 +26,7 @@ namespace Talnovio.WC.Personifdoc
             // before the filter form is made, so the form sees the latest filter.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm frm = new DefaultFilterForm(dm, dgv, mcs);
-            return frm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

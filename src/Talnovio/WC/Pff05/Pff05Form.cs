@@ -26,8 +26,7 @@ namespace Talnovio.WC.Pff05 {
             // before the filter form is created.
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm frm = new DefaultFilterForm(dm, dgv, mcs);
-            return frm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace Talnovio.WC.Pff06
             dm.setFilterModel(filterModel);
 
             //Создаем встроенную форму: Fltr
-            ForOneTableViewFilterBaseForm fltr=new DefaultFilterForm(dm, dgv,mcs);
-            return fltr;
+            return new DefaultFilterForm(dm, dgv,mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -34,8 +34,7 @@ namespace Talnovio.WC.Pff07
 
             dm.setFilterModel(currFilterModel);
 
-            ForOneTableViewFilterBaseForm form = new DefaultFilterForm(dm, dgv, mcs);
-            return form;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         /// <summary>

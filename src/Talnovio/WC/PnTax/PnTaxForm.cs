@@ -37,8 +37,7 @@ namespace Talnovio.WC.PnTax
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel); 
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm; 
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

@@ -41,9 +41,7 @@ namespace Talnovio.WC.Positions
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            Form newForm = new DefaultFilterForm(dm, dgv, (ManagerCoordinationSystem)mcs);
-            
-            return newForm;
+            return new DefaultFilterForm(dm, dgv, (ManagerCoordinationSystem)mcs);
         } 
 
         public static forOneTableViewBaseForm createWindow(CreatedWindowParam param)

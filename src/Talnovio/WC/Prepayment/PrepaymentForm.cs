@@ -38,8 +38,7 @@ namespace Talnovio.WC.Prepayment
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(filterModel);
 
-            ForOneTableViewFilterBaseForm forGridFilterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return forGridFilterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)

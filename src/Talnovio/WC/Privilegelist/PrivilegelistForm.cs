@@ -76,8 +76,7 @@ namespace Talnovio.WC.Privilegelist
 			// set on the model before the form is created.
 			FilterModel fMod = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fMod);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
         /// <summary>
         /// Генерация окна заданного типа

@@ -53,11 +53,9 @@ namespace Talnovio.WC.ProgitMin
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
 
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm,
+            return new DefaultFilterForm(dm,
                                                                              dgv,
                                                                              mcs);
-
-            return filterForm;
         }
 
 

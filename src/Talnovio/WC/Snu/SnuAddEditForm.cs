@@ -50,9 +50,7 @@ namespace Talnovio.WC.Snu
         {
             FilterModel filterModel = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());//создать об-ект фильтра
             dm.setFilterModel(filterModel);
-            ForOneTableViewFilterBaseForm filterForm
-                = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         protected override void setFillingAddEditingProperies(int activeRow)

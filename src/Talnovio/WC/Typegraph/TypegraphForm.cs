@@ -36,11 +36,9 @@ namespace Talnovio.WC.Typegraph
         dm.setFilterModel(fm);
 
         // формируется форма задавания фильтра
-        ForOneTableViewFilterBaseForm tfBase = new DefaultFilterForm(dm, dgv, mcs);
-
         // Each call replaces the model's filter with a new one whose values are empty, so any
         // earlier filter is dropped.
-        return tfBase;
+        return new DefaultFilterForm(dm, dgv, mcs);
       }
 
       // формирует окно выбранной таблицы ОТ РАДИТЕЛЯ

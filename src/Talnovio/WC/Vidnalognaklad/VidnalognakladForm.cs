@@ -33,8 +33,7 @@ namespace Talnovio.WC.Vidnalognaklad
         {
             FilterModel fm = new DefaultGridFilterModel(dm.getSqlTxts().getCurrentFilterModel());
             dm.setFilterModel(fm);
-            ForOneTableViewFilterBaseForm filterForm = new DefaultFilterForm(dm, dgv, mcs);
-            return filterForm;
+            return new DefaultFilterForm(dm, dgv, mcs);
         }
 
         public static IforOneTableViewBaseForm createWindow(CreatedWindowParam param)
