@@ -92,8 +92,7 @@ namespace Talnovio.Cellinfo
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
             // numRow picks the table row that fills the form.
-            CellinfoAddEditForm form = new CellinfoAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return form;
+            return new CellinfoAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
 
         #region ДЕЙСТВИЯ С ВИНДОВС ФОРМОЙ

@@ -354,8 +354,7 @@ namespace Talnovio.OneTableViewBaseForms
  
         protected virtual Form createAddEditForm(DataModel dm, int numRow)
         {
-            forOneTableAddEditBaseForm af = createAddForm(dm, numRow);
-            return af;
+            return createAddForm(dm, numRow);
         }
 
         /// <summary>

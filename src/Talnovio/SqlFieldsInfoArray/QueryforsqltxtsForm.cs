@@ -77,8 +77,7 @@ namespace Talnovio.SqlFieldsInfoArray
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
             // numRow is the row the add/edit form binds its controls to.
-            forOneTableAddEditBaseForm addForm = new QueryforsqltxtsAddEditForm(dataModel, numRow,managerCoordinationSystem);
-            return addForm;
+            return new QueryforsqltxtsAddEditForm(dataModel, numRow,managerCoordinationSystem);
         }
 
         #endregion

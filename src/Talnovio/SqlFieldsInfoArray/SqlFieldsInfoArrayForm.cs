@@ -62,10 +62,8 @@ namespace Talnovio.SqlFieldsInfoArray
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form = new SqlFieldsInfoArrayAddEditForm
+            return new SqlFieldsInfoArrayAddEditForm
                                                 (dataModel, numRow, managerCoordinationSystem, idMasterTable);
-
-            return form;
 
         }
 

@@ -53,8 +53,7 @@ namespace Talnovio.WC.Advancedoc {
         }
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable) {
-            IforMasterDetailTableViewAddEditBaseForm form = new AdvancedocAddEditForm(dataModel, numRow, this.managerCoordinationSystem, idMasterTable, false);
-            return form;
+            return new AdvancedocAddEditForm(dataModel, numRow, this.managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow) {

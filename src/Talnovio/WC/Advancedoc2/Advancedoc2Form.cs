@@ -56,8 +56,7 @@ namespace Talnovio.WC.Advancedoc2
                 dm = new DataModel(param.nameTable, sqlTxts, param.connection, ref param.autorisationSys);
 
 
-                Advancedoc2Form window = new Advancedoc2Form(dm, param.formStates, param.manCoordSys);
-                return window;
+                return new Advancedoc2Form(dm, param.formStates, param.manCoordSys);
             }
             return null;
         }
@@ -66,8 +65,7 @@ namespace Talnovio.WC.Advancedoc2
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm addEditForm = new Advancedoc2AddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return addEditForm;
+            return new Advancedoc2AddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)

@@ -107,8 +107,7 @@ namespace Talnovio.WC.Balancedoc
  {
      // Lines are edited in BalancedocDetailAddEditForm, which is given the model it is passed, not
      // the header.
-     forOneTableAddEditBaseForm form = new BalancedocDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
-     return form;
+     return new BalancedocDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
  }
 
     // модель данных для параметров

@@ -77,8 +77,7 @@ namespace Talnovio.WC.Balancedoc
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form = new BalancedocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return form;
+            return new BalancedocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         /// <summary>

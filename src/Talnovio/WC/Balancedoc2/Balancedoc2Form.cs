@@ -121,9 +121,8 @@ namespace Talnovio.WC.Balancedoc2
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
             //создание формы для добавления
-            IforMasterDetailTableViewAddEditBaseForm add_edit_window = new Balancedoc2AddEditForm(dataModel, numRow, this.managerCoordinationSystem,idMasterTable, false);            
             // onlyAdd is always false here, so the same form handles both adding and editing.
-            return add_edit_window;            
+            return new Balancedoc2AddEditForm(dataModel, numRow, this.managerCoordinationSystem,idMasterTable, false);
         }
 
         //переопределили, чтобы можно было создать c корректным запросом вложенную форму

@@ -56,8 +56,7 @@ namespace Talnovio.WC.Businesstrip
                 // Passed by ref, so DataModel may assign param.autorisationSys.
                 commonModel = new DataModel(param.nameTable, sqlTxts, param.connection, ref param.autorisationSys);
                 
-                BusinesstripForm ofm = new BusinesstripForm(commonModel, param.formStates, param.manCoordSys);
-                return ofm;
+                return new BusinesstripForm(commonModel, param.formStates, param.manCoordSys);
             }
             else
              return null;
@@ -65,8 +64,7 @@ namespace Talnovio.WC.Businesstrip
         
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form = new BusinesstripAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return form;
+            return new BusinesstripAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
         
         protected override Form createAddEditForm(DataModel dm, int numRow)

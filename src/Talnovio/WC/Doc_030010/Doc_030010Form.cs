@@ -57,9 +57,7 @@ namespace Talnovio.WC.Doc_030010
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {            
-            IforMasterDetailTableViewAddEditBaseForm form =
-				new Doc_030010AddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return form;
+            return new Doc_030010AddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)

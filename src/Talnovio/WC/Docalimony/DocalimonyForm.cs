@@ -49,9 +49,8 @@ namespace Talnovio.WC.Docalimony
         }
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm addForm = new DocalimonyAddEditForm(dataModel, numRow,
+            return new DocalimonyAddEditForm(dataModel, numRow,
                                     managerCoordinationSystem,idMasterTable, false);
-            return addForm;
         }
         protected override Form createAddEditForm(DataModel dm, int numRow)
         {

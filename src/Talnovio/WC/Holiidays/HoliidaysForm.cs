@@ -53,8 +53,7 @@ namespace Talnovio.WC.Holiidays
         /// </summary>
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel , int numRow, string idMasterTable)
         {// Перегружем метод создания формы добавления редактирования для мастер-подчиненных данных
-            IforMasterDetailTableViewAddEditBaseForm ifr =  new HoliidaysAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);     
-            return ifr;
+            return new HoliidaysAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
 
         protected override Form createAddEditForm(DataModel dm, int numRow)

@@ -49,8 +49,7 @@ namespace Talnovio.WC.Hosoperations
                 SqlTxts sqlTxts = new HosoperationsSqlTxts(param.manCoordSys.getManagerConnectionSystem(), param.nameTable);
                 DataModel dm = null;
                 dm = new DataModel(param.nameTable, sqlTxts, param.connection, ref param.autorisationSys);
-                IforOneTableViewBaseForm fOneTableViewBaseForm = new HosoperationsForm(dm, param.formStates, param.manCoordSys);
-                return fOneTableViewBaseForm;
+                return new HosoperationsForm(dm, param.formStates, param.manCoordSys);
             }
             else
                 return null;
@@ -61,8 +60,7 @@ namespace Talnovio.WC.Hosoperations
         /// </summary>
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
-            HosoperationsAddEditForm addForm = new HosoperationsAddEditForm(dataModel, numRow, managerCoordinationSystem);
-            return addForm;
+            return new HosoperationsAddEditForm(dataModel, numRow, managerCoordinationSystem);
         }
     }
 }

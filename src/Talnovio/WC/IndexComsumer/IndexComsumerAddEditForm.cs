@@ -96,8 +96,7 @@ namespace Talnovio.WC.IndexComsumer
 		protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
 		{
 			// Detail rows are added and edited in IndexComsumerDetailAddEditForm.
-			forOneTableAddEditBaseForm f = new IndexComsumerDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
-			return f;
+			return new IndexComsumerDetailAddEditForm(dataModel, numRow, managerCoordinationSystem);
 		}
 		protected override DataModel getWorkingDataModel()
 		{

@@ -69,8 +69,7 @@ namespace Talnovio.WC.IndexComsumer
 		protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
 		{
 			// onlyAdd is always false from here.
-			IforMasterDetailTableViewAddEditBaseForm f = new IndexComsumerAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-			return f;
+			return new IndexComsumerAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
 		}
 		
 		protected override Form createAddEditForm(DataModel dm, int numRow)

@@ -92,11 +92,8 @@ namespace Talnovio.WC.Mo5
                     ref param.autorisationSys);
 
                 // создаем эту форму
-                Mo5Form wnd =
-                    new Mo5Form(dm, param.formStates, param.manCoordSys);
-
                 // возвращаем эту форму как окно подпрограммы
-                return wnd;
+                return new Mo5Form(dm, param.formStates, param.manCoordSys);
             }
             else
                 return null;
@@ -119,10 +116,8 @@ namespace Talnovio.WC.Mo5
             // The record window gets the same data model and the base form's coordination manager,
             // so edits there work on the model this list shows. numRow and idMasterTable are
             // passed through unchanged.
-            IforMasterDetailTableViewAddEditBaseForm form = 
-                new Mo5AddEditForm(dataModel, numRow,
+            return new Mo5AddEditForm(dataModel, numRow,
                 managerCoordinationSystem, idMasterTable, false);
-            return form;
         }
 
         /// <summary>

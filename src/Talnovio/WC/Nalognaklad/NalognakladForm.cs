@@ -97,9 +97,7 @@ namespace Talnovio.WC.Nalognaklad
     protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel,
                                                                     int numRow, String idMasterTable)
     {
-      IforMasterDetailTableViewAddEditBaseForm formAddEdit =
-                      new NalognakladAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable,false);
-      return formAddEdit;
+      return new NalognakladAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable,false);
     }
 
     /// <summary>

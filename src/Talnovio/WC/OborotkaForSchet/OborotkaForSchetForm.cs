@@ -75,8 +75,7 @@ namespace Talnovio.WC.OborotkaForSchet
 
                 filterModel = new OborotkaForSchetFilterModel();
 
-                OborotkaForSchetForm form = new OborotkaForSchetForm(filterModel, param.managerCoordination, param.autorisationSys);
-                return form;
+                return new OborotkaForSchetForm(filterModel, param.managerCoordination, param.autorisationSys);
             }
             else return null;
         }

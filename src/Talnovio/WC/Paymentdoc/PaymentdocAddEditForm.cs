@@ -317,9 +317,7 @@ namespace Talnovio.WC.Paymentdoc
         /// </summary>
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow)
         {
-            PaymentdocDetailAddEditForm _form = new PaymentdocDetailAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
-
-            return _form;     
+            return new PaymentdocDetailAddEditForm(dataModel, numRow, this.managerCoordinationSystem);
         }
 
         /// <summary>

@@ -512,9 +512,7 @@ namespace Talnovio.WC.Personifdoc
 
 		protected override Form createAddEditForm(DataModel dm, int numRow)
 		{
-			forOneTableAddEditBaseForm addEditForm = this.createAddForm(dm, numRow);
-
-			return addEditForm;
+			return this.createAddForm(dm, numRow);
 		}
 
 		protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel, int numRow) 

@@ -55,8 +55,7 @@ namespace Talnovio.WC.Personifdoc
         /// <param name="numRow"></param>
         /// <returns></returns>
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, String idMasterTable) {
-            IforMasterDetailTableViewAddEditBaseForm frm = new PersonifdocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return frm;
+            return new PersonifdocAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         } 
 
         protected override System.Windows.Forms.Form createAddEditForm(DataModel dm, int numRow) {

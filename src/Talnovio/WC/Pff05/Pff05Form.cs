@@ -61,9 +61,8 @@ namespace Talnovio.WC.Pff05 {
         protected override forOneTableAddEditBaseForm createAddForm(DataModel dataModel,
             int numRow) {
             // Add and edit share one dialog; numRow selects the row the dialog binds to.
-            forOneTableAddEditBaseForm frm = new Pff05AddEditForm(dataModel, numRow,
+            return new Pff05AddEditForm(dataModel, numRow,
                 managerCoordinationSystem);
-            return frm;
         }
 
     }

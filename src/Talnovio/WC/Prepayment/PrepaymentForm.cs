@@ -62,8 +62,7 @@ namespace Talnovio.WC.Prepayment
 
         protected override IforMasterDetailTableViewAddEditBaseForm createAddForm(DataModel dataModel, int numRow, string idMasterTable)
         {
-            IforMasterDetailTableViewAddEditBaseForm form = new PrepaymentAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
-            return form;
+            return new PrepaymentAddEditForm(dataModel, numRow, managerCoordinationSystem, idMasterTable, false);
         }
         protected override Form createAddEditForm(DataModel dm, int numRow)
         {
