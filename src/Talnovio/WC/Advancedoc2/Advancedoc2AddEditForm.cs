@@ -167,10 +167,8 @@ namespace Talnovio.WC.Advancedoc2
         /// <returns></returns>
         private StringBuilder createSqlTextForDeleteDataInBalanceFromBalancedoc()
         {
-            StringBuilder sqlBuilder = new StringBuilder
+            return new StringBuilder
                 ("delete from balance where ID_DOC=@ID_DOC and ID_TYPEDOC=@ID_TYPEDOC");
-
-            return sqlBuilder;
         }
 
         /// <summary>
@@ -272,7 +270,7 @@ namespace Talnovio.WC.Advancedoc2
         private StringBuilder createSqlTextForAddDataToBalanceFromAdvancedoc2()
         {
             // Each @ name must match a key added to paramsValues.
-            StringBuilder sqlAdd = new StringBuilder
+            return new StringBuilder
                 ("insert into BALANCE " +
                 " (SUMVALUE, DATEBALANCE, " +
                 " USER_ID, MODEL_ID, " +
@@ -283,7 +281,6 @@ namespace Talnovio.WC.Advancedoc2
                  "  @USER_ID, @MODEL_ID, " +
                 " @ID_HOZOPERATION, @ID_KEKV, @ID_KEKVDET, @ID_DOC, @ID_TYPEDOC, @RECINDICATION, @ID_ORGANIZATIONS " +
                 " )");
-            return sqlAdd;
 
         }
     }

@@ -212,14 +212,11 @@ namespace Talnovio.WC.Balancedoc
 
      private StringBuilder createSqlTextForAddDataToBalanceFromBalancedoc()
      {
-         StringBuilder result = new StringBuilder("insert into BALANCE  "
+         return new StringBuilder("insert into BALANCE  "
 + " (SUMVALUE, DATEBALANCE,  USER_ID, MODEL_ID,  ID_HOZOPERATION, ID_KEKV, ID_KEKVDET, ID_DOC, ID_TYPEDOC, RECINDICATION ) "
 + " values "
 + " (@SUMVALUE, @DATEBALANCE,   @USER_ID, @MODEL_ID,  @ID_HOZOPERATION, @ID_KEKV, @ID_KEKVDET, @ID_DOC, @ID_TYPEDOC, @RECINDICATION )"
             );
-        
-            
-         return result;
      }
  
 //*** Отменить проведение документа
@@ -280,8 +277,7 @@ namespace Talnovio.WC.Balancedoc
      /// </summary>
      private StringBuilder createSqlTextForDeleteDataInBalanceFromBalancedoc()
      {
-         StringBuilder result = new StringBuilder("delete from balance where ID_DOC=@ID_DOC and ID_TYPEDOC=@ID_TYPEDOC");
-         return result;
+         return new StringBuilder("delete from balance where ID_DOC=@ID_DOC and ID_TYPEDOC=@ID_TYPEDOC");
      }
  
 

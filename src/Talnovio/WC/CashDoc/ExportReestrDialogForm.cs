@@ -890,12 +890,11 @@ namespace Talnovio.WC.CashDoc
         /// <returns></returns>
         private string createSqlTextForSelectCashdoc()
             {
-            string sqlText = "" +
+            return "" +
                 "select c.ID_CASHDOC, c.NCASHDOC, c.DATECASHDOC, c.DATEPAY,  c. ABOUTCASHDOC " +
                 "from cashdoc c " +
                 "where c.DATECASHDOC>=@BEGINDATE and c.datecashdoc<=@ENDDATE " +
                 "order by c.DATECASHDOC";
-            return sqlText;
             }
 
 

@@ -393,8 +393,7 @@ namespace Talnovio.WC.Nalognaklad {
         }
 
         private StringBuilder tst() {
-          StringBuilder sb = new StringBuilder("select n.* from NALOGNAKLAD n where n.PERIODNALOGNAKLAD=@PERIODNALOGNAKLAD");
-            return sb;
+          return new StringBuilder("select n.* from NALOGNAKLAD n where n.PERIODNALOGNAKLAD=@PERIODNALOGNAKLAD");
 
         }
 
@@ -406,9 +405,7 @@ namespace Talnovio.WC.Nalognaklad {
         private StringBuilder createSqlTextForGetNalognakladFromMonth() {
             // This returns every column of NALOGNAKLAD for one period value. The caller reads the
             // columns by name from the result.
-            StringBuilder sb = new StringBuilder("select n.* from NALOGNAKLAD n where n.PERIODNALOGNAKLAD=@PERIODNALOGNAKLAD");
-            
-            return sb;
+            return new StringBuilder("select n.* from NALOGNAKLAD n where n.PERIODNALOGNAKLAD=@PERIODNALOGNAKLAD");
         }
     }
     /// <summary>

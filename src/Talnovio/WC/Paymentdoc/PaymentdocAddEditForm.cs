@@ -425,7 +425,7 @@ namespace Talnovio.WC.Paymentdoc
 
         private StringBuilder createSqlTextForAddDataToBalanceFromPaymentdoc()
         {
-            StringBuilder sql = new StringBuilder("insert into BALANCE  " +
+            return new StringBuilder("insert into BALANCE  " +
           "(SUMVALUE, DATEBALANCE,  "
           + "USER_ID, MODEL_ID,  "
 
@@ -439,8 +439,6 @@ namespace Talnovio.WC.Paymentdoc
 
           + "@ID_HOZOPERATION, @ID_KEKV, @ID_KEKVDET, "
           + "@ID_DOC, @ID_TYPEDOC, @RECINDICATION, @ID_SOTRUDNIKMOL )");
-
-            return sql;
         }
 
         //формирование частного SQLtext для получения хоз.операции учитывая условие
@@ -558,8 +556,7 @@ namespace Talnovio.WC.Paymentdoc
 
         private StringBuilder createSqlTextForDeleteDataInBalanceFromPaymentdoc()
         {
-            StringBuilder sql = new StringBuilder("delete from balance where ID_DOC=@ID_DOC and ID_TYPEDOC=@ID_TYPEDOC");
-            return sql; 
+            return new StringBuilder("delete from balance where ID_DOC=@ID_DOC and ID_TYPEDOC=@ID_TYPEDOC");
         }
     }
 }

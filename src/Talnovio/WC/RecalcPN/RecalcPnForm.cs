@@ -126,8 +126,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForDeleteRecalcPnYear()
         {
-            StringBuilder sqlText = new StringBuilder(" delete from recalcpn  r where r.y=@Y");
-            return sqlText;
+            return new StringBuilder(" delete from recalcpn  r where r.y=@Y");
         }
 
         /// <summary>
@@ -160,8 +159,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForDeleteOncech()
         {
-            StringBuilder sqlText = new StringBuilder(" delete from oncech o where o.id_snu=@ID_SNU and  o.ID_TYPEDOC=@ID_SNU and o.ID_DOC=@ID_SNU ");
-            return sqlText;
+            return new StringBuilder(" delete from oncech o where o.id_snu=@ID_SNU and  o.ID_TYPEDOC=@ID_SNU and o.ID_DOC=@ID_SNU ");
         }
 
         public override void doReportWork()
@@ -512,9 +510,8 @@ namespace Talnovio.WC.RecalcPN
         private StringBuilder createSqlTextForAddDataToOncechFromCashdoc()
         {
 
-            StringBuilder sqlText = new StringBuilder(" insert into ONCECH  (ID_SOTRUDNIK, ID_SNU, SUMAVALUE, REGISTRDATE,  USER_ID, MODEL_ID,  ID_DOC, ID_TYPEDOC )  values  " +
+            return new StringBuilder(" insert into ONCECH  (ID_SOTRUDNIK, ID_SNU, SUMAVALUE, REGISTRDATE,  USER_ID, MODEL_ID,  ID_DOC, ID_TYPEDOC )  values  " +
             " ( @ID_SOTRUDNIK, @ID_SNU, @SUMAVALUE, @REGISTRDATE,  @USER_ID,  @MODEL_ID, @ID_DOC, @ID_TYPEDOC )");
-            return sqlText;
         }
 
         private void correctPnFromDec2012(ref Vedomost vedomost)
@@ -564,8 +561,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetPNCorrectDec2012()
         {
-            StringBuilder sqlText = new StringBuilder("select j.* from journalnak j where j.id_sotrudnik=@id_sotrudnik and j.codesnu='687' and j.dater=@dater");
-            return sqlText;
+            return new StringBuilder("select j.* from journalnak j where j.id_sotrudnik=@id_sotrudnik and j.codesnu='687' and j.dater=@dater");
         }
 
 
@@ -667,7 +663,7 @@ namespace Talnovio.WC.RecalcPN
 
             // 11 header columns plus 7 groups of 12 monthly columns give 95 columns. The values
             // list must name the same 95 parameters in the same order.
-            StringBuilder sqlText = new StringBuilder(" insert into RECALCPN " +
+            return new StringBuilder(" insert into RECALCPN " +
             " ( DATERECALCPN, USER_ID, MODEL_ID, SUMZP, SUMESV, SUMPILGA, SUMPN, SUMNEWPN, " +
             " SUMRAZNICA, ID_SOTRUDNIK, Y, " +
             
@@ -716,7 +712,6 @@ namespace Talnovio.WC.RecalcPN
 
             "@SUMRAZNICA1, @SUMRAZNICA2, @SUMRAZNICA3, @SUMRAZNICA4, @SUMRAZNICA5, @SUMRAZNICA6, " +
             "@SUMRAZNICA7, @SUMRAZNICA8, @SUMRAZNICA9, @SUMRAZNICA10, @SUMRAZNICA11, @SUMRAZNICA12 )");
-            return sqlText;
         }
         
 
@@ -935,12 +930,11 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetStavkaEsvForCurYearForSotr()
         {
-            StringBuilder sqlText = new StringBuilder("select et.* from esvtax et " +
+            return new StringBuilder("select et.* from esvtax et " +
     "left join typeesv t on t.id_typeesv=et.id_typeesv " +
     "left join sotrudnik s on s.id_typeesv=t.id_typeesv " +
     " where s.id_sotrudnik=@id_sotrudnik " +
     "and et.id_typegroupsnu=20 and et.bdate<=@bdate and et.edate>=@bdate");
-            return sqlText;
         }
 
         /// <summary>
@@ -989,8 +983,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetSumMaxZpEsvForCurYear()
         {
-            StringBuilder sqlText = new StringBuilder("select * from maxzp s where s.bdate<=@bdate and s.edate>=@bdate");
-            return sqlText;
+            return new StringBuilder("select * from maxzp s where s.bdate<=@bdate and s.edate>=@bdate");
         }
 
         /// <summary>
@@ -1138,8 +1131,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetSumPilgaForCurYear()
         {
-            StringBuilder sqlText = new StringBuilder("select * from socl s where s.bdate<=@bdate and s.edate>=@bdate");
-            return sqlText;
+            return new StringBuilder("select * from socl s where s.bdate<=@bdate and s.edate>=@bdate");
         }
 
         /// <summary>
@@ -1348,9 +1340,8 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetPilga()
         {
-            StringBuilder sqlText = new StringBuilder("select " +
+            return new StringBuilder("select " +
   " * from get_privilege_for_sotr(@ID_SOTRUDNIK,@Y)");
-            return sqlText;
         }
 
         private double getSumMaxZpForPilga(string year)
@@ -1396,8 +1387,7 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetSumMizZP()
         {
-            StringBuilder sqlText = new StringBuilder("select m.stavka from minzp m where m.bdate<=@BDATE and m.edate>=@BDATE");
-            return sqlText;
+            return new StringBuilder("select m.stavka from minzp m where m.bdate<=@BDATE and m.edate>=@BDATE");
         }
 
         private double getSumPilgaForCurYear(string year)
@@ -1447,8 +1437,7 @@ namespace Talnovio.WC.RecalcPN
         {
             // Only a socl row whose period covers the whole year, from 1 January to 31 December,
             // matches. A rate that changes within the year yields no row and a relief rate of 0.
-            StringBuilder sqlText = new StringBuilder("select s.stavka from socl s where s.bdate<=@BDATE and s.edate>=@EDATE and s.edate>=@BDATE");
-            return sqlText;
+            return new StringBuilder("select s.stavka from socl s where s.bdate<=@BDATE and s.edate>=@EDATE and s.edate>=@BDATE");
         }
 
 
@@ -1532,12 +1521,10 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetPN()
         {
-            StringBuilder sqlText = new StringBuilder("select sum(s) as s, dateu from GET_PN_FROM_JOURNALS_FOR_SOTR(" +
+            return new StringBuilder("select sum(s) as s, dateu from GET_PN_FROM_JOURNALS_FOR_SOTR(" +
                 "@ID_SOTRUDNIK," +
                 "@BEGINDATE," +
                 "@ENDDATE) group by dateu");
-
-            return sqlText;
         }
 
         /// <summary>
@@ -1613,12 +1600,10 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetESV()
         {
-            StringBuilder sqlText = new StringBuilder("select sum(s) as s, dateu from GET_ESV_FROM_JOURNALS_FOR_SOTR(" +
+            return new StringBuilder("select sum(s) as s, dateu from GET_ESV_FROM_JOURNALS_FOR_SOTR(" +
                 "@ID_SOTRUDNIK," +
                 "@BEGINDATE," +
                 "@ENDDATE) group by dateu");
-
-            return sqlText;
         }
 
 
@@ -1709,12 +1694,10 @@ namespace Talnovio.WC.RecalcPN
 
         private StringBuilder createSqlTextForGetZP()
         {
-            StringBuilder sqlText = new StringBuilder("select sum(s) as s, dateu from get_data_from_journals_for_sotr(" +
+            return new StringBuilder("select sum(s) as s, dateu from get_data_from_journals_for_sotr(" +
                 "@ID_SOTRUDNIK," +
                 "@BEGINDATE," +
                 "@ENDDATE) group by dateu");
-
-            return sqlText;
         }
 
 

@@ -385,7 +385,7 @@ namespace Talnovio.WC.Report.DF
     /// </summary>
     private string getSqlForAllSotrFormJournalFromRemettee(string tableNameFromJournal)
     {
-            string sql = " select sum(j.s) as sum_dohod, sum(j.posttax) as sum_posttax,"+ 
+            return " select sum(j.s) as sum_dohod, sum(j.posttax) as sum_posttax,"+
                 " (sum(j.s)-sum(j.posttax)) as sum_dohod_clearposttax " + 
                 ", j.id_remittee, r.fioremittee, r.inn, j.id_sotrudnik, s.fio "+
                 "from journalnak j "+
@@ -395,7 +395,6 @@ namespace Talnovio.WC.Report.DF
                 "left join remittee r on r.id_remittee=j.id_remittee "+
                 "where (((DATER =@DATER1) or (DATER =@DATER2) or (DATER =@DATER3)) and (tg.ntypecodesnu=140)) "+
                 "group by j.id_remittee, r.fioremittee, r.inn, j.id_sotrudnik, s.fio";
-        return sql;
     }
 
         #endregion 3 SQL
