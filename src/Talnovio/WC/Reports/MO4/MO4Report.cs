@@ -34,22 +34,18 @@ namespace Talnovio.WC.Reports.MO4
         /// </summary>
         public DataSet getFilledDataSet()
         {
-            DataSet DataSet = new DataSet();
-            return DataSet;
+            return new DataSet();
         }
 
 
 
         private StringBuilder createSqlText(FilterModel filterModel)
         {
-            StringBuilder sqlText = new StringBuilder();
-            
-            return sqlText;
+            return new StringBuilder();
         }
         private StringBuilder createSqlTextForTotalSums(FilterModel filterModel)
         {
-            StringBuilder sqlText = new StringBuilder();
-            return sqlText;
+            return new StringBuilder();
         }
         private static void tst()
         {

@@ -27,21 +27,17 @@ namespace Talnovio.WC.Reports.MO6
         /// </summary>
         public DataSet getFilledDataSet()
         {
-            DataSet resultDataSet = new DataSet();
-
-            return resultDataSet;
+            return new DataSet();
         }
 
         private StringBuilder createSqlText(FilterModel filterModel)
         {
-            StringBuilder resultSql = new StringBuilder();
-            return resultSql;
+            return new StringBuilder();
         }
 
         private StringBuilder createSqlTextForTotalSums(FilterModel filterModel)
         {
-            StringBuilder resultSql = new StringBuilder();
-            return resultSql;
+            return new StringBuilder();
         }
 
         protected override void initDataSet()

@@ -35,22 +35,17 @@ namespace Talnovio.WC.Reports.MO8
 
         public DataSet getFilledDataSet()
         {
-            DataSet res = new DataSet();
-
-
-            return res;
+            return new DataSet();
         }
 
         private StringBuilder createSqlText(FilterModel filterModel)
         {
-            StringBuilder sqlText = new StringBuilder();
-            return sqlText;
+            return new StringBuilder();
         }
 
         private StringBuilder createSqlTextForTotalSums(FilterModel filterModel)
         {
-            StringBuilder sqlText = new StringBuilder();
-            return sqlText;
+            return new StringBuilder();
         }
 
         static void tst()
