@@ -933,8 +933,7 @@ namespace Talnovio.DataModels
 
         private static DataRow getNewRowForFilling(DataSet ds)
         {
-            DataRow doubleRow = ds.Tables["JOURNALCALCEDZP"].NewRow();
-            return doubleRow;
+            return ds.Tables["JOURNALCALCEDZP"].NewRow();
         }
 
         /// <summary>
@@ -1279,8 +1278,7 @@ namespace Talnovio.DataModels
             dr = getDataSetForWageCalc().Tables["CURDATECALCZP"].Select();
             // Takes the first row of CURDATECALCZP. An empty table throws here, and the text is
             // parsed with the current culture.
-            DateTime dater = DateTime.Parse(dr[0]["DCURDATECALCZP"].ToString());
-            return dater;
+            return DateTime.Parse(dr[0]["DCURDATECALCZP"].ToString());
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace Talnovio.DataModels
         {
             // The value is placed inside single quotes with no escaping, so a quote in the value
             // breaks the filter expression.
-            DataRow[] drs = dataSetForWageCalc.getDataSetForWageCalc().Tables["SNU"].Select(FieldName + "='" + valueForFieldName + "'");
-            return drs;
+            return dataSetForWageCalc.getDataSetForWageCalc().Tables["SNU"].Select(FieldName + "='" + valueForFieldName + "'");
         }
 
         /// <summary>

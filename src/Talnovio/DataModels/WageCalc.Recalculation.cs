@@ -885,9 +885,7 @@ public void recalcNotDepeDependetSnuFromConstanchForSotrudnik(DateTime datecalc,
         string FieldName = "ID_SNU";
 
 
-        DataRow[] drs = SelectDistinct(TableName, SourceTable, FieldName, "DATEU = '" + datecalc.ToShortDateString() + "' and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ") and (CODESNU>2000)").Select();
-
-        return drs;
+        return SelectDistinct(TableName, SourceTable, FieldName, "DATEU = '" + datecalc.ToShortDateString() + "' and (ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR + ") and (CODESNU>2000)").Select();
     }
 
     /// <summary>

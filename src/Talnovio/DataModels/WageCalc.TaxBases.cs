@@ -252,8 +252,7 @@ namespace Talnovio.DataModels
         /// <returns></returns>
         private StringBuilder createSqlTextForGetNTypeAlimTax()
         {
-            StringBuilder textSql = new StringBuilder("select * from TYPEALIMTAX where ID_TYPEALIMTAX=@ID_TYPEALIMTAX");
-            return textSql;
+            return new StringBuilder("select * from TYPEALIMTAX where ID_TYPEALIMTAX=@ID_TYPEALIMTAX");
         }
 
         /// <summary>
@@ -786,10 +785,9 @@ namespace Talnovio.DataModels
         public DataRow[] getMonthForCalcTax(string typeCalcTaxForNameFieldFromMonth, ref DataSet ds)
         {
             // Returns the distinct values of the given field among this employee's rows.
-            DataRow[] months = SelectDistinct("JOURNALCALCZP",
+            return SelectDistinct("JOURNALCALCZP",
                 ds.Tables["JOURNALCALCZP"], typeCalcTaxForNameFieldFromMonth,
                 "ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR).Select();
-            return months;
         }
         /// <summary>
         /// получает начисленные ну для расчета налога
@@ -801,11 +799,10 @@ namespace Talnovio.DataModels
         {
             // Distinct accrual types of this employee for one month; the month is compared as a
             // quoted string.
-            DataRow[] calcedNu = SelectDistinct("JOURNALCALCZP",
+            return SelectDistinct("JOURNALCALCZP",
                 ds.Tables["JOURNALCALCZP"], "ID_SNU",
                 "ID_SOTRUDNIK = "
                 + ID_SOTRUDNIKSTR + " and " + typeCalcTaxForNameFieldFromMonth + " = '" + month + "'").Select();
-            return calcedNu;
         }
         /// <summary>
         /// получаем тип дохода для расчета налога
@@ -814,18 +811,16 @@ namespace Talnovio.DataModels
         /// <returns></returns>
         public DataRow[] getTypeDohodForCalcTax(string NameFieldForTypeDohod, ref DataSet ds)
         {
-            DataRow[] typedohods = SelectDistinct("JOURNALCALCZP",
+            return SelectDistinct("JOURNALCALCZP",
                 ds.Tables["JOURNALCALCZP"], NameFieldForTypeDohod,
                 "ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR).Select();
-            return typedohods;
         }
 
         public DataRow[] getSourcesFromCalced(ref DataSet ds)
         {
-            DataRow[] sources = SelectDistinct("JOURNALCALCZP",
+            return SelectDistinct("JOURNALCALCZP",
                 ds.Tables["JOURNALCALCZP"], "ID_SOURS",
                 "ID_SOTRUDNIK = " + ID_SOTRUDNIKSTR).Select();
-            return sources;
         }
 
 

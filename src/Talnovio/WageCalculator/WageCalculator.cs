@@ -1300,8 +1300,7 @@ namespace Talnovio.WageCalculator
         {
             double lifeMin = getLifeMin(DateTime.Parse("01.01." + dater.Year.ToString()));
             double r = lifeMin * 1.4;
-            double dohod = Math.Round((Math.Round((r / 100), 1) * 100),2);
-            return dohod;
+            return Math.Round((Math.Round((r / 100), 1) * 100),2);
         
         }
 
