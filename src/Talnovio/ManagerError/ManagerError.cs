@@ -162,8 +162,7 @@ namespace Talnovio.ManagerError
         }
         public static Condition condition(Boolean booleanExpression)
         {
-            Condition con=new Condition(booleanExpression);
-            return con;
+            return new Condition(booleanExpression);
         }
     }
 

@@ -496,8 +496,7 @@ namespace Talnovio.OneTableViewBaseForms
             {
                 if (p.Contains('*'))
                 {
-                    string result = p.Replace("*", "%");
-                    return result;
+                    return p.Replace("*", "%");
                 }
                 return p;
             }

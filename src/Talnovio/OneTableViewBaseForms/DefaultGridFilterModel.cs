@@ -192,15 +192,13 @@ namespace Talnovio.OneTableViewBaseForms
 
         private bool isIntOrDoubleTypeColumn( ColumValueFilterInfo fi )
         {
-            bool result = ( fi.Type.Name.ToUpper() == "INTEGER" || fi.Type.Name.ToUpper() == "DOUBLE" );
-            return result;
+            return ( fi.Type.Name.ToUpper() == "INTEGER" || fi.Type.Name.ToUpper() == "DOUBLE" );
 
         }
 
         private bool isStringTypeColumn( ColumValueFilterInfo fi )
         {
-            bool result = ( fi.Type.Name.ToUpper() == "VARCHAR" || fi.Type.Name.ToUpper() == "VARCHAR" );
-            return result;
+            return ( fi.Type.Name.ToUpper() == "VARCHAR" || fi.Type.Name.ToUpper() == "VARCHAR" );
         }
 
         private void addSqlOperationToDateTimeTypeColumn( ref StringBuilder result, ColumValueFilterInfo fi, SqlOperations sqlop )
@@ -269,8 +267,7 @@ namespace Talnovio.OneTableViewBaseForms
         /// </summary>
         private static bool isDateTimeTypeColumn( ColumValueFilterInfo fi )
         {
-            bool result = ( fi.Type.Name.ToUpper() == "DATE" );
-            return result;
+            return ( fi.Type.Name.ToUpper() == "DATE" );
 
         }
 

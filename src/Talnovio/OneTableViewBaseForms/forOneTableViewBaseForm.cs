@@ -384,8 +384,7 @@ namespace Talnovio.OneTableViewBaseForms
             dm.setIndexForSelectedRow(curIndex);
             // Reads from the leading model, while the index above was set on the working model;
             // they differ only when a subclass overrides getWorkingDataModel.
-            DataRow dr=  dataModel.getSelectedRow();
-            return dr;
+            return dataModel.getSelectedRow();
         }
 
 
@@ -473,8 +472,7 @@ namespace Talnovio.OneTableViewBaseForms
             string shablon = " ";
             ArrayList errors = new ArrayList();
             FbConnection connection = managerCoordinationSystem.getManagerConnectionSystem().getNewConnection(ref errors);
-            string result = dataModel.getCode(DataModel.ShablonPosition.AFTER_CODER, shablon, out id, ref connection);
-            return result;
+            return dataModel.getCode(DataModel.ShablonPosition.AFTER_CODER, shablon, out id, ref connection);
 
         }
 

@@ -15,15 +15,12 @@ namespace Talnovio.SystemFunctions
         /// </summary>
         public static string GenerateTmpTimeFolder()
         {
-            string proname = 
-                DateTime.Now.Year.ToString() + "-" +
+            return DateTime.Now.Year.ToString() + "-" +
                 DateTime.Now.Month.ToString("00")  +"-" +
                 DateTime.Now.Day.ToString("00")  +"_" +
                 DateTime.Now.Hour.ToString("00")  + "_" +
                 DateTime.Now.Minute.ToString("00")  +"_" +
                 DateTime.Now.Second.ToString("00");
-
-            return proname; 
         }
 
         public void createAndShowProtocolFileWithContent(String content)

@@ -324,11 +324,7 @@ namespace Talnovio.Updater.UpdateInspector
 
         private bool IsClientStation()
         { 
-            bool isСlientStation = true;
-
-
-
-            return isСlientStation;
+            return true;
         }
 
         public bool UploadFileToService(string fileName)
