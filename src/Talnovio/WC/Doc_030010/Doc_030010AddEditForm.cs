@@ -485,8 +485,7 @@ namespace Talnovio.WC.Doc_030010
         /// </summary>
         private static string getValue(string val, string defVal)
         {
-            string result = (!string.IsNullOrEmpty(val)) ? val : defVal;
-            return result;
+            return (!string.IsNullOrEmpty(val)) ? val : defVal;
         }
 
         /// <summary>

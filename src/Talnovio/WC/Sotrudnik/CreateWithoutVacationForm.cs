@@ -421,11 +421,8 @@ namespace Talnovio.WC.Sotrudnik
             
 
             //расчитываем к-во рабочих календарных дней
-            double resultValue = allDays - (holidays.Count + dayAbsenceOrOchildOut) - notWorkDays;
-
-
             //Возвращаем значение
-            return resultValue;
+            return allDays - (holidays.Count + dayAbsenceOrOchildOut) - notWorkDays;
 
         }
 
