@@ -429,6 +429,44 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>Довідники > Підрозділи, "..." of Группа отдела: Ctrl+Enter on a row of the pick list
+        /// opens that row for editing and leaves the list open, unpicked.</summary>
+        [Fact]
+        public void CtrlEnterInAPickListOpensTheRowForEditing()
+        {
+            withRows(new string[0], new string[0], (mcs, aut) =>
+            {
+                ArrayList errors = null;
+                ManagerConnectionSystem connection = mcs.getManagerConnectionSystem();
+                // The events manager that MainForm_Load gives the coordinator; a closing list describes its model to it.
+                mcs.setManagerEventsDb(new SendQueryParam { managerEventsDb = new ManagerEventsDbSystem(ref connection) });
+                // As openSelectedWindow creates it.
+                CreatedWindowParam param = new CreatedWindowParam { autorisationSys = aut, formStates = FormStates.SELECT_ID_EDIT, nameTable = "DEPARTMANTS", manCoordSys = mcs,
+                    connection = connection.getNewConnection(ref errors) };
+                using (forOneTableViewBaseForm list = (forOneTableViewBaseForm)mcs.createWindow(param))
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    list.Show();
+                    list.firstDbGrid.Focus();
+                    bool edited = false;
+                    timer.Tick += delegate
+                    {
+                        foreach (Form editor in Application.OpenForms.OfType<forOneTableAddEditBaseForm>().ToList())
+                        {
+                            edited = true;
+                            editor.Close();
+                        }
+                    };
+                    timer.Start();
+                    // The key as the list's key preview hands it on.
+                    typeof(forOneTableViewBaseForm).GetMethod("forOneTableViewBaseForm_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { list, new KeyEventArgs(Keys.Control | Keys.Return) });
+                    Assert.True(edited);
+                    Assert.NotEqual(DialogResult.OK, list.DialogResult);
+                }
+            });
+        }
+
         private static void saveThroughForm(DataModel dm, int row, forOneTableAddEditBaseForm form, Action<forOneTableAddEditBaseForm> fill)
         {
             // As forOneTableViewBaseForm.editRow: the form on the row, OK, then the model's update.

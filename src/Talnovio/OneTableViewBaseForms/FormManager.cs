@@ -264,7 +264,7 @@ namespace Talnovio.OneTableViewBaseForms
                     } else
             #endregion
             #region Enter
-                    if (e.KeyCode == Keys.Return)
+                    if ((e.KeyCode == Keys.Return) && (e.Modifiers != Keys.Control))
                     {
                         // In SELECT_EDIT state Enter edits the row. In SELECT_ID_EDIT state it records the current
                         // row as the chosen one and closes with OK. With no current row (-1) the
