@@ -81,8 +81,8 @@ namespace Talnovio.OneTableViewBaseForms
         }
 
         /// <summary>
-        /// A null grid forces WITHOUTGRID whatever state was passed. Otherwise the right-click
-        /// search handler is hooked to the grid.
+        /// A null grid forces WITHOUTGRID whatever state was passed, and the form is then the one
+        /// that closeForm closes. Otherwise the right-click search handler is hooked to the grid.
         /// </summary>
         protected void init(forOneTableViewBaseForm form, DataGridView dbGrid, FormManagerStates state)
         {
@@ -96,7 +96,10 @@ namespace Talnovio.OneTableViewBaseForms
                 this.dbGrid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(firstDbGrid_CellMouseDown);
             }
             else
+            {
                 this.state = FormManagerStates.WITHOUTGRID;
+                this.formWithOutGrid = form;
+            }
         }
 
         /// <summary>
