@@ -141,9 +141,9 @@ namespace Talnovio.OneTableViewBaseForms
             InitializeComponent();
             Init( columns, numColumnForSearch, regim, resultPosition );
             this.formManager = formManager;
-            // Only the grid constructor enables live search. With the context constructor,
-            // regimForTextChange stays as passed, so typing searches only when FOR_ANY_KEY was
-            // given.
+            // Only the grid constructor enables live search. The context constructor has no grid
+            // to search, so typing there never searches, whatever mode was passed; its caller
+            // searches with the value the dialog returns.
             regimForTextChange = SearchFormStates.FOR_ANY_KEY;
             DbGrid = dbGrid;
         }
@@ -209,7 +209,7 @@ namespace Talnovio.OneTableViewBaseForms
 
         private void searchAction()
         {
-            if ( regimForTextChange == SearchFormStates.FOR_ANY_KEY )
+            if ( regimForTextChange == SearchFormStates.FOR_ANY_KEY && DbGrid != null )
             {
                 string curSearcgStr = valueTxtBox.Text;
                 // Empty text never triggers a search.
