@@ -252,6 +252,38 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The same export with "Дотати ПІБ" for employees without a name for reports: it stops on the
+        /// first line, moves no unfilled template to a dated name and reports no finished export.
+        /// </summary>
+        [Fact]
+        public void BankExportStoppedOnAnEmptyNameMovesNoFile()
+        {
+            using (Session s = new Session())
+            {
+                string idDoc = s.Scalar("insert into CASHDOC (NCASHDOC, DATECASHDOC, ID_TYPECASHDOC, MODEL_ID, USER_ID) values ('9923', current_date, 1, 0, 1) returning ID_CASHDOC").ToString();
+                try
+                {
+                    s.Exec("insert into CASHDOCDET (ID_CASHDOC, ID_SOTRUDNIK, AMOUNT, MODEL_ID, USER_ID) values (@P0, @P1, 1500.5, 0, 1)", idDoc, s.Ids[0]);
+                    FilterModel fm = s.Open.getEmptyDataModelForTable("CASHDOC").getSqlTxts().createEmptyFilterModel();
+                    using (ExportCashDocToDBF form = new ExportCashDocToDBF(null, fm, s.Mcs, s.Aut, idDoc, "", 6, true))
+                    {
+                        string folder = ((TextBox)Field(form, "txtBoxDPAFileName")).Text;
+                        foreach (string f in Directory.GetFiles(folder, "*aval.dbf"))
+                            File.Delete(f);
+                        List<string> shown = ReportJobsTests.pressAndAnswer(form);
+
+                        Assert.Equal(new[] { "Проблема в имени сотрудника. Проверьте сотрудника с инн. 1234567890" }, shown);
+                        Assert.Empty(Directory.GetFiles(folder, "*_aval.dbf"));
+                    }
+                }
+                finally
+                {
+                    s.Exec("delete from CASHDOC where ID_CASHDOC = @P0", idDoc);
+                }
+            }
+        }
+
+        /// <summary>
         /// The register export of the payment documents of the period (three steps of the dialog): the
         /// file is written into the default folder DB/_export, which is made when missing.
         /// </summary>

@@ -185,7 +185,12 @@ namespace Talnovio.WC.CashDoc
                 
                 infoActionsLbl.Text = "";
 
-                cmdDarrccmmDbExport(infoActionsLbl, ref dtlTableDataModel);
+                // An export stopped on a bad name moves nothing and reports no result.
+                if (!cmdDarrccmmDbExport(infoActionsLbl, ref dtlTableDataModel))
+                {
+                    this.Close();
+                    return;
+                }
                 progressBar.PerformStep();
 
                 infoActionsLbl.Text = "Выгрузка данных окончена." + infoActionsLbl.Text; 
@@ -202,7 +207,6 @@ namespace Talnovio.WC.CashDoc
                     catalog=pathToFileDBF+ "\\zarpl";  
                 }
 
-                // Called after the export even if it stopped early on a bad name.
                 renameDataBase(catalog);
                 MessageBox.Show(infoActionsLbl.Text, "Сообщение о результате", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
@@ -363,7 +367,7 @@ namespace Talnovio.WC.CashDoc
         /// <summary>
         /// Действия по экспорту
         /// </summary>
-        private void cmdDarrccmmDbExport(Label infoActionsLblVar, ref DataModel tabelDm)
+        private Boolean cmdDarrccmmDbExport(Label infoActionsLblVar, ref DataModel tabelDm)
         {
             String fileNameDarrccmm = pathToFileDBF;
             String reName = string.Empty;
@@ -579,15 +583,14 @@ namespace Talnovio.WC.CashDoc
                         FIO = "REPFIO";
                     }
                     
-                    // An empty name stops the whole export. The pay sheet is closed and the DBF is
-                    // not saved. The caller still moves the unfilled template copy and reports
-                    // completion.
+                    // An empty name stops the whole export. The pay sheet is closed, the DBF is
+                    // not saved and false tells the caller not to move the unfilled template copy.
                     if (String.IsNullOrEmpty(dr[FIO].ToString()))
                     {
                         String idcode = dr["idcode"].ToString();
                         MessageBox.Show("Проблема в имени сотрудника. Проверьте сотрудника с инн. " + idcode);
                         file.Close();
-                        return;
+                        return false;
                     }
 
                     
@@ -839,6 +842,7 @@ namespace Talnovio.WC.CashDoc
                 DBF.DataTableSaveToDBF(tableDBF, fileNameDarrccmm, typeTxt, codePage, exportTypes);
                 file.Close();
                 file.Dispose();
+                return true;
             }
             finally
             {
