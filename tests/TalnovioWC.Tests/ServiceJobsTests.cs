@@ -86,6 +86,18 @@ namespace TalnovioWC.Tests
             File.Delete(zip);
         }
 
+        // The extraction of a downloaded update (Inspector.ExtractUpdateFileToTempDirectory): an archive
+        // that is not a zip is reported as not extracted.
+        [Fact]
+        public void BrokenUpdateArchiveIsReportedAsNotExtracted()
+        {
+            string broken = Path.Combine(Path.GetTempPath(), "h-upd-broken.zip");
+            File.WriteAllText(broken, "not a zip");
+            Assert.False((bool)typeof(Inspector).GetMethod("ExtractUpdateFileToTempDirectory", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new Inspector("1"), new object[] { broken }));
+            File.Delete(broken);
+        }
+
         // Допомога > Інструкція бухгалтеру: the handler opens the shipped instruction beside the exe
         // with the desktop's opener.
         [Fact]

@@ -11,9 +11,9 @@ namespace Talnovio.Updater.Arhivator
         {
             var result = true;
 
-            using (ZipFile zip = ZipFile.Read(nameFile))
+            try
             {
-                try
+                using (ZipFile zip = ZipFile.Read(nameFile))
                 {
                     var basePath = Path.GetFullPath(string.IsNullOrEmpty(namePathForExtract) ? "." : namePathForExtract)
                         .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
@@ -28,11 +28,11 @@ namespace Talnovio.Updater.Arhivator
 
                     zip.ExtractAll(namePathForExtract);
                 }
-                catch (Exception exception)
-                {
-                    result = false;
-                    LoggerInspector.Add("Error. ExtractZipFile. " + nameFile + " to " + namePathForExtract + " " + exception.Message);
-                }
+            }
+            catch (Exception exception)
+            {
+                result = false;
+                LoggerInspector.Add("Error. ExtractZipFile. " + nameFile + " to " + namePathForExtract + " " + exception.Message);
             }
 
             return result;
