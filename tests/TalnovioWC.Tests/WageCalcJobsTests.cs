@@ -418,6 +418,36 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The per-employee calculation WageCalculator.calc (as SotrudnikAddEditForm.CalcZp runs it)
+        /// refunds the income tax (6810) to the attested staff (pension-tax type 2) only, not to an
+        /// employee of type 1.
+        /// </summary>
+        [Fact]
+        public void CardCalculationRefundsIncomeTaxOnlyToAttestedStaff()
+        {
+            DateTime month = curMonth();
+            int typeOne = addEmployee("9978", 20000, 1);
+            int typeTwo = addEmployee("9977", 20000, 2);
+            try
+            {
+                foreach (int id in new[] { typeOne, typeTwo })
+                {
+                    sql("insert into ONCECH (ID_SOTRUDNIK, ID_SNU, REGISTRDATE, SUMAVALUE, MODEL_ID, USER_ID) values (@P0, 1, @P1, 10000, 0, 1)", id, month);
+                    Talnovio.WageCalculator.WageCalculator calculator = new Talnovio.WageCalculator.WageCalculator(wc, month);
+                    calculator.setIdSotrudnik(id);
+                    calculator.calc();
+                }
+                Assert.Equal(0, Convert.ToInt32(sql("select count(*) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '6810'", typeOne)));
+                Assert.Equal(1, Convert.ToInt32(sql("select count(*) from JOURNALCALCZP where ID_SOTRUDNIK = @P0 and CODESNU = '6810'", typeTwo)));
+            }
+            finally
+            {
+                removeEmployee(typeOne);
+                removeEmployee(typeTwo);
+            }
+        }
+
+        /// <summary>
         /// Перерахунок вислуги років (PercentRecountReportForm.okBtn_Click) on the start data's kind
         /// of service length: 9 years 6 months served six months before the month and recalculated
         /// on its 14th crosses the 10-year step, so the 10 % allowance (2200) ends the day before the

@@ -1366,7 +1366,7 @@ namespace Talnovio.WageCalculator
             FbCommand sel = new FbCommand();
             sel.Connection = con;
             sel.CommandText = " select sotr.id_sotrudnik, sotr.outworktaxcalc, sotr.proftaxcalc, "
-                    + " ptax.codepentax, typas.codetypeassurance, ptax.codepentax as ATTESTATSOSTAV "
+                    + " ptax.codepentax, typas.codetypeassurance, iif(sotr.id_pentax = 2, '1', '0') as ATTESTATSOSTAV "
                     + " from sotrudnik sotr "
                     + " left join pentax ptax on sotr.id_pentax = ptax.id_pentax "
                     + " left join typeassurance typas on sotr.id_typeassurance = typas.id_typeassurance "
