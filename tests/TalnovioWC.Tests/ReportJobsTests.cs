@@ -124,6 +124,12 @@ namespace TalnovioWC.Tests
                 {
                     Thread.Sleep(100);
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                    Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PerpetuumSoft.Reporting.View.PreviewForm && !answered.Contains(f));
+                    if (preview != null)
+                    {
+                        answered.Add(preview);
+                        preview.BeginInvoke(new MethodInvoker(preview.Close));
+                    }
                     if (box != null)
                     {
                         answered.Add(box);
@@ -641,6 +647,94 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from RECALCPN where ID_SOTRUDNIK = @P0", id);
                 }
             });
+        }
+
+        /// <summary>
+        /// Печать пересчета подоходного налога за год (WC/Report/PrintRecalcpnFromYear) for the year of the
+        /// calculation month: the period starts on 1 January of the year in the year box, all employees
+        /// are listed, and a department code lists only that department's employees.
+        /// </summary>
+        [Fact]
+        public void PitRecalculationPrintTakesTheYearAndTheDepartment()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    openSelect(wc, owner, out mcs, out aSys);
+                    using (Form form = (Form)mcs.createReportWindow(new CreateReportWindowParam { autorisationSys = aSys,
+                        managerCoordination = mcs, reportName = Talnovio.WC.Report.PrintRecalcpnFromYear.PrintRecalcpnFromYearForm.REPORTNAME }))
+                    {
+                        Assert.Equal(month.Year.ToString(), EmployeeJobsTests.get<TextBox>(form, "yearTxtBox").Text);
+                        foreach (string code in new[] { "*", "1" })
+                        {
+                            EmployeeJobsTests.get<TextBox>(form, "depTxtBox").Text = code;
+                            Assert.Empty(pressAndAnswer(form, ((ForOneTableViewFilterBaseForm)form).doReportWork));
+                            DataSet ds = EmployeeJobsTests.get<DataSet>(EmployeeJobsTests.get<object>(form, "report"), "DataSet");
+                            Assert.Equal(new DateTime(month.Year, 1, 1), ds.Tables["DATEINFO"].Rows[0]["BEGDATE"]);
+                            Assert.Equal(code == "*" ? 1 : 0, ds.Tables["REPTABLE1"].Select("TABNUMBER = '9996'").Length);
+                        }
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// Меморіальний ордер № 4 (WC/Reports/MO4) of an organization paid 100 on its account and
+        /// billed 100 on the same account in the month, and of a second one paid 50 in between: the
+        /// first one's debit and credit close into one balance of 0, the second one's to debit 50.
+        /// </summary>
+        [Fact]
+        public void MemorialOrder4NetsDebitAndCreditOfAnAccount()
+        {
+            ManagerConnectionSystem wc = DatabaseTests.wcConnection();
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            int[] idOrg = new int[2];
+            for (int i = 0; i < 2; i++)
+                idOrg[i] = (int)sql(wc, "insert into ORGANIZATIONS (NORGANIZATIONS, NAMEORGANIZATIONS, MODEL_ID, USER_ID) values ('T9904', 'Постачальник T9904', 0, 1) returning ID_ORGANIZATIONS");
+            int[] schet = new int[3];
+            int[] op = new int[2];
+            try
+            {
+                string[] mo = { "4", "2", "3" };
+                for (int i = 0; i < 3; i++)
+                    schet[i] = (int)sql(wc, "insert into SCHET (NSCHET, NAMESCHET, MO_D, MO_K, MODEL_ID, USER_ID) values (@P0, @P0, @P1, @P1, 0, 1) returning ID_SCHET", "T990" + i, mo[i]);
+                op[0] = (int)sql(wc, "insert into HOSOPERATIONS (CODEHOSOPERATIONS, NMO, ID_SCHETDB, ID_SCHETKR, MODEL_ID, USER_ID) values ('T9904', '4', @P0, @P1, 0, 1) returning ID_HOSOPERATIONS", schet[0], schet[1]);
+                op[1] = (int)sql(wc, "insert into HOSOPERATIONS (CODEHOSOPERATIONS, NMO, ID_SCHETDB, ID_SCHETKR, MODEL_ID, USER_ID) values ('T9905', '4', @P0, @P1, 0, 1) returning ID_HOSOPERATIONS", schet[2], schet[0]);
+                string balance = "insert into BALANCE (DATEBALANCE, SUMVALUE, ID_KEKV, ID_HOZOPERATION, ID_ORGANIZATIONS, MODEL_ID, USER_ID) values (@P0, @P1, 1, @P2, @P3, 0, 1)";
+                sql(wc, balance, month.AddDays(4), 100, op[0], idOrg[0]);
+                sql(wc, balance, month.AddDays(5), 50, op[0], idOrg[1]);
+                sql(wc, balance, month.AddDays(6), 100, op[1], idOrg[0]);
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    openSelect(wc, owner, out mcs, out aSys);
+                    using (var form = (Talnovio.WC.Reports.MO4.MO4Form)mcs.createReportWindow(new CreateReportWindowParam { autorisationSys = aSys,
+                        managerCoordination = mcs, reportName = Talnovio.WC.Reports.MO4.MO4Form.REPORTNAME }))
+                    {
+                        var rows = new List<Talnovio.WC.Reports.MO4.oborotiMO>();
+                        var types = new List<Talnovio.WC.Reports.MO4.TypeOborotForSchet>();
+                        string b = month.ToShortDateString(), e = month.AddMonths(1).AddDays(-1).ToShortDateString();
+                        form.getOborotFromMO4(ref rows, "4", b, e, "", ref types);
+                        Talnovio.WC.Reports.MO4.ItogMO itogi;
+                        form.getSaldoFromMO4(ref rows, b, e, "4", "", out itogi);
+                        Assert.Equal(150.0, itogi.sumD);
+                        Assert.Equal(100.0, itogi.sumK);
+                        Assert.Equal(50.0, itogi.sumSaldoEndD);
+                        Assert.Equal(0.0, itogi.sumSaldoEndK);
+                    }
+                }
+            }
+            finally
+            {
+                sql(wc, "delete from BALANCE where ID_ORGANIZATIONS in (@P0, @P1)", idOrg[0], idOrg[1]);
+                sql(wc, "delete from HOSOPERATIONS where CODEHOSOPERATIONS in ('T9904', 'T9905')");
+                sql(wc, "delete from SCHET where NSCHET in ('T9900', 'T9901', 'T9902')");
+                sql(wc, "delete from ORGANIZATIONS where NORGANIZATIONS = 'T9904'");
+            }
         }
 
         /// <summary>

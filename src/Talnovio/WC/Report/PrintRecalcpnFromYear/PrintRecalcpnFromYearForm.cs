@@ -81,7 +81,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			                                         "REPDS", 
 			                                         this.reportDataSet,
 			                                         this,
-			                                         0);
+			                                         1);
 			DateTime cd;
 			// If the stored date is "0" or does not parse, cd stays DateTime.MinValue and the year
 			// box shows 1.
@@ -153,7 +153,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			                                         "REPDS", 
 			                                         this.reportDataSet,
 			                                         this,
-			                                         0);
+			                                         1);
 				report.setFilter(this.filterModel);			
 				
 				report.createAndShowReport();
@@ -175,17 +175,17 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			DateTime curdatebeg;			
 			DateTime curdateend;		
 			
-			// An empty string never parses, so curdatebeg is DateTime.MinValue and BEGDATE holds
-			// its short-date text.
-			DateTime.TryParse("", out curdatebeg);
+			// The period starts on 1 January of the year in the year box. A year that does not
+			// parse leaves curdatebeg at DateTime.MinValue.
+			DateTime.TryParse("01.01." + yearTxtBox.Text, out curdatebeg);
 			
 			column = new ColumValueFilterInfo ("BEGDATE", "VARCHAR", 10);
 			column.Value = curdatebeg.ToShortDateString();
 			filterModel.Add(column);
 			
 			
-			// This is the last day of the start month. From 1 January 0001 it gives 31 January
-			// 0001.
+			// This is the last day of the start month. From 1 January 2024 it gives 31 January
+			// 2024.
 			curdateend = curdatebeg.AddMonths(1).AddDays(-1);
 			column = new ColumValueFilterInfo ("ENDDATE", "VARCHAR", 10);
 			column.Value = curdateend.ToShortDateString();
@@ -210,6 +210,10 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			
 			column = new ColumValueFilterInfo ("IS_NOT_NULL_SUMA", "INTEGER", 0);
 			column.Value = typearch.ToString();
+			filterModel.Add(column);
+			
+			column = new ColumValueFilterInfo ("CODEDEP", "VARCHAR", 10);
+			column.Value = depTxtBox.Text;
 			filterModel.Add(column);
 
 		}

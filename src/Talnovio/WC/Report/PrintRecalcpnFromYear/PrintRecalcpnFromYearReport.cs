@@ -91,6 +91,12 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 			// and zero values are not filtered out.
 			int.TryParse(typearch, out typearh);
 			
+			// The department box: "*" (its default) or nothing lists every department, a code
+			// lists only the department with that code.
+			string codedep = FilterModel.getConstrainFromFilterModel("CODEDEP", filterModel);
+			bool allDeps = string.IsNullOrEmpty(codedep) || codedep == "*";
+			string depss = allDeps ? "" : " and dd.codedep=@CODEDEP ";
+			string deps = allDeps ? "" : " and d.codedep=@CODEDEP ";
 
 			
 
@@ -116,7 +122,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 						// counts.
 						sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");
 						sql.Append(" ) ");
-						sql.Append(" and (ss.recindication is null or ss.recindication='0')        ");
+						sql.Append(" and (ss.recindication is null or ss.recindication='0')        " + depss);
 						sql.Append("  union all ");
 					}
 				 sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
@@ -135,7 +141,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 				 sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");				
 				 // The left join from constantch can yield records with no employee row, and the
 				 // null id test drops them.
-				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
+				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null " + deps);
 				 // With typearh 1 only nonzero values of the chosen column are listed, and the
 				 // zero-value select above is not built.
 				 if((typearh==1)&&(typecalcint==1))
@@ -170,7 +176,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 						sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");
 						sql.Append(" ) ");
 						// Branch 2 restricts both selects to id_pentax 2.
-						sql.Append(" and ss.id_pentax=2 and (ss.recindication is null or ss.recindication='0') ");
+						sql.Append(" and ss.id_pentax=2 and (ss.recindication is null or ss.recindication='0') " + depss);
 						sql.Append("  union all ");
 					}
 				sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
@@ -188,7 +194,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
                  sql.Append(" where ((c.id_snu=" + snu + ") and ");
 				 sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");				
 				 sql.Append(" and s.id_pentax=2 ");
-				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
+				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null " + deps);
 				 if((typearh==1)&&(typecalcint==1))
 				 {
 				 	sql.Append(" and c.SUMAVALUE<>0 ");
@@ -220,7 +226,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 							sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");
 							sql.Append(" ) ");		
 							// Branch 3 restricts both selects to id_pentax below 2.
-							sql.Append(" and ss.id_pentax<2  and (ss.recindication is null or ss.recindication='0') ");
+							sql.Append(" and ss.id_pentax<2  and (ss.recindication is null or ss.recindication='0') " + depss);
 							sql.Append("  union all ");
 						}
 					sql.Append(" select d.id_departmants, d.namedep, s.tabnumber, s.fio, ");
@@ -238,7 +244,7 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
                  sql.Append(" where ((c.id_snu=" + snu + ") and ");
 				 sql.Append(" ( ( (c.begindate<=" + begdate + ") or (c.begindate<=" + enddate + ")) and (c.enddate>=" + begdate + "))) ");				
 				 sql.Append(" and (s.id_pentax<2) ");
-				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null ");
+				 sql.Append("and (s.recindication is null or s.recindication='0')  and s.id_sotrudnik is not null " + deps);
 				 if((typearh==1)&&(typecalcint==1))
 				 {
 				 	sql.Append(" and c.SUMAVALUE<>0 ");
@@ -263,11 +269,12 @@ namespace Talnovio.WC.Report.PrintRecalcpnFromYear
 		
 		private void addSqlParameters(FbCommand command, FilterModel filterModel)
 		{
-			// All three values are passed as strings from the filter, so the dates travel as
+			// All four values are passed as strings from the filter, so the dates travel as
 			// short-date text.
 			command.Parameters.Add("@BEGDATE", FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString());
 			command.Parameters.Add("@ENDDATE", FilterModel.getConstrainFromFilterModel("ENDDATE", filterModel).ToString());
 			command.Parameters.Add("@ID_SNU", FilterModel.getConstrainFromFilterModel("ID_SNU", filterModel).ToString());
+			command.Parameters.Add("@CODEDEP", FilterModel.getConstrainFromFilterModel("CODEDEP", filterModel));
 		}
 		
 		
