@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -485,6 +486,12 @@ namespace Talnovio.WC.Reports.MO4
             double saldo_begin_all_d = 0.0, saldo_begin_all_k = 0.0, saldo_all_end_d = 0.0, saldo_all_end_k = 0.0;
             double suma_d_itog = 0.0, suma_k_itog = 0.0;
 
+            // The rows of one organization, code pair and account are brought together, debit
+            // rows before credit rows and each by date as read, so that a key's debit and credit
+            // turnovers close into one netted balance.
+            listOborotMO = listOborotMO.OrderBy(o => o.id_org).ThenBy(o => o.kekv).ThenBy(o => o.kekvdet)
+                .ThenBy(o => o.type_oborot == "D" ? o.nameSchetD : o.nameSchetK).ToList();
+
             foreach (var om in listOborotMO)
             {
                 int id_schet = -1;
@@ -500,8 +507,7 @@ namespace Talnovio.WC.Reports.MO4
                     name_schet = om.nameSchetK;
                 }
                 // A group is a run of consecutive rows with the same organization, code pair and
-                // account. Rows arrive ordered by type and then date, so one key can form several
-                // runs.
+                // account; after the sort above each key forms one run.
                 if (old_id_org != om.id_org || old_kekv != om.kekv || old_kekvdet != om.kekvdet || old_name_schet != name_schet)
                 {
                     // Closes the previous run as opening debit minus opening credit plus debit
@@ -898,8 +904,8 @@ namespace Talnovio.WC.Reports.MO4
             }
 
             // Orders by TYPEOBOROT and then date, so all debit rows precede credit rows. The
-            // balance grouping relies on this order. Turnover types are also registered debit
-            // first, which keeps widthColumns in grid column order.
+            // balance grouping keeps this order within each key. Turnover types are also
+            // registered debit first, which keeps widthColumns in grid column order.
             phrase.Append("  order by 1, 2 ");
 
             return phrase;
