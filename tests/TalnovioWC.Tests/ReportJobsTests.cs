@@ -682,6 +682,31 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The wage certificates from the closed journal (WC/Report/JournalNakInfo) by the month the sum is for
+        /// (NakInfoReportDateU) and by accrual date (NakInfoReportDateR) for the employee's department, as the
+        /// window passes it (no employee), with sums typed in: the employee's row has the salary.
+        /// </summary>
+        [Fact]
+        public void WageCertificatesOfADepartmentListItsEmployee()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "execute procedure add_data_jc_to_jn");
+                FilterModel fm = filter("BEGDATE", month.ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
+                    "ID_SOTRUDNIK", "", "ID_DEPARTMANTS", idDep.ToString(), "TYPEREP", "2", "SUMSTATE", "INPUT", "SUMNUCH", "100", "SUMUDER", "10",
+                    "SUMALIM", "0", "SUMOTHER", "0", "SUMMATPOM", "0", "COUNTMONTHSBEFORE", "0");
+                using (Form owner = new Form())
+                {
+                    DataSet u = null, r = null;
+                    Assert.Empty(pressAndAnswer(null, () => u = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateU(wc, fm, "NakInfoReportDateU.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    Assert.Empty(pressAndAnswer(null, () => r = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateR(wc, fm, "NakInfoReportDateR.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    foreach (DataSet ds in new[] { u, r })
+                        Assert.Equal(20000.0, Convert.ToDouble(ds.Tables["REPTABLE1"].Select("ID_SOTRUDNIK = " + id).Single()["SumNACH"]));
+                }
+            });
+        }
+
+        /// <summary>
         /// Меморіальний ордер № 4 (WC/Reports/MO4) of an organization paid 100 on its account and
         /// billed 100 on the same account in the month, and of a second one paid 50 in between: the
         /// first one's debit and credit close into one balance of 0, the second one's to debit 50.

@@ -134,8 +134,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
         {
             foreach (string name in new string[] { "ID_SOTRUDNIK", "ID_DEPARTMANTS", "BEGDATE", "ENDDATE" })
             {
+                string value = DataModels.FilterModel.getConstrainFromFilterModel(name, filterModel).ToString();
+                // An empty id (no employee in department mode) goes as NULL, which matches no row.
                 if (command.CommandText.Contains("@" + name))
-                    command.Parameters.AddWithValue("@" + name, DataModels.FilterModel.getConstrainFromFilterModel(name, filterModel).ToString());
+                    command.Parameters.AddWithValue("@" + name, value == "" ? (object)DBNull.Value : value);
             }
             foreach (string name in new string[] { "SUMNUCH", "SUMUDER", "SUMALIM", "SUMOTHER", "SUMMATPOM" })
             {
@@ -147,8 +149,9 @@ namespace Talnovio.WC.Report.JournalNakInfo
         {
             string sumState = Talnovio.DataModels.FilterModel.getConstrainFromFilterModel("SUMSTATE", filterModel).ToString();
             int rowsCount = dt.Rows.Count;
-            if (sumState == "INPUT" ||
-                sumState == "CALC" ) 
+            // In department mode the extra row is not built, so no row is left out.
+            if ((sumState == "INPUT" ||
+                sumState == "CALC") && !string.IsNullOrEmpty(id_sotrudnik)) 
             {
                 // With SUMSTATE INPUT or CALC the main query ends with one extra row from the
                 // union branch; it is excluded here so its manual or calculated sums are not
@@ -170,7 +173,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 double Esv;
                 double Kompnalog;
                 string sotrId, sotrfio, sotrInn;
-                calcForDater(ds, id_sotrudnik, dater, out SumNuch, out SumUder, out SumPodoh, out SumMatPom, out SumAlim, out Esv, out Kompnalog, out sotrId, out sotrfio, out sotrInn);
+                calcForDater(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dater, out SumNuch, out SumUder, out SumPodoh, out SumMatPom, out SumAlim, out Esv, out Kompnalog, out sotrId, out sotrfio, out sotrInn);
                 DataRow currentRow = dt.Rows[i];
                 if (!string.IsNullOrEmpty(sotrId))
                 {
@@ -317,9 +320,15 @@ namespace Talnovio.WC.Report.JournalNakInfo
                      "    left join positions po on po.id_positions=sotr.id_positions "
                     );
             sb.Append("where ");
-            // The main table is always built for one employee, even when the grouped query filters
-            // by department.
-            sb.Append("sotr.id_sotrudnik=@ID_SOTRUDNIK ");
+            // Like the grouped query: one employee, or every employee of the chosen department.
+            if (string.IsNullOrEmpty(DataModels.FilterModel.getConstrainFromFilterModel("ID_DEPARTMANTS", filterModel)))
+            {
+                sb.Append("sotr.id_sotrudnik=@ID_SOTRUDNIK ");
+            }
+            else
+            {
+                sb.Append("sotr.id_departmants=@ID_DEPARTMANTS ");
+            }
             sb.Append("and jnak.dater>=cast(@BEGDATE as varchar(64))" +
                           " and jnak.dater<=cast(@ENDDATE as varchar(64)) "
                 );

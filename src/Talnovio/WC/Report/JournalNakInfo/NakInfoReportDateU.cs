@@ -160,6 +160,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
             FbDataAdapter adapter = new FbDataAdapter(inputQuery.ToString(), cn);
             StringBuilder sqlText = createSqlTextForMainSelect(fdm);
             FbDataAdapter adapter2 = new FbDataAdapter(sqlText.ToString(), cn);
+            adapter2.SelectCommand.Parameters.AddWithValue("@ID_DEPARTMANTS", FilterModel.getConstrainFromFilterModel("ID_DEPARTMANTS", fdm));
             try
             {
                 cn.Open();
@@ -174,8 +175,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 // запрос выборки начислений и удержаний
                 DataSet ds = new DataSet();
                 adapter.Fill(ds, "VIBORKA");
-                // The employee id from the filter selects the VIBORKA rows. In department mode
-                // these rows then still come from one employee only.
+                // The employee id from the filter selects the VIBORKA rows; in department mode it
+                // is empty and each row's own employee is taken.
                 correctData(fdm, ds, ref dt, FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", fdm));
                 if (!DataSet.Tables.Contains("REPTABLE1"))
                 {
@@ -214,7 +215,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
             // For INPUT and CALC the main select appends one extra row, and the query orders by
             // date, so that row is normally last. It already holds its own sums and is left out of
             // the recalculation, otherwise its values would be overwritten by journal totals.
-            if (typesprav == "INPUT" || typesprav == "CALC")
+            // In department mode the extra row is not built, so no row is left out.
+            if ((typesprav == "INPUT" || typesprav == "CALC") && !string.IsNullOrEmpty(id_sotrudnik))
             {
                 count = dt.Rows.Count - 1;
             }
@@ -235,7 +237,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
                string id_sotrudnik_tr="";
                string FIO_tr="";
                string INN_tr="";
-               calcForDateu(ds, id_sotrudnik, dateu, out SumNACH, 
+               calcForDateu(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dateu, out SumNACH, 
                    out SumUder, out SumPodoh, out SumMatPom, out
                    SumAlim, out EmId, out SumKompNal,out id_sotrudnik_tr,
                    out FIO_tr, out INN_tr);
@@ -399,9 +401,16 @@ namespace Talnovio.WC.Report.JournalNakInfo
             sqlText.Append("from journalnak jnak left join sotrudnik sotr on jnak.id_sotrudnik=sotr.id_sotrudnik "+
                 " left join positions po on po.id_positions=sotr.id_positions ");
             sqlText.Append("where ");
-            // Only ID_SOTRUDNIK is used here, even when the first query filters by department. A
+            // Like the first query: one employee, or every employee of the chosen department. A
             // non-numeric id becomes NULL, and the comparison then matches no rows.
-            sqlText.Append("sotr.id_sotrudnik=" + toSqlNumber(FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", filterModel).ToString()));
+            if (string.IsNullOrEmpty(FilterModel.getConstrainFromFilterModel("ID_DEPARTMANTS", filterModel)))
+            {
+                sqlText.Append("sotr.id_sotrudnik=" + toSqlNumber(FilterModel.getConstrainFromFilterModel("ID_SOTRUDNIK", filterModel).ToString()));
+            }
+            else
+            {
+                sqlText.Append("sotr.id_departmants=@ID_DEPARTMANTS");
+            }
             sqlText.Append(" and jnak.dateu>='"
                + toSqlString(FilterModel.getConstrainFromFilterModel("BEGDATE", filterModel).ToString()) +
                     "' and jnak.dateu<='" +
