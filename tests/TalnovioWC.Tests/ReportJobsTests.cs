@@ -511,6 +511,13 @@ namespace TalnovioWC.Tests
             public DataSet Fill() { initDataSet(); return DataSet; }
         }
 
+        private class PaidRegisterByDepartment : Talnovio.WC.Reports.PaydSums.ReportSPaydSumsEx
+        {
+            public PaidRegisterByDepartment(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "PaydSumsEx.rst", null, "REPDS", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
         private class PitRecalculationList : Talnovio.WC.Reports.RecalcPn.RecalcPnList
         {
             public PitRecalculationList(ManagerConnectionSystem c, FilterModel f, Form owner)
@@ -561,6 +568,49 @@ namespace TalnovioWC.Tests
                 {
                     sql(wc, "delete from CASHDOCDET where ID_SOTRUDNIK = @P0", id);
                     sql(wc, "delete from CASHDOC where NCASHDOC in ('T9901', 'T9902')");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Реестр проведенных выплат (WC/Reports/PaydSums) by department on the employees' one-off records: a
+        /// payment posted from the card (16100) and the yearly PIT recalculation's refund booked as a
+        /// one-off record (ID_DOC 687, 300); its totals add up the same 16400 as its rows.
+        /// </summary>
+        [Fact]
+        public void PaidRegisterOnOneOffRecordsTotalsItsRows()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                DateTime payDay = month.AddDays(13);
+                int idSnu = (int)sql(wc, "select ID_SNU from SNU where CODESNU = 767");
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        openSelect(wc, owner, out mcs, out aSys);
+                        BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic;
+                        using (Form pay = new Talnovio.WC.Sotrudnik.CreateCashDocForm(null, filter(), mcs, aSys, id.ToString()))
+                        {
+                            ((CheckBox)pay.GetType().GetField("isHoldingPay", f).GetValue(pay)).Checked = true;
+                            object[] args = { 16100.0, payDay, payDay, "T9903", idSnu, "Зарплата", 1, null, "" };
+                            Assert.True((bool)pay.GetType().GetMethod("insertDataToCashDoc", f).Invoke(pay, args));
+                        }
+                        sql(wc, "insert into ONCECH (ID_SOTRUDNIK, ID_SNU, SUMAVALUE, REGISTRDATE, USER_ID, MODEL_ID, ID_DOC, ID_TYPEDOC) values (@P0, @P1, 300, @P2, 1, 0, 687, 687)", id, idSnu, payDay);
+                        FilterModel fm = filter("ISCREATEOPERATION", "NO", "BEGPERIOD", month.ToShortDateString(),
+                            "ENDPERIOD", month.AddMonths(1).AddDays(-1).ToShortDateString(), "ISCASHDOC", "NO",
+                            "ISCASHLIST", "NO", "CODECASHLIST", "", "ISBANKLIST", "NO", "CODEBANKLIST", "");
+                        DataSet ds = new PaidRegisterByDepartment(wc, fm, owner).Fill();
+                        Assert.Equal(16400.0, ds.Tables["REPTABLE1"].Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["SUMVAL"])));
+                        Assert.Equal(16400.0, ds.Tables["RESULTS"].Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["SUMVAL"])));
+                    }
+                }
+                finally
+                {
+                    sql(wc, "delete from CASHDOCDET where ID_SOTRUDNIK = @P0", id);
+                    sql(wc, "delete from CASHDOC where NCASHDOC = 'T9903'");
                 }
             });
         }

@@ -84,11 +84,13 @@ namespace Talnovio.WC.Reports.PaydSums
                     StringBuilder sqlTextForGetCaptions = new StringBuilder() ;
                     FbDataAdapter fbDataAdapterForSimpleReportCaptionsInfo = new FbDataAdapter(sqlTextForGetCaptions.ToString(), fbconnection);
                     
-                    // The totals always come from cash documents, even when the one-off records
-                    // were chosen as the source. The totals can therefore differ from the detail
-                    // rows above them.
-                    StringBuilder sqlTextForResults = createSqlTextForGetCommonResumFromCashDoc(fdm);
+                    // The totals come from the same source as the detail rows above them.
+                    StringBuilder sqlTextForResults = checkCashDocStatus(isCashDoc)
+                        ? createSqlTextForGetCommonResumFromCashDoc(fdm)
+                        : createSqlTextForGetCommonResumFromOnceCh(fdm);
                     FbDataAdapter fbDataAdapterForResults = new FbDataAdapter(sqlTextForResults.ToString(), fbconnection);
+                    fbDataAdapterForResults.SelectCommand.Parameters.AddWithValue("@BEGPERIOD", FilterModel.getConstrainFromFilterModel("BEGPERIOD", fdm));
+                    fbDataAdapterForResults.SelectCommand.Parameters.AddWithValue("@ENDPERIOD", FilterModel.getConstrainFromFilterModel("ENDPERIOD", fdm));
 
                     try
                     {
@@ -415,6 +417,40 @@ namespace Talnovio.WC.Reports.PaydSums
             sqlText.Append(" group by sfin.codesource,sotr.id_pentax,sn.codesnu,tcd.nametypecashdoc ");
             // Sorts by codesource, typesotr, nametypepay and sfintypepay, in that order of the
             // select list.
+            sqlText.Append(" order by 1,2,3,4 ");
+
+            return sqlText;
+        }
+
+        /// <summary>
+        /// The same totals from the employees' one-off records, for the report built on them. The
+        /// period goes in as the parameters @BEGPERIOD and @ENDPERIOD.
+        /// </summary>
+        private static StringBuilder createSqlTextForGetCommonResumFromOnceCh(FilterModel filterModel)
+        {
+            StringBuilder sqlText = new StringBuilder();
+
+            sqlText.Append(" select ");
+            sqlText.Append(" sfin.codesource, ");
+            sqlText.Append(" (select NAME_TYPE from  GET_NAME_TYPEPENTAX_FOR_REPORT(sotr.id_pentax)) as typesotr, ");
+            sqlText.Append(" cast(sn.codesnu as varchar(5))||' '||coalesce(tcd.nametypecashdoc,'-') as nametypepay, ");
+            sqlText.Append(" cast(sfin.codesource as varchar(10))||' '||coalesce((select NAME_TYPE from  GET_NAME_TYPEPENTAX_FOR_REPORT(sotr.id_pentax)),'-') as sfintypepay, ");
+            sqlText.Append(" sn.codesnu, ");
+            sqlText.Append(" 1 as workcodetypepay, ");
+            sqlText.Append(" sum(onc.sumavalue) as sumval ");
+            sqlText.Append(" from ");
+            sqlText.Append(" sotrudnik sotr ");
+            sqlText.Append(" left join sourcefinance sfin on sfin.id_sourcefinance=sotr.id_sourcefinance ");
+            sqlText.Append(" left join oncech onc  on sotr.id_sotrudnik=onc.id_sotrudnik ");
+            sqlText.Append(" left join cashdoc cd on onc.id_doc=cd.id_cashdoc ");
+            sqlText.Append(" left join snu sn on sn.id_snu=onc.id_snu ");
+            sqlText.Append(" left join typecashdoc tcd on tcd.id_typecashdoc=cd.id_typecashdoc ");
+            sqlText.Append(" where onc.id_doc is not null ");
+            sqlText.Append(" and (onc.registrdate>=@BEGPERIOD and onc.registrdate<=@ENDPERIOD) ");
+
+            addConstrainToWhereExpression(ref filterModel, ref sqlText);
+
+            sqlText.Append(" group by sfin.codesource,sotr.id_pentax,sn.codesnu,tcd.nametypecashdoc ");
             sqlText.Append(" order by 1,2,3,4 ");
 
             return sqlText;
