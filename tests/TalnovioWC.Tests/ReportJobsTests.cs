@@ -124,6 +124,12 @@ namespace TalnovioWC.Tests
                 {
                     Thread.Sleep(100);
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                    Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PerpetuumSoft.Reporting.View.PreviewForm && !answered.Contains(f));
+                    if (preview != null)
+                    {
+                        answered.Add(preview);
+                        preview.BeginInvoke(new MethodInvoker(preview.Close));
+                    }
                     if (box != null)
                     {
                         answered.Add(box);
@@ -505,6 +511,13 @@ namespace TalnovioWC.Tests
             public DataSet Fill() { initDataSet(); return DataSet; }
         }
 
+        private class PaidRegisterByDepartment : Talnovio.WC.Reports.PaydSums.ReportSPaydSumsEx
+        {
+            public PaidRegisterByDepartment(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "PaydSumsEx.rst", null, "REPDS", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
         private class PitRecalculationList : Talnovio.WC.Reports.RecalcPn.RecalcPnList
         {
             public PitRecalculationList(ManagerConnectionSystem c, FilterModel f, Form owner)
@@ -555,6 +568,49 @@ namespace TalnovioWC.Tests
                 {
                     sql(wc, "delete from CASHDOCDET where ID_SOTRUDNIK = @P0", id);
                     sql(wc, "delete from CASHDOC where NCASHDOC in ('T9901', 'T9902')");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Реестр проведенных выплат (WC/Reports/PaydSums) by department on the employees' one-off records: a
+        /// payment posted from the card (16100) and the yearly PIT recalculation's refund booked as a
+        /// one-off record (ID_DOC 687, 300); its totals add up the same 16400 as its rows.
+        /// </summary>
+        [Fact]
+        public void PaidRegisterOnOneOffRecordsTotalsItsRows()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                DateTime payDay = month.AddDays(13);
+                int idSnu = (int)sql(wc, "select ID_SNU from SNU where CODESNU = 767");
+                try
+                {
+                    using (Form owner = new Form())
+                    {
+                        IManagerCoordinationSystem mcs;
+                        AutorisationSystem aSys;
+                        openSelect(wc, owner, out mcs, out aSys);
+                        BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic;
+                        using (Form pay = new Talnovio.WC.Sotrudnik.CreateCashDocForm(null, filter(), mcs, aSys, id.ToString()))
+                        {
+                            ((CheckBox)pay.GetType().GetField("isHoldingPay", f).GetValue(pay)).Checked = true;
+                            object[] args = { 16100.0, payDay, payDay, "T9903", idSnu, "Зарплата", 1, null, "" };
+                            Assert.True((bool)pay.GetType().GetMethod("insertDataToCashDoc", f).Invoke(pay, args));
+                        }
+                        sql(wc, "insert into ONCECH (ID_SOTRUDNIK, ID_SNU, SUMAVALUE, REGISTRDATE, USER_ID, MODEL_ID, ID_DOC, ID_TYPEDOC) values (@P0, @P1, 300, @P2, 1, 0, 687, 687)", id, idSnu, payDay);
+                        FilterModel fm = filter("ISCREATEOPERATION", "NO", "BEGPERIOD", month.ToShortDateString(),
+                            "ENDPERIOD", month.AddMonths(1).AddDays(-1).ToShortDateString(), "ISCASHDOC", "NO",
+                            "ISCASHLIST", "NO", "CODECASHLIST", "", "ISBANKLIST", "NO", "CODEBANKLIST", "");
+                        DataSet ds = new PaidRegisterByDepartment(wc, fm, owner).Fill();
+                        Assert.Equal(16400.0, ds.Tables["REPTABLE1"].Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["SUMVAL"])));
+                        Assert.Equal(16400.0, ds.Tables["RESULTS"].Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["SUMVAL"])));
+                    }
+                }
+                finally
+                {
+                    sql(wc, "delete from CASHDOCDET where ID_SOTRUDNIK = @P0", id);
+                    sql(wc, "delete from CASHDOC where NCASHDOC = 'T9903'");
                 }
             });
         }
@@ -641,6 +697,119 @@ namespace TalnovioWC.Tests
                     sql(wc, "delete from RECALCPN where ID_SOTRUDNIK = @P0", id);
                 }
             });
+        }
+
+        /// <summary>
+        /// Печать пересчета подоходного налога за год (WC/Report/PrintRecalcpnFromYear) for the year of the
+        /// calculation month: the period starts on 1 January of the year in the year box, all employees
+        /// are listed, and a department code lists only that department's employees.
+        /// </summary>
+        [Fact]
+        public void PitRecalculationPrintTakesTheYearAndTheDepartment()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    openSelect(wc, owner, out mcs, out aSys);
+                    using (Form form = (Form)mcs.createReportWindow(new CreateReportWindowParam { autorisationSys = aSys,
+                        managerCoordination = mcs, reportName = Talnovio.WC.Report.PrintRecalcpnFromYear.PrintRecalcpnFromYearForm.REPORTNAME }))
+                    {
+                        Assert.Equal(month.Year.ToString(), EmployeeJobsTests.get<TextBox>(form, "yearTxtBox").Text);
+                        foreach (string code in new[] { "*", "1" })
+                        {
+                            EmployeeJobsTests.get<TextBox>(form, "depTxtBox").Text = code;
+                            Assert.Empty(pressAndAnswer(form, ((ForOneTableViewFilterBaseForm)form).doReportWork));
+                            DataSet ds = EmployeeJobsTests.get<DataSet>(EmployeeJobsTests.get<object>(form, "report"), "DataSet");
+                            Assert.Equal(new DateTime(month.Year, 1, 1), ds.Tables["DATEINFO"].Rows[0]["BEGDATE"]);
+                            Assert.Equal(code == "*" ? 1 : 0, ds.Tables["REPTABLE1"].Select("TABNUMBER = '9996'").Length);
+                        }
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// The wage certificates from the closed journal (WC/Report/JournalNakInfo) by the month the sum is for
+        /// (NakInfoReportDateU) and by accrual date (NakInfoReportDateR) for the employee's department, as the
+        /// window passes it (no employee), with sums typed in: the employee's row has the salary.
+        /// </summary>
+        [Fact]
+        public void WageCertificatesOfADepartmentListItsEmployee()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "execute procedure add_data_jc_to_jn");
+                FilterModel fm = filter("BEGDATE", month.ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
+                    "ID_SOTRUDNIK", "", "ID_DEPARTMANTS", idDep.ToString(), "TYPEREP", "2", "SUMSTATE", "INPUT", "SUMNUCH", "100", "SUMUDER", "10",
+                    "SUMALIM", "0", "SUMOTHER", "0", "SUMMATPOM", "0", "COUNTMONTHSBEFORE", "0");
+                using (Form owner = new Form())
+                {
+                    DataSet u = null, r = null;
+                    Assert.Empty(pressAndAnswer(null, () => u = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateU(wc, fm, "NakInfoReportDateU.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    Assert.Empty(pressAndAnswer(null, () => r = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateR(wc, fm, "NakInfoReportDateR.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    foreach (DataSet ds in new[] { u, r })
+                        Assert.Equal(20000.0, Convert.ToDouble(ds.Tables["REPTABLE1"].Select("ID_SOTRUDNIK = " + id).Single()["SumNACH"]));
+                }
+            });
+        }
+
+        /// <summary>
+        /// Меморіальний ордер № 4 (WC/Reports/MO4) of an organization paid 100 on its account and
+        /// billed 100 on the same account in the month, and of a second one paid 50 in between: the
+        /// first one's debit and credit close into one balance of 0, the second one's to debit 50.
+        /// </summary>
+        [Fact]
+        public void MemorialOrder4NetsDebitAndCreditOfAnAccount()
+        {
+            ManagerConnectionSystem wc = DatabaseTests.wcConnection();
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            int[] idOrg = new int[2];
+            for (int i = 0; i < 2; i++)
+                idOrg[i] = (int)sql(wc, "insert into ORGANIZATIONS (NORGANIZATIONS, NAMEORGANIZATIONS, MODEL_ID, USER_ID) values ('T9904', 'Постачальник T9904', 0, 1) returning ID_ORGANIZATIONS");
+            int[] schet = new int[3];
+            int[] op = new int[2];
+            try
+            {
+                string[] mo = { "4", "2", "3" };
+                for (int i = 0; i < 3; i++)
+                    schet[i] = (int)sql(wc, "insert into SCHET (NSCHET, NAMESCHET, MO_D, MO_K, MODEL_ID, USER_ID) values (@P0, @P0, @P1, @P1, 0, 1) returning ID_SCHET", "T990" + i, mo[i]);
+                op[0] = (int)sql(wc, "insert into HOSOPERATIONS (CODEHOSOPERATIONS, NMO, ID_SCHETDB, ID_SCHETKR, MODEL_ID, USER_ID) values ('T9904', '4', @P0, @P1, 0, 1) returning ID_HOSOPERATIONS", schet[0], schet[1]);
+                op[1] = (int)sql(wc, "insert into HOSOPERATIONS (CODEHOSOPERATIONS, NMO, ID_SCHETDB, ID_SCHETKR, MODEL_ID, USER_ID) values ('T9905', '4', @P0, @P1, 0, 1) returning ID_HOSOPERATIONS", schet[2], schet[0]);
+                string balance = "insert into BALANCE (DATEBALANCE, SUMVALUE, ID_KEKV, ID_HOZOPERATION, ID_ORGANIZATIONS, MODEL_ID, USER_ID) values (@P0, @P1, 1, @P2, @P3, 0, 1)";
+                sql(wc, balance, month.AddDays(4), 100, op[0], idOrg[0]);
+                sql(wc, balance, month.AddDays(5), 50, op[0], idOrg[1]);
+                sql(wc, balance, month.AddDays(6), 100, op[1], idOrg[0]);
+                using (Form owner = new Form())
+                {
+                    IManagerCoordinationSystem mcs;
+                    AutorisationSystem aSys;
+                    openSelect(wc, owner, out mcs, out aSys);
+                    using (var form = (Talnovio.WC.Reports.MO4.MO4Form)mcs.createReportWindow(new CreateReportWindowParam { autorisationSys = aSys,
+                        managerCoordination = mcs, reportName = Talnovio.WC.Reports.MO4.MO4Form.REPORTNAME }))
+                    {
+                        var rows = new List<Talnovio.WC.Reports.MO4.oborotiMO>();
+                        var types = new List<Talnovio.WC.Reports.MO4.TypeOborotForSchet>();
+                        string b = month.ToShortDateString(), e = month.AddMonths(1).AddDays(-1).ToShortDateString();
+                        form.getOborotFromMO4(ref rows, "4", b, e, "", ref types);
+                        Talnovio.WC.Reports.MO4.ItogMO itogi;
+                        form.getSaldoFromMO4(ref rows, b, e, "4", "", out itogi);
+                        Assert.Equal(150.0, itogi.sumD);
+                        Assert.Equal(100.0, itogi.sumK);
+                        Assert.Equal(50.0, itogi.sumSaldoEndD);
+                        Assert.Equal(0.0, itogi.sumSaldoEndK);
+                    }
+                }
+            }
+            finally
+            {
+                sql(wc, "delete from BALANCE where ID_ORGANIZATIONS in (@P0, @P1)", idOrg[0], idOrg[1]);
+                sql(wc, "delete from HOSOPERATIONS where CODEHOSOPERATIONS in ('T9904', 'T9905')");
+                sql(wc, "delete from SCHET where NSCHET in ('T9900', 'T9901', 'T9902')");
+                sql(wc, "delete from ORGANIZATIONS where NORGANIZATIONS = 'T9904'");
+            }
         }
 
         /// <summary>
