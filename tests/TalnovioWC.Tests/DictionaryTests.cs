@@ -100,6 +100,26 @@ namespace TalnovioWC.Tests
             });
         }
 
+        /// <summary>Довідники > Посади: a new position whose id another user has just taken is refused
+        /// by the database; it no longer stands in the list as saved, and the next one is saved.</summary>
+        [Fact]
+        public void PositionRefusedByTheDatabaseIsNotKeptAsSaved()
+        {
+            withRows(new string[0], new[] { "delete from POSITIONS where NAMEPOSITIONS starting with 'Тест'" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, "POSITIONS");
+                int row = dm.InsertEmptyRow();
+                execute(new[] { "insert into POSITIONS (ID_POSITIONS, NAMEPOSITIONS, MODEL_ID, USER_ID) values (" + dm.getRow(row)["ID_POSITIONS"] + ", 'Тест інший', 0, 1)" });
+                dm.getRow(row)["NAMEPOSITIONS"] = "Тест відмовлений";
+                ReportJobsTests.pressAndAnswer(null, () => FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row));
+                Assert.Empty(dm.getDataSource().Tables["POSITIONS"].Select("NAMEPOSITIONS = 'Тест відмовлений'"));
+                row = dm.InsertEmptyRow();
+                dm.getRow(row)["NAMEPOSITIONS"] = "Тест наступний";
+                ReportJobsTests.pressAndAnswer(null, () => FormGlobalFunctions.applyUserInsert(dm, DialogResult.OK, row));
+                Assert.Equal(1, Convert.ToInt32(scalar("select count(*) from POSITIONS where NAMEPOSITIONS = 'Тест наступний'")));
+            });
+        }
+
         [Fact]
         public void HolidayKeepsItsTypedDescription()
         {

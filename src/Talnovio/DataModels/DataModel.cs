@@ -1455,9 +1455,8 @@ namespace Talnovio.DataModels
                 }
                 catch (SystemException sysExc)
                 {
-                    // A SystemException during an insert or update shows the message and returns
-                    // at once. The transaction is not rolled back and the pending changes are not
-                    // rejected; finally still closes the connection.
+                    // A SystemException (a provider error too) shows the message for the kind of
+                    // update; the transaction is then rolled back and the pending changes rejected.
                     if (updateType == UpdateType.DELETE)
                     {
                         MessageBox.Show("Удаление строки, на которую есть внешние ссылки, невозможно",
@@ -1471,7 +1470,6 @@ namespace Talnovio.DataModels
                                         "Внешние изменения",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Information);
-                        return;
                     }
                     tr.Rollback();
                     dataSet.RejectChanges();
