@@ -143,6 +143,25 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// "Провести документ" of an advance report stores it as posted, with no Apply of the window;
+        /// "Отменить проведение документа" stores it as unposted again.
+        /// </summary>
+        [Theory]
+        [InlineData("ADVANCEDOC", 104)]
+        public void AdvanceReportIsStoredAsPostedAndUnposted(string table, int typeDoc)
+        {
+            using (Session s = new Session())
+                withDocument(s, table, typeDoc, (form, id) =>
+                {
+                    string mark = "select RECINDICATION from " + table + " where ID_" + table + " = @P0";
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "toHoldDocBtn_Click"));
+                    Assert.Equal("1", s.Scalar(mark, id));
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "cancelHoldDocBtn_Click"));
+                    Assert.Equal("0", s.Scalar(mark, id));
+                });
+        }
+
+        /// <summary>
         /// "Провести документ" of a document by postings (its Apply is then locked): the document is
         /// stored as posted, and posting it again is locked too.
         /// </summary>

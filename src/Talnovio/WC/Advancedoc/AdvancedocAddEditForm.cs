@@ -116,7 +116,7 @@ namespace Talnovio.WC.Advancedoc {
             // Делаем документ непроведенным
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             // Применяем изменения
-            dataModel.ApplyChanges();
+            dataModel.UpdateData(UpdateType.UPDATE);
 
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             dataModel.ApplyChanges();
@@ -214,9 +214,9 @@ namespace Talnovio.WC.Advancedoc {
                     return;
                 }
             }
-            // Only the bound row's column is set here; the change is not applied to the database
-            // in this method.
+            // The header is marked posted and saved once every line is in BALANCE.
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+            dataModel.UpdateData(UpdateType.UPDATE);
             MessageBox.Show("Документ проведен!");
         }
 
