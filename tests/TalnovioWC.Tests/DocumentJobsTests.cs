@@ -148,6 +148,7 @@ namespace TalnovioWC.Tests
         /// </summary>
         [Theory]
         [InlineData("ADVANCEDOC", 104)]
+        [InlineData("ADVANCEDOC2", 106)]
         public void AdvanceReportIsStoredAsPostedAndUnposted(string table, int typeDoc)
         {
             using (Session s = new Session())

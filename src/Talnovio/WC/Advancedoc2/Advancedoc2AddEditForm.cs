@@ -119,7 +119,7 @@ namespace Talnovio.WC.Advancedoc2
             }
 
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
-            dataModel.ApplyChanges();
+            dataModel.UpdateData(UpdateType.UPDATE);
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             dataModel.ApplyChanges();
             System.Windows.Forms.MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");
@@ -257,8 +257,9 @@ namespace Talnovio.WC.Advancedoc2
                 FbConnection.ClearPool(fbConnection);
             }
 
-            // The flag is set on the bound row here and is not applied in this method.
+            // The flag is set on the bound row and saved once every line is in the balance.
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+            dataModel.UpdateData(UpdateType.UPDATE);
             System.Windows.Forms.MessageBox.Show("Документ проведен!");
         }
 
