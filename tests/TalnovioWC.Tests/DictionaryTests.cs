@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Talnovio.DataModels;
@@ -97,6 +98,25 @@ namespace TalnovioWC.Tests
                 saveThroughForm(dm, row, new Talnovio.WC.Typeschet.TypeschetAddEditForm(dm, row, mcs),
                     form => form.Controls.Find("nametypeschetTxtBox", true)[0].Text = "Пасивний");
                 Assert.Equal("Пасивний", scalar("select NAMETYPESCHET from TYPESCHET where ID_TYPESCHET = 9901"));
+            });
+        }
+
+        /// <summary>Баланс's "Господарська операція" and the constant accrual list's "Графік": the row
+        /// picked in the window that the field's "+" opens is saved with the record.</summary>
+        [Theory]
+        [InlineData("BALANCE", "insert into BALANCE (ID_BALANCE, DATEBALANCE, SUMVALUE, MODEL_ID, USER_ID) values (9901, '2099-01-01', 100, 0, 1)",
+            "namehosoperationCBox", "select ID_HOZOPERATION from BALANCE where ID_BALANCE = 9901")]
+        public void RowPickedWithThePlusOfTheFieldIsSaved(string table, string insert, string box, string saved)
+        {
+            withEmployees(new[] { insert }, new[] { "delete from BALANCE where ID_BALANCE = 9901", "delete from CONSTANTCH where ID_CONSTANTCH = 9901" }, (mcs, aut) =>
+            {
+                DataModel dm = model(mcs, aut, table);
+                int row = rowOf(dm, "ID_" + table, 9901);
+                forOneTableAddEditBaseForm form = table == "BALANCE" ? (forOneTableAddEditBaseForm)new Talnovio.WC.Balance.BalanceAddEditForm(dm, row, mcs)
+                    : new Talnovio.WC.Constantchlist.ConstantchlistAddEditForm(dm, row, mcs);
+                saveThroughForm(dm, row, form, f => pickFirstRow(() => typeof(ExtendedComboBox.ExtendedComboBox)
+                    .GetMethod("addBtn_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.Controls.Find(box, true)[0], new object[] { null, EventArgs.Empty })));
+                Assert.Equal(1, Convert.ToInt32(scalar(saved)));
             });
         }
 
@@ -459,6 +479,36 @@ namespace TalnovioWC.Tests
             form.DialogResult = DialogResult.OK;
             form.Close();
             FormGlobalFunctions.applyUserUpdate(dm, DialogResult.OK, row);
+        }
+
+        /// <summary>Runs press and answers the selection window it opens with its first row, as Enter
+        /// on that row does (again until the window has gone, as it may not yet be in its loop).</summary>
+        private static void pickFirstRow(Action press)
+        {
+            bool done = false;
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            Thread answer = new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(300);
+                    try
+                    {
+                        forOneTableViewBaseForm window = Application.OpenForms.OfType<forOneTableViewBaseForm>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.IsHandleCreated);
+                        if (window != null)
+                            window.BeginInvoke(new MethodInvoker(() =>
+                            {
+                                window.getCurWorkingDataModel().setIndexForSelectedRow(0);
+                                window.DialogResult = DialogResult.OK;
+                                window.Close();
+                            }));
+                    }
+                    catch (InvalidOperationException) { } // opened or closed meanwhile
+                }
+            });
+            answer.Start();
+            try { press(); }
+            finally { done = true; answer.Join(); }
         }
 
         internal static Form listWindow(IManagerCoordinationSystem mcs, AutorisationSystem aut, string table)

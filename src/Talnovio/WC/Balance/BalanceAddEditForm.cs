@@ -99,7 +99,7 @@ namespace Talnovio.WC.Balance
         /// </summary>
         private void namehosoperationCBox_Click(object sender, EventArgs e)
         {
-            selectValue("", "");
+            selectValue("HOSOPERATIONS", "ID_HOZOPERATION");
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Talnovio.WC.Balance
         /// </summary>
         private void namehosoperationCBox_ClearClick(object sender, EventArgs e)
         {
-            clearForeignFields("", false);
+            clearForeignFields("ID_HOZOPERATION", false);
         }
 
         private void codekekvCBox_Click(object sender, EventArgs e)
