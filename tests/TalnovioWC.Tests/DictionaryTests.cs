@@ -106,6 +106,8 @@ namespace TalnovioWC.Tests
         [Theory]
         [InlineData("BALANCE", "insert into BALANCE (ID_BALANCE, DATEBALANCE, SUMVALUE, MODEL_ID, USER_ID) values (9901, '2099-01-01', 100, 0, 1)",
             "namehosoperationCBox", "select ID_HOZOPERATION from BALANCE where ID_BALANCE = 9901")]
+        [InlineData("CONSTANTCHLIST", "insert into CONSTANTCH (ID_CONSTANTCH, ID_SOTRUDNIK, ID_SNU, BEGINDATE, SUMAVALUE, MODEL_ID, USER_ID) values (9901, 9901, 1, '2099-01-01', 10000, 0, 1)",
+            "codegraphTxtBoxBtn", "select ID_GRAPH from CONSTANTCH where ID_CONSTANTCH = 9901")]
         public void RowPickedWithThePlusOfTheFieldIsSaved(string table, string insert, string box, string saved)
         {
             withEmployees(new[] { insert }, new[] { "delete from BALANCE where ID_BALANCE = 9901", "delete from CONSTANTCH where ID_CONSTANTCH = 9901" }, (mcs, aut) =>

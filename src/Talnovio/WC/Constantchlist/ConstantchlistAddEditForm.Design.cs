@@ -391,6 +391,7 @@ namespace Talnovio.WC.Constantchlist
             this.codegraphTxtBoxBtn.TabIndex = 90;
             this.codegraphTxtBoxBtn.ValueMember = "";
             this.codegraphTxtBoxBtn.ClearClick += new System.EventHandler(this.codegraphTxtBoxBtn_ClearClick);
+            this.codegraphTxtBoxBtn.Click += new System.EventHandler(this.codegraphTxtBoxBtn_Click);
             // 
             // remitteeTxtBoxBtn
             // 
@@ -545,6 +546,11 @@ namespace Talnovio.WC.Constantchlist
             // The only picker given a third name, because the two key names differ for
             // departments.
             base.selectValue("DEPARTMANTS", "ID_DEP", "ID_DEPARTMANTS");
+        }
+
+        private void codegraphTxtBoxBtn_Click(object sender, EventArgs e)
+        {
+            base.selectValue("TYPEGRAPH", "ID_GRAPH");
         }
 
         private void codegraphTxtBoxBtn_ClearClick(object sender, EventArgs e)
