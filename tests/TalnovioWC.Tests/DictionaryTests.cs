@@ -486,7 +486,7 @@ namespace TalnovioWC.Tests
                 CreatedWindowParam param = new CreatedWindowParam { autorisationSys = aut, formStates = FormStates.SELECT_ID_EDIT, nameTable = "DEPARTMANTS", manCoordSys = mcs,
                     connection = connection.getNewConnection(ref errors) };
                 using (forOneTableViewBaseForm list = (forOneTableViewBaseForm)mcs.createWindow(param))
-                using (Timer timer = new Timer { Interval = 200 })
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
                 {
                     list.Show();
                     list.firstDbGrid.Focus();
