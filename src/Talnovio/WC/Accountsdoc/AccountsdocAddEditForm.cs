@@ -111,7 +111,7 @@ namespace Talnovio.WC.Accountsdoc
                 return;
             }
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
-            dataModel.ApplyChanges();
+            dataModel.UpdateData(UpdateType.UPDATE);
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             dataModel.ApplyChanges();
             MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");
@@ -224,8 +224,9 @@ namespace Talnovio.WC.Accountsdoc
                 MessageBox.Show("Не удалось провести документ!");
                 return;
             }
-            // Updates the bound row in memory. ApplyChanges is not called in this handler.
+            // Marks the bound row as posted and saves it.
             dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+            dataModel.UpdateData(UpdateType.UPDATE);
             MessageBox.Show("Документ проведен!");
         }
 
