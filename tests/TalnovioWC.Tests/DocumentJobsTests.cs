@@ -99,15 +99,17 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// A document of the table with one line of 100, in its add/edit window as its list window
-        /// opens it; the document and its balance rows go afterwards.
+        /// A document of the table with one line of 100 (a settlement document has no lines), stored
+        /// with the posted mark given, in its add/edit window as its list window opens it; the
+        /// document and its balance rows go afterwards.
         /// </summary>
-        private static void withDocument(Session s, string table, int typeDoc, Action<Form, string> job)
+        private static void withDocument(Session s, string table, int typeDoc, Action<Form, string> job, string posted = "0")
         {
-            string id = s.Scalar("insert into " + table + " (N" + table + ", DATE" + table + ", MODEL_ID, USER_ID) values ('9923', current_date, 0, 1) returning ID_" + table).ToString();
+            string id = s.Scalar("insert into " + table + " (N" + table + ", DATE" + table + ", RECINDICATION, MODEL_ID, USER_ID) values ('9923', current_date, @P0, 0, 1) returning ID_" + table, posted).ToString();
             try
             {
-                s.Exec("insert into " + table + "DET (ID_" + table + ", ID_KEKV, SUMVALUE, MODEL_ID, USER_ID) values (@P0, 1, 100, 0, 1)", id);
+                if (table != "ACCOUNTSDOC")
+                    s.Exec("insert into " + table + "DET (ID_" + table + ", ID_KEKV, SUMVALUE, MODEL_ID, USER_ID) values (@P0, 1, 100, 0, 1)", id);
                 Form list = DictionaryTests.listWindow(s.Mcs, s.Aut, table);
                 DataModel dm = ((forOneTableViewBaseForm)list).getLeadingDataModel();
                 int row = 0;
@@ -143,12 +145,13 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
-        /// "Провести документ" of an advance report stores it as posted, with no Apply of the window;
-        /// "Отменить проведение документа" stores it as unposted again.
+        /// "Провести документ" of an advance report or a settlement document stores it as posted, with
+        /// no Apply of the window; "Отменить проведение документа" stores it as unposted again.
         /// </summary>
         [Theory]
         [InlineData("ADVANCEDOC", 104)]
         [InlineData("ADVANCEDOC2", 106)]
+        [InlineData("ACCOUNTSDOC", 105)]
         public void AdvanceReportIsStoredAsPostedAndUnposted(string table, int typeDoc)
         {
             using (Session s = new Session())
@@ -160,6 +163,22 @@ namespace TalnovioWC.Tests
                     ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "cancelHoldDocBtn_Click"));
                     Assert.Equal("0", s.Scalar(mark, id));
                 });
+        }
+
+        /// <summary>
+        /// "Отменить проведение документа" of a posted document for postings stores it as unposted, with
+        /// no Apply of the window.
+        /// </summary>
+        [Theory]
+        [InlineData("BALANCEDOC", 101)]
+        public void CancelledPostingIsStoredAsUnposted(string table, int typeDoc)
+        {
+            using (Session s = new Session())
+                withDocument(s, table, typeDoc, (form, id) =>
+                {
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "cancelHoldDocBtn_Click"));
+                    Assert.Equal("0", s.Scalar("select RECINDICATION from " + table + " where ID_" + table + " = @P0", id));
+                }, "1");
         }
 
         /// <summary>

@@ -204,8 +204,9 @@ namespace Talnovio.WC.Balancedoc
              MessageBox.Show("Ошибка проведения документа!");
              return;
          }
-         // Marks the bound header row as posted, after all lines have been added.
+         // Marks the bound header row as posted and saves it, after all lines have been added.
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+         this.dataModel.UpdateData(UpdateType.UPDATE);
          MessageBox.Show("Документ проведен!");
      }
       //--- создать строку запроса для добавления
@@ -229,7 +230,7 @@ namespace Talnovio.WC.Balancedoc
              return;
          }
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
-         this.dataModel.ApplyChanges();
+         this.dataModel.UpdateData(UpdateType.UPDATE);
          this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
          this.dataModel.ApplyChanges();
          MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");

@@ -419,6 +419,7 @@ namespace Talnovio.WC.Paymentdoc
                 FbConnection.ClearPool(_connection);
             }
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "1");
+            this.dataModel.UpdateData(UpdateType.UPDATE);
             MessageBox.Show("Документ проведен!");
         }
 
@@ -516,7 +517,7 @@ namespace Talnovio.WC.Paymentdoc
                 return;
             }
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
-            this.dataModel.ApplyChanges();
+            this.dataModel.UpdateData(UpdateType.UPDATE);
             this.dataModel.setValueToColumForBidingRow("RECINDICATION", "RECINDICATION", "0");
             this.dataModel.ApplyChanges();
             MessageBox.Show("Документ переведен в состояние Непроведен! Данные из баланса удалены!");
