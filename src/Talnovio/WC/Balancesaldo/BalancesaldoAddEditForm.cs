@@ -303,13 +303,9 @@ namespace Talnovio.WC.Balancesaldo
             int.TryParse(ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref kekvdetCBox, "ID_KEKVDET"), out idKekvdet);
             string nKekvdet = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref kekvdetCBox, "NKEKVDET");
 
-            int idreg = 0;
-            // NKEKVDET is stored as an integer: a name "15" gives 15, and text that does not parse
-            // gives 0.
-            int.TryParse(nKekvdet, out idreg);
-
             DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, idKekvdet, "ID_KEKVDET");
-            DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, idreg, "NKEKVDET");
+            DataRowView drvCur = this.dataModel.getBindingDataSet().Current as DataRowView;
+            if (drvCur != null) drvCur["NKEKVDET"] = nKekvdet;
         }
 
     }
