@@ -123,18 +123,21 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>Оборотный баланс > Сальдо: a row with a KEKV detail, saved through its window, still
-        /// shows the detail's code text (2111.1) in the list, not a number made of it.</summary>
+        /// shows the detail's code text (2111.1) in the list, not a number made of it; the row above it
+        /// keeps its own (none).</summary>
         [Fact]
         public void SaldoKeepsTheCodeTextOfItsKekvDetail()
         {
             withRows(new[] { "insert into KEKVDET (ID_KEKVDET, ID_KEKV, NKEKVDET, MODEL_ID, USER_ID) values (9901, 1, '2111.1', 0, 1)",
+                             "insert into BALANCESALDO (ID_BALANCESALDO, DATESALDO, ID_KEKV, DTSUM, MODEL_ID, USER_ID) values (9902, '2098-01-01', 1, 50, 0, 1)",
                              "insert into BALANCESALDO (ID_BALANCESALDO, DATESALDO, ID_KEKV, ID_KEKVDET, DTSUM, MODEL_ID, USER_ID) values (9901, '2099-01-01', 1, 9901, 100, 0, 1)" },
-                new[] { "delete from BALANCESALDO where ID_BALANCESALDO = 9901", "delete from KEKVDET where ID_KEKVDET = 9901" }, (mcs, aut) =>
+                new[] { "delete from BALANCESALDO where ID_BALANCESALDO in (9901, 9902)", "delete from KEKVDET where ID_KEKVDET = 9901" }, (mcs, aut) =>
             {
                 DataModel dm = model(mcs, aut, "BALANCESALDO");
                 int row = rowOf(dm, "ID_BALANCESALDO", 9901);
                 saveThroughForm(dm, row, new Talnovio.WC.Balancesaldo.BalancesaldoAddEditForm(dm, row, mcs), form => { });
                 Assert.Equal("2111.1", dm.getRow(row)["NKEKVDET"].ToString());
+                Assert.Equal("", dm.getRow(rowOf(dm, "ID_BALANCESALDO", 9902))["NKEKVDET"].ToString());
                 Assert.Equal(9901, Convert.ToInt32(scalar("select ID_KEKVDET from BALANCESALDO where ID_BALANCESALDO = 9901")));
             });
         }

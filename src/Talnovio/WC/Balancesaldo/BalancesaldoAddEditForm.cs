@@ -304,8 +304,7 @@ namespace Talnovio.WC.Balancesaldo
             string nKekvdet = ComboBoxFunctions.getSelectedValueFromComboBoxDataSet(ref kekvdetCBox, "NKEKVDET");
 
             DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, idKekvdet, "ID_KEKVDET");
-            DataRowView drvCur = this.dataModel.getBindingDataSet().Current as DataRowView;
-            if (drvCur != null) drvCur["NKEKVDET"] = nKekvdet;
+            this.dataModel.setValueToColumForBidingRow("NKEKVDET", "NKEKVDET", nKekvdet);
         }
 
     }
