@@ -122,23 +122,29 @@ namespace TalnovioWC.Tests
             });
         }
 
-        /// <summary>Оборотный баланс > Сальдо: a row with a KEKV detail, saved through its window, still
-        /// shows the detail's code text (2111.1) in the list, not a number made of it; the row above it
-        /// keeps its own (none).</summary>
-        [Fact]
-        public void SaldoKeepsTheCodeTextOfItsKekvDetail()
+        /// <summary>Оборотный баланс > Сальдо and the lines of the advance report #2 and of the document by
+        /// postings: of two rows, the second, with a KEKV detail, saved through its window still shows the
+        /// detail's code text (2111.1), not a number made of it, and the first keeps its own (none).</summary>
+        [Theory]
+        [InlineData("BALANCESALDO", typeof(Talnovio.WC.Balancesaldo.BalancesaldoAddEditForm))]
+        [InlineData("ADVANCEDOC2DET", typeof(Talnovio.WC.Advancedoc2.Advancedoc2DetailAddEditForm))]
+        [InlineData("BALANCEDOC2DET", typeof(Talnovio.WC.Balancedoc2.Balancedoc2DetailAddEditForm))]
+        public void KekvDetailKeepsItsCodeTextInItsRow(string table, Type formType)
         {
+            string master = "ID_" + table.Replace("DET", "");
+            string[] key = table == "BALANCESALDO" ? new[] { "DATESALDO", "'2098-01-01'", "'2099-01-01'" } : new[] { master, "9901", "9901" };
             withRows(new[] { "insert into KEKVDET (ID_KEKVDET, ID_KEKV, NKEKVDET, MODEL_ID, USER_ID) values (9901, 1, '2111.1', 0, 1)",
-                             "insert into BALANCESALDO (ID_BALANCESALDO, DATESALDO, ID_KEKV, DTSUM, MODEL_ID, USER_ID) values (9902, '2098-01-01', 1, 50, 0, 1)",
-                             "insert into BALANCESALDO (ID_BALANCESALDO, DATESALDO, ID_KEKV, ID_KEKVDET, DTSUM, MODEL_ID, USER_ID) values (9901, '2099-01-01', 1, 9901, 100, 0, 1)" },
-                new[] { "delete from BALANCESALDO where ID_BALANCESALDO in (9901, 9902)", "delete from KEKVDET where ID_KEKVDET = 9901" }, (mcs, aut) =>
+                             "insert into " + table + " (ID_" + table + ", " + key[0] + ", ID_KEKV, MODEL_ID, USER_ID) values (9901, " + key[1] + ", 1, 0, 1)",
+                             "insert into " + table + " (ID_" + table + ", " + key[0] + ", ID_KEKV, ID_KEKVDET, MODEL_ID, USER_ID) values (9902, " + key[2] + ", 1, 9901, 0, 1)" },
+                new[] { "delete from " + table + " where ID_" + table + " in (9901, 9902)", "delete from KEKVDET where ID_KEKVDET = 9901" }, (mcs, aut) =>
             {
-                DataModel dm = model(mcs, aut, "BALANCESALDO");
-                int row = rowOf(dm, "ID_BALANCESALDO", 9901);
-                saveThroughForm(dm, row, new Talnovio.WC.Balancesaldo.BalancesaldoAddEditForm(dm, row, mcs), form => { });
+                DataModel dm = table == "BALANCESALDO" ? model(mcs, aut, table)
+                    : model(mcs, aut, master, "9901", table, new DefaultSqlTxts(mcs.getManagerConnectionSystem(), table));
+                int row = rowOf(dm, "ID_" + table, 9902);
+                saveThroughForm(dm, row, (forOneTableAddEditBaseForm)Activator.CreateInstance(formType, dm, row, mcs), form => { });
                 Assert.Equal("2111.1", dm.getRow(row)["NKEKVDET"].ToString());
-                Assert.Equal("", dm.getRow(rowOf(dm, "ID_BALANCESALDO", 9902))["NKEKVDET"].ToString());
-                Assert.Equal(9901, Convert.ToInt32(scalar("select ID_KEKVDET from BALANCESALDO where ID_BALANCESALDO = 9901")));
+                Assert.Equal("", dm.getRow(rowOf(dm, "ID_" + table, 9901))["NKEKVDET"].ToString());
+                Assert.Equal(9901, Convert.ToInt32(scalar("select ID_KEKVDET from " + table + " where ID_" + table + " = 9902")));
             });
         }
 

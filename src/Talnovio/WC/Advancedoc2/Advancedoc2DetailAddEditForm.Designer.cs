@@ -222,8 +222,7 @@ namespace Talnovio.WC.Advancedoc2
             #region
             DataModel.fillCurrentBindingRowFromValueForInteger(ref dataModel, ID_KEKVDET_ParsedVal, "ID_KEKVDET");
 
-            System.Data.DataRowView drvCur = dataModel.getBindingDataSet().Current as System.Data.DataRowView;
-            if (drvCur != null) drvCur["NKEKVDET"] = rnkd_ComboBox;
+            dataModel.setValueToColumForBidingRow("NKEKVDET", "NKEKVDET", rnkd_ComboBox);
             #endregion
         }
 

@@ -389,8 +389,7 @@ namespace Talnovio.WC.Balancedoc2
             
             DataModel.fillCurrentBindingRowFromValueForInteger(ref this.dataModel, id, "ID_KEKVDET");
             
-            DataRowView drvCur = this.dataModel.getBindingDataSet().Current as DataRowView;
-            if (drvCur != null) drvCur["NKEKVDET"] = tm;
+            this.dataModel.setValueToColumForBidingRow("NKEKVDET", "NKEKVDET", tm);
         }
 
     }
