@@ -18,6 +18,7 @@ namespace TalnovioWC.Tests
 {
     /// <summary>
     /// The jobs of the Документи menu on two employees of a department of their own: the advance list,
+    /// the list of an order on constant accruals,
     /// the bank export and the register export of a payment document, the employee of the sick,
     /// vacation and trip journals, the automatic payment documents after a calculation. Each window
     /// is built as its menu builds it and its own handler runs; where the handler ends in a message
@@ -431,6 +432,45 @@ namespace TalnovioWC.Tests
                         s.Exec("delete from DOCALIMONY where ID_DOCALIMONY = @P0", idDoc);
                     s.Exec("delete from CONSTANTCH where ID_REMITTEE in (@P0, @P1)", rem[0], rem[1]);
                     s.Exec("delete from REMITTEE where ID_REMITTEE in (@P0, @P1)", rem[0], rem[1]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Накази на постійні нарахування > Створити список "на підставі Постійної частини" for the
+        /// department, month of the calculation, code 2010: each employee's line holds the salary of
+        /// the card's record that runs through that month.
+        /// </summary>
+        [Fact]
+        public void ConstantOrderListTakesTheSalaryInForceInTheMonth()
+        {
+            using (Session s = new Session())
+            {
+                string idDoc = s.Scalar("insert into ORDERDOCFORCONST (NORDERDOCFORCONST, DATEORDERDOCFORCONST, MODEL_ID, USER_ID) values ('9923', current_date, 0, 1) returning ID_ORDERDOCFORCONST").ToString();
+                try
+                {
+                    DataModel det = s.Open.getDataModelWithDependedModelsForTable("ORDERDOCFORCONST",
+                        new List<string> { "ORDERDOCDET" }, idDoc).getDependedModel("ORDERDOCDET");
+                    FilterModel fm = s.Open.getEmptyDataModelForTable("ORDERDOCFORCONST").getSqlTxts().createEmptyFilterModel();
+                    using (var form = new Talnovio.WC.OrderDocForConst.CreateListSotrForConstDocForm(fm, s.Mcs, s.Aut, idDoc, ref det))
+                    {
+                        form.Show();
+                        ((CheckBox)Field(form, "createFromProcentSumaChBox")).Checked = false;
+                        ComboBox dep = ((ExtendedComboBox.ExtendedComboBox)Field(form, "nameDepCBox")).getComboBox();
+                        dep.SelectedIndex = dep.FindStringExact("Тест документів");
+                        ComboBox nu = ((ExtendedComboBox.ExtendedComboBox)Field(form, "codeNUCBox")).getComboBox();
+                        nu.SelectedIndex = nu.FindStringExact("2010");
+                        ((DateTextBox.DateTextBox)Field(form, "monthDTxtBox")).TextValue =
+                            Convert.ToDateTime(s.Scalar("select DCURDATECALCZP from CURDATECALCZP")).ToShortDateString();
+                        Call(form, "okBtn_Click", form, EventArgs.Empty);
+                        form.Close();
+                    }
+                    for (int i = 0; i < 2; i++)
+                        Assert.Equal(20000 - 5000 * i, s.Sum("select AMOUNT from ORDERDOCDET where ID_ORDERDOCFORCONST = @P0 and ID_SOTRUDNIK = @P1", idDoc, s.Ids[i]));
+                }
+                finally
+                {
+                    s.Exec("delete from ORDERDOCFORCONST where ID_ORDERDOCFORCONST = @P0", idDoc);
                 }
             }
         }

@@ -306,11 +306,11 @@ namespace Talnovio.WC.OrderDocForConst
             // Dates are passed as culture-dependent short-date strings. The comparison therefore
             // depends on the current regional format.
             fModel["BEGINDATE"].Value = monthDateTime.ToShortDateString();
-            fModel["BEGINDATE"].SqlOperation = SqlOperations.GREATEOREQUAL;
+            fModel["BEGINDATE"].SqlOperation = SqlOperations.LESSOREQUAL;
 
             fModel["ENDDATE"].ALiaseTableName = "CONSTANTCHLIST";
             fModel["ENDDATE"].Value = monthDateTime.ToShortDateString();
-            fModel["ENDDATE"].SqlOperation = SqlOperations.LESSOREQUAL;
+            fModel["ENDDATE"].SqlOperation = SqlOperations.GREATEOREQUAL;
 
 
             dataM = base.getDataModelWithFilterModelForTable(dataM.TableName, ref fModel);
