@@ -340,17 +340,31 @@ namespace Talnovio.WC.Sotrudnik
 
                 // The old record must be closed first and ends the day before the new one starts,
                 // so the two periods never overlap: a start of 01.03 gives the old record an end
-                // date of 28.02. This runs in its own transaction, separate from the insert, so a
-                // failed insert leaves the old record already closed.
-                setEndDateOldNU(id_constantch_FromOldOklad, beginDateNewOklad.AddDays(-1));
-                insertNewOklad(
-                    ID_SOTRUDNIK
+                // date of 28.02. Both run in one transaction, committed only when both succeed; a
+                // failed statement rolls it back, so the old record stays open.
+                ArrayList connectInfo = new ArrayList();
+                FbConnection conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref connectInfo);
+                conn.Open();
+                FbTransaction objFBT = conn.BeginTransaction();
+                if (setEndDateOldNU(ref conn, ref objFBT, id_constantch_FromOldOklad, beginDateNewOklad.AddDays(-1))
+                    && insertNewOklad(ref conn, ref objFBT
+                    , ID_SOTRUDNIK
                     , beginDateNewOklad
                     , newSumaTxtBox.Text
                     , newProcentTxtBox.Text
-                    , id_selected);
-
-                MessageBox.Show("Оклад изменен.");
+                    , id_selected))
+                {
+                    objFBT.Commit();
+                    MessageBox.Show("Оклад изменен.");
+                }
+                else
+                {
+                    MessageBox.Show("Оклад не изменен!");
+                }
+                conn.Close();
+                // Clearing the pool after Close drops the pooled connection, so each save opens a
+                // fresh physical connection.
+                FbConnection.ClearPool(conn);
             }
             else
             {
@@ -358,7 +372,7 @@ namespace Talnovio.WC.Sotrudnik
             }
         }
 
-        private void insertNewOklad(String ID_SOTR, DateTime beginDateNewOklad, String sum, String procent, String id_snu)
+        private bool insertNewOklad(ref FbConnection conn, ref FbTransaction objFBT, String ID_SOTR, DateTime beginDateNewOklad, String sum, String procent, String id_snu)
         {
             ParamValues inpVals = new ParamValues();
 
@@ -384,27 +398,11 @@ namespace Talnovio.WC.Sotrudnik
             inpVals.Add("USER_ID", pviUSER_ID);
             inpVals.Add("MODEL_ID", pviMODEL_ID);
 
-            ArrayList connectInfo = new ArrayList();
-            FbConnection conn = new FbConnection();
-            conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref connectInfo);
-
             StringBuilder sqlText = createSqlTextForInsertToConstantch();
 
-            conn.Open();
-            FbTransaction objFBT = conn.BeginTransaction();
-
-            // Commit happens only when executeModifySql reports success; otherwise the transaction
-            // is neither committed nor rolled back explicitly before the connection is closed.
-            if (DataModel.executeModifySql(ref conn, ref objFBT, sqlText.ToString(), ref inpVals))
-            {
-                objFBT.Commit();
-            }
-
-            conn.Close();
-            // Clearing the pool after Close drops the pooled connection, so each save opens a
-            // fresh physical connection.
-            FbConnection.ClearPool(conn);
-
+            // Runs in the caller's transaction; on failure executeModifySql rolls it back and
+            // closes the connection.
+            return DataModel.executeModifySql(ref conn, ref objFBT, sqlText.ToString(), ref inpVals);
         }
 
         private System.Text.StringBuilder createSqlTextForInsertToConstantch()
@@ -418,10 +416,10 @@ namespace Talnovio.WC.Sotrudnik
 
 
         /// <summary>
-        /// Closes the CONSTANTCH record with the given id by setting its ENDDATE; an empty id
-        /// leaves no row matched.
+        /// Closes the CONSTANTCH record with the given id by setting its ENDDATE, in the caller's
+        /// transaction; an empty id leaves no row matched.
         /// </summary>
-        private void setEndDateOldNU(string id_constant, DateTime endDate)
+        private bool setEndDateOldNU(ref FbConnection conn, ref FbTransaction objFBT, string id_constant, DateTime endDate)
         {
             ParamValues inpVals = new ParamValues();
 
@@ -431,23 +429,9 @@ namespace Talnovio.WC.Sotrudnik
             inpVals.Add("ID_CONSTANTCH", pviID_CONSTANTCH);
             inpVals.Add("ENDDATE", pviEndDate);
 
-            ArrayList connectInfo = new ArrayList();
-            FbConnection conn = new FbConnection();
-            conn = managerCoordination.getManagerConnectionSystem().getNewConnection(ref connectInfo);
-
             StringBuilder sqlText = createSqlTextForUpdateEndDateToConstantch();
 
-            conn.Open();
-            FbTransaction objFBT = conn.BeginTransaction();
-
-            // Same commit rule as in insertNewOklad: commit only on reported success.
-            if (DataModel.executeModifySql(ref conn, ref objFBT, sqlText.ToString(), ref inpVals))
-            {
-                objFBT.Commit();
-            }
-
-            conn.Close();
-            FbConnection.ClearPool(conn);
+            return DataModel.executeModifySql(ref conn, ref objFBT, sqlText.ToString(), ref inpVals);
         }
         private System.Text.StringBuilder createSqlTextForUpdateEndDateToConstantch()
         {
