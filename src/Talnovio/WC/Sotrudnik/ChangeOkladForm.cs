@@ -383,8 +383,8 @@ namespace Talnovio.WC.Sotrudnik
             // The new record is open-ended: its end date is DateTime.MaxValue formatted as a short
             // date string.
             ParamValueInfo pviEndDate = new ParamValueInfo("DATE", 0, DateTime.MaxValue.ToShortDateString());
-            ParamValueInfo pviSumaValue = new ParamValueInfo("DOUBLE", 0, sum);
-            ParamValueInfo pviProcentValue = new ParamValueInfo("DOUBLE", 0, procent);
+            ParamValueInfo pviSumaValue = new ParamValueInfo("DOUBLE", 0, sum.Replace(",", "."));
+            ParamValueInfo pviProcentValue = new ParamValueInfo("DOUBLE", 0, procent.Replace(",", "."));
             // USER_ID and MODEL_ID are always written as 1.
             ParamValueInfo pviUSER_ID = new ParamValueInfo("INTEGER", 0, "1");
             ParamValueInfo pviMODEL_ID = new ParamValueInfo("INTEGER", 0, "1");
