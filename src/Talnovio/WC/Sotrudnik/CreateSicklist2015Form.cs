@@ -25,8 +25,7 @@ namespace Talnovio.WC.Sotrudnik
     {
         /// <summary>
         /// Saves one SICKLIST row and then its SICKLISTCALC rows. Returns false if any insert
-        /// throws, but the calc rows are still attempted after a failed header insert, so a false
-        /// result can leave partial data behind.
+        /// fails; a failed header insert returns at once, so no calc rows are saved without it.
         /// </summary>
         private bool insertDataToVacantion(out string id_onleave)
         {
@@ -157,11 +156,17 @@ namespace Talnovio.WC.Sotrudnik
             try
             {
                 extraStructureValue.UpdateData(UpdateType.INSERT);
+                // UpdateData reports a refused insert itself and leaves the row unsaved (not
+                // Unchanged).
+                if (row.RowState != DataRowState.Unchanged)
+                {
+                    return false;
+                }
                 extraStructureValue.ApplyChanges();
             }
             catch
             {
-                result = false;
+                return false;
             }
             List<string> listOfDependedTables = new List<string> {
                 "SICKLISTCALC"
