@@ -184,6 +184,26 @@ namespace TalnovioWC.Tests
             again.ApplyChanges();
         }
 
+        /// <summary>The wage calculation empties an employee's rows through a model (JOURNALCALCZP, SALDO);
+        /// each emptying ends its transaction and closes the model's connection, so the model opens it again.</summary>
+        [Fact]
+        public void ModelSavesAgainAfterItsTableIsEmptied()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, "TEMA");
+            dm.loadData();
+            Assert.True(dm.clearTableWithSipmleConstrain("NTEMA", "T9901"));
+            Assert.True(dm.clearTableWithConstrain(new List<ParamsForConstrain> { new ParamsForConstrain { nameField = "NTEMA", value = "T9901" } }));
+            Assert.True(dm.clearTableWithoutConstrain("TEMA"));
+            int n = dm.InsertEmptyRow();
+            dm.getRow(n)["NTEMA"] = "T9901";
+            dm.UpdateData(UpdateType.INSERT);
+            Assert.True(dm.clearTableWithSipmleConstrain("NTEMA", "T9901"));
+            DataModel after = model(wc, "TEMA");
+            after.loadData();
+            Assert.Empty(after.getDataSource().Tables["TEMA"].Select("NTEMA = 'T9901'"));
+        }
+
         [Fact]
         public void EveryDescribedWcTableSelects()
         {

@@ -642,9 +642,10 @@ namespace Talnovio.DataModels
             ParamValues paramVal = new ParamValues();
             paramVal.Add("CONSTRAINVALUE", new ParamValueInfo("VARCHAR", 255, valueForConstrain));
             Boolean retVal = monopolUpdate(ref con, ref tr, sql, ref paramVal);
-            // CommitRetaining keeps the transaction context open, and the connection is left open
-            // after the commit. On failure monopolUpdate has already closed it.
-            if (retVal) tr.CommitRetaining();
+            // On failure monopolUpdate has already rolled back and closed the connection, and the
+            // Close here has no effect.
+            if (retVal) tr.Commit();
+            con.Close();
             return retVal;
         }
         public Boolean clearTableWithConstrain(List<ParamsForConstrain> param)
@@ -671,7 +672,8 @@ namespace Talnovio.DataModels
             con.Open();
             FbTransaction tr = con.BeginTransaction();
             Boolean retVal = monopolUpdate(ref con, ref tr, sql, ref paramVal);
-            if (retVal) tr.CommitRetaining();
+            if (retVal) tr.Commit();
+            con.Close();
             return retVal;
         }
 
@@ -685,7 +687,8 @@ namespace Talnovio.DataModels
             FbTransaction tr = con.BeginTransaction();
             ParamValues paramVal = new ParamValues();
             Boolean retVal = monopolUpdate(ref con, ref tr, sql, ref paramVal);
-            if (retVal) tr.CommitRetaining();
+            if (retVal) tr.Commit();
+            con.Close();
             return retVal;
         }
 
