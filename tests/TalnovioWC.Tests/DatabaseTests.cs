@@ -204,6 +204,14 @@ namespace TalnovioWC.Tests
             Assert.Empty(after.getDataSource().Tables["TEMA"].Select("NTEMA = 'T9901'"));
         }
 
+        /// <summary>Fixing a code of a table that has no code table ends quietly (its select fails).</summary>
+        [Fact]
+        public void FixingACodeWithoutCodeTableEnds()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            model(wc, "TEMA").fixCodeValue("1", ref wc);
+        }
+
         [Fact]
         public void EveryDescribedWcTableSelects()
         {

@@ -855,20 +855,21 @@ namespace Talnovio.DataModels
             // template prefix or suffix.
             ParamValueInfo param1 = new ParamValueInfo("INTEGER", 0, codeValue);
             paramValues.Add("NUMBER", param1);
-            configReaderForMonopolSelect(ref con, ref tr, SQLText.ToString(), ref paramValues, out reader);
+            result = configReaderForMonopolSelect(ref con, ref tr, SQLText.ToString(), ref paramValues, out reader);
             // Every code row carrying this number is set to in use, so duplicates left by earlier
             // faults are all marked taken instead of one being left reserved.
-            while (reader.Read())
+            while (result && reader.Read())
             {
                 id_code = DefaultSqlTxts.getValue(reader, "ID_CODE", "");
                 idForCodeList.Add(id_code);
                 result = this.changeStatusForNumber(id_code, statusValue(CodeStatus.INUSE), ref con, ref tr);
             }
-            // The transaction is committed and the connection closed before the reader is closed,
-            // which is the reverse of the order used in findFreeNumberForCode.
-            tr.Commit();
+            // Commit happens only when the select and every status update succeeded; on failure
+            // the transaction is already rolled back and the connection closed. The connection is
+            // closed before the reader, the reverse of the order used in findFreeNumberForCode.
+            if (result) tr.Commit();
             con.Close();
-            reader.Close();
+            if (reader != null) reader.Close();
         }
 
         public bool isNewCode()
