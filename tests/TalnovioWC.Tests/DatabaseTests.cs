@@ -204,6 +204,21 @@ namespace TalnovioWC.Tests
             Assert.Empty(after.getDataSource().Tables["TEMA"].Select("NTEMA = 'T9901'"));
         }
 
+        /// <summary>A code asked for a table that has no code table ends with the coding's own message,
+        /// not a crash, and gives no code row id.</summary>
+        [Fact]
+        public void CodeForATableWithoutCodeTableIsRefusedWithItsMessage()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, "TEMA");
+            ArrayList errors = null;
+            FbConnection con = wc.getNewConnection(ref errors);
+            string id = "";
+            List<string> shown = ReportJobsTests.pressAndAnswer(null, () => dm.getCode(DataModel.ShablonPosition.BEFORE_CODE, "T", out id, ref con));
+            Assert.Null(id);
+            Assert.Contains("Вероятно отсутствует таблица кодов или генератор для их получения", shown);
+        }
+
         /// <summary>Fixing a code of a table that has no code table ends quietly (its select fails).</summary>
         [Fact]
         public void FixingACodeWithoutCodeTableEnds()

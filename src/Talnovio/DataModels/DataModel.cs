@@ -1061,7 +1061,13 @@ namespace Talnovio.DataModels
             ParamValues paramValues = new ParamValues();
             ParamValueInfo param3 = new ParamValueInfo("VARCHAR", 10, shablon);
             paramValues.Add("SHABLON", param3);
-            configReaderForMonopolSelect(ref con, ref tr, SQLText.ToString(), ref paramValues, out reader);
+            if (!configReaderForMonopolSelect(ref con, ref tr, SQLText.ToString(), ref paramValues, out reader))
+            {
+                // The failed select (no code table) rolled back and closed the connection; it is
+                // opened again so that genNumberForCode can report the missing table or generator.
+                configConnectionForMonopolSelect(ref con, out tr);
+                return false;
+            }
             // The loop reads all matching rows and keeps the last one. An empty result leaves id
             // and number empty and returns false.
             while (reader.Read())
