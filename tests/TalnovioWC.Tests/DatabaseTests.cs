@@ -204,6 +204,29 @@ namespace TalnovioWC.Tests
             Assert.Empty(after.getDataSource().Tables["TEMA"].Select("NTEMA = 'T9901'"));
         }
 
+        /// <summary>A row added through getNewRow with an optional number left empty (a consumer price
+        /// index without its threshold) is saved, the number empty.</summary>
+        [Fact]
+        public void NewRowWithAnEmptyOptionalNumberIsSaved()
+        {
+            ManagerConnectionSystem wc = wcConnection();
+            DataModel dm = model(wc, "INDEXCOMSUMER");
+            dm.loadData();
+            DataModel.NewRow row = dm.getNewRow();
+            row["MONTHINDEX"].Value = "2099-01-01";
+            row["INDEXGSU"].Value = "101";
+            row["INDEXPOROG"].Value = "";
+            Assert.True(row.Added());
+
+            DataModel again = model(wc, "INDEXCOMSUMER");
+            again.loadData();
+            DataRow stored = again.getDataSource().Tables["INDEXCOMSUMER"].Select("MONTHINDEX = #01/01/2099#")[0];
+            Assert.Equal(101.0, (double)stored["INDEXGSU"]);
+            Assert.True(stored.IsNull("INDEXPOROG"));
+            again.deleteRow(again.findRow(stored), true);
+            again.UpdateData(UpdateType.DELETE);
+        }
+
         /// <summary>A code asked for a table that has no code table ends with the coding's own message,
         /// not a crash, and gives no code row id.</summary>
         [Fact]

@@ -1176,10 +1176,10 @@ namespace Talnovio.DataModels
                 {
                     if (newRow[key].Value != null)
                     {
-                        // For a not-null column, an empty string is stored as DBNull, which makes
-                        // the database reject the missing value. A null value leaves the column
-                        // unchanged, and auto-filled columns are always skipped.
-                        if (newRow[key].NotNull && (newRow[key].Value.Length == 0))
+                        // An empty string is stored as DBNull: an optional column is left empty,
+                        // and for a not-null column the database rejects the missing value. A null
+                        // value leaves the column unchanged, and auto-filled columns are always skipped.
+                        if (newRow[key].Value.Length == 0)
                             dataSet.Tables[tableName].Rows[newRowNumber][key] = DBNull.Value;
                         else
                             dataSet.Tables[tableName].Rows[newRowNumber][key] = newRow[key].Value;
