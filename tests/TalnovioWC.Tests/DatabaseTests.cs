@@ -204,6 +204,18 @@ namespace TalnovioWC.Tests
             Assert.Empty(after.getDataSource().Tables["TEMA"].Select("NTEMA = 'T9901'"));
         }
 
+        /// <summary>A new row that is not saved yet is deleted for good, as applyUserInsert deletes a
+        /// cancelled one: it leaves the table at once.</summary>
+        [Fact]
+        public void NewRowNotYetSavedIsDeleted()
+        {
+            DataModel dm = model(wcConnection(), "TEMA");
+            dm.loadData();
+            int count = dm.getDataSource().Tables["TEMA"].Rows.Count;
+            Assert.True(dm.deleteRow(dm.InsertEmptyRow(), true));
+            Assert.Equal(count, dm.getDataSource().Tables["TEMA"].Rows.Count);
+        }
+
         /// <summary>A row added through getNewRow with an optional number left empty (a consumer price
         /// index without its threshold) is saved, the number empty.</summary>
         [Fact]

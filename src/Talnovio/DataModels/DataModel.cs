@@ -1400,11 +1400,12 @@ namespace Talnovio.DataModels
         {
             if (canUseOldVersion)
             {
-                // Physical delete. For an Added row, Delete removes it at once, so the following
-                // EndEdit may hit another row or go out of range. Otherwise the row remains in the
-                // table as Deleted, and an Update sends it to the database.
-                dataSet.Tables[this.TableName].Rows[numRow].Delete();
-                dataSet.Tables[this.TableName].Rows[numRow].EndEdit();
+                // Physical delete. For an Added row, Delete removes it at once, so EndEdit is
+                // called on the row itself, not on the row now at numRow. Otherwise the row remains
+                // in the table as Deleted, and an Update sends it to the database.
+                DataRow row = dataSet.Tables[this.TableName].Rows[numRow];
+                row.Delete();
+                row.EndEdit();
 
                 indexSelectedRow = numRow;
 
