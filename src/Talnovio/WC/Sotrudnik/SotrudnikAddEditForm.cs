@@ -928,6 +928,7 @@ namespace Talnovio.WC.Sotrudnik
             fbda.SelectCommand = fbcom;
 
             fbda.Fill(dsCalc, "JOURNALNAK1");
+            fbc.Close();
 
             fbc = managerCoordinationSystem.getManagerConnectionSystem().getNewConnection(ref error);
             fbc.Open();
