@@ -172,8 +172,8 @@ namespace Talnovio.WC.Sotrudnik
         /// </summary>
         private void startLoadDataInThread()
         {
-            // The thread is not joined. The load handler continues with the tab setup right after
-            // Start.
+            // The load handler continues with the tab setup right after Start and joins the thread
+            // at its end.
             sThread = new Thread(this.ThreadProcSafe);
             sThread.Start();
            
@@ -1217,6 +1217,9 @@ namespace Talnovio.WC.Sotrudnik
             // The selected tab is the general one at this point, so showConstnach runs against the
             // constant accruals that were loaded synchronously.
             getDetailDataModelForSotrudnikTabControl();
+            // The card shows only when the thread has loaded the dependent models, so no tab or
+            // button reads a model while it is being filled.
+            sThread.Join();
         }
 
         private void allTabPage_Click(object sender, EventArgs e)
