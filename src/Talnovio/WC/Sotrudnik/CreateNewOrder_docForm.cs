@@ -229,7 +229,9 @@ namespace Talnovio.WC.Sotrudnik
             {
                 dm.UpdateData(UpdateType.INSERT);
                 dm.ApplyChanges();
-                infoFromCreateDoc = sub_message1;               
+                // UpdateData reports a refused insert itself and drops the row (not Unchanged).
+                canDo = newRow.RowState == DataRowState.Unchanged;
+                infoFromCreateDoc = canDo ? sub_message1 : sub_message2;
             }
             catch
             {
@@ -267,12 +269,13 @@ namespace Talnovio.WC.Sotrudnik
                 personRow["ID_SOTRUDNIK"] = ID_SOTRUDNIK;
                 personRow["USER_ID"] = managerCoordination.getManagerConnectionSystem().getCurrentUserId();
                 personRow["MODEL_ID"] = masterDataModel.getModelId();
-                // If this save fails, the order row and its details stay in the database; only the
-                // message reports the failure.
+                // If this save fails (thrown, or refused and reported by UpdateData), the order row
+                // is deleted again, so no order without its employee stays saved.
                 try
                 {
                     persDm.UpdateData(UpdateType.INSERT);
                     persDm.ApplyChanges();
+                    canDo = personRow.RowState == DataRowState.Unchanged;
                 }
 
                 catch
@@ -280,6 +283,8 @@ namespace Talnovio.WC.Sotrudnik
                     canDo = false;
                     infoFromCreateDoc += sub_message2;
                 }
+                if (!canDo && dm.deleteRow(newRowIndex, true))
+                    dm.UpdateData(UpdateType.DELETE);
             }
             return canDo;
         }
