@@ -757,6 +757,33 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// The same certificates for one employee paid on two dates of the month, with one earlier month typed in
+        /// (COUNTMONTHSBEFORE 1, SUMNUCH1 500): the accruals of the report add up to the two pays and 500 once.
+        /// </summary>
+        [Fact]
+        public void WageCertificateCountsAnEarlierMonthOnce()
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                sql(wc, "execute procedure add_data_jc_to_jn");
+                sql(wc, "insert into JOURNALNAK (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, MODEL_ID, USER_ID) select @P0, ID_SNU, CODESNU, @P1, @P1, 1000, 0, 1 from SNU where ID_SNU = 1",
+                    id, month.AddDays(14));
+                FilterModel fm = filter("BEGDATE", month.ToShortDateString(), "ENDDATE", month.AddMonths(1).AddDays(-1).ToShortDateString(),
+                    "ID_SOTRUDNIK", id.ToString(), "ID_DEPARTMANTS", "", "TYPEREP", "2", "SUMSTATE", "", "SUMNUCH", "0", "SUMUDER", "0",
+                    "SUMALIM", "0", "SUMOTHER", "0", "SUMMATPOM", "0", "COUNTMONTHSBEFORE", "1", "SUMNUCH1", "500", "SUMUDER1", "0",
+                    "SUMALIM1", "0", "SUMOTHER1", "0", "SUMMATPOM1", "0");
+                using (Form owner = new Form())
+                {
+                    DataSet u = null, r = null;
+                    Assert.Empty(pressAndAnswer(null, () => u = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateU(wc, fm, "NakInfoReportDateU.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    Assert.Empty(pressAndAnswer(null, () => r = new Talnovio.WC.Report.JournalNakInfo.NakInfoReportDateR(wc, fm, "NakInfoReportDateR.rst", null, "REPDS", null, owner).getFilledDataSet()));
+                    foreach (DataSet ds in new[] { u, r })
+                        Assert.Equal(21500.0, ds.Tables["REPTABLE1"].Rows.Cast<DataRow>().Sum(row => Convert.ToDouble(row["SumNACH"])));
+                }
+            });
+        }
+
+        /// <summary>
         /// Меморіальний ордер № 4 (WC/Reports/MO4) of an organization paid 100 on its account and
         /// billed 100 on the same account in the month, and of a second one paid 50 in between: the
         /// first one's debit and credit close into one balance of 0, the second one's to debit 50.

@@ -173,7 +173,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 double Esv;
                 double Kompnalog;
                 string sotrId, sotrfio, sotrInn;
-                calcForDater(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dater, out SumNuch, out SumUder, out SumPodoh, out SumMatPom, out SumAlim, out Esv, out Kompnalog, out sotrId, out sotrfio, out sotrInn);
+                calcForDater(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dater, i == 0, out SumNuch, out SumUder, out SumPodoh, out SumMatPom, out SumAlim, out Esv, out Kompnalog, out sotrId, out sotrfio, out sotrInn);
                 DataRow currentRow = dt.Rows[i];
                 if (!string.IsNullOrEmpty(sotrId))
                 {
@@ -191,7 +191,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
             // Accepting changes leaves the edited rows as unchanged for the report.
             dt.AcceptChanges();
         }
-        private void calcForDater(DataSet ds, string id_sotrudnik, string dater, out double SumNuch, out double SumUder, out double SumPodoh, out double SumMatPom, out double SumAlim, out double Esv, out double kompnalog,out string id_sotr,out string fio_sotr,out string inn)
+        private void calcForDater(DataSet ds, string id_sotrudnik, string dater, bool withMonthsBefore, out double SumNuch, out double SumUder, out double SumPodoh, out double SumMatPom, out double SumAlim, out double Esv, out double kompnalog,out string id_sotr,out string fio_sotr,out string inn)
         {
             DataTable dt = ds.Tables["VIBORKA"];
             // The filter is built by concatenation, so id_sotrudnik must be a plain number and
@@ -263,7 +263,8 @@ namespace Talnovio.WC.Report.JournalNakInfo
             }
             // Sums from earlier months are keyed SUMNUCH1, SUMNUCH2 and so on; COUNTMONTHSBEFORE
             // of 2 reads suffixes 1 and 2, and a non-numeric count gives zero and adds nothing.
-            if (string.IsNullOrEmpty(DataModels.FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString()) ==false)
+            // They are added to the first row only, so the report counts them once.
+            if (withMonthsBefore && string.IsNullOrEmpty(DataModels.FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString()) ==false)
             {
                 string countMonthBefore = FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString();
                 int countMonthBeforeint = 0;

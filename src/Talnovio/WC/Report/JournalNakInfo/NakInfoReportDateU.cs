@@ -237,7 +237,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
                string id_sotrudnik_tr="";
                string FIO_tr="";
                string INN_tr="";
-               calcForDateu(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dateu, out SumNACH, 
+               calcForDateu(ds, string.IsNullOrEmpty(id_sotrudnik) ? dt.Rows[i]["ID_SOTRUDNIK"].ToString() : id_sotrudnik, dateu, i == 0, out SumNACH, 
                    out SumUder, out SumPodoh, out SumMatPom, out
                    SumAlim, out EmId, out SumKompNal,out id_sotrudnik_tr,
                    out FIO_tr, out INN_tr);
@@ -273,7 +273,7 @@ namespace Talnovio.WC.Report.JournalNakInfo
         /// <param name="id_sotr"></param>
         /// <param name="fio_sotr"></param>
         /// <param name="inn"></param>
-        private void calcForDateu(DataSet ds, string id_sotrudnik, string dateu, out double SumNuch, out double SumUder,
+        private void calcForDateu(DataSet ds, string id_sotrudnik, string dateu, bool withMonthsBefore, out double SumNuch, out double SumUder,
                                 out double SumPodoh, out double SumMatPom, out double SumAlim, out double Esv,
                                 out double kompnalog, out string id_sotr, out string fio_sotr, out string inn)
                                   
@@ -332,10 +332,10 @@ namespace Talnovio.WC.Report.JournalNakInfo
                 DateTime.TryParse(dr["BDATE"].ToString(), out  bt);
                 DateTime.TryParse(dr["EDATE"].ToString(), out et);
             }
-            // Hand-entered amounts are added on top of the database totals for every payment date,
-            // not only one. With COUNTMONTHSBEFORE "2" and SUMNUCH1 = 100, SUMNUCH2 = 50, each
-            // date's SumNuch grows by 150.
-            if (!string.IsNullOrEmpty(FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString()))
+            // Hand-entered amounts are added on top of the database totals of the first payment
+            // date only, so the report counts them once. With COUNTMONTHSBEFORE "2" and
+            // SUMNUCH1 = 100, SUMNUCH2 = 50, the first date's SumNuch grows by 150.
+            if (withMonthsBefore && !string.IsNullOrEmpty(FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString()))
             {
                 string countmonthes = FilterModel.getConstrainFromFilterModel("COUNTMONTHSBEFORE", fdm).ToString();
                 int count = 0;
