@@ -164,9 +164,10 @@ namespace Talnovio.WC.Reports.WageCalcLists
         private void calcYearAllSotrWorkFunction()
         {
             string year;
-            year = this.yearTxtBox.Text;
+            year = (string)Invoke(new Func<string>(() => this.yearTxtBox.Text));
             // The year is read when the work runs, not taken from the constructor. The constructor
-            // ran before Load replaced the designer default in yearTxtBox.
+            // ran before Load replaced the designer default in yearTxtBox. It is read through
+            // Invoke, on the window's thread; the report shows its preview there the same way.
             report2.Year = year;
 
             report2.setFilter(filterModel);
@@ -177,7 +178,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
         private void calcYearPodrWorkFunction()
         {
             string year;
-            year = this.yearTxtBox.Text;
+            year = (string)Invoke(new Func<string>(() => this.yearTxtBox.Text));
             report3.Year = year;
 
             report3.setFilter(filterModel);
@@ -187,7 +188,7 @@ namespace Talnovio.WC.Reports.WageCalcLists
         private void CalcYearOrgWorkFunction()
         {
             string year;
-            year = yearTxtBox.Text;
+            year = (string)Invoke(new Func<string>(() => yearTxtBox.Text));
             report4.Year = year;
             report4.setFilter(filterModel);
             report4.createAndShowReport();
