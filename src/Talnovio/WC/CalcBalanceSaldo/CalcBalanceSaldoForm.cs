@@ -292,13 +292,19 @@ namespace Talnovio.WC.CalcBalanceSaldo
             try
             {
                 dm.UpdateData(UpdateType.INSERT);
+                // UpdateData reports a refused insert itself and takes the row back out.
+                if (dr.RowState == DataRowState.Detached)
+                {
+                    throw new DataException();
+                }
                 dm.ApplyChanges();
             }
             catch
             {
-                // On failure the loop moves on to the next pair, and that pair has no row for this
-                // date.
-                MessageBox.Show("При выполнении выборки для получения оборота за период возникла ошибка!");
+                // The failure is shown as a message and passed on, so doReportWork stops and
+                // reports the calculation as not done.
+                MessageBox.Show("При сохранении сальдо на конечную дату возникла ошибка!");
+                throw;
             }
         }
 
