@@ -98,6 +98,19 @@ namespace TalnovioWC.Tests
             File.Delete(broken);
         }
 
+        // Архивирование Регистратора (Talnovio/Archivator): OK with the year left empty asks for the year
+        // and starts no run, so no copy, clean or register step runs for it.
+        [Fact]
+        public void ArchivingWithoutAYearAsksForItAndRunsNoStep()
+        {
+            using (var form = new Talnovio.Archivator.ArchivatorForm(new Talnovio.Archivator.ArchivatorFilterModel(), null, null))
+            {
+                form.Show();
+                Assert.Equal(new[] { "Укажите год базы данных для архива" },
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "okBtn_Click")));
+            }
+        }
+
         // Допомога > Інструкція бухгалтеру: the handler opens the shipped instruction beside the exe
         // with the desktop's opener.
         [Fact]

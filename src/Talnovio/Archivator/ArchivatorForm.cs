@@ -144,6 +144,13 @@ namespace Talnovio.Archivator
             // time.
             if (pb.state != ReportState.running)
             {
+                // The year names the archive folder and is registered as a number, so only a
+                // four-digit year starts the run.
+                if (!System.Text.RegularExpressions.Regex.IsMatch(yearTxtBox.Text, "^[0-9]{4}$"))
+                {
+                    MessageBox.Show("Укажите год базы данных для архива", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // BeginInvoke runs WorkFunction on a thread-pool thread, so this handler returns
                 // at once and the progress form can be shown.
                 ArchivatorForm.WorkFunctionDelegate workFunctionDelegate = new ArchivatorForm.WorkFunctionDelegate(WorkFunction);
@@ -204,7 +211,7 @@ namespace Talnovio.Archivator
             archivConstData.NameDB = "GL.GDB";
             archivConstData.NameArchiv = "gl.rar";
             archivConstData.NameArchivDir = "ArchivData";
-            // The year is taken as typed, with no check, and becomes a folder name in the
+            // The year, four digits checked by okBtn_Click, becomes a folder name in the
             // existence check below.
             archivConstData.YearDB = archiveYear;
             archivConstData.PathToDB = cibd.path.ToString();
