@@ -183,6 +183,22 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// "Провести документ" of a document for postings: its line goes to the balance and the document
+        /// is stored as posted, with no Apply of the window.
+        /// </summary>
+        [Fact]
+        public void PostedDocumentForPostingsIsStoredAsPosted()
+        {
+            using (Session s = new Session())
+                withDocument(s, "BALANCEDOC", 101, (form, id) =>
+                {
+                    ReportJobsTests.pressAndAnswer(form, () => ReportJobsTests.click(form, "toHoldDocBtn_Click"));
+                    Assert.Equal("1", s.Scalar("select RECINDICATION from BALANCEDOC where ID_BALANCEDOC = @P0", id));
+                    Assert.Equal(100, s.Sum("select sum(SUMVALUE) from BALANCE where ID_DOC = @P0 and ID_TYPEDOC = 101", id));
+                });
+        }
+
+        /// <summary>
         /// "Провести документ" of a document by postings (its Apply is then locked): the document is
         /// stored as posted, and posting it again is locked too.
         /// </summary>

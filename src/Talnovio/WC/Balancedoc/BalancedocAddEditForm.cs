@@ -150,9 +150,9 @@ namespace Talnovio.WC.Balancedoc
                  // formatted as "12,5" is sent as "12.5".
                  ParamValueInfo pvinfoSumValue = new ParamValueInfo("VARCHAR",0,sum.ToString().Replace(",","."));
                  ParamValueInfo pvinfoDateBalance = new ParamValueInfo("DATE",0,this.dataModel.getSelectedRow()["DATEBALANCEDOC"].ToString());
-                 ParamValueInfo pvinfoIdHozoperation = new ParamValueInfo("INTEGER",0,this.dataModel.getSelectedRow()["ID_HOZOPERATION"].ToString());
+                 ParamValueInfo pvinfoIdHozoperation = new ParamValueInfo("INTEGER",0,this.dataModel.getSelectedRow()["ID_HOSOPERATION"].ToString());
                  ParamValueInfo pvinfoIdKekv = new ParamValueInfo("INTEGER",0,this.dataModel.getSelectedRow()["ID_KEKV"].ToString());
-                 ParamValueInfo pvinfoIdkekvDet = new ParamValueInfo("INTEGER",0,this.dataModel.getSelectedRow()["ID_KEKVANALIT"].ToString());
+                 ParamValueInfo pvinfoIdkekvDet = new ParamValueInfo("INTEGER",0,row["ID_KEKVDET"].ToString());
                  ParamValueInfo pvinfoUserId = new ParamValueInfo("INTEGER",0,this.dataModel.getAutorisationSystem().getIdUser().ToString());
                  // MODEL_ID records this form instance's hash code, not a stored key.
                  ParamValueInfo pvinfoModelId = new ParamValueInfo("INTEGER",0,this.GetHashCode().ToString());
