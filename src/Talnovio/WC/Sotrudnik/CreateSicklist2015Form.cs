@@ -444,8 +444,8 @@ namespace Talnovio.WC.Sotrudnik
         }
 
         /// <summary>
-        /// Caps the average daily sum at the maximum daily rate and warns the user. A rate that
-        /// does not parse counts as 0, so any positive average is then cut to 0.00.
+        /// Caps the average daily sum at the maximum daily rate and warns the user. A rate of 0
+        /// (no norm or no maximum salary for the date, or text that does not parse) is no cap.
         /// </summary>
         private void isNormalMediumSum()
         {
@@ -453,7 +453,7 @@ namespace Talnovio.WC.Sotrudnik
             double maxTarif = 0.0;
             double.TryParse(this.mediumSumTxtBox.Text, out mediumSum);
             double.TryParse(this.MaxTarifTxtBox.Text, out maxTarif);
-            if (mediumSum > maxTarif)
+            if (maxTarif > 0.0 && mediumSum > maxTarif)
             {
                 this.mediumSumTxtBox.Text = maxTarif.ToString("0.00");
                 MessageBox.Show("Середньоденна сума більше Максимального середньоденного тарифу !!!");
