@@ -962,6 +962,7 @@ namespace Talnovio.WC.Sotrudnik
         private void recalcSumVacationFromMonth()
         {
             this.VacationMonth = new List<SumVacationFromMonth>();
+            setDefaultValueFrom_sumVacationFromMonthGBox();
             DateTime beginDate, endDate;
             double mediumSum = 0;
             // The average is read back from its text box with the current culture. The
@@ -1050,8 +1051,8 @@ namespace Talnovio.WC.Sotrudnik
                     VacationMonth.Add(svfmTemp);
                 }
             }
-            // Slots are filled from 1 in list order. Slots left over from an earlier, longer
-            // result are not cleared here, only by setDefaultValueFrom_sumVacationFromMonthGBox.
+            // Slots are filled from 1 in list order. All six were emptied above, so none is left
+            // over from an earlier, longer result.
             int pos=1;
             foreach (SumVacationFromMonth svm in VacationMonth)// цикл по записям отпуска, для начисления по месяцу в контролы
             {
