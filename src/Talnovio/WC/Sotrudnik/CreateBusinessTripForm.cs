@@ -372,8 +372,18 @@ namespace Talnovio.WC.Sotrudnik
         /// </summary>
         void recalcSumBTFromMonth()
         {
-            // Rebuilds BTMonth from scratch on every run, so earlier rows never stay behind.
+            // Rebuilds BTMonth and empties the six month slots on every run, so no month, sum or
+            // days of an earlier, longer trip stay behind to be saved.
             BTMonth = new List<SumBTFromMonth>();            
+            for (int i = 1; i <= 6; i++)
+            {
+                Control c = FindControl(sumVacationFromMonthGBox, "vm" + i.ToString() + "DTxtBox");
+                if (c != null) ((DateTextBox.DateTextBox)c).TextValue = string.Empty;
+                c = FindControl(sumVacationFromMonthGBox, "vmsum" + i.ToString() + "TxtBox");
+                if (c != null) c.Text = string.Empty;
+                c = FindControl(sumVacationFromMonthGBox, "vmd" + i.ToString() + "TxtBox");
+                if (c != null) c.Text = string.Empty;
+            }
             DateTime beginDate, endDate;
             double msum = 0, tarif=0;
             double.TryParse(mediumSumTxtBox.Text, out msum);
