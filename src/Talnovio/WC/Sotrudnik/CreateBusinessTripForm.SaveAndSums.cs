@@ -61,11 +61,13 @@ namespace Talnovio.WC.Sotrudnik
             curDataRow["SUMITOGNAK"] = sumFromNakTxtBox.Text;
             curDataRow["COUNTDAYSNAK"] = countkalendardayTxtBox.Text;
             curDataRow["SUMMEDIUM"] = mediumSumTxtBox.Text;
-            curDataRow["SUMMEDIUM2"] = mediumSumPerfectZPTxtBox.Text;
+            // The daily-earnings boxes are only stored when filled, since an empty text cannot go
+            // into a number or date column; left blank, their columns stay null.
+            if (!string.IsNullOrEmpty(mediumSumPerfectZPTxtBox.Text)) curDataRow["SUMMEDIUM2"] = mediumSumPerfectZPTxtBox.Text;
             curDataRow["SUMMEDIUMCALC"] = tarifForCalcTxtBox.Text;
-            curDataRow["SUMZPCALC"] = SumPerfectZPTxtBox.Text;
-            curDataRow["COUNTDAYSZPCALC"] = CountWorkDaysPerfectZPTxtBox.Text;
-            curDataRow["MONTHZPCALC"] = MonthPerfectZPDTxtBox.TextValue;
+            if (!string.IsNullOrEmpty(SumPerfectZPTxtBox.Text)) curDataRow["SUMZPCALC"] = SumPerfectZPTxtBox.Text;
+            if (!string.IsNullOrEmpty(CountWorkDaysPerfectZPTxtBox.Text)) curDataRow["COUNTDAYSZPCALC"] = CountWorkDaysPerfectZPTxtBox.Text;
+            if (!string.IsNullOrEmpty(MonthPerfectZPDTxtBox.TextValue)) curDataRow["MONTHZPCALC"] = MonthPerfectZPDTxtBox.TextValue;
             curDataRow["INFOCALCL"] = InfoLbl.Text;
             curDataRow["NNAKAZ"] = nnakazTxtBox.Text;
             // DATENAKAZ is only set when a date was entered, so an empty box leaves the column at
@@ -219,7 +221,8 @@ namespace Talnovio.WC.Sotrudnik
                     // stop the remaining ones.
                     int curRowNakForBT = curBTCalcDMDetail.InsertEmptyRow();
                     DataRow curDataRowNakFOrBT = curBTCalcDMDetail.getRow(curRowNakForBT);
-                    curDataRowNakFOrBT["DATENAK"] = ((DateTextBox.DateTextBox)curNakControlDate).TextValue;
+                    // A month not loaded from the journal stays null.
+                    if (!string.IsNullOrEmpty(((DateTextBox.DateTextBox)curNakControlDate).TextValue)) curDataRowNakFOrBT["DATENAK"] = ((DateTextBox.DateTextBox)curNakControlDate).TextValue;
                     curDataRowNakFOrBT["SUMNAK"] = curNakControlSumNak.Text;
                     curDataRowNakFOrBT["INDEXATION"] = curNakControlIndexNak.Text;
                     curDataRowNakFOrBT["SUMITOG"] = curNakControlSumWithNak.Text;
