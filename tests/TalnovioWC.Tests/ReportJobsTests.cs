@@ -43,6 +43,13 @@ namespace TalnovioWC.Tests
             public DataSet Fill() { initDataSet(); return DataSet; }
         }
 
+        private class Mo5ByDepartment : Talnovio.WC.Reports.SourceFinMO5.ReportSourceFinMO5Dep
+        {
+            public Mo5ByDepartment(ManagerConnectionSystem c, FilterModel f, Form owner)
+                : base(c, f, "MO5Dep.rst", null, "REPORTDATASET", null, owner) { }
+            public DataSet Fill() { initDataSet(); return DataSet; }
+        }
+
         private static FilterModel filter(params string[] pairs)
         {
             FilterModel fm = new Talnovio.WC.Reports.FormP50.ReportFormP50FilterModel();
@@ -53,6 +60,28 @@ namespace TalnovioWC.Tests
                 fm.Add(c);
             }
             return fm;
+        }
+
+        /// <summary>
+        /// The calculated employee (NfzpReportTests.WithCalculatedEmployee) paid in the month from a second
+        /// source too: an accrual of 5000 under a new source; check gets that source's id.
+        /// </summary>
+        private static void withEmployeeOfTwoSources(Action<ManagerConnectionSystem, int, int, DateTime, int> check)
+        {
+            NfzpReportTests.WithCalculatedEmployee((wc, idDep, id, month) =>
+            {
+                int idSource = (int)sql(wc, "insert into SOURCEFINANCE (CODESOURCE, NAMESOURCE, MODEL_ID, USER_ID) values ('T99', 'Спецфонд T99', 0, 1) returning ID_SOURCEFINANCE");
+                try
+                {
+                    sql(wc, "insert into JOURNALCALCZP (ID_SOTRUDNIK, ID_SNU, CODESNU, DATER, DATEU, S, ID_SOURS, MODEL_ID, USER_ID) select @P0, ID_SNU, CODESNU, @P1, @P1, 5000, @P2, 0, 1 from SNU where CODESNU = 2010", id, month, idSource);
+                    check(wc, idDep, id, month, idSource);
+                }
+                finally
+                {
+                    sql(wc, "delete from JOURNALCALCZP where ID_SOURS = @P0", idSource);
+                    sql(wc, "delete from SOURCEFINANCE where ID_SOURCEFINANCE = @P0", idSource);
+                }
+            });
         }
 
         /// <summary>The program's coordination of the WC base, signed in as ADMIN, as MainForm builds it.</summary>
@@ -836,6 +865,24 @@ namespace TalnovioWC.Tests
             {
                 sql(wc, "delete from MO5 where ID_MO5 = @P0", id);
             }
+        }
+
+        /// <summary>
+        /// Меморіальний ордер № 5 by departments (ReportSourceFinMO5Dep) of a department whose journal has rows of two
+        /// sources: the department is listed once, with both sources under it.
+        /// </summary>
+        [Fact]
+        public void MemorialOrder5ByDepartmentsListsADepartmentOfTwoSourcesOnce()
+        {
+            withEmployeeOfTwoSources((wc, idDep, id, month, idSource) =>
+            {
+                using (Form owner = new Form())
+                {
+                    DataSet ds = new Mo5ByDepartment(wc, filter("ISCREATEOPERATION", "NO", "CALCDATE", month.ToShortDateString(),
+                        "ISONEDEPARTMANT", "YES", "ID_DEPARTMANTS", idDep.ToString()), owner).Fill();
+                    Assert.Equal(2, ds.Tables["DEPARTMANTS"].Rows.Cast<DataRow>().Single().GetChildRows("SFIN").Length);
+                }
+            });
         }
 
         /// <summary>

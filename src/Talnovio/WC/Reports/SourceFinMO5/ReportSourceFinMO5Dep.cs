@@ -210,15 +210,14 @@ namespace Talnovio.WC.Reports.SourceFinMO5
         }
 
         /// <summary>
-        /// Lists each department paired with each source of finance that has journal rows. It is
-        /// ordered by department code and then source code and name, which is the order the report
-        /// groups by department.
+        /// Lists each department that has journal rows once; its sources come from SFIN through the
+        /// relation by department id. It is ordered by department code, which is the order the
+        /// report groups by department.
         /// </summary>
         private StringBuilder createSqlTextForGetDepartmantsList(FilterModel filterModel)
         { 
            StringBuilder result = new StringBuilder();
-           result.Append("select distinct dep.id_departmants,dep.codedep,dep.namedep,");
-           result.Append(" sfin.id_sourcefinance, sfin.codesource,sfin.namesource ");
+           result.Append("select distinct dep.id_departmants,dep.codedep,dep.namedep ");
            result.Append("from ");
            // The alias "jczp" is fixed because every join and where clause below refers to it.
            createMainTableName(ref filterModel, ref result, "jczp");
@@ -229,7 +228,7 @@ namespace Talnovio.WC.Reports.SourceFinMO5
            // only appends " and (...)" fragments.
            result.Append("where jczp.id_snu is not null ");
            addConstrainToWhereExpression(ref filterModel, ref result);
-           result.Append(" order by dep.codedep,dep.id_departmants,sfin.codesource,sfin.namesource ");
+           result.Append(" order by dep.codedep,dep.id_departmants ");
            return result;
         }
 
