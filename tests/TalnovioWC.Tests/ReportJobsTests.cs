@@ -674,6 +674,47 @@ namespace TalnovioWC.Tests
         }
 
         /// <summary>
+        /// Розрахунково-платіжна відомість № 3 (XLS) of an employee paid from two sources in the month, with an
+        /// opening balance of 100 under the first source and 50 under the second: the departments'
+        /// summary gives the department an opening balance of 150.
+        /// </summary>
+        [Fact]
+        public void XlsSheetOfTwoSourcesCountsTheOpeningBalanceOnce()
+        {
+            withEmployeeOfTwoSources((wc, idDep, id, month, idSource) =>
+            {
+                try
+                {
+                    foreach (object[] saldo in new[] { new object[] { 1, 100 }, new object[] { idSource, 50 } })
+                        sql(wc, "insert into SALDO (ID_SOTRUDNIK, ID_SOURCEFINANCE, ONDATESALDO, SUMDEB, SUMKRE, MODEL_ID, USER_ID) values (@P0, @P1, @P2, 0, @P3, 0, 1)", id, saldo[0], month, saldo[1]);
+                    string path = Path.Combine(Path.GetTempPath(), "talnovio_xls2_" + id);
+                    Directory.CreateDirectory(path);
+                    string fileName;
+                    var payroll = new Talnovio.WC.Reports.PayrollCalculationReportExls.OptionsReport { pathForExport = path };
+                    payroll.departmantsFilterList.Add(idDep.ToString());
+                    new Talnovio.WC.Reports.PayrollCalculationReportExls.PayrollCalculationReport(wc).createReport(month, "JOURNALCALCZP", payroll, out fileName);
+                    using (var xlsx = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(fileName, false))
+                    {
+                        var book = xlsx.WorkbookPart;
+                        List<string> texts = book.SharedStringTablePart.SharedStringTable.Select(t => t.InnerText).ToList();
+                        string sheet = book.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().Single(t => t.Name == "_Зв-на підрозділи").Id;
+                        Dictionary<string, string> cells = ((DocumentFormat.OpenXml.Packaging.WorksheetPart)book.GetPartById(sheet)).Worksheet
+                            .Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().Where(c => c.CellValue != null).ToDictionary(c => c.CellReference.Value,
+                                c => c.DataType != null && c.DataType.Value == DocumentFormat.OpenXml.Spreadsheet.CellValues.SharedString ? texts[int.Parse(c.CellValue.Text)] : c.CellValue.Text);
+                        // the header in row 10 (merged down to 13), the department in row 14
+                        string col = cells.Single(c => c.Value == "Сальдо на початок").Key.TrimEnd("0123456789".ToCharArray());
+                        Assert.Equal(150.0, double.Parse(cells[col + "14"], System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    Directory.Delete(path, true);
+                }
+                finally
+                {
+                    sql(wc, "delete from SALDO where ID_SOTRUDNIK = @P0", id);
+                }
+            });
+        }
+
+        /// <summary>
         /// Звіт перерахунку ПДФО (WC/Reports/RecalcPn) after Перерахунок ПДФО за рік (RecalcPnForm) of the closed
         /// month of an employee of pension-tax type 2: the year's income, the tax withheld and the
         /// tax recalculated (18 % of 20000) with no difference.

@@ -374,7 +374,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
 
                 
                 // Every journal row of an employee carries the same BEGIN_SALDO, because the query
-                // computes it from employee and date only, so the last value read stands. A null
+                // computes it from employee, date and the table's source, so the last value read stands. A null
                 // value parses as 0.
                 double beginSaldo = 0;
                 double.TryParse(dr["BEGIN_SALDO"].ToString(), out beginSaldo);
@@ -950,10 +950,10 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             StringBuilder sbReturn = new StringBuilder();
 
             sbReturn.Append(" select d.codedep, s.fio, s.id_sotrudnik, s.tabnumber, s.idcode, p.namepositions, j.id_sours,  j.id_snu, j.codesnu, j.id_typenfzp, ");
-            // BEGIN_SALDO comes from GETSIMPLESALDO for the employee and date only. It is the same
-            // on every row of an employee and does not depend on the source, so an employee under
-            // two sources shows the same opening balance on both sheets.
-            sbReturn.Append(" tg_nu.ntypegroupsnu, (select sumsaldo from GETSIMPLESALDO(s.id_sotrudnik, @DATER)) as BEGIN_SALDO, sum(j.s) as SUM_ , sum(j.workdays) as workdays, sum(j.workhours) as workhours ");
+            // BEGIN_SALDO comes from GETSIMPLESALDO_EX for the employee, date and the row's source,
+            // so an employee under two sources shows on each sheet the opening balance of its
+            // source.
+            sbReturn.Append(" tg_nu.ntypegroupsnu, (select sumsaldo from GETSIMPLESALDO_EX(s.id_sotrudnik, @DATER, j.id_sours)) as BEGIN_SALDO, sum(j.s) as SUM_ , sum(j.workdays) as workdays, sum(j.workhours) as workhours ");
             sbReturn.Append(" from " + journal + " j ");
             sbReturn.Append(" left join sotrudnik s on s.id_sotrudnik=j.id_sotrudnik ");
             sbReturn.Append(" left join sourcefinance sf on sf.id_sourcefinance=j.id_sours ");
@@ -970,8 +970,8 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             {
                 sbReturn.Append(" and j.ID_SOURS=@ID_SOURCEFINANCE ");
             }
-            // Every non-aggregate column is grouped. The saldo subquery uses only s.id_sotrudnik,
-            // which is grouped, so it may stand outside the GROUP BY.
+            // Every non-aggregate column is grouped. The saldo subquery uses only s.id_sotrudnik and
+            // j.id_sours, which are grouped, so it may stand outside the GROUP BY.
             sbReturn.Append(" group by d.codedep, s.fio, s.id_sotrudnik, s.tabnumber, s.idcode, p.namepositions, j.id_sours,  j.id_snu, j.codesnu, j.id_typenfzp, tg_nu.ntypegroupsnu ");
             // The caller re-sorts after the saldo rows are appended, so this order only affects
             // this query's own result.
@@ -1033,7 +1033,7 @@ namespace Talnovio.WC.Reports.PayrollCalculationReportExls
             // rows past every credit, debit and contribution branch in addJornalToTable, so only
             // the employee fields and BEGIN_SALDO land. id_sours is taken from the saldo record's
             // source.
-            sbReturn.Append(" sd.id_sourcefinance as id_sours,  0 as id_snu, 0 as codesnu,0 as id_typenfzp, 0 as ntypegroupsnu, (select sumsaldo from GETSIMPLESALDO(s.id_sotrudnik, @DATER)) as BEGIN_SALDO, 0.00 as SUM_, 0 as workdays, 0.00 as workhours ");
+            sbReturn.Append(" sd.id_sourcefinance as id_sours,  0 as id_snu, 0 as codesnu,0 as id_typenfzp, 0 as ntypegroupsnu, (select sumsaldo from GETSIMPLESALDO_EX(s.id_sotrudnik, @DATER, sd.id_sourcefinance)) as BEGIN_SALDO, 0.00 as SUM_, 0 as workdays, 0.00 as workhours ");
             sbReturn.Append(" from saldo sd ");
             sbReturn.Append(" left join sotrudnik s on s.id_sotrudnik=sd.id_sotrudnik ");
             sbReturn.Append(" left join sourcefinance sf on sf.id_sourcefinance=sd.id_sourcefinance ");
